@@ -1,0 +1,10 @@
+public enum ENUM_LANGUAGE
+{
+	CN,
+	JP,
+	KR,
+	EN,
+	TW,
+	RU,
+	COUNT
+}

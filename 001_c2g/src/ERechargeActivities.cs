@@ -1,0 +1,10 @@
+public enum ERechargeActivities
+{
+	NORMAL,
+	REBATE,
+	COST_FREE,
+	DOUBLE,
+	DISCOUNT,
+	KR_POPUPGIFT,
+	ANY_AMOUNT
+}

@@ -1,0 +1,7 @@
+public enum EchoLightType
+{
+	OFF,
+	MAIN_DIRECTIONAL,
+	MAIN_POINT,
+	FOUR_POINT
+}

@@ -1,0 +1,6 @@
+public enum EffectPlayType
+{
+	WaitAnimEvent,
+	Buff,
+	Immediately
+}

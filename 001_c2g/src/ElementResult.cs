@@ -1,0 +1,6 @@
+public enum ElementResult
+{
+	None,
+	Restraint,
+	BeRestraint
+}

@@ -1,0 +1,8 @@
+public enum EndType
+{
+	None,
+	Click,
+	CastStart,
+	CastSuccess,
+	MoveEnd
+}

@@ -1,0 +1,8 @@
+public enum EndlessLevelState
+{
+	None,
+	Done,
+	Unlock,
+	Lock,
+	Faild
+}

@@ -1,0 +1,6 @@
+public enum EnergyType
+{
+	Small,
+	Medium,
+	Large
+}

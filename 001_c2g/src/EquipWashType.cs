@@ -1,0 +1,7 @@
+public enum EquipWashType
+{
+	NONE,
+	WashTypeNormal,
+	WashTypeAdvance,
+	WashTypeExtreme
+}

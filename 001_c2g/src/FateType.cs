@@ -1,0 +1,6 @@
+public enum FateType
+{
+	None,
+	Hero,
+	Equip
+}

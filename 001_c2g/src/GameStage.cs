@@ -1,0 +1,10 @@
+public enum GameStage
+{
+	Launch = 1,
+	Login,
+	CharacterCreation,
+	City,
+	Guild,
+	Dungeon,
+	Test
+}

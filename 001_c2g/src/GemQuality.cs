@@ -1,0 +1,19 @@
+public enum GemQuality
+{
+	None,
+	White_1,
+	White_2,
+	White_3,
+	Green_1,
+	Green_2,
+	Green_3,
+	Blue_1,
+	Blue_2,
+	Blue_3,
+	Purple_1,
+	Purple_2,
+	Purple_3,
+	Orange_1,
+	Orange_2,
+	Orange_3
+}

@@ -1,0 +1,7 @@
+public enum GemSettingType
+{
+	None,
+	Equip,
+	UnEquip,
+	Replace
+}

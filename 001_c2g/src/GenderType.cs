@@ -1,0 +1,6 @@
+public enum GenderType
+{
+	Neutral,
+	Male,
+	Female
+}

@@ -1,0 +1,9 @@
+public enum GuessChestReason
+{
+	Unknown,
+	ArenaOnce,
+	TJArenaOnce,
+	JinBiaoSaiOnce,
+	GloryArena,
+	RichRisk
+}

@@ -1,0 +1,6 @@
+public enum GuideGroupType
+{
+	None,
+	Newbie,
+	Trigger
+}

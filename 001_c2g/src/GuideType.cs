@@ -1,0 +1,8 @@
+public enum GuideType
+{
+	Click,
+	Focus,
+	Widget,
+	Dialogue,
+	GuideWindow
+}

@@ -1,0 +1,5 @@
+public enum GuildDungeonState
+{
+	NotOpen,
+	Open
+}

@@ -1,0 +1,7 @@
+public enum GuildJob
+{
+	President,
+	Elder,
+	Member,
+	Count
+}

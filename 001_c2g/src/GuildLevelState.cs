@@ -1,0 +1,7 @@
+public enum GuildLevelState
+{
+	Locked,
+	Free,
+	Prepare,
+	Fighting
+}

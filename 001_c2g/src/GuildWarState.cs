@@ -1,0 +1,8 @@
+public enum GuildWarState
+{
+	Close,
+	Plunder,
+	Garrison,
+	Pause,
+	NotOpen
+}

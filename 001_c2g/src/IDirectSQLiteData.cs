@@ -1,0 +1,5 @@
+using System;
+public interface IDirectSQLiteData
+{
+	void OnGetValue(IntPtr stmt);
+}

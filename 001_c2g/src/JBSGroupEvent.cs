@@ -1,0 +1,6 @@
+public enum JBSGroupEvent
+{
+	None,
+	JBSEvent_Join,
+	JBSEvent_Advance
+}

@@ -1,0 +1,8 @@
+public enum JBSGroupStatus
+{
+	None,
+	Group_Ready,
+	Group_Forestall,
+	Group_Fighting,
+	Group_End
+}

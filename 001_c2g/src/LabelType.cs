@@ -1,0 +1,20 @@
+public enum LabelType
+{
+	Type_DropBlood,
+	Type_AddBlood,
+	Type_Crit,
+	Type_Skill,
+	Type_EnemyDropBlood,
+	Type_Dodge,
+	Type_ParrySelf,
+	Type_ParryEnemy,
+	Type_Immune,
+	Type_ImmuneBuff,
+	Type_RestraintSelf,
+	Type_RefrainedSelf,
+	Type_RestraintEnemy,
+	Type_RefrainedEnemy,
+	Type_NormalNumber,
+	Type_DivineNumber,
+	Type_ArenaRank
+}

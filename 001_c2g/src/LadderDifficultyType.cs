@@ -1,0 +1,6 @@
+public enum LadderDifficultyType
+{
+	Easy,
+	Normal,
+	Hard
+}

@@ -1,0 +1,6 @@
+public enum Language
+{
+	enUS = 1,
+	zhCN,
+	jaJP
+}

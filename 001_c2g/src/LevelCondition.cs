@@ -1,0 +1,9 @@
+public enum LevelCondition
+{
+	Alive,
+	Kill,
+	KillAll,
+	ProtectHpMore,
+	LimitTime,
+	Gender
+}

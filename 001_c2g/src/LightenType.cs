@@ -1,0 +1,7 @@
+public enum LightenType
+{
+	None,
+	AddBuff,
+	NewSkill,
+	PassiveSkill
+}

@@ -1,0 +1,5 @@
+public enum LoginStyle
+{
+	NONE,
+	ReloginSDK
+}

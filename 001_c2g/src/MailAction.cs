@@ -1,0 +1,7 @@
+public enum MailAction
+{
+	None,
+	AddMail,
+	DelMail,
+	PickUpMail
+}

@@ -1,0 +1,9 @@
+public enum MailType
+{
+	None,
+	Message,
+	Prize,
+	Custom,
+	CustomReward,
+	InviteFriend
+}

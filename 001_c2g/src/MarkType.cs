@@ -1,0 +1,11 @@
+public enum MarkType
+{
+	None,
+	Injured,
+	SunderArmor,
+	Poisoning,
+	Frost,
+	Burn,
+	Small,
+	Bleed
+}

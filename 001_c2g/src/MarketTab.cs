@@ -1,0 +1,8 @@
+public enum MarketTab
+{
+	None,
+	Gold,
+	MagicBox,
+	Secret,
+	Limited
+}

@@ -1,0 +1,10 @@
+public enum MessageWindowType
+{
+	Log = 1,
+	Warning,
+	SystemPrompt,
+	FlyUp,
+	Wallpaper,
+	NpcPrompt,
+	Achievement
+}

@@ -1,0 +1,8 @@
+public enum MineCaveType
+{
+	Green,
+	Blue,
+	Red,
+	Yellow,
+	Num
+}

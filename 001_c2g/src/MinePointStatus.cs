@@ -1,0 +1,6 @@
+public enum MinePointStatus
+{
+	Empty,
+	Stationed,
+	Invite
+}

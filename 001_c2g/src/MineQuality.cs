@@ -1,0 +1,9 @@
+public enum MineQuality
+{
+	White,
+	Green,
+	Blue,
+	Purple,
+	Orange,
+	Num
+}

@@ -1,0 +1,6 @@
+public enum MineSlotState
+{
+	NotOpen,
+	Opened,
+	Finished
+}

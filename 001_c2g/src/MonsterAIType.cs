@@ -1,0 +1,6 @@
+public enum MonsterAIType
+{
+	None,
+	Patrol,
+	Argo
+}

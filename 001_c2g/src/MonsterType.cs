@@ -1,0 +1,7 @@
+public enum MonsterType
+{
+	None,
+	Hard,
+	Boss,
+	Elite
+}

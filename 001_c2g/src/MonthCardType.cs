@@ -1,0 +1,6 @@
+public enum MonthCardType
+{
+	NONE,
+	GeneralCard,
+	SuperCard
+}

@@ -1,0 +1,7 @@
+public enum MsgFromTo
+{
+	NONE,
+	SystemAnounce,
+	CommonAnounce,
+	WorldTalk
+}

@@ -1,0 +1,8 @@
+public enum MutilLanZone
+{
+	None,
+	CN,
+	KR,
+	JP,
+	US
+}

@@ -1,0 +1,7 @@
+public enum ObjectType
+{
+	Unknown,
+	Mob,
+	Player,
+	Boss
+}

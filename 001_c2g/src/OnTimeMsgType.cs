@@ -1,0 +1,7 @@
+public enum OnTimeMsgType
+{
+	Second = 1,
+	Minute,
+	Hour,
+	Day
+}

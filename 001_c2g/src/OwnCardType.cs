@@ -1,0 +1,9 @@
+public enum OwnCardType
+{
+	Self,
+	Mercenary,
+	AllMercenary,
+	AllCards,
+	IgnoreSameCard,
+	LadderCards
+}

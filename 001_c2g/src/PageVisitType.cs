@@ -1,0 +1,5 @@
+public enum PageVisitType
+{
+	LevelCompetePage,
+	PowerCompetePage
+}

@@ -1,0 +1,6 @@
+public enum PetState
+{
+	Free,
+	InBattle,
+	InCard
+}

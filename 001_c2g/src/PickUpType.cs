@@ -1,0 +1,6 @@
+public enum PickUpType
+{
+	None,
+	ByDay,
+	ByCount
+}

@@ -1,0 +1,7 @@
+public enum PlayerIconType
+{
+	None,
+	Default,
+	Hero,
+	Awaken
+}

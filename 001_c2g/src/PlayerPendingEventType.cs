@@ -1,0 +1,5 @@
+public enum PlayerPendingEventType
+{
+	None,
+	Mail
+}

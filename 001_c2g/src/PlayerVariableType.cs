@@ -1,0 +1,5 @@
+public enum PlayerVariableType
+{
+	NONE,
+	TD_Attack_Times
+}

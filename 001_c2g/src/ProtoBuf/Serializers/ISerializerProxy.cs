@@ -1,0 +1,10 @@
+namespace ProtoBuf.Serializers
+{
+    internal interface ISerializerProxy
+    {
+        /// <summary>
+        /// Exposes the serializer underneath.
+        /// </summary>
+        IProtoSerializer Serializer { get; }
+    }
+}

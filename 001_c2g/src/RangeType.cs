@@ -1,0 +1,9 @@
+public enum RangeType
+{
+	None,
+	Single,
+	Circle,
+	Sector,
+	Line,
+	Eject
+}

@@ -1,0 +1,5 @@
+public enum Rank_Type
+{
+	None,
+	ArenaIntegral
+}

@@ -1,0 +1,6 @@
+public enum ReBirth_Type
+{
+	None,
+	Card,
+	Equip
+}

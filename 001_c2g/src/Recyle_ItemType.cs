@@ -1,0 +1,10 @@
+public enum Recyle_ItemType
+{
+	Card,
+	CardChip,
+	Equip,
+	EquipChip,
+	Rune,
+	Guardian,
+	GuardianChip
+}

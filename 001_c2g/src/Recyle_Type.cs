@@ -1,0 +1,9 @@
+public enum Recyle_Type
+{
+	None,
+	Melt,
+	Recast,
+	Sell,
+	Merge,
+	Break
+}

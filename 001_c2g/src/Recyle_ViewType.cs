@@ -1,0 +1,9 @@
+public enum Recyle_ViewType
+{
+	None,
+	Card,
+	Equip,
+	Rune,
+	CardAndEqup,
+	Guardian
+}

@@ -1,0 +1,6 @@
+public enum RelationshipType
+{
+	None,
+	Restriction_To,
+	Be_Restriction
+}

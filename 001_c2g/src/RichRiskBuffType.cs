@@ -1,0 +1,5 @@
+public enum RichRiskBuffType
+{
+	MultiplePrize,
+	MultipleScore
+}

@@ -1,0 +1,7 @@
+public enum RoleType
+{
+	Normal,
+	Other,
+	Summon,
+	Mirror
+}

@@ -1,0 +1,8 @@
+public enum RuneEquipState
+{
+	NoSet,
+	CanSet,
+	CanMerge,
+	NoRune,
+	Equip
+}

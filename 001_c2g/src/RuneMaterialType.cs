@@ -1,0 +1,6 @@
+public enum RuneMaterialType
+{
+	None,
+	RuneChip,
+	Rune
+}

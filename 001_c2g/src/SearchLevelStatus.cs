@@ -1,0 +1,7 @@
+public enum SearchLevelStatus
+{
+	None,
+	Done,
+	Current,
+	Lock
+}

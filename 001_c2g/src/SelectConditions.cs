@@ -1,0 +1,28 @@
+public enum SelectConditions
+{
+	None,
+	Attacker,
+	MaxHpMin,
+	MaxHpMax,
+	HpMin,
+	HpMax,
+	HpPerMin,
+	HpPerMax,
+	EnergyMin,
+	EnergyMax,
+	AttackMin,
+	AttackMax,
+	DefendMin,
+	DefendMax,
+	DistanceMin,
+	DistanceMax,
+	HatredMax,
+	Random,
+	DamageMax,
+	DamageMin,
+	ActorId,
+	CampType,
+	ElementType,
+	CombatType,
+	GenderType
+}

@@ -1,0 +1,7 @@
+public enum ServerLoadState
+{
+	None,
+	Green,
+	Yellow,
+	Red
+}

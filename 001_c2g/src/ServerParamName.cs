@@ -1,0 +1,7 @@
+public enum ServerParamName
+{
+	None,
+	MultiplyTeamExp,
+	MultiplyCardExp,
+	MultiplyPrize
+}

@@ -1,0 +1,7 @@
+public enum ServerStatus
+{
+	None,
+	ShutDown,
+	Normal,
+	New
+}

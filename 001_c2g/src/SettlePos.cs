@@ -1,0 +1,8 @@
+public enum SettlePos
+{
+	None,
+	SelfPos,
+	Self,
+	TargetPos,
+	Target
+}

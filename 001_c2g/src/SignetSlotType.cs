@@ -1,0 +1,7 @@
+public enum SignetSlotType
+{
+	None,
+	Attack,
+	Defend,
+	Other
+}

@@ -1,0 +1,4 @@
+public interface SkillGroupInterface
+{
+	void SetSkillGroupValue(RefSkillInfo _skillID, int _skillLv);
+}

@@ -1,0 +1,6 @@
+public enum SoundFadeState
+{
+	NONE,
+	FADE_IN,
+	FADE_OUT
+}

@@ -1,0 +1,12 @@
+public enum SourceType
+{
+	SelfAttack,
+	SelfMaxHp,
+	SelfCurHp,
+	SelfDefense,
+	TargetAttack,
+	TargetDefense,
+	TargetMaxHp,
+	TargetCurHp,
+	DamageValue
+}

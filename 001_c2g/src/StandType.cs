@@ -1,0 +1,7 @@
+public enum StandType
+{
+	Before,
+	BeforePlus,
+	Middle,
+	After
+}

@@ -1,0 +1,6 @@
+public enum StarLangDevelopType
+{
+	NONE,
+	Normal,
+	Advance
+}

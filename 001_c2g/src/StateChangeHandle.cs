@@ -1,0 +1,6 @@
+public enum StateChangeHandle
+{
+	none,
+	immdediate,
+	wait
+}

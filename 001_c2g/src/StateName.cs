@@ -1,0 +1,19 @@
+public enum StateName
+{
+	idle,
+	rest,
+	run,
+	attack,
+	critical,
+	injury,
+	castSkill,
+	death,
+	victory,
+	knockBack,
+	knockDown,
+	skillOnePre,
+	skillTwoPre,
+	castSkillOne,
+	castSkillTwo,
+	none
+}

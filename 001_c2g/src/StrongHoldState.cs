@@ -1,0 +1,8 @@
+public enum StrongHoldState
+{
+	Empty,
+	Taken,
+	Taken2,
+	FightReady,
+	Fighting
+}

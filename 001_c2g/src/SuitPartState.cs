@@ -1,0 +1,6 @@
+public enum SuitPartState
+{
+	None,
+	BagHas,
+	Equiped
+}

@@ -1,0 +1,7 @@
+public enum SysNoticeStyle
+{
+	None,
+	Lable,
+	Img,
+	Title
+}

@@ -1,0 +1,6 @@
+public enum SysNoticeType
+{
+	None,
+	Before_Game,
+	After_Game
+}

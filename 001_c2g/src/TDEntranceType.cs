@@ -1,0 +1,6 @@
+public enum TDEntranceType
+{
+	None,
+	Normal,
+	Activity
+}

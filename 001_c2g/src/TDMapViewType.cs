@@ -1,0 +1,6 @@
+public enum TDMapViewType
+{
+	None,
+	Collect,
+	Plunder
+}

@@ -1,0 +1,8 @@
+public enum TDMineStatus
+{
+	None,
+	Attackable,
+	Collectable,
+	Collecting,
+	Done
+}

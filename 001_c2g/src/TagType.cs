@@ -1,0 +1,22 @@
+public enum TagType
+{
+	Chat,
+	Task,
+	Friend,
+	Cultivate,
+	Mail,
+	Bag,
+	Equip,
+	Hero,
+	Toggle,
+	Divination,
+	Activity,
+	Challenge,
+	PVP,
+	Guild,
+	Boss,
+	ShopMarket,
+	Championship,
+	HappySeven,
+	Guardian
+}

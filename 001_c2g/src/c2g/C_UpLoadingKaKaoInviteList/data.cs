@@ -1,0 +1,17 @@
+namespace c2g.C_UpLoadingKaKaoInviteList {
+  using global::System;
+  using global::System.Collections.Generic;
+  using global::System.ComponentModel;
+  using global::ProtoBuf;
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name="data")]
+  public partial class data : global::ProtoBuf.IExtensible {
+    /// <summary>
+    /// No fields to send; with no stored extensions this request serializes to zero bytes.
+    /// </summary>
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

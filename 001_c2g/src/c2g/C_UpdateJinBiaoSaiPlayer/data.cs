@@ -1,0 +1,18 @@
+namespace c2g.C_UpdateJinBiaoSaiPlayer {
+  using global::System;
+  using global::System.Collections.Generic;
+  using global::System.ComponentModel;
+  using global::ProtoBuf;
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name="data")]
+  public partial class data : global::ProtoBuf.IExtensible {
+    /// <summary>
+    /// Unknown fields from decoding are kept here and re-emitted on serialize; it is null until
+    /// first needed.
+    /// </summary>
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

@@ -1,0 +1,78 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace c2g.S_BeginArenacostFight
+{
+
+    /// <summary>
+    /// Same field layout as the arena fight reply, with its own namespace.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"data")]
+    
+    public class data : global::ProtoBuf.IExtensible
+    {
+        /// <summary>
+        /// Required status; always written and checked on read.
+        /// </summary>
+        private core.ProtoEnum.GeneralErrorResult _res;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"res", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public core.ProtoEnum.GeneralErrorResult res
+        {
+            get { return _res; }
+            set { _res = value; }
+        }
+
+        /// <summary>
+        /// 32-bit field; values above the int range cannot be carried.
+        /// </summary>
+        private int _defenderCid = default(int);
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"defenderCid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int defenderCid
+        {
+            get { return _defenderCid; }
+            set { _defenderCid = value; }
+        }
+
+        /// <summary>
+        /// Optional 64-bit id; 0 means absent.
+        /// </summary>
+        private long _fightId = default(long);
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"fightId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(long))]
+        public long fightId
+        {
+            get { return _fightId; }
+            set { _fightId = value; }
+        }
+
+        /// <summary>
+        /// Optional; reads as 0 when absent.
+        /// </summary>
+        private long _fightCount = default(long);
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"fightCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(long))]
+        public long fightCount
+        {
+            get { return _fightCount; }
+            set { _fightCount = value; }
+        }
+
+        /// <summary>
+        /// Optional long; omitted when 0.
+        /// </summary>
+        private long _cdtime = default(long);
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"cdtime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(long))]
+        public long cdtime
+        {
+            get { return _cdtime; }
+            set { _cdtime = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

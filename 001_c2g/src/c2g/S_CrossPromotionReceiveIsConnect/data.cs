@@ -1,0 +1,24 @@
+#pragma warning disable CS1591, CS0612, CS0618, CS3021, IDE1006
+namespace c2g.S_CrossPromotionReceiveIsConnect
+{
+  /// <summary>
+  /// Reply holding a single required result code; an absent value fails deserialization rather than
+  /// defaulting.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+  public class data : global::ProtoBuf.IExtensible
+  {
+    private core.ProtoEnum.GeneralErrorResult _result;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public core.ProtoEnum.GeneralErrorResult result
+    {
+      get { return _result; }
+      set { _result = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}
+#pragma warning restore CS1591, CS0612, CS0618, CS3021, IDE1006

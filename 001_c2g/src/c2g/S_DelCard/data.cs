@@ -1,0 +1,35 @@
+#pragma warning disable CS1591, CS0612, CS0618, CS3021, IDE1006
+namespace c2g.S_DelCard
+{
+  /// <summary>
+  /// Card deletion reply; both fields are optional, so an empty message reads as false and 0.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+  public class data : global::ProtoBuf.IExtensible
+  {
+    private bool _success;
+    /// <summary>
+    /// Absent reads as false, the same as an explicit failure.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"success", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool success
+    {
+      get { return _success; }
+      set { _success = value; }
+    }
+    private int _sId;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"sId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int sId
+    {
+      get { return _sId; }
+      set { _sId = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}
+#pragma warning restore CS1591, CS0612, CS0618, CS3021, IDE1006

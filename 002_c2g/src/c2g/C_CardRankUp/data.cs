@@ -1,0 +1,44 @@
+namespace c2g.C_CardRankUp
+{
+	
+	/// <summary>
+	/// Mixes a single sId, a repeated sIdList and an optional expDust.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private int _sId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"sId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int sId
+		{
+			get { return _sId; }
+			set { _sId = value; }
+		}
+		
+		/// <summary>
+		/// Read-only list with no setter; callers add to it, and deserialization appends to it.
+		/// </summary>
+		private readonly global::System.Collections.Generic.List<int> _sIdList = new global::System.Collections.Generic.List<int>();
+		[global::ProtoBuf.ProtoMemberAttribute(2, Name=@"sIdList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> sIdList
+		{
+			get { return _sIdList; }
+		}
+  
+		private int _expDust = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name=@"expDust", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int expDust
+		{
+			get { return _expDust; }
+			set { _expDust = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

@@ -1,0 +1,25 @@
+namespace c2g.C_ChangePlayerIcon
+{
+	
+	/// <summary>
+	/// A refCardID of 0 is omitted on the wire and decodes as 0.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private int _refCardID = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"refCardID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int refCardID
+		{
+			get { return _refCardID; }
+			set { _refCardID = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}
