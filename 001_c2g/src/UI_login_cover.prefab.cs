@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using CrystalSkill;
-using CrystalCommon;
-using CrystalEnum;
 using CrystalNetClient;
 using UnityEngine;
 
-using Math = ExMath;
 using Object = UnityEngine.Object;
 
 /// <summary>

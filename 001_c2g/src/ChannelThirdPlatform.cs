@@ -1,0 +1,105 @@
+/// <summary>
+/// The channel SDK as the game sees it (IThirdPlatform), passing each call to the SDK's library.
+/// </summary>
+public class ChannelThirdPlatform : IThirdPlatform
+{
+    public ThirdPlatformAccessType GetAccessType()
+    {
+        return (ThirdPlatformAccessType)ChannelSDK.Channel;
+    }
+
+    public int processSDKVersionUpdate()
+    {
+        return ChannelSDK.CheckUpdate() ? 1 : 0;
+    }
+
+    public void processSDKLogin()
+    {
+        ChannelSDK.Login(false, OnSDKLogin);
+    }
+
+    public void processSDKReLogin(int isSwitchAccount)
+    {
+        ChannelSDK.Login(isSwitchAccount == 1, OnSDKLogin);
+    }
+
+    private void OnSDKLogin(string _userID, string _token)
+    {
+        Singleton<Account_ThirdPlatform>.Instance.OnSDKLogin(_userID, _token);
+    }
+
+    public void processGameRetureLoginScreen()
+    {
+        ChannelSDK.Logout();
+    }
+
+    public void processEnterCreationRole()
+    {
+        ChannelSDK.Report("creationrole");
+    }
+
+    public void processEnterGame(string accountMSG)
+    {
+        ChannelSDK.Report("entergame;" + accountMSG);
+    }
+
+    public void processUserLevelUp(int level)
+    {
+        ChannelSDK.Report("levelup;" + level);
+    }
+
+    public int getSDKUserCenterAmount()
+    {
+        return ChannelSDK.UserCenter.Length;
+    }
+
+    public string getSDKUserCenterCententForIndex(int index)
+    {
+        return ChannelSDK.UserCenter[index];
+    }
+
+    public void processSDKUserCenterForIndex(int index)
+    {
+        ChannelSDK.Report("usercenter;" + index);
+    }
+
+    public int getIsOpenPlatformScreen(string payMSG)
+    {
+        return 0;
+    }
+
+    public void setPlatformPayOrderID(string orderID)
+    {
+        ChannelSDK.Report("payorder;" + orderID);
+    }
+
+    public void processPlatformPay(string payMSG)
+    {
+        ChannelSDK.Pay(payMSG);
+    }
+
+    public void processExitGame()
+    {
+        ChannelSDK.Report("exit");
+    }
+
+    public void statisticalInterface(string statisticalMSG)
+    {
+        ChannelSDK.Report(statisticalMSG);
+    }
+
+    public string getSDKConfig(string content)
+    {
+        return ChannelSDK.GetConfig(content);
+    }
+
+    public void pushLocalNotification(string content)
+    {
+        ChannelSDK.Report("notification;" + content);
+    }
+
+    public string getIPv6(string mHost, string mPort)
+    {
+        return mHost;
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using CrystalNetClient;
+
+/// <summary>
+/// The player's own role as the game server sends it (core.RoleInfo).
+/// </summary>
+public class PlayerInfo
+{
+    public uint id;
+    public string name = string.Empty;
+    public int teamLevel;
+    public int exp;
+    public int vipLevel;
+    public int money;
+    public int crystal;
+    public int activity;
+    public int soulStone;
+    public int dreamCoins;
+    public int expDust;
+    public int iconId;
+    public int initCardSid;
+}
+
+/// <summary>
+/// The logged-in player: the role list asked for on entering the game fills playerInfo, and the
+/// first role takes the player into the city.
+/// </summary>
+public class PlayerInforMgr : Singleton<PlayerInforMgr>
+{
+    public PlayerInfo playerInfo = new PlayerInfo();
+    // The name and the first card chosen when the role was created.
+    public string creatName = string.Empty;
+    public int creatSelectId;
+
+    public void Init()
+    {
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
+    }
+
+    public void Clear()
+    {
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
+        playerInfo = new PlayerInfo();
+    }
+
+    public void Send_RequireRoleList()
+    {
+        c2g.C_RoleList.data data = new c2g.C_RoleList.data();
+        data.username = Singleton<LoginMgr>.Instance.userName;
+        Launch.session.Send(LoginMgr.MakePacket(1, 3, data));
+    }
+
+    private void OnRoleList(NetworkPacket _msg)
+    {
+        c2g.S_RoleList.data data = _msg.GetPacketData<c2g.S_RoleList.data>();
+        if (!data.success || data.roles.Count == 0)
+        {
+            GameMessage.ShowMessage("NOUSER");
+            return;
+        }
+        core.RoleInfo.data role = data.roles[0];
+        playerInfo.id = role.id;
+        playerInfo.name = role.name;
+        playerInfo.teamLevel = role.teamLevel;
+        playerInfo.exp = role.exp;
+        playerInfo.vipLevel = role.vipLevel;
+        playerInfo.money = role.money;
+        playerInfo.crystal = role.crystal;
+        playerInfo.activity = role.activity;
+        playerInfo.soulStone = role.soulStone;
+        playerInfo.dreamCoins = role.dreamCoins;
+        playerInfo.expDust = role.expDust;
+        playerInfo.iconId = role.icon;
+        playerInfo.initCardSid = role.initCardSid;
+
+        Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
+    }
+}

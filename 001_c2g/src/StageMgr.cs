@@ -1,0 +1,57 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// Loads one stage at a time: the old stage's object goes, and a new object named after the scene
+/// gets the stage's component (LoginStage for GameStage.Login, CityStage for GameStage.City...).
+/// </summary>
+public class StageMgr : Singleton<StageMgr>
+{
+    public GameStage GameScene = GameStage.Launch;
+    public bool isLoading = false;
+    public int progress = 0;
+    public Stage curStage;
+
+    public void LoadStage(GameStage _stage, string _sceneName, bool _showLoading = true)
+    {
+        isLoading = true;
+        GameScene = _stage;
+        SetProgress(0);
+        Launch.Coroutine(Co_LoadStage(_stage, _sceneName));
+    }
+
+    private IEnumerator Co_LoadStage(GameStage _stage, string _sceneName)
+    {
+        if (curStage != null)
+        {
+            Object.Destroy(curStage.gameObject);
+            curStage = null;
+        }
+        yield return null;
+
+        GameObject go = new GameObject(string.IsNullOrEmpty(_sceneName) ? _stage.ToString() : _sceneName);
+        Type type = Type.GetType(_stage + "Stage");
+        if (type == null)
+        {
+            Debug.LogError("No stage for " + _stage);
+            yield break;
+        }
+        curStage = go.AddComponent(type) as Stage;
+    }
+
+    public void OnStageLoaded(Stage _stage)
+    {
+        if (_stage == curStage)
+        {
+            SetProgress(100);
+            isLoading = false;
+        }
+    }
+
+    public void SetProgress(int _progress)
+    {
+        progress = _progress;
+    }
+}

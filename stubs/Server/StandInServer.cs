@@ -1,0 +1,327 @@
+// Part of the server stand-in: the center (account) server and the game servers, on 127.0.0.1.
+// Each request is answered from the request and the world; frames are the game's own
+// NetworkPacket frames and bodies its message classes.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using CrystalNetClient;
+using ProtoBuf;
+
+public class StandInServer
+{
+    private class Connection
+    {
+        public Stream stream;
+        public World.GameServer server;
+        public int uid;
+        public string dynamicKey = "";
+    }
+
+    public World world;
+    private readonly List<TcpListener> listeners = new List<TcpListener>();
+    private readonly Dictionary<string, int> sessionCodes = new Dictionary<string, int>();
+    private readonly Random random = new Random();
+    private int nextUid = 1;
+
+    public StandInServer(World _world)
+    {
+        world = _world;
+        foreach (World.Account a in world.accounts.Values)
+        {
+            nextUid = Math.Max(nextUid, a.uid + 1);
+        }
+    }
+
+    /// <summary>
+    /// Listens for the center server and each game server. A port of 0 takes a free one, which
+    /// the world then holds, so the server list names it.
+    /// </summary>
+    public void Start()
+    {
+        world.centerPort = Listen(world.centerPort, null);
+        foreach (World.GameServer s in world.servers)
+        {
+            s.port = Listen(s.port, s);
+        }
+    }
+
+    public void Stop()
+    {
+        foreach (TcpListener l in listeners)
+        {
+            l.Stop();
+        }
+    }
+
+    private int Listen(int port, World.GameServer server)
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
+        listeners.Add(listener);
+        Thread t = new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    Thread c = new Thread(() => Serve(client, server));
+                    c.IsBackground = true;
+                    c.Start();
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        });
+        t.IsBackground = true;
+        t.Start();
+        return ((IPEndPoint)listener.LocalEndpoint).Port;
+    }
+
+    private void Serve(TcpClient client, World.GameServer server)
+    {
+        Connection conn = new Connection { stream = client.GetStream(), server = server };
+        try
+        {
+            NetworkPacket request;
+            while ((request = NetworkPacket.ReadFrame(conn.stream)) != null)
+            {
+                lock (world)
+                {
+                    if (server == null)
+                    {
+                        Center(conn, request);
+                    }
+                    else
+                    {
+                        Game(conn, request);
+                    }
+                }
+            }
+        }
+        catch (IOException)
+        {
+        }
+        finally
+        {
+            client.Close();
+        }
+    }
+
+    private static void Reply(Connection conn, int opcode, int subcode, object body)
+    {
+        NetworkPacket packet = new NetworkPacket();
+        packet.Opcode = opcode;
+        packet.Subcode = subcode;
+        Serializer.NonGeneric.Serialize(packet.RawDataStream, body);
+        packet.WriteFrame(conn.stream);
+    }
+
+    private static void Log(string what)
+    {
+        Console.WriteLine("[Server] " + what);
+    }
+
+    private void Center(Connection conn, NetworkPacket request)
+    {
+        switch (request.Subcode)
+        {
+            case 3:
+            {
+                c2a.R_ClientVersion.data r = new c2a.R_ClientVersion.data();
+                r.clientVer = world.clientVersion;
+                r.assetPath = world.assetPath;
+                r.assetversion = world.assetVersion;
+                r.announcement = world.announcement;
+                r.versionconstant = world.versionConstant;
+                Reply(conn, 241, 3, r);
+                break;
+            }
+            case 0x50:
+            {
+                c2a.A_Login.data a = request.GetPacketData<c2a.A_Login.data>();
+                c2a.R_Login.data r = new c2a.R_Login.data();
+                World.Account account;
+                if (!world.accounts.TryGetValue(a.username ?? "", out account))
+                {
+                    account = new World.Account { user = a.username, password = a.authcode ?? "", uid = nextUid++ };
+                    world.accounts[account.user] = account;
+                }
+                if (account.password != (a.authcode ?? ""))
+                {
+                    r.result = core.ProtoEnum.LoginResult.UsernameInvalid;
+                }
+                else
+                {
+                    r.result = core.ProtoEnum.LoginResult.SUCCESS;
+                    r.uid = account.uid;
+                    r.authseed = (uint)random.Next(1, int.MaxValue);
+                    r.sessionCode = Guid.NewGuid().ToString("N");
+                    sessionCodes[r.sessionCode] = account.uid;
+                }
+                Log("login " + a.username + ": " + r.result);
+                Reply(conn, 241, 0x50, r);
+                break;
+            }
+            case 0x51:
+            {
+                c2a.R_ServerList.data r = new c2a.R_ServerList.data();
+                foreach (World.GameServer s in world.servers)
+                {
+                    core.ServerInfo.data info = new core.ServerInfo.data();
+                    info.id = s.id;
+                    info.name = s.name;
+                    info.ip = 0x7f000001;
+                    info.port = s.port;
+                    info.load = s.load;
+                    info.status = s.status;
+                    r.servers.Add(info);
+                }
+                Reply(conn, 241, 0x51, r);
+                break;
+            }
+            case 82:
+            {
+                // Move-in: the account named by the password goes to the sending device.
+                c2a.A_AccountMoveIn.data a = request.GetPacketData<c2a.A_AccountMoveIn.data>();
+                c2a.R_AccountMoveIn.data r = new c2a.R_AccountMoveIn.data();
+                r.account = a.account;
+                int uid;
+                if (a.pwd != null && world.transfers.TryGetValue(a.pwd, out uid))
+                {
+                    world.transfers.Remove(a.pwd);
+                    world.accounts[a.account] = new World.Account { user = a.account, password = "", uid = uid };
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                }
+                else
+                {
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                Reply(conn, 241, 82, r);
+                break;
+            }
+            case 0x53:
+            {
+                c2a.A_AccountRemove.data a = request.GetPacketData<c2a.A_AccountRemove.data>();
+                c2a.R_AccountRemove.data r = new c2a.R_AccountRemove.data();
+                r.account = a.account;
+                r.ret = world.accounts.Remove(a.account ?? "") ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                Reply(conn, 241, 0x53, r);
+                break;
+            }
+            case 0xfd:
+                break;
+            default:
+                Log("center: no answer to " + request.Opcode + "/" + request.Subcode);
+                break;
+        }
+    }
+
+    private void Game(Connection conn, NetworkPacket request)
+    {
+        int key = (request.Opcode << 16) | request.Subcode;
+        switch (key)
+        {
+            case (20 << 16) | 1:
+            {
+                c2g.S_GetDynamicKey.data r = new c2g.S_GetDynamicKey.data();
+                conn.dynamicKey = random.Next().ToString("x8");
+                r.needSign = world.needSign;
+                r.needCheatCheck = world.needCheatCheck;
+                r.dynamicKey = conn.dynamicKey;
+                r.dynamicCheckKey = conn.dynamicKey;
+                Reply(conn, 20, 1, r);
+                break;
+            }
+            case (20 << 16) | 2:
+            {
+                c2g.C_SendAppSign.data a = request.GetPacketData<c2g.C_SendAppSign.data>();
+                c2g.S_SendAppSign.data r = new c2g.S_SendAppSign.data();
+                r.success = (a.appSign ?? "") == world.appSign;
+                Reply(conn, 20, 2, r);
+                break;
+            }
+            case (1 << 16) | 1:
+            {
+                c2g.C_EnterGame.data a = request.GetPacketData<c2g.C_EnterGame.data>();
+                c2g.S_EnterGame.data r = new c2g.S_EnterGame.data();
+                int uid;
+                if (conn.server.status == (int)ServerStatus.ShutDown)
+                {
+                    r.result = core.ProtoEnum.LoginResult.ProcessFailed;
+                }
+                else if (a.sessionCode != null && sessionCodes.TryGetValue(a.sessionCode, out uid) && uid == a.uid)
+                {
+                    conn.uid = uid;
+                    r.result = core.ProtoEnum.LoginResult.SUCCESS;
+                }
+                else
+                {
+                    r.result = core.ProtoEnum.LoginResult.NotCached;
+                }
+                Log("enter game uid " + a.uid + ": " + r.result);
+                Reply(conn, 1, 1, r);
+                break;
+            }
+            case (1 << 16) | 2:
+            {
+                c2g.S_ServerVersion.data r = new c2g.S_ServerVersion.data();
+                r.rev = (uint)world.rev;
+                r.strVer = world.strVer;
+                r.serverId = conn.server.id;
+                r.time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+                Reply(conn, 1, 2, r);
+                break;
+            }
+            case (1 << 16) | 3:
+            {
+                c2g.S_RoleList.data r = new c2g.S_RoleList.data();
+                World.Role role;
+                r.success = conn.uid != 0;
+                if (r.success && world.roles.TryGetValue(conn.uid, out role))
+                {
+                    core.RoleInfo.data info = new core.RoleInfo.data();
+                    info.id = role.id;
+                    info.name = role.name;
+                    info.teamLevel = role.teamLevel;
+                    info.vipLevel = role.vipLevel;
+                    info.exp = role.exp;
+                    info.money = role.money;
+                    info.crystal = role.crystal;
+                    info.activity = role.activity;
+                    r.roles.Add(info);
+                }
+                Reply(conn, 1, 3, r);
+                break;
+            }
+            case (1 << 16) | 6:
+            {
+                c2g.S_SendLoginMessage.data r = new c2g.S_SendLoginMessage.data();
+                r.messages.AddRange(world.notices);
+                Reply(conn, 1, 6, r);
+                break;
+            }
+            case (1 << 16) | 0x0b:
+                foreach (KeyValuePair<int, string> c in world.dbConsts)
+                {
+                    c2g.S_DBConstGameValueChg.data r = new c2g.S_DBConstGameValueChg.data();
+                    r.index = c.Key;
+                    r.value = c.Value;
+                    Reply(conn, 1, 0x0b, r);
+                }
+                break;
+            case (0xff << 16) | 0xfe:
+                break;
+            default:
+                Log("game: no answer to " + request.Opcode + "/" + request.Subcode);
+                break;
+        }
+    }
+}
