@@ -1,12 +1,164 @@
-// The start: does Unity's part for the Launch scene, headless.
+// The start: does Unity's part for the Launch scene, headless. Runs frames at about 30 a second and
+// takes typed commands on standard input (the stand-in for the touch screen and keys).
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
 
 public static class Program
 {
+    static volatile bool quit;
+
     public static void Main(string[] args)
     {
-        Type launch = Type.GetType("Launch, Assembly-CSharp");
+        Type launch = System.Type.GetType("Launch, Assembly-CSharp");
         if (launch == null)
-            Console.WriteLine("The Launch component is not in the build yet.");
+            Console.WriteLine("The Launch component is not in the build yet; running the frame loop.");
+        else
+            new GameObject("Launch").AddComponent(launch);
+
+        new Thread(ReadCommands) { IsBackground = true }.Start();
+        var clock = Stopwatch.StartNew();
+        long frames = 0;
+        while (!quit && !Application.quitRequested)
+        {
+            EngineLoop.RunFrame();
+            frames++;
+            long wait = (long)(frames * EngineLoop.FrameStep * 1000) - clock.ElapsedMilliseconds;
+            if (wait > 0) Thread.Sleep((int)wait);
+        }
+        EngineLoop.Quit();
+        Console.WriteLine("Quit after " + frames + " frames.");
+    }
+
+    // Each line is run on the main thread at the start of the next frame; the end of input quits.
+    static void ReadCommands()
+    {
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string command = line.Trim();
+            if (command.Length == 0) continue;
+            using (var done = new ManualResetEventSlim())
+            {
+                EngineLoop.Post(() => { try { Run(command); } finally { done.Set(); } });
+                while (!done.Wait(100)) if (quit || Application.quitRequested) return;
+            }
+        }
+        EngineLoop.Post(() => quit = true);
+    }
+
+    static void Run(string command)
+    {
+        string[] parts = command.Split(new[] { ' ' }, 2);
+        string arg = parts.Length > 1 ? parts[1].Trim() : "";
+        switch (parts[0])
+        {
+            case "click": Click(arg); break;
+            case "type": TypeText(arg); break;
+            case "key":
+                if (Enum.TryParse(arg, true, out KeyCode key)) Input.PressKey(key);
+                else Console.WriteLine("No key named " + arg);
+                break;
+            case "screen": Screen(); break;
+            case "quit": quit = true; break;
+            default: Console.WriteLine("Commands: click PATH, type PATH TEXT, key NAME, screen, quit"); break;
+        }
+    }
+
+    // A path names children from the UI root ("UI Root"), or from a top-level object.
+    static GameObject Find(string path)
+    {
+        string[] names = path.Trim('/').Split('/');
+        var starts = new List<Transform>();
+        foreach (GameObject root in EngineLoop.RootObjects())
+            if (root.name == "UI Root") starts.Add(root.transform);
+        foreach (GameObject root in EngineLoop.RootObjects())
+            if (root.name == names[0]) starts.Add(root.transform);
+        foreach (Transform start in starts)
+        {
+            Transform t = start;
+            for (int i = start.name == names[0] ? 1 : 0; t != null && i < names.Length; i++)
+            {
+                Transform next = null;
+                foreach (Transform child in t) if (child.name == names[i]) { next = child; break; }
+                t = next;
+            }
+            if (t != null) return t.gameObject;
+        }
+        Console.WriteLine("Nothing at " + path);
+        return null;
+    }
+
+    static void Click(string path)
+    {
+        GameObject go = Find(path);
+        if (go == null) return;
+        if (!go.activeInHierarchy) { Console.WriteLine(path + " is not active"); return; }
+        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        Console.WriteLine("Clicked " + path);
+    }
+
+    static void TypeText(string arg)
+    {
+        int space = arg.IndexOf(' ');
+        string path = space < 0 ? arg : arg.Substring(0, space), text = space < 0 ? "" : arg.Substring(space + 1);
+        Type input = System.Type.GetType("UIInput, Plugins");
+        if (input == null) { Console.WriteLine("UIInput is not in the build yet"); return; }
+        GameObject go = Find(path);
+        if (go == null) return;
+        Component c = go.GetComponent(input);
+        if (c == null) { Console.WriteLine(path + " has no UIInput"); return; }
+        SetMember(c, "value", text);
+        Console.WriteLine("Typed into " + path);
+    }
+
+    // Lists the active windows under the UI root with the text of their labels and their buttons.
+    static void Screen()
+    {
+        Type label = System.Type.GetType("UILabel, Plugins"), button = System.Type.GetType("UIButton, Plugins");
+        Transform root = null;
+        foreach (GameObject g in EngineLoop.RootObjects()) if (g.name == "UI Root") root = g.transform;
+        if (root == null)
+        {
+            Console.WriteLine("No UI root; top-level objects:");
+            foreach (GameObject g in EngineLoop.RootObjects()) Console.WriteLine("  " + g.name + (g.activeSelf ? "" : " (inactive)"));
+            return;
+        }
+        foreach (Transform window in root)
+        {
+            if (!window.gameObject.activeSelf) continue;
+            Console.WriteLine(window.name);
+            List(window, window.name, label, button);
+        }
+    }
+    static void List(Transform t, string path, Type label, Type button)
+    {
+        foreach (Transform child in t)
+        {
+            if (!child.gameObject.activeSelf) continue;
+            string p = path + "/" + child.name;
+            if (button != null && child.GetComponents(button).Length > 0) Console.WriteLine("  [button] " + p);
+            Component l = label != null ? child.GetComponents(label).FirstOrDefault() : null;
+            if (l != null) Console.WriteLine("  " + p + ": " + GetMember(l, "text"));
+            List(child, p, label, button);
+        }
+    }
+
+    static object GetMember(object o, string name)
+    {
+        PropertyInfo p = o.GetType().GetProperty(name);
+        if (p != null) return p.GetValue(o);
+        FieldInfo f = o.GetType().GetField(name);
+        return f?.GetValue(o);
+    }
+    static void SetMember(object o, string name, object value)
+    {
+        PropertyInfo p = o.GetType().GetProperty(name);
+        if (p != null) p.SetValue(o, value);
+        else o.GetType().GetField(name)?.SetValue(o, value);
     }
 }

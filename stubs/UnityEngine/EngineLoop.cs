@@ -1,0 +1,154 @@
+// Stand-in for the engine's player loop: runs frames (Start, Update, coroutines, Invoke, LateUpdate, destroys).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public static partial class EngineLoop
+    {
+        // The fixed time one frame advances Time by.
+        public const float FrameStep = 1f / 30f;
+
+        internal static readonly List<GameObject> roots = new List<GameObject>();
+        internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal static readonly List<Invocation> invokes = new List<Invocation>();
+        static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
+        static readonly List<Action> mainThreadQueue = new List<Action>();
+
+        internal sealed class Invocation
+        {
+            public readonly MonoBehaviour owner; public readonly string method; public float due; public readonly float repeat;
+            public Invocation(MonoBehaviour owner, string method, float due, float repeat) { this.owner = owner; this.method = method; this.due = due; this.repeat = repeat; }
+        }
+
+        internal static IEnumerable<GameObject> AllGameObjects()
+        {
+            var stack = new Stack<Transform>(roots.ToArray().Reverse().Select(g => g.transform));
+            while (stack.Count > 0)
+            {
+                Transform t = stack.Pop();
+                yield return t.gameObject;
+                for (int i = t.children.Count - 1; i >= 0; i--) stack.Push(t.children[i]);
+            }
+        }
+        public static GameObject[] RootObjects() { return roots.ToArray(); }
+
+        internal static Type FindType(string name)
+        {
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = asm.GetType(name) ?? asm.GetType("UnityEngine." + name);
+                if (t != null) return t;
+            }
+            return null;
+        }
+
+        internal static void QueueDestroy(Object obj, float delay) { destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + delay)); }
+        internal static void StopCoroutines(Predicate<Coroutine> which)
+        {
+            foreach (Coroutine c in coroutines) if (which(c)) c.done = true;
+            coroutines.RemoveAll(c => c.done);
+        }
+        internal static void StopCoroutinesOn(GameObject go) { StopCoroutines(c => c.owner.gameObject == go); }
+
+        // Runs an action on the main thread at the start of the next frame (for readers on other threads).
+        public static void Post(Action action) { lock (mainThreadQueue) mainThreadQueue.Add(action); }
+
+        public static event Action FrameStarted;
+
+        public static void RunFrame()
+        {
+            Time.Advance(FrameStep);
+            Action[] posted;
+            lock (mainThreadQueue) { posted = mainThreadQueue.ToArray(); mainThreadQueue.Clear(); }
+            foreach (Action a in posted) Safe(a);
+            Input.BeginFrame();
+            FrameStarted?.Invoke();
+
+            MonoBehaviour[] live = behaviours.ToArray();
+            foreach (MonoBehaviour b in live)
+                if (Running(b) && !b.started) { b.started = true; b.CallMessage("Start", null); }
+            foreach (MonoBehaviour b in live) if (Running(b) && b.started) b.CallMessage("FixedUpdate", null);
+            foreach (MonoBehaviour b in live) if (Running(b) && b.started) b.CallMessage("Update", null);
+
+            foreach (Invocation inv in invokes.ToArray())
+            {
+                if (!invokes.Contains(inv) || Time.time < inv.due) continue;
+                if (inv.owner.destroyed) { invokes.Remove(inv); continue; }
+                if (inv.repeat > 0f) inv.due += inv.repeat; else invokes.Remove(inv);
+                if (!inv.owner.CallMessage(inv.method, null)) Debug.LogError("Trying to Invoke method: " + inv.owner.GetType().Name + "." + inv.method + " couldn't be called.");
+            }
+            StepCoroutines(false);
+
+            foreach (MonoBehaviour b in live) if (Running(b) && b.started) b.CallMessage("LateUpdate", null);
+            StepCoroutines(true);
+
+            foreach (var d in destroys.ToArray())
+                if (Time.time >= d.Value) { destroys.Remove(d); Object.DestroyImmediate(d.Key); }
+            Input.EndFrame();
+        }
+        static bool Running(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
+        static void StepCoroutines(bool endOfFrame)
+        {
+            foreach (Coroutine c in coroutines.ToArray())
+                if (c.IsReady(endOfFrame)) c.Step();
+            coroutines.RemoveAll(c => c.done);
+        }
+        static void Safe(Action a) { try { a(); } catch (Exception e) { Debug.LogException(e); } }
+
+        public static void RunFrames(int count) { for (int i = 0; i < count; i++) RunFrame(); }
+        public static void RunFor(float seconds)
+        {
+            float end = Time.unscaledTime + seconds;
+            while (Time.unscaledTime < end - 1e-4f) RunFrame();
+        }
+        // Runs frames until the condition holds or the time (in engine seconds) runs out; answers the condition.
+        public static bool RunUntil(Func<bool> condition, float seconds)
+        {
+            float end = Time.unscaledTime + seconds;
+            while (!condition() && Time.unscaledTime < end) RunFrame();
+            return condition();
+        }
+
+        // Unity's quit: OnApplicationQuit on every script, then every object is destroyed.
+        public static void Quit()
+        {
+            foreach (MonoBehaviour b in behaviours.ToArray()) if (!b.destroyed) b.CallMessage("OnApplicationQuit", null);
+            foreach (GameObject go in roots.ToArray()) Object.DestroyImmediate(go);
+        }
+        public static void SendToAll(string message, object value)
+        {
+            foreach (MonoBehaviour b in behaviours.ToArray()) if (!b.destroyed) b.CallMessage(message, value);
+        }
+    }
+
+    public static partial class Time
+    {
+        static float timeField, unscaledTimeField, deltaTimeField, unscaledDeltaTimeField, levelLoadTime;
+        static int frameCountField;
+        internal static void Advance(float step)
+        {
+            frameCountField++;
+            unscaledDeltaTimeField = step;
+            unscaledTimeField += step;
+            deltaTimeField = step * timeScale;
+            timeField += deltaTimeField;
+        }
+        internal static void LevelLoaded() { levelLoadTime = timeField; }
+        public static float time { get { return timeField; } }
+        public static float deltaTime { get { return deltaTimeField; } }
+        public static float unscaledTime { get { return unscaledTimeField; } }
+        public static float unscaledDeltaTime { get { return unscaledDeltaTimeField; } }
+        public static float realtimeSinceStartup { get { return unscaledTimeField; } }
+        public static float smoothDeltaTime { get { return deltaTimeField; } }
+        public static float timeSinceLevelLoad { get { return timeField - levelLoadTime; } }
+        public static int frameCount { get { return frameCountField; } }
+        public static float timeScale { get; set; } = 1f;
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float fixedTime { get { return timeField; } }
+        public static float maximumDeltaTime { get; set; } = 0.33f;
+        public static int captureFramerate { get; set; }
+    }
+}
