@@ -1,6 +1,6 @@
 /// <summary>
 /// Starts and clears the game's managers: Launch calls Init once the tables are loaded and Clear
-/// when the game ends.
+/// when the game ends. ClientVersionMgr is started earlier, by EngineLaunch.
 /// </summary>
 public class Game : Singleton<Game>
 {
@@ -10,7 +10,6 @@ public class Game : Singleton<Game>
         Singleton<LoginMgr>.Instance.Init();
         Singleton<PlayerInforMgr>.Instance.Init();
         Singleton<ServerConstMgr>.Instance.Init();
-        Singleton<DungeonCreatMgr>.Instance.Init();
     }
 
     public void Clear()
@@ -19,6 +18,5 @@ public class Game : Singleton<Game>
         Singleton<LoginMgr>.Instance.Clear();
         Singleton<PlayerInforMgr>.Instance.Clear();
         Singleton<ServerConstMgr>.Instance.Clear();
-        Singleton<DungeonCreatMgr>.Instance.Clear();
     }
 }

@@ -79,11 +79,11 @@ public class Session
                 }
                 stream = s;
             }
-            Enqueue(NetMsgType.Connected, null);
+            Enqueue(NetMsgType.MsgType_Connected, null);
             NetworkPacket packet;
             while ((packet = NetworkPacket.ReadFrame(s)) != null)
             {
-                Enqueue(NetMsgType.Data, packet);
+                Enqueue(NetMsgType.MsgType_Data, packet);
             }
             throw new SocketException((int)SocketError.ConnectionReset);
         }
@@ -93,7 +93,7 @@ public class Session
             if (client == tcp)
             {
                 Debug.LogWarning(name + " socket error: " + e.Message);
-                Enqueue(NetMsgType.Error, null);
+                Enqueue(NetMsgType.MsgType_Error, null);
             }
         }
     }
@@ -202,14 +202,14 @@ public class Session
             }
             switch (item.Key)
             {
-                case NetMsgType.Connected:
+                case NetMsgType.MsgType_Connected:
                     EventDelegate.Execute(onConnectCallback);
                     break;
-                case NetMsgType.Error:
+                case NetMsgType.MsgType_Error:
                     Logout();
                     EventDelegate.Execute(onSocketError);
                     break;
-                case NetMsgType.Data:
+                case NetMsgType.MsgType_Data:
                     PluginSingleton<ProtolHandler>.Instance.DispatchMessage(item.Value);
                     isEndPointArrive = true;
                     break;
