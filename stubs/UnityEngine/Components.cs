@@ -260,6 +260,7 @@ namespace UnityEngine
         [SerializeField] public bool playAutomatically = true;
         [SerializeField] public WrapMode wrapMode;
         public bool animatePhysics { get; set; }
+        public AnimationCullingType cullingType { get; set; }
         public AnimationState this[string name]
         {
             get

@@ -67,6 +67,8 @@ namespace UnityEngine
             Input.BeginFrame();
             FrameStarted?.Invoke();
 
+            // As a device does when the application starts: not paused, focused.
+            if (Time.frameCount == 1) { SendToAll("OnApplicationPause", false); SendToAll("OnApplicationFocus", true); }
             MonoBehaviour[] live = behaviours.ToArray();
             foreach (MonoBehaviour b in live)
                 if (Running(b) && !b.started) { b.started = true; b.CallMessage("Start", null); }
