@@ -1,0 +1,6 @@
+/// <summary>
+/// The message bus for windows and managers, keyed by WinMsgType.
+/// </summary>
+public class WinMsg : MsgBus<WinMsgType>
+{
+}
