@@ -106,11 +106,17 @@ namespace UnityEngine
             float end = Time.unscaledTime + seconds;
             while (Time.unscaledTime < end - 1e-4f) RunFrame();
         }
-        // Runs frames until the condition holds or the time (in engine seconds) runs out; answers the condition.
+        // Runs frames at the pace of real time (so other threads, sockets and downloads keep up) until the
+        // condition holds or the seconds run out; answers the condition.
         public static bool RunUntil(Func<bool> condition, float seconds)
         {
-            float end = Time.unscaledTime + seconds;
-            while (!condition() && Time.unscaledTime < end) RunFrame();
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            for (int frames = 1; !condition() && clock.Elapsed.TotalSeconds < seconds; frames++)
+            {
+                RunFrame();
+                int wait = (int)(frames * FrameStep * 1000 - clock.ElapsedMilliseconds);
+                if (wait > 0) System.Threading.Thread.Sleep(wait);
+            }
             return condition();
         }
 
