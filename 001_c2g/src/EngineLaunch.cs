@@ -81,7 +81,7 @@ public class EngineLaunch : Singleton<EngineLaunch>
 
             CoDelegator.Coroutine(WWWDownloadUtilty.Instance.AddDownloadAndWait(Config.FirstUrl, downLoadUrl, delegate(WWW _www, EResult _result)
             {
-                if (EResult.SUCCESS == _result && null != _www)
+                if (EResult.Success == _result && null != _www)
                 {
                     Debug.LogWarning("firstUrlText：" + _www.text);
                     if (string.IsNullOrEmpty(_www.text))

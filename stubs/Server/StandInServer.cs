@@ -129,6 +129,13 @@ public class StandInServer
         Console.WriteLine("[Server] " + what);
     }
 
+    private World.Account Register(string user, string password)
+    {
+        World.Account account = new World.Account { user = user, password = password ?? "", uid = nextUid++ };
+        world.accounts[user] = account;
+        return account;
+    }
+
     private void Center(Connection conn, NetworkPacket request)
     {
         switch (request.Subcode)
@@ -149,12 +156,17 @@ public class StandInServer
                 c2a.A_Login.data a = request.GetPacketData<c2a.A_Login.data>();
                 c2a.R_Login.data r = new c2a.R_Login.data();
                 World.Account account;
-                if (!world.accounts.TryGetValue(a.username ?? "", out account))
+                // A device (no password) or a channel's user is registered on its first login;
+                // an account of the game's own is registered first (0x54).
+                if (!world.accounts.TryGetValue(a.username ?? "", out account) && (string.IsNullOrEmpty(a.authcode) || a.platfrom != "None"))
                 {
-                    account = new World.Account { user = a.username, password = a.authcode ?? "", uid = nextUid++ };
-                    world.accounts[account.user] = account;
+                    account = Register(a.username, a.authcode);
                 }
-                if (account.password != (a.authcode ?? ""))
+                if (account == null)
+                {
+                    r.result = core.ProtoEnum.LoginResult.NotExistUser;
+                }
+                else if (account.password != (a.authcode ?? ""))
                 {
                     r.result = core.ProtoEnum.LoginResult.UsernameInvalid;
                 }
@@ -214,6 +226,26 @@ public class StandInServer
                 r.account = a.account;
                 r.ret = world.accounts.Remove(a.account ?? "") ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
                 Reply(conn, 241, 0x53, r);
+                break;
+            }
+            case 0x54:
+            {
+                c2a.A_UserRegistration.data a = request.GetPacketData<c2a.A_UserRegistration.data>();
+                c2a.R_UserRegistration.data r = new c2a.R_UserRegistration.data();
+                if (string.IsNullOrEmpty(a.authcode))
+                {
+                    r.result = core.ProtoEnum.RegUserResult.REGUSER_EMPTYPASS;
+                }
+                else if (string.IsNullOrEmpty(a.username) || world.accounts.ContainsKey(a.username))
+                {
+                    r.result = core.ProtoEnum.RegUserResult.REGUSER_USEREXISTS;
+                }
+                else
+                {
+                    Register(a.username, a.authcode);
+                    r.result = core.ProtoEnum.RegUserResult.REGUSER_SUCCESS;
+                }
+                Reply(conn, 241, 0x54, r);
                 break;
             }
             case 0xfd:

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using CrystalNetClient;
 using ProtoBuf;
 using UnityEngine;
@@ -25,21 +24,6 @@ public class StartTests
         StandInServer server = new StandInServer(world);
         server.Start();
         return server;
-    }
-
-    private static bool RunUntil(Func<bool> done, int seconds = 20)
-    {
-        DateTime end = DateTime.Now.AddSeconds(seconds);
-        while (!done())
-        {
-            if (DateTime.Now > end)
-            {
-                return false;
-            }
-            EngineLoop.RunFrame();
-            Thread.Sleep(2);
-        }
-        return true;
     }
 
     private static GameObject Find(Transform root, string name)
@@ -74,11 +58,11 @@ public class StartTests
             LocalSave.SetString("MJPsw", "demo");
 
             new GameObject("Launch").AddComponent<Launch>();
-            Assert.True(RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0), "no server list");
+            Assert.True(EngineLoop.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0, 20f), "no server list");
 
             GameObject login = Find(WindowManager.uiRoot.transform, "Btn_Login");
             login.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-            Assert.True(RunUntil(() => Singleton<StageMgr>.Instance.GameScene == GameStage.City && !Singleton<StageMgr>.Instance.isLoading), "not in the city");
+            Assert.True(EngineLoop.RunUntil(() => Singleton<StageMgr>.Instance.GameScene == GameStage.City && !Singleton<StageMgr>.Instance.isLoading, 20f), "not in the city");
 
             Assert.NotNull(CityStage.inst);
             Assert.Equal("Demo", Singleton<PlayerInforMgr>.Instance.playerInfo.name);
