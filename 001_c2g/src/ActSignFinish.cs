@@ -1,8 +1,5 @@
 using System;
-using Renvoro.Core;
-using TdAppStore;
 using UnityEngine.Assertions;
-using YGPPlatform;
 public class ActSignFinish : PluginSingleton<ActSignFinish>
 {
     int index;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using core;
 using CrystalNetClient;
-using Plugin;
 using UnityEngine.Rendering;
 using UnityEngine;
 

@@ -1,12 +1,9 @@
 using core;
 using core.ProtoEnum;
 using CrystalNetClient;
-using crycom;
-using Crystal.I18N;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using YGPUnitySDK;
 using c2g;
 
 /// <summary>

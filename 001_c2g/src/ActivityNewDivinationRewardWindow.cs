@@ -1,4 +1,3 @@
-using crycom;
 using UnityEngine;
 using core;
 using System.Collections.Generic;

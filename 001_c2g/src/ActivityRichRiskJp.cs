@@ -4,7 +4,6 @@ using c2s;
 using core;
 using CrystalNetClient;
 using UnityEngine;
-using YGPUnitySDK;
 
 public class ActivityRichRiskJp : ActivitySubWindow
 {

@@ -1,7 +1,3 @@
-using crystal;
-using crystal.core;
-using crystal.model;
-using crystal.util;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using crystal.core;
-using crystal.model;
-using crystal.util;
 
 /// <summary>
 /// Treasure hunt ranking popup; data is requested on open and drawn when the reply arrives.

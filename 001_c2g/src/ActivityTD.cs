@@ -1,7 +1,4 @@
 using UnityEngine;
-using crystal.core;
-using crystal.model;
-using crystal.util;
 using System.Collections.Generic;
 
 /// <summary>

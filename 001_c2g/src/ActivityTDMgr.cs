@@ -4,7 +4,6 @@ using c2g;
 using core;
 using CrystalNetClient;
 using UnityEngine;
-using UserInfo;
 
 public class ActivityTDMgr : Singleton<ActivityTDMgr>
 {

@@ -1,4 +1,3 @@
-using TimerManager;
 using CrystalNetClient;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using CrystalNetClient;
 using c2g;
 using System.Collections.Generic;
-using game;
 
 // 超级财宝积分奖励窗口
 public class ActivityTreasureReward : BaseWindowWrapper<ActivityTreasureReward>

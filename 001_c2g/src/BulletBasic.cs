@@ -1,4 +1,3 @@
-using Assets.YGPUnitySDK.Scripts;
 using UnityEngine;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using proto;
 
 
 public enum BuyCrystalActivityType

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using ProtoBuf;
-using SPacket;
-using SPacket.CUG;
 
 public class SpendItemGroup : ItemGroup
 {

@@ -1,4 +1,3 @@
-using EMUCommon;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProtoMsg;
 using core.ProtoEnum;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using Crystal;
 using System.Collections.Generic;
 using System;
 using CrystalNetClient;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.game.Public.Message;
 
 public class CostArenaDungeon : ArenaDungeon
 {

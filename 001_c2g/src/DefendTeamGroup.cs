@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
-using ngui.common;
 
 /// <summary>
 /// One defending-team row of a guild point. Static view mode and sorting selection are shared by

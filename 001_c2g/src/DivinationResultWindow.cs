@@ -1,9 +1,7 @@
-using MNUI;
 using UnityEngine;
 using System.Collections.Generic;
 using core.ProtoEnum;
 using c2g;
-using table;
 
 public class DivinationResultWindow : BaseWindowWrapper<DivinationResultWindow>
 {

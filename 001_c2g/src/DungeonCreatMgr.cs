@@ -1,7 +1,5 @@
-using YGPUnityLog;
 using System;
 using System.Collections.Generic;
-using YGPUnitySDK;
 using UnityEngine;
 using System.Linq;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.pelritor.config;
 using UnityEngine;
 
 public class ElementRewardWindow : BaseWindowWrapper<ElementRewardWindow> {

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using com.LorbebexGame.Common.ProtoModel;
 /// <summary>
 /// Endless tower fight on one of three entrances (Normal, Activity, anniversary). Stars come from
 /// the configured conditions, and victory walks the heroes into a portal. In the anniversary event,

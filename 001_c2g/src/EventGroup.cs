@@ -1,4 +1,3 @@
-using ALVOFEN.PluginInterface;
 using UnityEngine;
 
 

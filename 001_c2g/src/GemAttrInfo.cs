@@ -1,4 +1,3 @@
-using LocalConfig;
 using System.Collections.Generic;
 using UnityEngine;
 using Spine;

@@ -1,4 +1,3 @@
-using LocalConfig;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
-using Protocol;
 
 public class GenderDungeon : EndlessDungeon
 {

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using System;
-using ConfigModel;
-using DataModel;
-using LibNet;
-using LibPlugin;
 using UnityEngine;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
-using ngui.common;
 
 public class GuildWarLogWindow : BaseWindowWrapper<GuildWarLogWindow> {
 	UIButton buttonClose;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
-using ngui.common;
 
 /// <summary>
 /// Guild and single-player ranking tabs share one scroll panel with a table each.

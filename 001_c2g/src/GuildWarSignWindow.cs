@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using game.data;
 using c2g;
 using core.ProtoEnum;
 

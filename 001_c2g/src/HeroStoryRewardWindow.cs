@@ -3,7 +3,6 @@ using c2g;
 using core;
 using CrystalNetClient;
 using UnityEngine;
-using UnityExtends;
 
 // 活跃度报酬窗口
 public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>

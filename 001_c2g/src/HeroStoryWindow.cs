@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityExtends;
 using CrystalNetClient;
 using core;
 using c2g;

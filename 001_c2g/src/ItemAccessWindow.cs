@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using DataCenter;
 using System.Linq;
 
 public class ItemAccessWindow : BaseWindowWrapper<ItemAccessWindow>

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using core;
-using c2;
 
 /// <summary>
 /// Login screen: server choice, sign-in, account move, account data wipe and optional cache

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityExtends;
 
 /// <summary>
 /// Consent screen shown before login. Confirming records that the screen was shown, then opens

@@ -1,5 +1,4 @@
 using core;
-using message;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using SPacket;
 
 /// <summary>
 /// Escort stage: one extra ally, taken from a ProtectHpMore condition, is spawned after the player

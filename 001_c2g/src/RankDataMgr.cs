@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using core;
 using CrystalNetClient;
-using UI;
 using RankSystemType = core.ProtoEnum.RankSystemType;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using YGP;
 
 public class RecyleRuleWindow : BaseWindowWrapper<RecyleRuleWindow>
 {

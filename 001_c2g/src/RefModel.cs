@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Config;
 public class RefModel : SQLDataBase<int, RefModel>
 {
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Config;
 
 public class RefMonsterDrop : SQLDataBase<int, RefMonsterDrop>
 {

@@ -1,4 +1,3 @@
-using Config;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Crystal;
 using CrystalNetClient;
 using c2g;
 using core.RichRisk;

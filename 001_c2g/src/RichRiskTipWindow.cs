@@ -1,4 +1,3 @@
-using Crystal;
 using System.Collections.Generic;
 using UnityEngine;
 using core.RichRisk;

@@ -2,11 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Collections.Extends;
-using Config;
-using Engine;
-using Engine.Utility;
-using Protocol;
 
 /// <summary>
 /// Drives the rune merge screen: a breadcrumb of selected runes on top, and below it either the

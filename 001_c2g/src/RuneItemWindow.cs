@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ProtoEnum;
-using Protocol;
 using c2g;
 
 //符文展示及更多途径界面

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using SPacket;
 
 /// <summary>
 /// Search stage: enemy health is shared across attempts, seeded from the server's per-mob state and

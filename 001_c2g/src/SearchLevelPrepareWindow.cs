@@ -1,6 +1,5 @@
 using System;
 using core;
-using ado;
 using UnityEngine;
 
 /// <summary>

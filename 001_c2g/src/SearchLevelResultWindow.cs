@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ado;
 using core;
 using System.Collections.Generic;
 /// <summary>

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
 using UnityEngine;
-using UnityConsts;
 
 public class ShoperAppearWindow : BaseWindowWrapper<ShoperAppearWindow>
 {

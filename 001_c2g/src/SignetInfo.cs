@@ -1,4 +1,3 @@
-using LocalConfig;
 
 /// <summary>
 /// 紋章

@@ -1,5 +1,4 @@
 using System;
-using erT;
 using System.Collections;
 using System.Collections.Generic;
 using c2g;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using SPacket;
 
 /// <summary>
 /// Scripted tutorial battle: a chosen leader, three fixed helpers spawned later, and a boss, all

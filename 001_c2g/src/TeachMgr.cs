@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using SPacket;
 
 /// <summary>
 /// Runs a tutorial group as a queue: each command ends by its EndType, and the next starts by its

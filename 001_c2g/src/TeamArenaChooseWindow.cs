@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProtoMsg;
 using CrystalNetClient;
 using core.ProtoEnum;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ProtoMsg;
 using CrystalNetClient;
 using core.ProtoEnum;
 

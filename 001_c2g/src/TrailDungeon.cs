@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using LinkCards;
 
 /// <summary>
 /// 纪念关。通过传入关卡ID，动态生成Monster，并判断状态以获取关卡是否结束

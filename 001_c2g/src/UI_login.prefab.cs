@@ -1,7 +1,4 @@
 using System;
-using CrystalSkill;
-using CrystalCommon;
-using CrystalEnum;
 using CrystalNetClient;
 using UnityEngine;
 

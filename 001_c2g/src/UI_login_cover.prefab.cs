@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CrystalSkill;
-using CrystalCommon;
-using CrystalEnum;
 using CrystalNetClient;
 using UnityEngine;
 

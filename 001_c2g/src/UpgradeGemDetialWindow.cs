@@ -1,7 +1,5 @@
-using content;
 using System.Collections.Generic;
 using UnityEngine;
-using YGPlugin.Android;
 
 /// <summary>
 /// Shows a gem's attributes at its current level beside the next level, reusing row objects between

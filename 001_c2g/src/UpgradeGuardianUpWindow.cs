@@ -1,6 +1,5 @@
 using UnityEngine;
 using core;
-using YGPTool;
 
 /// <summary>
 /// Result popup for a guardian level-up: shows stats at the old and new level side by side, plus

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Module.Log;
 using core;
 /// <summary>
 ///  提升系统界面控制

@@ -1,5 +1,4 @@
 using UnityEngine;
-using uGUI;
 
 //觉醒成功
 public class WakeUpSuccessWindow : BaseWindowWrapper<WakeUpSuccessWindow>

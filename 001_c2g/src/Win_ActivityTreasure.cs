@@ -2,12 +2,8 @@ using CrystalNetClient;
 using UnityEngine;
 using System.Collections.Generic;
 using c2g;
-using user2proxy;
 using core;
-using tx_behavior_prog;
 using System.Linq;
-using behaviorprog;
-using game;
 
 // 超级财宝活动主界面
 public class ActivityTreasure : ActivitySubWindow

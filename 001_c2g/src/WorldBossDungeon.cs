@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using YGOSDK;
 
 /// <summary>
 /// Timed world-boss fight; once the total time runs out the boss switches to a final command list,

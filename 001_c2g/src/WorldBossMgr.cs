@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using crystal.msg;
 using core;
 
 public class WorldBossMgr : Singleton<WorldBossMgr>
