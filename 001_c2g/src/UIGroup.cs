@@ -1,0 +1,46 @@
+using UnityEngine;
+
+/// <summary>
+/// A row or cell of a list: InitGroup binds it to its GameObject, groupButton takes its clicks.
+/// </summary>
+public class UIGroup
+{
+    public GameObject parent;
+    public int sid;
+    public UIEventTrigger groupButton;
+
+    public virtual void InitGroup(GameObject _parent)
+    {
+        parent = _parent;
+    }
+
+    protected virtual void ClearGroup() { }
+
+    public virtual void SetActive(bool _active)
+    {
+        parent.SetActive(_active);
+    }
+
+    public virtual void Show(bool _show)
+    {
+        SetActive(_show);
+    }
+
+    /// <summary>
+    /// A click on the row runs _call in place of the earlier ones; unless told otherwise the
+    /// press and release handlers (e.g. a tooltip) are dropped too.
+    /// </summary>
+    public void SetOnClickCall(EventDelegate.Callback _call, bool _clearPress = true)
+    {
+        if (groupButton == null)
+        {
+            groupButton = parent.AddMissingComponent<UIEventTrigger>();
+        }
+        EventDelegate.Set(groupButton.onClick, _call);
+        if (_clearPress)
+        {
+            groupButton.onPress.Clear();
+            groupButton.onRelease.Clear();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The game's input, as NGUI's.
+/// </summary>
+public class UIInputEx : UIInput
+{
+}

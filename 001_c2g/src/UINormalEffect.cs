@@ -1,0 +1,35 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// An effect that starts after _delay and finishes after _lifeTime more seconds (0: plays until
+/// stopped); it is then removed unless it loops.
+/// </summary>
+public class UINormalEffect : UIEffect
+{
+    public static UINormalEffect BeginEffect(BaseWindow _window, string _name, GameObject _parent, float _delay = 0f, float _lifeTime = 0f, bool isLoop = false)
+    {
+        UINormalEffect effect = Create<UINormalEffect>(_window, _name, _parent);
+        effect.StartCoroutine(effect.Play(_delay, _lifeTime, isLoop));
+        return effect;
+    }
+
+    public static void StopEffect(GameObject _parent)
+    {
+        Stop<UINormalEffect>(_parent);
+    }
+
+    IEnumerator Play(float _delay, float _lifeTime, bool _isLoop)
+    {
+        if (_lifeTime <= 0f)
+        {
+            yield break;
+        }
+        yield return new WaitForSeconds(_delay + _lifeTime);
+        Finish();
+        if (!_isLoop)
+        {
+            StopEffect();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The game's scroll view, as NGUI's.
+/// </summary>
+public class UIScrollViewEx : UIScrollView
+{
+}
