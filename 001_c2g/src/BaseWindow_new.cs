@@ -1,5 +1,4 @@
 using UnityEngine;
-using YGPCommon;
 
 public class BaseWindowInfo : MonoBehaviour
 {

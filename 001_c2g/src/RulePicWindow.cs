@@ -16,20 +16,6 @@ public class RulePicWindow : BaseWindowWrapper<RulePicWindow>
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, DoClose);
     }
 
-    protected override void OnPreOpen()
-    {
-        base.OnPreOpen();
-
-        EventDelegate.Add(Launch.OnClickReturn, DoClose);
-    }
-
-    protected override void OnPreClose()
-    {
-        base.OnPreClose();
-
-        EventDelegate.Remove(Launch.OnClickReturn, DoClose);
-    }
-
     public void OpenWindow(string _url)
     {
         texRule.mainTexture = null;

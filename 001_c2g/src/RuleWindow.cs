@@ -18,20 +18,6 @@ public class RuleWindow : BaseWindowWrapper<RuleWindow>
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, DoClose);
     }
 
-    protected override void OnPreOpen()
-    {
-        base.OnPreOpen();
-
-        EventDelegate.Add(Launch.OnClickReturn, DoClose);
-    }
-
-    protected override void OnPreClose()
-    {
-        base.OnPreClose();
-
-        EventDelegate.Remove(Launch.OnClickReturn, DoClose);
-    }
-
     public void OpenWindow(RuleType _type)
     {
         OpenAndShowRule(GameMessage.GetLang("$Win_RuleTitle_" + _type), GameMessage.GetLang("$Win_Rule_" + _type));

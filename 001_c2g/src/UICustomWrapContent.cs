@@ -31,7 +31,9 @@ public class UICustomWrapContent : MonoBehaviour
     // The distance between two items.
     public int itemSize = 100;
 
+    // The scroll panel followed while clip move events are on, and where it last was.
     UIPanel panel;
+    Vector3 panelPosition;
 
     /// <summary>
     /// Lays the items out left to right in the order of their names.
@@ -53,33 +55,39 @@ public class UICustomWrapContent : MonoBehaviour
     public void AddClipMoveEvent()
     {
         panel = NGUITools.FindInParents<UIPanel>(gameObject);
-        panel.onClipMove += OnClipMove;
+        panelPosition = panel.transform.localPosition;
     }
 
     public void RemoveClipMoveEvent()
     {
-        if (panel != null)
-        {
-            panel.onClipMove -= OnClipMove;
-        }
+        panel = null;
     }
 
-    void OnClipMove(UIPanel _panel)
+    /// <summary>
+    /// A scroll moves the panel; each frame it has moved counts as one clip move.
+    /// </summary>
+    void Update()
     {
+        if (panel == null || panel.transform.localPosition == panelPosition)
+        {
+            return;
+        }
+        panelPosition = panel.transform.localPosition;
         if (NeedLoop)
         {
-            WrapItems(_panel);
+            WrapItems();
         }
         if (onPanelClipMove != null)
         {
-            onPanelClipMove(_panel);
+            onPanelClipMove(panel);
         }
     }
 
-    void WrapItems(UIPanel _panel)
+    void WrapItems()
     {
         int count = transform.childCount;
-        float center = _panel.clipOffset.x - transform.localPosition.x;
+        // The middle of the view, in the row's space.
+        float center = -panelPosition.x - transform.localPosition.x;
         float extent = itemSize * count * 0.5f;
         for (int i = 0; i < count; ++i)
         {

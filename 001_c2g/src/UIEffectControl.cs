@@ -4,21 +4,8 @@ using UnityEngine;
 /// The shade over the whole UI while an effect plays (the back key is ignored under it), and
 /// effects played in the middle of the UI for a time.
 /// </summary>
-public class UIEffectControl
+public class UIEffectControl : Singleton<UIEffectControl>
 {
-    static UIEffectControl instance;
-    public static UIEffectControl Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                instance = new UIEffectControl();
-            }
-            return instance;
-        }
-    }
-
     bool shade = false;
 
     public void ShadeNGUI(bool _shade)

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// A list grid that binds rows to data by index: ResetPosition lays out one row per item, the
-/// rows being copies of the grid's first child, and asks updateItem to fill each.
+/// A list grid that binds rows to data by index: ResetPosition lays out one cell per item, the
+/// cells being copies of the grid's first child, and asks updateItem to fill each.
 /// </summary>
 public class UIWrapItem : MonoBehaviour
 {
@@ -11,8 +11,9 @@ public class UIWrapItem : MonoBehaviour
 
     public OnUpdateItem updateItem;
     public int allItemCount = 0;
-    // The distance between two rows.
-    public int itemSize = 100;
+    // The size of a cell, and the cells on a line (left to right, then down).
+    public Vector2 itemSize = new Vector2(100f, 100f);
+    public int maxPerLine = 1;
 
     // The rows shown: indexes FirstItemIndex to LastItemIndex - 1.
     public int FirstItemIndex { get; private set; }
@@ -44,7 +45,7 @@ public class UIWrapItem : MonoBehaviour
         for (int i = 0; i < items.Count; ++i)
         {
             items[i].SetActive(i < allItemCount);
-            items[i].transform.localPosition = new Vector3(0f, -i * itemSize, 0f);
+            items[i].transform.localPosition = new Vector3(i % maxPerLine * itemSize.x, -(i / maxPerLine) * itemSize.y, 0f);
             if (i < allItemCount && updateItem != null)
             {
                 updateItem(items[i], i, i);

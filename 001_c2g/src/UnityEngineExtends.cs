@@ -38,11 +38,6 @@ public static class UnityEngineExtends
         return _go.GetComponentInParent<T>();
     }
 
-    public static T AddMissingComponent<T>(this Component _com) where T : Component
-    {
-        return _com.gameObject.AddMissingComponent<T>();
-    }
-
     public static void SetActive(this Component _com, bool _active)
     {
         _com.gameObject.SetActive(_active);
