@@ -70,6 +70,7 @@ public class BaseWindow
         uiPrefab = NGUITools.AddChild(WindowManager.uiRoot, prefab);
         uiPrefab.name = windowName;
         uiWindow = uiPrefab.AddMissingComponent<BaseWindowInfo>();
+        uiWindow.InitAnim();
         uiPanel = uiPrefab.AddMissingComponent<UIPanel>();
         if (uiWindow.closeOnBlur && uiWindow.tempCloseOnBlurPrefab != null)
         {
@@ -141,7 +142,6 @@ public class BaseWindow
     /// </summary>
     UITweener PlayAnim(int _mask, bool _forward)
     {
-        uiWindow.InitAnim();
         UITweener[] tweens = { uiWindow.tweenAlpha, uiWindow.tweenScale, uiWindow.tweenPositon };
         UITweener last = null;
         for (int i = 0; i < tweens.Length; ++i)
