@@ -34,8 +34,10 @@ public class UIScrollView : MonoBehaviour
         transform.localPosition = mStartPos;
     }
 
-    // The bars follow the content's bounds, which nothing measures here.
+    // The bars follow the content over its bounds and the content follows the bars; nothing measures
+    // bounds here, so neither moves.
     public virtual void UpdateScrollbars(bool recalculateBounds) { }
+    public virtual void UpdatePosition() { }
 
     public virtual void MoveRelative(Vector3 relative)
     {
