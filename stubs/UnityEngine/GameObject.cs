@@ -187,36 +187,23 @@ namespace UnityEngine
             foreach (Transform child in transformField.children.ToArray()) child.gameObject.BroadcastMessage(methodName, parameter, options);
         }
 
+        // Find: an active object by name, or by a path of names ("A/B"; a leading '/' starts at a top-level object).
         public static GameObject Find(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
-            string path = name.TrimStart('/');
-            int slash = path.IndexOf('/');
-            string first = slash < 0 ? path : path.Substring(0, slash);
-            foreach (GameObject root in EngineLoop.roots.ToArray())
+            bool fromRoot = name.StartsWith("/");
+            string[] parts = name.Trim('/').Split('/');
+            foreach (GameObject go in EngineLoop.AllGameObjects().ToArray())
             {
-                if (!root.activeInHierarchy) continue;
-                if (slash < 0)
+                if (go.name != parts[0] || !go.activeInHierarchy || (fromRoot && go.transform.parent != null)) continue;
+                Transform t = go.transform;
+                for (int i = 1; t != null && i < parts.Length; i++)
                 {
-                    GameObject found = root.FindActiveByName(name);
-                    if (found != null) return found;
+                    Transform next = null;
+                    foreach (Transform c in t.children) if (c.gameObject.name == parts[i] && c.gameObject.activeSelf) { next = c; break; }
+                    t = next;
                 }
-                else if (root.name == first)
-                {
-                    Transform t = root.transformField.Find(path.Substring(slash + 1));
-                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-                }
-            }
-            return null;
-        }
-        GameObject FindActiveByName(string n)
-        {
-            if (!activeSelfField) return null;
-            if (name == n) return this;
-            foreach (Transform child in transformField.children)
-            {
-                GameObject found = child.gameObject.FindActiveByName(n);
-                if (found != null) return found;
+                if (t != null) return t.gameObject;
             }
             return null;
         }
