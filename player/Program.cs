@@ -14,11 +14,14 @@ public static class Program
 
     public static void Main(string[] args)
     {
+        // The Launch scene holds one object, "Launch", with the Launch component; the game may load it again.
         Type launch = System.Type.GetType("Launch, Assembly-CSharp");
-        if (launch == null)
-            Console.WriteLine("The Launch component is not in the build yet; running the frame loop.");
-        else
-            new GameObject("Launch").AddComponent(launch);
+        EngineLoop.AddScene("Launch", () =>
+        {
+            if (launch == null) Console.WriteLine("The Launch component is not in the build yet; running the frame loop.");
+            else new GameObject("Launch").AddComponent(launch);
+        });
+        Application.LoadLevel("Launch");
 
         new Thread(ReadCommands) { IsBackground = true }.Start();
         var clock = Stopwatch.StartNew();

@@ -62,7 +62,7 @@ namespace UnityEngine
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.Japanese;
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static int loadedLevel { get { return 0; } }
+        public static int loadedLevel { get { return EngineLoop.SceneIndex(loadedLevelNameField); } }
         public static string loadedLevelName { get { return loadedLevelNameField; } }
         static string loadedLevelNameField = "Launch";
 
@@ -70,16 +70,13 @@ namespace UnityEngine
         public static void Quit() { quitRequested = true; }
         public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
 
-        // Loading a level: every object not kept with DontDestroyOnLoad is destroyed; no scene file is read.
-        public static void LoadLevel(string name)
-        {
-            loadedLevelNameField = name;
-            foreach (GameObject go in EngineLoop.roots.ToArray()) if (!go.keepOnLoad) Object.DestroyImmediate(go);
-            Time.LevelLoaded();
-        }
-        public static void LoadLevel(int index) { LoadLevel(index.ToString()); }
+        // Loading a level, at the end of the frame: every object not kept with DontDestroyOnLoad is destroyed and
+        // the level's objects are made by what EngineLoop.AddScene registered under its name (no scene file is read).
+        public static void LoadLevel(string name) { EngineLoop.pendingLevel = name; }
+        public static void LoadLevel(int index) { LoadLevel(EngineLoop.SceneName(index)); }
         public static AsyncOperation LoadLevelAsync(string name) { LoadLevel(name); return new AsyncOperation(); }
         public static AsyncOperation LoadLevelAsync(int index) { LoadLevel(index); return new AsyncOperation(); }
+        internal static void LevelLoaded(string name) { loadedLevelNameField = name; }
 
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public static event LogCallback logMessageReceived;

@@ -17,6 +17,23 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
         static readonly List<Action> mainThreadQueue = new List<Action>();
 
+        // The levels (scenes) by name, in build order; each makes its level's objects.
+        static readonly List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>>();
+        internal static string pendingLevel;
+        static bool appStarted;
+        public static void AddScene(string name, Action makeObjects) { scenes.Add(new KeyValuePair<string, Action>(name, makeObjects)); }
+        internal static string SceneName(int index) { return index >= 0 && index < scenes.Count ? scenes[index].Key : index.ToString(); }
+        internal static int SceneIndex(string name) { return Math.Max(0, scenes.FindIndex(s => s.Key == name)); }
+        static void LoadPendingLevel()
+        {
+            string name = pendingLevel;
+            pendingLevel = null;
+            foreach (GameObject go in roots.ToArray()) if (!go.keepOnLoad) Object.DestroyImmediate(go);
+            Application.LevelLoaded(name);
+            Time.LevelLoaded();
+            foreach (var scene in scenes) if (scene.Key == name) Safe(scene.Value);
+        }
+
         internal sealed class Invocation
         {
             public readonly MonoBehaviour owner; public readonly string method; public float due; public readonly float repeat;
@@ -68,7 +85,7 @@ namespace UnityEngine
             FrameStarted?.Invoke();
 
             // As a device does when the application starts: not paused, focused.
-            if (Time.frameCount == 1) { SendToAll("OnApplicationPause", false); SendToAll("OnApplicationFocus", true); }
+            if (!appStarted && behaviours.Count > 0) { appStarted = true; SendToAll("OnApplicationPause", false); SendToAll("OnApplicationFocus", true); }
             MonoBehaviour[] live = behaviours.ToArray();
             foreach (MonoBehaviour b in live)
                 if (Running(b) && !b.started) { b.started = true; b.CallMessage("Start", null); }
@@ -90,6 +107,7 @@ namespace UnityEngine
             foreach (var d in destroys.ToArray())
                 if (Time.time >= d.Value) { destroys.Remove(d); Object.DestroyImmediate(d.Key); }
             Input.EndFrame();
+            if (pendingLevel != null) LoadPendingLevel();
         }
         static bool Running(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
         static void StepCoroutines(bool endOfFrame)
