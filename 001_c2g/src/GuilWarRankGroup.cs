@@ -90,8 +90,7 @@ public class GuilWarRankGroup:UIGroup
     }
 
     /// <summary>
-    /// Same layout as the GuildRankInfo overload. Only the icon call differs, using
-    /// RefIcon.SetGuildIcon.
+    /// Same layout as the GuildRankInfo overload.
     /// </summary>
     public void SetGroupValue(GuildWarRankInfo _rankInfo)
     {
@@ -105,7 +104,7 @@ public class GuilWarRankGroup:UIGroup
         
         ranking.text = _rankInfo.rank > 3 ? GeneralDefine.GetRankString(_rankInfo.rank) : string.Empty;
         RefIcon.SetSprite(sptRanking, _rankInfo.rank > 3 ? "ArenaRankBg" : ArenaMgr.ArenaRankIcon[_rankInfo.rank]);
-        RefIcon.SetGuildIcon(guildIcon, _rankInfo.icon);
+        GuildMgr.SetGuildIcon(guildIcon, _rankInfo.icon);
         guildName.text = _rankInfo.name;
         Dictionary<StrongHoldQuality, int> dicQualityCount = new Dictionary<StrongHoldQuality, int>();
         foreach (RefGuildStrongHoldQuality refQuality in RefGuildStrongHoldQuality.GetAll())

@@ -51,7 +51,7 @@ public class GuildRankGroup : UIGroup
         // ArenaRankIcon is indexed by the rank itself, so rank 0 or below also reaches this lookup
         // and must exist in that table.
         RefIcon.SetSprite(sptRanking, guild.rank > 3 ? "ArenaRankBg" : ArenaMgr.ArenaRankIcon[guild.rank]);
-        RefIcon.SetGuildIcon(guildIcon, guild.icon);
+        GuildMgr.SetGuildIcon(guildIcon, guild.icon);
         guildName.text = guild.name;
         guildLevel.text = "Lv." + guild.guildLevel.Level;
         // The master name label is hidden when the name is null or empty, so the row does not show

@@ -36,7 +36,7 @@ public class TaskMgr : PluginSingleton<TaskMgr>
     private void InitTestData()
     {
         tasks.Clear();
-        RefTaskInfo[] ary = SQLDataBase<int, RefTaskInfo>.GetAll();
+        List<RefTaskInfo> ary = SQLDataBase<int, RefTaskInfo>.GetAll();
         foreach (RefTaskInfo r in ary)
         {
             TaskInfo.data data = new TaskInfo.data();

@@ -1,0 +1,16 @@
+public enum BuffType
+{
+	None,
+	Attack,
+	Defend,
+	MaxHp,
+	DamagePer,
+	DefensePer,
+	CritLevel,
+	CritResistLevel,
+	DodgeLevel,
+	PercisionLevel,
+	ParryLevel,
+	BreakParryLevel,
+	ShieldAddition
+}

@@ -1,0 +1,8 @@
+public enum CampType
+{
+	None,
+	Eastern,
+	Western,
+	ThreeKingdoms,
+	Blizzard
+}

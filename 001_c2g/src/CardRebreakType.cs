@@ -1,0 +1,6 @@
+public enum CardRebreakType
+{
+	Normal,
+	Advance,
+	Extreme
+}

@@ -1,0 +1,16 @@
+/// <summary>
+/// Sets an icon on a sprite by the icon's sprite name, switching the sprite to the loaded atlas
+/// that holds that sprite.
+/// </summary>
+public class RefIcon
+{
+    public static void SetSprite(UISprite _sprite, string _spriteName)
+    {
+        UIAtlas atlas = Singleton<AtlasMgr>.Instance.GetAtlasFromSpriteName(_spriteName);
+        if (atlas != null)
+        {
+            _sprite.atlas = atlas;
+        }
+        _sprite.spriteName = _spriteName;
+    }
+}

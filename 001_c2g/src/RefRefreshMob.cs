@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Monster waves of a dungeon.
+/// </summary>
+public class RefRefreshMob : SQLDataBase<int, RefRefreshMob>
+{
+    [PrimaryKey]
+    public int ID;
+    public int DungeonID;
+    public int Group;
+    public int CreatWave;
+    public List<int> MobID;
+    public string Pos;
+    public int Key;
+    public int Value;
+
+    public override string GetFirstKeyName()
+    {
+        return "ID";
+    }
+
+    public override void LoadByLine(Dictionary<string, string> _value, int _line)
+    {
+        base.LoadByLine(_value, _line);
+        ID = GetInt("ID");
+        DungeonID = GetInt("DungeonID");
+        Group = GetInt("Group");
+        CreatWave = GetInt("CreatWave");
+        MobID = GetList<int>("MobID", typeof(int));
+        Pos = GetString("Pos");
+        Key = GetInt("Key");
+        Value = GetInt("Value");
+    }
+}

@@ -1,0 +1,196 @@
+-- The configuration tables (refdata). The game makes its database from this file on the first start
+-- (SQLDataMgr): one table per Ref class, the columns spelt as the classes read them.
+
+CREATE TABLE "RefAchievement" ("ID" INTEGER PRIMARY KEY, "AchieveName" TEXT, "AchieveType" TEXT, "TaskType" TEXT, "Days" INTEGER, "Icon" TEXT, "Description" TEXT, "Process" TEXT, "FirstArgsList" TEXT, "PrizeIDList" TEXT);
+CREATE TABLE "RefActivity" ("ID" INTEGER PRIMARY KEY, "Type" TEXT, "Size" INTEGER);
+CREATE TABLE "RefAnniversaryLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "ConditionIDList" TEXT, "Group" INTEGER, "GroupName" TEXT, "IsBoss" TEXT, "Difficulty" INTEGER, "Level" INTEGER);
+CREATE TABLE "RefAnnouncement" ("ID" INTEGER PRIMARY KEY, "Title" TEXT, "Content" TEXT);
+CREATE TABLE "RefArenaRankingPrize" ("ID" INTEGER PRIMARY KEY, "Ranking" INTEGER, "MaxRanking" INTEGER, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefArenaScoreGrade" ("ID" INTEGER PRIMARY KEY, "Grades" INTEGER, "Ranking" INTEGER, "MaxRanking" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefBossAI" ("ID" INTEGER PRIMARY KEY, "BossID" INTEGER, "Time" INTEGER, "SkillID" INTEGER);
+CREATE TABLE "RefBossLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "Name" TEXT, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BOSSID" INTEGER, "Energy" INTEGER, "ElementType" TEXT, "SingleReward" INTEGER);
+CREATE TABLE "RefBreakSkill" ("ID" INTEGER PRIMARY KEY, "SkillID" INTEGER, "Stage" INTEGER, "ExtraSkill" INTEGER);
+CREATE TABLE "RefCampSkill" ("ID" INTEGER PRIMARY KEY, "Camp" TEXT, "SkillID" INTEGER, "Level" INTEGER);
+CREATE TABLE "RefCard" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Description" TEXT, "Icon" TEXT, "StarLevel" TEXT, "Quality" TEXT, "ConnectionID" INTEGER, "ModelID" INTEGER, "IsAwaken" TEXT, "FateID" TEXT, "FateEquipList" TEXT, "LeaderSkillID" INTEGER, "ActiveSkillID" INTEGER, "PassiveSkillID" TEXT, "ConvergenceHeroID" TEXT, "ConvergenceSkillID" INTEGER, "major" TEXT, "ElementID" TEXT, "CampType" TEXT, "GenderType" TEXT, "MonsterType" TEXT, "CardLevel" INTEGER, "CardExp" INTEGER, "WatchRange" INTEGER, "Attack" INTEGER, "GrowAttack" INTEGER, "Defense" INTEGER, "GrowDefense" INTEGER, "MaxHp" INTEGER, "GrowMaxHp" INTEGER, "Dodge" INTEGER, "DodgeUp" INTEGER, "Percision" INTEGER, "PercisionUp" INTEGER, "Parry" INTEGER, "ParryUp" INTEGER, "BreakParry" INTEGER, "BreakParryUp" INTEGER, "CritRate" INTEGER, "CritRateUp" INTEGER, "CritResistRate" INTEGER, "CritResistRateUp" INTEGER);
+CREATE TABLE "RefCardBreakCondition" ("ID" INTEGER PRIMARY KEY, "NeedCardQuality" TEXT, "BreakCostItemList" TEXT, "BreakCostCountList" TEXT, "ReBreakCostItemList" TEXT, "ReBreakCostCountList" TEXT, "ReBreakAdvanceCostItemList" TEXT, "ReBreakAdvanceCostCountList" TEXT, "ReBreakExtremeCostItemList" TEXT, "ReBreakExtremeCostCountList" TEXT);
+CREATE TABLE "RefCardChip" ("ID" INTEGER PRIMARY KEY, "ItemID" INTEGER, "ItemType" TEXT, "IconID" TEXT, "Name" TEXT, "ChipCount" INTEGER, "CostGold" INTEGER, "SoulStone" INTEGER, "CardID" INTEGER);
+CREATE TABLE "RefCardExp" ("Level" INTEGER PRIMARY KEY, "UpExp" INTEGER);
+CREATE TABLE "RefCardFate" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "NeedCardID" TEXT, "AttributeType" TEXT, "AttributeValue" TEXT);
+CREATE TABLE "RefCardrebirthfactor" ("Key" TEXT PRIMARY KEY, "ValueList" TEXT);
+CREATE TABLE "RefCheerCondition" ("CheerNo" INTEGER PRIMARY KEY, "TeamOrder" INTEGER, "NeedLevel" INTEGER, "NeedVip" INTEGER, "CostCrystal" INTEGER);
+CREATE TABLE "RefCheerStarBuff" ("StarAmount" INTEGER PRIMARY KEY, "SkillID" INTEGER, "NextAmount" INTEGER);
+CREATE TABLE "RefCompositeitem" ("ID" INTEGER PRIMARY KEY, "MergeType" INTEGER, "Quality" INTEGER, "CostMoney" INTEGER, "SuccRate" INTEGER);
+CREATE TABLE "RefCrystalPrice" ("Times" INTEGER PRIMARY KEY, "BuyEliteLevelChallengeCost" INTEGER, "BuyGWChallengeTimePrice" INTEGER, "BuyGloryArenaFight" INTEGER, "BuyLevelSweep" INTEGER, "BuyRichRiskDicePrice" INTEGER, "FateAwardRefresh" INTEGER, "FateDrawAward" INTEGER, "NormalGuardianCostGold" INTEGER, "RefreshArenaFightCDPrice" INTEGER, "RefreshArenaFightCountPrice" INTEGER, "RefreshGloryArenaFightCD" INTEGER, "SearchLevelFetchRewardPrice" INTEGER, "SearchLevelFetchTreasurePrice" INTEGER, "SpecialGuardianCostCrystal" INTEGER, "WorldBossInspiringPrice" INTEGER, "WorldBossInstantlyMassRevivePrice" INTEGER, "WorldBossInstantlyRevivePrice" INTEGER, "ThirdAnniversaryResetCost" INTEGER, "ThirdAnniversaryContinueCost" INTEGER);
+CREATE TABLE "RefDecomposition" ("ID" INTEGER PRIMARY KEY, "ConsumptionID" TEXT, "ConsumptionNum" TEXT);
+CREATE TABLE "RefDownloadTip" ("ID" INTEGER PRIMARY KEY, "Tip" TEXT);
+CREATE TABLE "RefElementLevel" ("ID" INTEGER PRIMARY KEY, "Element" TEXT, "LevelID" INTEGER);
+CREATE TABLE "RefEndlessLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "ConditionIDList" TEXT, "Group" INTEGER, "GroupName" TEXT, "IsBoss" TEXT, "Difficulty" INTEGER, "Level" INTEGER);
+CREATE TABLE "RefEndlessPrize" ("ID" INTEGER PRIMARY KEY, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefEndlessStarSkill" ("ID" INTEGER PRIMARY KEY, "SkillId" INTEGER, "Star" INTEGER, "Name" TEXT, "Desc" TEXT, "Icon" TEXT, "BgIcon" TEXT);
+CREATE TABLE "RefEquipChip" ("ID" INTEGER PRIMARY KEY, "ItemID" INTEGER, "ItemType" TEXT, "IconID" TEXT, "Name" TEXT, "ChipCount" INTEGER, "CostGold" INTEGER, "SoulStone" INTEGER, "EquipID" INTEGER);
+CREATE TABLE "RefEquipInfo" ("EquipId" INTEGER PRIMARY KEY, "Name" TEXT, "Description" TEXT, "Icon" TEXT, "Index" INTEGER, "Quality" TEXT, "AttributeType" TEXT, "BaseValue" TEXT, "UpValue" TEXT, "SuitID" INTEGER, "ConnectionID" INTEGER, "DecompositionID" INTEGER, "RaiseToRedID" INTEGER, "WashTypes" TEXT);
+CREATE TABLE "RefEquipRefine" ("ID" INTEGER PRIMARY KEY, "NextId" INTEGER, "Consume" TEXT, "Count" TEXT, "AttributeType" TEXT, "BaseValue" TEXT, "UpValue" TEXT);
+CREATE TABLE "RefEquipSuit" ("SuitID" INTEGER PRIMARY KEY, "SuitName" TEXT, "EquipList" TEXT, "Description" TEXT);
+CREATE TABLE "RefEquipUp" ("IndexID" INTEGER PRIMARY KEY, "CostGold" INTEGER);
+CREATE TABLE "RefEquipWashConditions" ("WashType" TEXT PRIMARY KEY, "VipLevel" INTEGER, "TeamLevel" INTEGER, "Qualities" TEXT);
+CREATE TABLE "RefEquipWashCost" ("WashType" TEXT PRIMARY KEY, "Gold" INTEGER, "Crystal" INTEGER, "Items" TEXT);
+CREATE TABLE "RefEquipWashUpLimit" ("ID" INTEGER PRIMARY KEY, "AttributeType" TEXT, "Level" TEXT, "Uplimit" INTEGER);
+CREATE TABLE "RefFactor" ("Name" TEXT PRIMARY KEY, "Value" INTEGER);
+CREATE TABLE "RefGem" ("ID" INTEGER PRIMARY KEY, "NextID" INTEGER, "BestExp" INTEGER, "Icon" TEXT, "Type" TEXT, "Level" INTEGER, "Name" TEXT, "Description" TEXT, "SameTypeAddExp" INTEGER, "AttributeOne" TEXT, "ValueOne" TEXT, "AttributeTwo" TEXT, "ValueTwo" TEXT, "AttributeThree" TEXT, "ValueThree" TEXT, "AttributeFour" TEXT, "ValueFour" TEXT);
+CREATE TABLE "RefGeneral" ("Key" TEXT PRIMARY KEY, "Value" TEXT);
+CREATE TABLE "RefGoodsInfo" ("ID" INTEGER PRIMARY KEY, "Title" TEXT, "GoodsType" TEXT, "GoodsID" INTEGER, "MoneyType" TEXT, "Price" INTEGER, "Discount" INTEGER, "DiscountType" TEXT);
+CREATE TABLE "RefGuardian" ("ID" INTEGER PRIMARY KEY, "CardIDList" TEXT, "SkillUsePowerUnlock" TEXT, "PassiveSkillIDList" TEXT, "GuardianName" TEXT, "Rating" TEXT, "Fragment" INTEGER, "TeamValueType" TEXT, "TeamBaseValue" TEXT, "TeamGrowthValue" TEXT, "TeamBuffUnlockGrade" TEXT, "HP" INTEGER, "ATK" INTEGER, "DEF" INTEGER, "DamagePer" INTEGER, "DefensePer" INTEGER, "GrowHP" INTEGER, "GrowATK" INTEGER, "GrowDEF" INTEGER, "GrowDamagePer" INTEGER, "GrowDefensePer" INTEGER, "Model" TEXT, "icon" TEXT, "Description" TEXT, "Effect" TEXT);
+CREATE TABLE "RefGuardianLevel" ("Level" INTEGER PRIMARY KEY, "LevelName" TEXT, "Grade" INTEGER, "StarLevel" INTEGER, "UpgradeExp" INTEGER, "UnlockSkillCount" INTEGER, "BuffSkillID" INTEGER, "BuffSkillLevel" INTEGER);
+CREATE TABLE "RefGuardianTrainingCrit" ("TrainingType" TEXT PRIMARY KEY, "BaseExp" INTEGER);
+CREATE TABLE "RefGuardianchip" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Quality" TEXT, "CardID" INTEGER, "BeastSoul" INTEGER, "Description" TEXT);
+CREATE TABLE "RefGuardiangrowup" ("ID" INTEGER PRIMARY KEY, "Rating" TEXT, "Level" INTEGER, "CostItemList" TEXT, "CostItemCount" TEXT, "NeedLevel" INTEGER, "Fragment" INTEGER, "GrowthRate" INTEGER);
+CREATE TABLE "RefGuardiantame" ("ID" INTEGER PRIMARY KEY, "Rating" TEXT, "Level" INTEGER, "CostItemList" TEXT, "CostItemCount" TEXT, "NeedGrowLevel" INTEGER, "ShieldAddition" INTEGER);
+CREATE TABLE "RefGuide" ("ID" INTEGER PRIMARY KEY, "NextID" INTEGER, "BaseID" INTEGER, "RestrictLevel" INTEGER, "GroupCondition" TEXT, "GroupConditionValue" TEXT, "ReserveCard" TEXT, "PauseGame" TEXT, "BeginContidion" TEXT, "BeginConditionValue" TEXT, "EndContidion" TEXT, "EndContidionValue" TEXT, "GuideType" TEXT, "DialogueID" INTEGER, "ClickWindow" TEXT, "ClickWidget" TEXT);
+CREATE TABLE "RefGuildBuildingLevel" ("ID" INTEGER PRIMARY KEY, "Type" TEXT, "Level" INTEGER, "DonateToNextLevel" INTEGER, "BuffLevel" INTEGER, "SkillID" INTEGER, "RewardID" INTEGER);
+CREATE TABLE "RefGuildDungeon" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "NeedLevel" INTEGER, "PreDungeonID" INTEGER, "Duration" INTEGER, "BossProgress" INTEGER, "CostDonate" INTEGER, "BossLevelID" INTEGER, "NormalLevelIDList" TEXT, "DayRepeat" INTEGER, "DayRefreshTimes" INTEGER, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
+CREATE TABLE "RefGuildJobInfo" ("GuildJobID" INTEGER PRIMARY KEY, "GuildJob" TEXT, "JobName" TEXT, "ChangeIcon" INTEGER, "ChangeNotice" INTEGER, "DealRequest" INTEGER, "DissoveGuild" INTEGER, "UpgradeGuild" INTEGER, "OpenGuildDungeon" INTEGER, "SignGuildWar" INTEGER, "FirePointTeam" INTEGER, "SortPointTeam" INTEGER);
+CREATE TABLE "RefGuildLevel" ("Level" INTEGER PRIMARY KEY, "MaxMemberAmount" INTEGER);
+CREATE TABLE "RefGuildSingleRankPrize" ("ID" INTEGER PRIMARY KEY, "Ranking" INTEGER, "MaxRanking" INTEGER, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefGuildStrongHoldQuality" ("Quality" TEXT PRIMARY KEY, "Icon" TEXT, "Score" INTEGER, "RewardID" INTEGER, "DefenderCount" INTEGER, "SignupCount" INTEGER, "SignupCostDonate" INTEGER);
+CREATE TABLE "RefGuildWarRankPrize" ("ID" INTEGER PRIMARY KEY, "Ranking" INTEGER, "MaxRanking" INTEGER, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefHelpSystem" ("ID" INTEGER PRIMARY KEY, "Title" TEXT, "Content" TEXT, "isLable" TEXT);
+CREATE TABLE "RefHeroStoryLevel" ("ID" INTEGER PRIMARY KEY, "HeroRefID" INTEGER, "Chapter" INTEGER, "LevelID" INTEGER);
+CREATE TABLE "RefHonourArenaRankingPrize" ("ID" INTEGER PRIMARY KEY, "Ranking" INTEGER, "MaxRanking" INTEGER, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefItem" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Quality" TEXT, "StarLevel" TEXT, "ItemType" TEXT, "ItemID" INTEGER, "ItemUseType" TEXT, "RewardList" TEXT);
+CREATE TABLE "RefItemChip" ("ID" INTEGER PRIMARY KEY, "ItemID" INTEGER, "ItemType" TEXT, "IconID" TEXT, "Name" TEXT, "ChipCount" INTEGER, "CostGold" INTEGER, "SoulStone" INTEGER);
+CREATE TABLE "RefKeywords" ("Keyword" TEXT PRIMARY KEY);
+CREATE TABLE "RefLadderGrade" ("ID" INTEGER PRIMARY KEY, "LadderLevel" INTEGER, "Type" TEXT, "Season" INTEGER, "Name" TEXT, "Icon" TEXT, "Material" TEXT, "DailyReward" INTEGER);
+CREATE TABLE "RefLadderLevelLimit" ("Type" TEXT PRIMARY KEY, "LevelLowerLimit" INTEGER, "LevelUpperLimit" INTEGER);
+CREATE TABLE "RefLadderSeasonPrize" ("ID" INTEGER PRIMARY KEY, "Season" INTEGER, "Type" TEXT, "RewardName" TEXT, "MailID" INTEGER);
+CREATE TABLE "RefLanguage" ("Key" TEXT PRIMARY KEY, "Text" TEXT);
+CREATE TABLE "RefLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "Name" TEXT, "Intro" TEXT, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BossID" INTEGER, "Monsters" TEXT, "Energy" INTEGER, "Reward" INTEGER, "ElementType" TEXT, "LevelType" TEXT, "DayRepeat" INTEGER);
+CREATE TABLE "RefLevelCondition" ("ID" INTEGER PRIMARY KEY, "Condition" TEXT, "ArgumentList" TEXT, "Comment" TEXT, "FailCondition" TEXT, "GiveStar" TEXT, "TeamLevel" INTEGER, "VipLevel" INTEGER);
+CREATE TABLE "RefLevelTower" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "ConditionIDList" TEXT, "BuffList" TEXT, "Group" INTEGER, "IsBoss" TEXT, "ActivityCount" INTEGER, "Reward" INTEGER, "ShowLevel" INTEGER, "MonsterLevel" INTEGER);
+CREATE TABLE "RefLoadingTips" ("TipsID" TEXT PRIMARY KEY, "BGName" TEXT, "Tips" TEXT);
+CREATE TABLE "RefMail" ("MailID" INTEGER PRIMARY KEY, "MailType" TEXT, "Title" TEXT, "MessageContent" TEXT, "PrizeID" INTEGER, "PickUpTimeLimit" INTEGER, "ReadRemainTime" INTEGER);
+CREATE TABLE "RefModel" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "IconID" TEXT, "NeedRunDust" TEXT, "ModelPreviewSize" REAL, "MainPreviewSize" REAL, "FrontEffect" TEXT, "BehindEffect" TEXT, "ModelBackGround" TEXT, "AttackSound" TEXT, "CritSound" TEXT, "SkillSound" TEXT, "VictorySound" TEXT);
+CREATE TABLE "RefMonsterDrop" ("DropId" INTEGER PRIMARY KEY, "GiveBloodHpPer" TEXT, "BloodType" TEXT, "BloodHealNum" TEXT, "BloodNum" TEXT, "GiveEnergyHpPer" TEXT, "EnergyType" TEXT, "EnergyRecoveryNum" TEXT, "EnergyNum" TEXT);
+CREATE TABLE "RefMusic" ("Name" TEXT PRIMARY KEY, "FileName" TEXT, "Delay" REAL);
+CREATE TABLE "RefNotification" ("ID" INTEGER PRIMARY KEY, "Title" TEXT, "Content" TEXT, "Hour" INTEGER, "Min" INTEGER, "Repeat" TEXT, "State" TEXT, "Type" TEXT, "Days" INTEGER);
+CREATE TABLE "RefNpcGuide" ("ID" INTEGER PRIMARY KEY, "GuideGroupID" INTEGER, "PreID" INTEGER, "BeginCondition" TEXT, "BeginConditionValue" TEXT, "Dialogue" TEXT);
+CREATE TABLE "RefOnlineAward" ("ID" INTEGER PRIMARY KEY, "OnlineTime" INTEGER, "Reward" INTEGER, "IsCycle" TEXT);
+CREATE TABLE "RefPlayerHeaderIcon" ("ID" INTEGER PRIMARY KEY, "Type" INTEGER, "CardId" INTEGER);
+CREATE TABLE "RefPowerSource" ("PowerRefreshTime" INTEGER PRIMARY KEY, "PowerPersistTime" INTEGER, "PowerCount" INTEGER, "Comment" TEXT);
+CREATE TABLE "RefProduce" ("ID" INTEGER PRIMARY KEY, "Desc" TEXT, "BgIcon" TEXT, "DungeonType" TEXT);
+CREATE TABLE "RefPuzzleBoxScore" ("ID" INTEGER PRIMARY KEY, "color" TEXT, "index" INTEGER, "needScore" INTEGER, "rewardID" INTEGER);
+CREATE TABLE "RefPuzzlerankingprize" ("Ranking" INTEGER PRIMARY KEY, "MaxRanking" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefRandomCard" ("ID" INTEGER PRIMARY KEY, "OneCost" INTEGER, "TenCost" INTEGER, "FreeTimes" INTEGER, "CostItemID" INTEGER, "ExtraExpDust" INTEGER);
+CREATE TABLE "RefRandomLoadingTips" ("TipsID" TEXT PRIMARY KEY, "Tips" TEXT);
+CREATE TABLE "RefRankSystem" ("RankType" TEXT PRIMARY KEY, "GroupName" TEXT, "RankName" TEXT, "GroupIcon" TEXT, "UnlockType" TEXT);
+CREATE TABLE "RefRefreshMob" ("ID" INTEGER PRIMARY KEY, "DungeonID" INTEGER, "Group" INTEGER, "CreatWave" INTEGER, "MobID" TEXT, "Pos" TEXT, "Key" INTEGER, "Value" INTEGER);
+CREATE TABLE "RefReward" ("RewardID" INTEGER PRIMARY KEY, "ItemList" TEXT, "CountList" TEXT);
+CREATE TABLE "RefRichRiskBuff" ("BuffId" INTEGER PRIMARY KEY, "BuffType" TEXT, "Value" INTEGER, "BuffDesc" TEXT, "BuffName" TEXT, "IconId" TEXT, "Quality" INTEGER);
+CREATE TABLE "RefRichRiskChapter" ("Chapter" INTEGER PRIMARY KEY, "RewardId" TEXT, "ChapterTitle" TEXT, "ChapterDesc" TEXT);
+CREATE TABLE "RefRichRiskEvent" ("EventId" TEXT PRIMARY KEY, "EventType" TEXT, "RewardId" TEXT, "ObjectId" TEXT, "EventIcon" TEXT, "BuildIcon" TEXT, "EventName" TEXT, "EventDesc" TEXT);
+CREATE TABLE "RefRichRiskReward" ("ID" INTEGER PRIMARY KEY, "RewardId" TEXT, "LevelBegin" INTEGER, "LevelEnd" INTEGER, "PrizeId" TEXT, "PrizeAmountMin" TEXT, "PrizeAmountMax" TEXT);
+CREATE TABLE "RefRichRiskScoreReward" ("ID" INTEGER PRIMARY KEY, "Score" INTEGER, "ItemList" TEXT, "ItemCountList" TEXT);
+CREATE TABLE "RefRoleName" ("ID" INTEGER PRIMARY KEY, "FirstName" TEXT, "LastName" TEXT);
+CREATE TABLE "RefRune" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Quality" TEXT, "StarLevel" INTEGER, "NeedLevel" INTEGER, "AttributeType" TEXT, "AttributeValue" TEXT, "CostMaterialList" TEXT, "CostCountList" TEXT, "CostGold" INTEGER, "ChipToRune" INTEGER, "MergeNeedCount" INTEGER);
+CREATE TABLE "RefSearchLevel" ("ID" INTEGER PRIMARY KEY, "NextID" INTEGER, "Name" TEXT, "OpenLv" INTEGER, "LevelRewardTip" TEXT, "BossRewardTip" TEXT);
+CREATE TABLE "RefSearchLevelReward" ("ID" INTEGER PRIMARY KEY, "RewardType" TEXT, "RewardTypeSS" INTEGER, "RewardTypeSSTip" TEXT);
+CREATE TABLE "RefSignInInfo" ("Month" INTEGER PRIMARY KEY, "VIPRewardCountList" TEXT);
+CREATE TABLE "RefSignet" ("ID" INTEGER PRIMARY KEY, "Icon" TEXT, "Name" TEXT, "Quality" TEXT, "ActivationUniItem" INTEGER, "ActivationCondition" TEXT, "ActivationAttribute" TEXT, "ActivationValue" TEXT, "Description" TEXT, "IsDisplay" TEXT, "IsUnlock" TEXT);
+CREATE TABLE "RefSkillEffect" ("EffectId" INTEGER PRIMARY KEY, "AttackPhase" TEXT, "CritAttackPhase" TEXT, "FlyPhase" TEXT, "CritFlyPhase" TEXT, "HitPhase" TEXT, "HitTargetPhase" TEXT);
+CREATE TABLE "RefSkillInfo" ("SkillId" INTEGER PRIMARY KEY, "Name" TEXT, "Desc" TEXT, "Introduce" TEXT, "IconId" TEXT, "CastDistance" INTEGER, "CastTarget" TEXT, "SelectConditions" TEXT, "SettleType" TEXT, "SettlePos" TEXT, "RangeType" TEXT, "RangeParamOne" INTEGER, "RageCost" INTEGER, "Skillcd" INTEGER, "SkillcdUp" INTEGER, "IntoBattlecd" INTEGER, "IntoBattlecdUp" INTEGER, "ExtraDamagePer" INTEGER, "ExtraDamagePerUp" INTEGER, "ExtraParameter" TEXT, "EffectId" INTEGER, "FlySpeed" INTEGER, "MaxHit" INTEGER, "SingleMaxHit" INTEGER, "PassiveAttribute" TEXT, "PassiveValue" TEXT, "PassiveValueUp" TEXT, "PassiveProportion" TEXT);
+CREATE TABLE "RefStarLangExtraAttr" ("ID" INTEGER PRIMARY KEY, "CardId" INTEGER, "LightenLevel" INTEGER, "AddType" TEXT, "AttributeType" TEXT, "AddValue" TEXT, "PassiveSkillID" INTEGER, "ConvergenceSkillID" INTEGER, "CostItemList" TEXT, "CostCountList" TEXT);
+CREATE TABLE "RefStarLangUpgrade" ("ID" INTEGER PRIMARY KEY, "AttributeType" TEXT, "AddLimit" INTEGER, "NormalCostItem" INTEGER, "NormalCost" INTEGER, "AdvanceCost" INTEGER);
+CREATE TABLE "RefStarLvlUpInfo" ("ID" INTEGER PRIMARY KEY, "StarLevel" INTEGER, "Times" INTEGER, "CardExpense" INTEGER);
+CREATE TABLE "RefSuitAttribute" ("ID" INTEGER PRIMARY KEY, "SuitID" INTEGER, "EquipedCount" INTEGER, "AttrType" TEXT, "AttrValue" TEXT);
+CREATE TABLE "RefTDMine" ("ID" INTEGER PRIMARY KEY, "Type" TEXT, "Icon" TEXT, "UniformId" INTEGER, "OutputNumber" INTEGER, "Time" INTEGER, "Level" INTEGER, "Gate" INTEGER);
+CREATE TABLE "RefTJArenaGrade" ("ID" INTEGER PRIMARY KEY, "RewardID" INTEGER);
+CREATE TABLE "RefTaskInfo" ("ID" INTEGER PRIMARY KEY);
+CREATE TABLE "RefTeach" ("ID" INTEGER PRIMARY KEY, "TeachGroup" INTEGER, "TeachCommand" TEXT, "CommandParam" TEXT, "TriggerType" TEXT, "TriggerParam" INTEGER, "EndType" TEXT);
+CREATE TABLE "RefTeamexp" ("Level" INTEGER PRIMARY KEY, "UpExp" INTEGER, "MaxEnergy" INTEGER, "BattleNumber" INTEGER, "LittleFriendNumber" INTEGER);
+CREATE TABLE "RefTreasureCount" ("ID" INTEGER PRIMARY KEY, "Group" INTEGER, "Digit" INTEGER, "AddedGoldNum" INTEGER);
+CREATE TABLE "RefTreasureHunt" ("ID" INTEGER PRIMARY KEY, "ItemIDList" TEXT, "ItemCountList" TEXT, "ShowItemID" INTEGER, "Title" TEXT, "UseClick" TEXT);
+CREATE TABLE "RefTrialScoreRankPrize" ("ID" INTEGER PRIMARY KEY, "Exp" INTEGER, "Gold" INTEGER);
+CREATE TABLE "RefTrialStarAddition" ("Star" INTEGER PRIMARY KEY, "Addition" INTEGER);
+CREATE TABLE "RefUniformItem" ("ID" INTEGER PRIMARY KEY, "ItemType" TEXT, "ItemID" INTEGER, "IconID" TEXT, "Name" TEXT, "Sell" INTEGER, "ProduceIdList" TEXT);
+CREATE TABLE "RefUnlockFunction" ("UnlockType" TEXT PRIMARY KEY, "UnlockLevel" INTEGER, "NeedFunction" TEXT);
+CREATE TABLE "RefVIP" ("VIPLevel" INTEGER PRIMARY KEY, "Exp" INTEGER, "OpenMine_LimitNum" INTEGER, "SearchLevelFetchTreasureCount" INTEGER, "SearchLevelFetchRewardCount" INTEGER, "DailyFrequencyBuyEnergy" INTEGER, "DailyFrequencyBuyMoney" INTEGER, "DailyFrequencyBuySkillPoint" INTEGER, "DailyReceiveActivityLimit" INTEGER, "EndlessRefreshCount" INTEGER, "ImmediateEndlessCleanSweep" TEXT, "DailyTrialLevelRepeatLimit" INTEGER, "DailySecretStoreMaxRefresh" INTEGER, "DailyGoldStoreMaxRefresh" INTEGER, "DailyEliteLevelRepeatLimit" INTEGER, "DailyEliteLevelResetRepeatLimit" INTEGER, "FateDrawCardNumAdd" INTEGER, "PrivilegePhysicalDan" INTEGER, "PrivilegeSliverChests" INTEGER, "PrivilegeGoldChests" INTEGER, "DailyFreeWorldChatCount" INTEGER, "WorldBossEnableAutoRevive" TEXT, "WorldBossEnableAutoFight" TEXT, "DailyFreeLevelSweep" INTEGER, "ElementLevelCount" INTEGER, "DailyTJArenaChallengeCount" INTEGER, "TJArenaGoldRewardRate" INTEGER, "GarrisonCardNum" INTEGER, "DailyNormalTrainCount" INTEGER, "DailySpecialTrainCount" INTEGER, "CritUpLevelList" TEXT, "CanCleanSweep" TEXT, "DailyRichRiskBuyDiceLimit" INTEGER, "BuyPuzzleLinkTimes" INTEGER);
+CREATE TABLE "RefVersionFeatures" ("Id" TEXT PRIMARY KEY, "CN" INTEGER, "JP" INTEGER, "KR" INTEGER, "EN" INTEGER, "TW" INTEGER, "RU" INTEGER);
+CREATE TABLE "RefWorldBoss" ("ID" INTEGER PRIMARY KEY, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BOSSID" INTEGER, "BossBirthPos" TEXT, "RankingRange" TEXT, "RankingRewards" TEXT, "KillRewards" TEXT, "WeeklyHeroList_1" TEXT, "WeeklyHeroList_2" TEXT, "WeeklyHeroList_3" TEXT, "WeeklyHeroList_4" TEXT, "WeeklyHeroSkillList" INTEGER, "DailyHeroList" TEXT, "DailyHeroSkillList" INTEGER);
+CREATE TABLE "RefWorldChannel" ("ID" INTEGER PRIMARY KEY, "ChannelName" TEXT);
+CREATE TABLE "RefWorshipCost" ("ID" INTEGER PRIMARY KEY, "MinVipLevel" INTEGER, "Money" INTEGER, "Crystal" INTEGER, "RewardActivity" INTEGER, "RewardList" TEXT);
+CREATE TABLE "RefWriteCommentUrlList" ("Id" TEXT PRIMARY KEY, "URL" TEXT);
+CREATE TABLE "RefYahooGoodsDic" ("ID" INTEGER PRIMARY KEY, "YahooID" TEXT);
+
+-- Rows. Lists are written "a,b,c"; enums by name; flags as 1 or 0.
+
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES
+ ('$confirm', 'Confirm'), ('$cancel', 'Cancel'), ('$update', 'Update'), ('OK', 'OK'), ('Cancel', 'Cancel'),
+ ('AnotherAccountLogin', 'This account has logged in elsewhere.'), ('ServerMaintaining', 'The server is under maintenance.'),
+ ('WaringRestart', 'Please restart the game.'), ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
+ ('ServerLoadState_Yellow', 'Busy'), ('ServerLoadState_Red', 'Full'), ('CheckRes', 'Checking resources...'),
+ ('Downloading', 'Downloading {0}/{1}'), ('FirstLoadingRes', 'Preparing resources for the first start...'),
+ ('LoadingRes', 'Loading resources...'), ('LocalLoad', 'Loading...'), ('ExitGame', 'Quit the game?'),
+ ('Exist_Tips', 'Tips'), ('OpenPositionLevel', 'Opens at level {0}'), ('Tips_Loading_1', 'Cards of the same element fight better together.'),
+ ('Tips_Loading_2', 'Break through a card to raise its skills.'), ('Tips_Loading_3', 'VIP levels give more daily purchases.'),
+ ('Card_10001', 'Swordsman'), ('Card_10002', 'Archer'), ('Card_10003', 'Healer'), ('Card_10004', 'Awakened Swordsman'),
+ ('Skill_1001', 'Slash'), ('Skill_1001_Desc', 'Deals {0} extra damage.'), ('Skill_1002', 'Arrow Rain'), ('Skill_1002_Desc', 'Hits all foes for {0}.'),
+ ('Gem_1', 'Wind Gem'), ('Gem_2', 'Wind Gem II'), ('Signet_1', 'Compass of Winds'), ('Quality_Orange', 'Needs an orange card'),
+ ('Attack', 'Attack'), ('Defend', 'Defense'), ('MaxHp', 'HP');
+
+INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading_1'), ('2', 'Tips_Loading_2'), ('3', 'Tips_Loading_3');
+
+INSERT INTO "RefKeywords" ("Keyword") VALUES ('admin'), ('gm'), ('system');
+
+INSERT INTO "RefTeamexp" ("Level", "UpExp", "MaxEnergy", "BattleNumber", "LittleFriendNumber") VALUES
+ (1, 100, 60, 3, 0), (2, 200, 62, 3, 0), (3, 300, 64, 4, 0), (4, 450, 66, 4, 1), (5, 600, 68, 5, 1),
+ (6, 800, 70, 5, 2), (7, 1000, 72, 5, 2), (8, 1300, 74, 5, 3), (9, 1600, 76, 5, 3), (10, 0, 78, 5, 3);
+
+INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "SearchLevelFetchRewardCount", "DailyFrequencyBuyEnergy",
+ "DailyFrequencyBuyMoney", "DailyFreeWorldChatCount", "DailyFreeLevelSweep", "CritUpLevelList", "CanCleanSweep",
+ "WorldBossEnableAutoFight", "WorldBossEnableAutoRevive", "TJArenaGoldRewardRate") VALUES
+ (0, 0, 1, 1, 2, 2, 3, -1, '0', 0, 0, 0, 100),
+ (1, 100, 1, 2, 3, 3, 5, 1, '0', 0, 0, 0, 100),
+ (2, 500, 2, 2, 4, 4, 10, 3, '0,1', 1, 0, 0, 100),
+ (3, 1000, 2, 3, 5, 5, -1, -1, '0,1', 1, 1, 0, 150),
+ (4, 3000, 3, 4, 6, 6, -1, -1, '0,1,2', 1, 1, 1, 200);
+
+INSERT INTO "RefSkillInfo" ("SkillId", "Name", "Desc", "IconId", "CastDistance", "SettleType", "RangeType", "Skillcd", "SkillcdUp",
+ "IntoBattlecd", "ExtraDamagePer", "ExtraDamagePerUp", "PassiveAttribute", "PassiveValue", "PassiveValueUp", "PassiveProportion") VALUES
+ (1001, 'Skill_1001', 'Skill_1001_Desc', 'Skill_1001', 200, 'Damage', 'Single', 5000, -100, 2000, 12000, 500, '', '', '', ''),
+ (1002, 'Skill_1002', 'Skill_1002_Desc', 'Skill_1002', 600, 'Damage', 'Circle', 8000, -200, 4000, 8000, 400, '', '', '', ''),
+ (1101, 'Skill_1001', 'Skill_1001_Desc', 'Skill_1001', 0, 'None', 'None', 0, 0, 0, 0, 0, 'Attack,MaxHp', '50,1000', '10,100', '0,1'),
+ (1102, 'Skill_1002', 'Skill_1002_Desc', 'Skill_1002', 0, 'None', 'None', 0, 0, 0, 0, 0, 'Defend', '30', '5', '0');
+
+INSERT INTO "RefBreakSkill" ("ID", "SkillID", "Stage", "ExtraSkill") VALUES
+ (1, 1001, 1, 1101), (2, 1001, 2, 0), (3, 1001, 3, 1102), (4, 1002, 1, 1102);
+
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES
+ (1, 'Gold', 0, 'Gold', 'Gold', 0), (2, 'Crystal', 0, 'Crystal', 'Crystal', 0), (3, 'Card', 10001, 'Hero_10001', 'Card_10001', 0),
+ (4, 'Item', 2001, 'Item_2001', 'Item_2001', 50), (5, 'Cardchip', 10001, 'Chip_10001', 'Card_10001', 10);
+
+INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
+ "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
+ (1, 'Quality_Orange', '3,1', '1,5000', '4,1', '2,2000', '4,2', '5,100', '2', '50'),
+ (2, 'Quality_Red', '3,1', '2,20000', '4,1', '4,4000', '4,2', '10,100', '2', '100');
+
+INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
+ "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
+ "CardLevel", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
+ (10001, 'Card_10001', 'Card_10001', 'Hero_10001', '3,5', 'Quality_Orange', 10004, 1, 0, '', 0, 1001, '1101', 0, 1, 'Wind', 'Eastern', 'Male', 'None', 1, 120, 12, 60, 6, 1000, 100, 300),
+ (10002, 'Card_10002', 'Card_10002', 'Hero_10002', '2,4', 'Quality_Purple', 0, 2, 0, '', 0, 1002, '', 0, 0, 'Fire', 'Western', 'Female', 'None', 1, 140, 14, 40, 4, 800, 80, 600),
+ (10003, 'Card_10003', 'Card_10003', 'Hero_10003', '2,4', 'Quality_Blue', 0, 3, 0, '', 0, 0, '1102', 0, 0, 'Water', 'Eastern', 'Female', 'None', 1, 80, 8, 50, 5, 900, 90, 500),
+ (10004, 'Card_10004', 'Card_10004', 'Hero_10004', '4,6', 'Quality_Red', 10001, 1, 1, '', 1101, 1001, '1101,1102', 1002, 1, 'Wind', 'Eastern', 'Male', 'None', 1, 200, 20, 100, 10, 2000, 200, 300);
+
+INSERT INTO "RefWorldBoss" ("ID", "SceneName", "StaticPos", "BirthPos", "BOSSID", "BossBirthPos", "RankingRange", "RankingRewards", "KillRewards",
+ "WeeklyHeroList_1", "WeeklyHeroList_2", "WeeklyHeroList_3", "WeeklyHeroList_4", "WeeklyHeroSkillList", "DailyHeroList", "DailyHeroSkillList") VALUES
+ (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10001', '10002', '', '', 1101, '10003', 1102),
+ (2, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10003', '', '', '', 1102, '10001', 1101);
+
+INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name", "SameTypeAddExp", "AttributeOne", "ValueOne",
+ "AttributeTwo", "ValueTwo", "AttributeThree", "ValueThree", "AttributeFour", "ValueFour") VALUES
+ (1, 2, 0, 'GemColor_1', 'Wind', 1, 'Gem_1', 10, 'Attack,Defend,MaxHp', '10,5,100', '', '', '', '', '', ''),
+ (2, -1, 100, 'GemColor_2', 'Wind,Fire', 2, 'Gem_2', 20, 'Attack,Defend,MaxHp', '20,10,200', 'DamagePer,DefensePer,MaxHp', '100,50,300', '', '', '', '');
+
+INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "ActivationCondition", "ActivationAttribute", "ActivationValue", "IsDisplay", "IsUnlock") VALUES
+ (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
+
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5');
