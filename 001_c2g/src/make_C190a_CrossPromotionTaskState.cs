@@ -1,6 +1,5 @@
 using System;
 using CrystalNetClient;
-using Unihper;
 
 public class make_C190a_CrossPromotionTaskState : NetworkPacket
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
-using Unihper;
 
 public class make_C2104_SaveArenacostFightReview : NetworkPacket
 {

@@ -1,6 +1,5 @@
 using CrystalNetClient;
 using System.Net.Sockets;
-using Module.Log;
 using ProtoBuf;
 using c2g;
 

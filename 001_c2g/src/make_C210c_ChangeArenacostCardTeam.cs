@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CrystalNetClient;
 using System.Net.Sockets;
-using Module.Log;
 using ProtoBuf;
 using c2g;
 

@@ -13,7 +13,7 @@ public class make_C2301_ThirdAnniversaryInfo : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_ThirdAnniversaryInfo.data _send_data_ = new C_ThirdAnniversaryInfo.data() ;
+        c2g.C_ThirdAnniversaryInfo.data _send_data_ = new c2g.C_ThirdAnniversaryInfo.data() ;
         NetworkPacket packet = new make_C2301_ThirdAnniversaryInfo();
         // Opcode 0x23 is shared by all the ThirdAnniversary builders here.
         packet.Opcode = 0x23 ;

@@ -11,7 +11,7 @@ public class make_C2302_ThirdAnniversarySettingTeam : NetworkPacket
 {
     public static NetworkPacket Make(ThirdAnniversary.team team)
     {
-        C_ThirdAnniversarySettingTeam.data _send_data_ = new C_ThirdAnniversarySettingTeam.data() ;
+        c2g.C_ThirdAnniversarySettingTeam.data _send_data_ = new c2g.C_ThirdAnniversarySettingTeam.data() ;
         // The team is set as a single field before the dump and serialization, which both read it.
         _send_data_.team = team ;
         NetworkPacket packet = new make_C2302_ThirdAnniversarySettingTeam();

@@ -10,7 +10,7 @@ public class make_C2303_ThirdAnniversaryEnter : NetworkPacket
 {
     public static NetworkPacket Make(Int32 levelId)
     {
-        C_ThirdAnniversaryEnter.data _send_data_ = new C_ThirdAnniversaryEnter.data() ;
+        c2g.C_ThirdAnniversaryEnter.data _send_data_ = new c2g.C_ThirdAnniversaryEnter.data() ;
         // The field is spelled levelId here, unlike levelID in the search-level messages.
         _send_data_.levelId = levelId ;
         NetworkPacket packet = new make_C2303_ThirdAnniversaryEnter();

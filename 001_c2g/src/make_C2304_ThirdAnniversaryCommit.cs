@@ -13,9 +13,9 @@ public class make_C2304_ThirdAnniversaryCommit : NetworkPacket
     /// <summary>
     /// Sends a finished event fight: its result, the checks, the level, an HP list and the boss HP.
     /// </summary>
-    public static NetworkPacket Make(ProtoEnum.FightResult fightResult,List<FightCheck.data> checks,Int32 levelId,List<Int32> hpList,Int32 bossHp)
+    public static NetworkPacket Make(core.ProtoEnum.FightResult fightResult,List<core.FightCheck.data> checks,Int32 levelId,List<Int32> hpList,Int32 bossHp)
     {
-        C_ThirdAnniversaryCommit.data _send_data_ = new C_ThirdAnniversaryCommit.data() ;
+        c2g.C_ThirdAnniversaryCommit.data _send_data_ = new c2g.C_ThirdAnniversaryCommit.data() ;
         _send_data_.fightResult = fightResult ;
         // Checks and the HP list are appended to the message's collections; every field is set
         // before the dump and serialization read them.

@@ -13,7 +13,7 @@ public class make_C2305_ThirdAnniversaryReset : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_ThirdAnniversaryReset.data _send_data_ = new C_ThirdAnniversaryReset.data() ;
+        c2g.C_ThirdAnniversaryReset.data _send_data_ = new c2g.C_ThirdAnniversaryReset.data() ;
         NetworkPacket packet = new make_C2305_ThirdAnniversaryReset();
         packet.Opcode = 0x23 ;
         // From the class name digits 2305.

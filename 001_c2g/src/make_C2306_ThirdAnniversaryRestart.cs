@@ -10,7 +10,7 @@ public class make_C2306_ThirdAnniversaryRestart : NetworkPacket
 {
     public static NetworkPacket Make(Int32 sceneID)
     {
-        C_ThirdAnniversaryRestart.data _send_data_ = new C_ThirdAnniversaryRestart.data() ;
+        c2g.C_ThirdAnniversaryRestart.data _send_data_ = new c2g.C_ThirdAnniversaryRestart.data() ;
         // The scene ID is the only field; it is set before the dump and serialization read it.
         _send_data_.sceneID = sceneID ;
         NetworkPacket packet = new make_C2306_ThirdAnniversaryRestart();

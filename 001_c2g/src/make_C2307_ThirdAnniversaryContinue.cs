@@ -13,7 +13,7 @@ public class make_C2307_ThirdAnniversaryContinue : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_ThirdAnniversaryContinue.data _send_data_ = new C_ThirdAnniversaryContinue.data() ;
+        c2g.C_ThirdAnniversaryContinue.data _send_data_ = new c2g.C_ThirdAnniversaryContinue.data() ;
         NetworkPacket packet = new make_C2307_ThirdAnniversaryContinue();
         // This matches the class name digits 2307.
         packet.Opcode = 0x23 ;

@@ -10,7 +10,7 @@ public class make_C230a_ThirdAnniversaryFetch : NetworkPacket
 {
     public static NetworkPacket Make(Int32 mode)
     {
-        C_ThirdAnniversaryFetch.data _send_data_ = new C_ThirdAnniversaryFetch.data() ;
+        c2g.C_ThirdAnniversaryFetch.data _send_data_ = new c2g.C_ThirdAnniversaryFetch.data() ;
         // The mode value is passed through as given; any Int32 is serialized.
         _send_data_.mode = mode ;
         NetworkPacket packet = new make_C230a_ThirdAnniversaryFetch();

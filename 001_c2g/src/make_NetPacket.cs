@@ -899,7 +899,7 @@ public class make_C1766_Puzzle_OpenTreasureBox : NetworkPacket
     /// <summary>
     /// color and index together identify one treasure box.
     /// </summary>
-    public static NetworkPacket Make(ProtoEnum.PuzzleColor color,int index)
+    public static NetworkPacket Make(core.ProtoEnum.PuzzleColor color,int index)
     {
         c2g.C_Puzzle_OpenTreasureBox.data pd = new c2g.C_Puzzle_OpenTreasureBox.data();
         pd.color = color;

@@ -21,7 +21,7 @@ namespace c2g
 			// Token: 0x170009E8 RID: 2536
 			// (get) Token: 0x06002134 RID: 8500 RVA: 0x001275B4 File Offset: 0x001257B4
 			[ProtoMember(2, DataFormat = DataFormat.Default, Name = "prizeList")]
-			public List<FightPrize.data> prizeList
+			public List<core.FightPrize.data> prizeList
 			{
 				// There is no setter and the list starts empty, so Read appends into it; a reply
 				// with no prizes gives an empty list, not null.
@@ -32,7 +32,7 @@ namespace c2g
 			}
 
 			// Token: 0x06002136 RID: 8502 RVA: 0x001275CC File Offset: 0x001257CC
-			private List<FightPrize.data> _prizeList = new List<FightPrize.data>();
+			private List<core.FightPrize.data> _prizeList = new List<core.FightPrize.data>();
 
 			// Token: 0x06002137 RID: 8503 RVA: 0x001275D4 File Offset: 0x001257D4
 			private IExtension extensionObject;

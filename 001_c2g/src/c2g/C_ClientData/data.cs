@@ -1,0 +1,34 @@
+namespace c2g.C_ClientData
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private long _cId = default(long);
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"cId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long cId
+		{
+			get { return _cId; }
+			set { _cId = value; }
+		}
+		
+		private int _idx = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"idx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int idx
+		{
+			get { return _idx; }
+			set { _idx = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

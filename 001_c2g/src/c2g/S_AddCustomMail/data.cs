@@ -1,0 +1,24 @@
+namespace c2g.S_AddCustomMail
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private core.MailInfo.data _newMail = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"newMail", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.MailInfo.data newMail
+		{
+			get { return _newMail; }
+			set { _newMail = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

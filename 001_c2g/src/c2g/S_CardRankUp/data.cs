@@ -1,0 +1,33 @@
+namespace c2g.S_CardRankUp
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private core.ProtoEnum.RankUpResult _result;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.RankUpResult result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+		
+		private int _sId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"sId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int sId
+		{
+			get { return _sId; }
+			set { _sId = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

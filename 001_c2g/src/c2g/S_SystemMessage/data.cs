@@ -1,0 +1,32 @@
+namespace c2g.S_SystemMessage
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private string _key = "";
+		[global::System.ComponentModel.DefaultValue("")]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"key", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string key
+		{
+			get { return _key; }
+			set { _key = value; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<string> _messages = new global::System.Collections.Generic.List<string>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"messages", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<string> messages
+		{
+			get { return _messages; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

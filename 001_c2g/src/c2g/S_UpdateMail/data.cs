@@ -1,0 +1,33 @@
+namespace c2g.S_UpdateMail
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private long _sId = default(long);
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"sId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long sId
+		{
+			get { return _sId; }
+			set { _sId = value; }
+		}
+		
+		private core.ProtoEnum.UpdateMailType _res;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"res", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.UpdateMailType res
+		{
+			get { return _res; }
+			set { _res = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

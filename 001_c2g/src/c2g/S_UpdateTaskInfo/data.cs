@@ -1,0 +1,33 @@
+namespace c2g.S_UpdateTaskInfo
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private bool _success = default(bool);
+		[global::System.ComponentModel.DefaultValue(default(bool))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"success", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool success
+		{
+			get { return _success; }
+			set { _success = value; }
+		}
+		
+		private core.TaskInfo.data _taskInfo;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"taskInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.TaskInfo.data taskInfo
+		{
+			get { return _taskInfo; }
+			set { _taskInfo = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

@@ -1,0 +1,57 @@
+namespace core.FightReviewInfo
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"summarySideInfo")]
+	public class summarySideInfo : global::ProtoBuf.IExtensible
+	{
+		public summarySideInfo() {}
+		
+		private long _cid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"cid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long cid
+		{
+			get { return _cid; }
+			set { _cid = value; }
+		}
+		
+		private int _icon;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int icon
+		{
+			get { return _icon; }
+			set { _icon = value; }
+		}
+		
+		private string _name = "";
+		[global::System.ComponentModel.DefaultValue("")]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		
+		private int _teamLevel;
+		[global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"teamLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int teamLevel
+		{
+			get { return _teamLevel; }
+			set { _teamLevel = value; }
+		}
+		
+		private int _score;
+		[global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int score
+		{
+			get { return _score; }
+			set { _score = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

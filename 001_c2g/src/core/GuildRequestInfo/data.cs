@@ -1,0 +1,49 @@
+namespace core.GuildRequestInfo
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private int _cid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"cid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int cid
+		{
+			get { return _cid; }
+			set { _cid = value; }
+		}
+		
+		private int _icon;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int icon
+		{
+			get { return _icon; }
+			set { _icon = value; }
+		}
+		
+		private int _lv;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"lv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int lv
+		{
+			get { return _lv; }
+			set { _lv = value; }
+		}
+		
+		private string _name = "";
+		[global::System.ComponentModel.DefaultValue("")]
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

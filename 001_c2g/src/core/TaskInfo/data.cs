@@ -1,0 +1,40 @@
+namespace core.TaskInfo
+{
+	
+	/// <summary>
+	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private int _taskId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"taskId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int taskId
+		{
+			get { return _taskId; }
+			set { _taskId = value; }
+		}
+		
+		private int _completeCount;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"completeCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int completeCount
+		{
+			get { return _completeCount; }
+			set { _completeCount = value; }
+		}
+		
+		private int _isCompleted;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"isCompleted", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int isCompleted
+		{
+			get { return _isCompleted; }
+			set { _isCompleted = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}
