@@ -146,7 +146,7 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
      * */
     public void cbServerVersion(NetworkPacket _msg)
     {
-        S_ServerVersion.data data = _msg.GetPacketData<S_ServerVersion.data>();
+        c2g.S_ServerVersion.data data = _msg.GetPacketData<c2g.S_ServerVersion.data>();
         PluginSingleton<VersionMgr>.Instance.InitServerTime(data);
         // Server revision 0 marks a test build; the warning is shown but the update timer still
         // starts.
@@ -161,7 +161,7 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
      * */
     private void OnGetSystemMessage(NetworkPacket _msg)
     {
-        S_SystemMessage.data data = _msg.GetPacketData<S_SystemMessage.data>();
+        c2g.S_SystemMessage.data data = _msg.GetPacketData<c2g.S_SystemMessage.data>();
 
         GameMessage.ShowMessage(data.key, data.messages.ToArray());
     }
@@ -172,7 +172,7 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
     /// <param name="_msg"></param>
     public void S0106_SendLoginMessage(NetworkPacket _msg)
 	{
-		S_SendLoginMessage.data data = _msg.GetPacketData<S_SendLoginMessage.data>();
+		c2g.S_SendLoginMessage.data data = _msg.GetPacketData<c2g.S_SendLoginMessage.data>();
         PluginSingleton<VersionMgr>.Instance.LoginMessage(data);
         // The after-game notice opens once, only when no guide is running; after that only the tag
         // on the main window is shown.
@@ -198,7 +198,7 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
     {
         // The order matters: the version constants must be loaded before the comparisons and the
         // SDK and effect steps, which read VersionMgr flags they set.
-        R_ClientVersion.data data = _msg.GetPacketData<R_ClientVersion.data>();
+        c2a.R_ClientVersion.data data = _msg.GetPacketData<c2a.R_ClientVersion.data>();
         PluginSingleton<VersionMgr>.Instance.localVersion = Config.GetConfig("Config").version;
         PluginSingleton<VersionMgr>.Instance.InitAnnouncements(data.announcement);
         PluginSingleton<VersionMgr>.Instance.InitVersionConstant(data.versionconstant);
@@ -264,7 +264,7 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
     /// <param name="_msg"></param>
     private void GetDynamicKey(NetworkPacket _msg)
     {
-        S_GetDynamicKey.data data = _msg.GetPacketData<S_GetDynamicKey.data>();
+        c2g.S_GetDynamicKey.data data = _msg.GetPacketData<c2g.S_GetDynamicKey.data>();
         // Without sign or cheat check the game is entered at once; otherwise EnterGame waits for a
         // successful OnAppSignCheck.
         if (data.needSign || data.needCheatCheck)
@@ -286,7 +286,7 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
     /// <param name="_msg"></param>
     private void OnAppSignCheck(NetworkPacket _msg)
     {
-        S_SendAppSign.data data = _msg.GetPacketData<S_SendAppSign.data>();
+        c2g.S_SendAppSign.data data = _msg.GetPacketData<c2g.S_SendAppSign.data>();
         // A failed check does nothing here, so login does not continue.
         if (data.success)
         {

@@ -164,11 +164,11 @@ public class StandInServer
                 }
                 if (account == null)
                 {
-                    r.result = core.ProtoEnum.LoginResult.NotExistUser;
+                    r.result = core.ProtoEnum.LoginResult.NOUSER;
                 }
                 else if (account.password != (a.authcode ?? ""))
                 {
-                    r.result = core.ProtoEnum.LoginResult.UsernameInvalid;
+                    r.result = core.ProtoEnum.LoginResult.PASSWORDERROR;
                 }
                 else
                 {
@@ -287,7 +287,7 @@ public class StandInServer
                 int uid;
                 if (conn.server.status == (int)ServerStatus.ShutDown)
                 {
-                    r.result = core.ProtoEnum.LoginResult.ProcessFailed;
+                    r.result = core.ProtoEnum.LoginResult.SERVER_IS_UPDATING;
                 }
                 else if (a.sessionCode != null && sessionCodes.TryGetValue(a.sessionCode, out uid) && uid == a.uid)
                 {
@@ -296,7 +296,7 @@ public class StandInServer
                 }
                 else
                 {
-                    r.result = core.ProtoEnum.LoginResult.NotCached;
+                    r.result = core.ProtoEnum.LoginResult.SESSION_OUTOFDATE;
                 }
                 Log("enter game uid " + a.uid + ": " + r.result);
                 Reply(conn, 1, 1, r);
