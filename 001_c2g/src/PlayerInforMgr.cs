@@ -14,11 +14,16 @@ public class PlayerInfo
     public int money;
     public int crystal;
     public int activity;
+    public int tdActivity;
+    public int stdActivity;
+    public int guardian;
     public int soulStone;
     public int dreamCoins;
     public int expDust;
     public int iconId;
     public int initCardSid;
+    public int borderId;
+    public bool worldBossAutoFight;
 }
 
 /// <summary>
