@@ -103,7 +103,7 @@ public class AddFriendListProxy : SubWindow
        rewardTable.repositionNow = true;
     }
 
-    public void AddRecommended(FriendInfo.data info)
+    public void AddRecommended(core.FriendInfo.data info)
     {
         var go = NGUITools.AddChild(rewardTable.gameObject, recommendedTemp);
         RecommendedFriendProxy friendPlan = new RecommendedFriendProxy();

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using CrystalNetClient;
 using core;
-using Google.Protobuf.Collections;
 using RankSystemType = core.ProtoEnum.RankSystemType;
 
 public class AllRankWindow : BaseWindowWrapper<AllRankWindow>

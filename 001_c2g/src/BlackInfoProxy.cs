@@ -13,7 +13,7 @@ public class BlackInfoProxy : UIGroup
     UIButton btnCheck;
     UILabelEx lblInfo;
 
-    FriendInfo.data info;
+    core.FriendInfo.data info;
 
     /// <summary>
     /// 初始化
@@ -35,7 +35,7 @@ public class BlackInfoProxy : UIGroup
     /// 设置数据
     /// </summary>
     /// <param name="_info"></param>
-    public void SetData(FriendInfo.data _info)
+    public void SetData(core.FriendInfo.data _info)
     {
         info = _info;
         RefIcon.SetSprite(sptHeadIcon, _info.icon);

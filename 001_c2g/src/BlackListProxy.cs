@@ -81,7 +81,7 @@ public class BlackListProxy : SubWindow
     /// 添加新黑名单成员
     /// </summary>
     /// <param name="info"></param>
-    public void AddBlack(FriendInfo.data info)
+    public void AddBlack(core.FriendInfo.data info)
     {
         var go = NGUITools.AddChild(rewardTable.gameObject, blackTemp);
 

@@ -290,3 +290,71 @@ public class BreakProGroup : UIGroup
         BaseWindowWrapper<UnderstandWindow>.instance.OpenWindow(card, breakInfo);
     }
 }
+
+/// <summary>
+/// The player's cards. A deleted card leaves the list when the server confirms it (3, 3).
+/// </summary>
+public class CardListMgr : Singleton<CardListMgr>
+{
+    public List<CardInfo> cardList = new List<CardInfo>();
+
+    public void Init()
+    {
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 3, OnS0303_DelCard, true);
+    }
+
+    public void Clear()
+    {
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 3, OnS0303_DelCard);
+        cardList.Clear();
+    }
+
+    private void OnS0303_DelCard(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_DelCard.data data = _msg.GetPacketData<c2g.S_DelCard.data>();
+        if (data.success)
+        {
+            cardList.RemoveAll(x => x.sId == data.sId);
+        }
+    }
+
+    /// <summary>
+    /// Adds a card built from the server's record to a list and returns it.
+    /// </summary>
+    public static CardInfo AddCard(List<CardInfo> _list, core.CardInfo.data _data)
+    {
+        CardInfo card = new CardInfo();
+        card.SetData(_data);
+        _list.Add(card);
+        return card;
+    }
+
+    /// <summary>
+    /// Null when the player has no card of that sId.
+    /// </summary>
+    public CardInfo GetPlayerCardInfo(int _sid)
+    {
+        return cardList.Find(x => x.sId == _sid);
+    }
+
+    /// <summary>
+    /// Every copy of one card.
+    /// </summary>
+    public List<CardInfo> GetRefIDList(int _refId)
+    {
+        return cardList.FindAll(x => x.cardData != null && x.cardData.ID == _refId);
+    }
+
+    /// <summary>
+    /// The card the player chose when creating the role.
+    /// </summary>
+    public CardInfo GetInitCard()
+    {
+        return GetPlayerCardInfo(Singleton<PlayerInforMgr>.Instance.playerInfo.initCardSid);
+    }
+
+    public void Send_C0337_CardBreak(int _sid, List<int> _cardIDs, List<int> _equipIDs)
+    {
+        Launch.session.Send(make_C0337_CardBreak.Make(_sid, _cardIDs, _equipIDs));
+    }
+}

@@ -26,7 +26,7 @@ public class ChatMgr : Singleton<ChatMgr> {
     /// </summary>
     private Dictionary<int, List<ChatInfo>> worldChannelsDict = new Dictionary<int, List<ChatInfo>>();//各个世界频道的聊天信息记录
     private Dictionary<ProtoEnum.ChatType, int> newChatCount = new Dictionary<ProtoEnum.ChatType, int>();
-    public List<ChatInfo.data> chatInfos = new List<ChatInfo.data>();
+    public List<core.ChatInfo.data> chatInfos = new List<core.ChatInfo.data>();
     /*
 	 * add for duplicate filter
 	 * hash code is Sender, time, msg
@@ -154,7 +154,7 @@ public class ChatMgr : Singleton<ChatMgr> {
      */
     private void OnResetWorldChatFreeTimes(NetworkPacket _msg)
     {
-        S_ResetWorldChatFreeTimes.data data = _msg.GetPacketData<S_ResetWorldChatFreeTimes.data>();
+        c2g.S_ResetWorldChatFreeTimes.data data = _msg.GetPacketData<c2g.S_ResetWorldChatFreeTimes.data>();
         // On success the remaining count is queried again rather than taken from this reply.
         if (data.success)
         {
@@ -170,7 +170,7 @@ public class ChatMgr : Singleton<ChatMgr> {
      */
     private void OnQueryRemainWorldChatFreeTimes(NetworkPacket _msg)
     {
-       S_QueryRemainWorldChatFreeTimes.data data = _msg.GetPacketData<S_QueryRemainWorldChatFreeTimes.data>();
+       c2g.S_QueryRemainWorldChatFreeTimes.data data = _msg.GetPacketData<c2g.S_QueryRemainWorldChatFreeTimes.data>();
        remainWorldChatTimes = data.times;
        // The same flag is set by OnLoadRecentChatRecords, so it marks that either reply has come
        // in.
@@ -188,7 +188,7 @@ public class ChatMgr : Singleton<ChatMgr> {
      * */
     private void OnChatNotify(NetworkPacket _msg)
     {
-        S_ChatNotify.data data = _msg.GetPacketData<S_ChatNotify.data>();
+        c2g.S_ChatNotify.data data = _msg.GetPacketData<c2g.S_ChatNotify.data>();
         ChatInfo chatInfo = ChatInfo.CreateChatInfo(data.chatInfo);
         ProtoEnum.ChatType chatType = (ProtoEnum.ChatType)data.chatInfo.chatType;
         AddChatContent(chatType, chatInfo);
@@ -205,7 +205,7 @@ public class ChatMgr : Singleton<ChatMgr> {
      * */
     private void OnChatListNotify(NetworkPacket _msg)
     {
-        S_ChatListNotify.data data = _msg.GetPacketData<S_ChatListNotify.data>();
+        c2g.S_ChatListNotify.data data = _msg.GetPacketData<c2g.S_ChatListNotify.data>();
         for (int i = 0; i < data.chatInfo.Count; i++)
         {
             ChatInfo chatInfo = ChatInfo.CreateChatInfo(data.chatInfo[i]);
@@ -225,9 +225,9 @@ public class ChatMgr : Singleton<ChatMgr> {
      * */
    private void OnLoadRecentChatRecords(NetworkPacket _msg)
    {
-       S_LoadRecentChatRecords.data data = _msg.GetPacketData<S_LoadRecentChatRecords.data>();
+       c2g.S_LoadRecentChatRecords.data data = _msg.GetPacketData<c2g.S_LoadRecentChatRecords.data>();
        // Loaded records only fill the history and never change unread counts.
-       foreach (ChatInfo.data chatInfoData in data.chatInfoList)
+       foreach (core.ChatInfo.data chatInfoData in data.chatInfoList)
        {
            ChatInfo chatInfo = ChatInfo.CreateChatInfo(chatInfoData);
            AddChatContent((ProtoEnum.ChatType)chatInfoData.chatType, chatInfo);
@@ -239,8 +239,8 @@ public class ChatMgr : Singleton<ChatMgr> {
     * */
    private void OnUniverseMessage(NetworkPacket _msg)
    {
-       S_SendUniverse.data data = _msg.GetPacketData<S_SendUniverse.data>();
-       ChatInfo.data chatInfoData = new ChatInfo.data();
+       c2g.S_SendUniverse.data data = _msg.GetPacketData<c2g.S_SendUniverse.data>();
+       core.ChatInfo.data chatInfoData = new core.ChatInfo.data();
        // Broadcasts of any other type are ignored.
        if (data.messageType == (byte)ProtoEnum.BroadcastEvent.Chat)
        {

@@ -21,7 +21,7 @@ public class FriendInfoProxy : UIGroup
     UILabelEx lblInfo;          // 好友信息：组队等级
     UILabelEx lblLogin;         // 好友信息：最后登陆时间
 
-    FriendInfo.data info;
+    core.FriendInfo.data info;
 
     /// <summary>
     /// 初始化
@@ -58,7 +58,7 @@ public class FriendInfoProxy : UIGroup
     /// 设置数据
     /// </summary>
     /// <param name="_info">好友数据</param>
-    public void SetData(FriendInfo.data _info, bool _showDel = false)
+    public void SetData(core.FriendInfo.data _info, bool _showDel = false)
     {
         info = _info;
         RefIcon.SetSprite(sptHeadIcon, _info.icon);

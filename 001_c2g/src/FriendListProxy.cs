@@ -170,7 +170,7 @@ public class FriendListProxy : SubWindow
         lblGivePhysicalNum.text = cur + "/" + max;
     }
 
-	public void AddFriendInfo(FriendInfo.data info)
+	public void AddFriendInfo(core.FriendInfo.data info)
     {
 		GameObject proxyParent = NGUITools.AddChild(rewardTable.gameObject, friendInfoTemp);
 		FriendInfoProxy proxy = new FriendInfoProxy();
@@ -200,7 +200,7 @@ public class FriendListProxy : SubWindow
         RefreshFriendNum();
 	}
 
-	public void UpdateFriendInfo(FriendInfo.data info)
+	public void UpdateFriendInfo(core.FriendInfo.data info)
     {
 		// The key is cast to int here, but the dictionary is keyed by long, so the lookup still
 		// widens it back.

@@ -13,7 +13,7 @@ public class FriendReqInfoProxy : UIGroup
     UIButton btnCheck;
     UIButton btnDel;
     UILabelEx lblInfo;
-	FriendInfo.data info;
+	core.FriendInfo.data info;
 
 	public override void InitGroup(GameObject _parent)
 	{
@@ -30,7 +30,7 @@ public class FriendReqInfoProxy : UIGroup
 		EventDelegate.Set(btnDel.onClick, OnDelete);
 	}
 
-	public void SetData(FriendInfo.data _info)
+	public void SetData(core.FriendInfo.data _info)
     {
 		info = _info;
 		RefIcon.SetSprite(sptHeadIcon, _info.icon);

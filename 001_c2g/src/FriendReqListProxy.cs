@@ -73,7 +73,7 @@ public class FriendReqListProxy : SubWindow
         lblReqNum.text = GameMessage.GetLang("ReceiveRequest") + num;
     }
 
-	public void AddReqInfo(FriendInfo.data info)
+	public void AddReqInfo(core.FriendInfo.data info)
     {
 		GameObject proxyParent = NGUITools.AddChild(rewardTable.gameObject, reqTemp);
 		FriendReqInfoProxy proxy = new FriendReqInfoProxy();

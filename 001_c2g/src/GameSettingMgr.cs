@@ -130,7 +130,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnChangePlayerIcon(NetworkPacket _packet)
     {
-        S_ChangePlayerIcon.data tData = _packet.GetPacketData<S_ChangePlayerIcon.data>();
+        c2g.S_ChangePlayerIcon.data tData = _packet.GetPacketData<c2g.S_ChangePlayerIcon.data>();
         if (tData.ret != core.ProtoEnum.SettingResult.SUCCESS)
         {
             return;
@@ -146,7 +146,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnChangePlayerName(NetworkPacket _packet)
     {
-        S_RenamePlayer.data tData = _packet.GetPacketData<S_RenamePlayer.data>();
+        c2g.S_RenamePlayer.data tData = _packet.GetPacketData<c2g.S_RenamePlayer.data>();
         if (tData.ret != core.ProtoEnum.SettingResult.SUCCESS)
         {
             // Only a duplicate name is shown to the player; other failures return silently.
@@ -175,7 +175,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnBuyGridLimit(NetworkPacket _packet)
     {
-        S_BuyGridLimit.data tData = _packet.GetPacketData<S_BuyGridLimit.data>();
+        c2g.S_BuyGridLimit.data tData = _packet.GetPacketData<c2g.S_BuyGridLimit.data>();
         if (tData.ret != core.ProtoEnum.SettingResult.SUCCESS) {
             GameMessage.ShowMessage(tData.ret.ToString());
             return;
@@ -202,7 +202,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnSettingList(NetworkPacket _packet)
     {
-        S_SettingList.data tData = _packet.GetPacketData<S_SettingList.data>();
+        c2g.S_SettingList.data tData = _packet.GetPacketData<c2g.S_SettingList.data>();
         // Each entry overwrites the field for its type. If a type repeats, the last entry wins;
         // types not listed here are ignored.
         for (int i = 0; i < tData.lst.Count; i++)
@@ -235,7 +235,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnClientData(NetworkPacket _packet)
     {
-        S_ClientData.data tData = _packet.GetPacketData<S_ClientData.data>();
+        c2g.S_ClientData.data tData = _packet.GetPacketData<c2g.S_ClientData.data>();
         // An empty value means the server has nothing stored for this slot. In that case a default
         // is written back instead of applied. The applied value arrives later through
         // OnUpdateClientData.
@@ -266,7 +266,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnUpdateClientData(NetworkPacket _packet)
     {
-        S_UpdateClientData.data tData = _packet.GetPacketData<S_UpdateClientData.data>();
+        c2g.S_UpdateClientData.data tData = _packet.GetPacketData<c2g.S_UpdateClientData.data>();
         // A rejected write leaves the cache and enterTimestamp unchanged.
         if (!tData.success)
         {
@@ -277,7 +277,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnPlayerIconList(NetworkPacket _packet)
     {
-        S_PlayerIconList.data tData = _packet.GetPacketData<S_PlayerIconList.data>();
+        c2g.S_PlayerIconList.data tData = _packet.GetPacketData<c2g.S_PlayerIconList.data>();
         // Replaces the list with the packet's list instead of merging, so a later OnAddPlayerIcon
         // appends to the server's copy.
         iconList = tData.pilst;
@@ -285,7 +285,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     private void OnAddPlayerIcon(NetworkPacket _packet)
     {
-        S_AddPlayerIcon.data tData = _packet.GetPacketData<S_AddPlayerIcon.data>();
+        c2g.S_AddPlayerIcon.data tData = _packet.GetPacketData<c2g.S_AddPlayerIcon.data>();
         // No duplicate check, so the same icon sent twice appears twice.
         iconList.Add(tData.picon);
     }

@@ -20,7 +20,7 @@ public class Guild
         return c1.rank.CompareTo(c2.rank);
     }
 
-    public void SetData(GuildRankInfo.data _data)
+    public void SetData(core.GuildRankInfo.data _data)
     {
         sid = _data.sid;
         guildLevel = RefGuildLevel.GetGuildLevelInfo(_data.lv);
@@ -190,7 +190,7 @@ public class GuildLogInfo
         }
     }
 
-    public void SetData(GuildWarLogInfo.data _data)
+    public void SetData(core.GuildWarLogInfo.data _data)
     {
         time = _data.time;
         dateTime = TimeUtil.FromUTC(_data.time * 1000L);

@@ -105,7 +105,7 @@ public class MailInfo
 		sendTime = data.sendTime;
 	}
 
-	public MailInfo(S_AddMail.data data)
+	public MailInfo(c2g.S_AddMail.data data)
 	{
 		mailId = data.mailID;
 		sId = data.sId;

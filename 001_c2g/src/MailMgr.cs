@@ -43,8 +43,8 @@ public class MailMgr : Singleton<MailMgr>
 	protected void OnLoadMailList(NetworkPacket _packet)
 	{
 		mailInfoList.Clear();
-		S_LoadMailList.data packetData = _packet.GetPacketData<S_LoadMailList.data>();
-		foreach (MailInfo.data mail in packetData.mailList)
+		c2g.S_LoadMailList.data packetData = _packet.GetPacketData<c2g.S_LoadMailList.data>();
+		foreach (core.MailInfo.data mail in packetData.mailList)
 		{
 			MailInfo mailInfo = new MailInfo(mail);
 			mailInfoList.Add(mailInfo.sId, mailInfo);
@@ -57,7 +57,7 @@ public class MailMgr : Singleton<MailMgr>
 	/// </summary>
 	private void OnAddMail(NetworkPacket _packet)
 	{
-		S_AddMail.data packetData = _packet.GetPacketData<S_AddMail.data>();
+		c2g.S_AddMail.data packetData = _packet.GetPacketData<c2g.S_AddMail.data>();
 		MailInfo mailInfo = new MailInfo(packetData);
 		if (mailInfoList.ContainsKey(mailInfo.sId))
 		{
@@ -76,7 +76,7 @@ public class MailMgr : Singleton<MailMgr>
 	/// </summary>
 	private void OnAddCustomMail(NetworkPacket _packet)
 	{
-		S_AddCustomMail.data packetData = _packet.GetPacketData<S_AddCustomMail.data>();
+		c2g.S_AddCustomMail.data packetData = _packet.GetPacketData<c2g.S_AddCustomMail.data>();
 		MailInfo mailInfo = new MailInfo(packetData.newMail);
 		mailInfoList.Add(mailInfo.sId, mailInfo);
 		WinMsg.SendMsg(WinMsgType.UpdateMailCount);
@@ -84,7 +84,7 @@ public class MailMgr : Singleton<MailMgr>
 
 	private void OnPickUpMail(NetworkPacket _packet)
 	{
-		S_PickUpMail.data packetData = _packet.GetPacketData<S_PickUpMail.data>();
+		c2g.S_PickUpMail.data packetData = _packet.GetPacketData<c2g.S_PickUpMail.data>();
 		// A failed pickup returns early without the count message.
 		if (!packetData.success)
 		{
@@ -110,7 +110,7 @@ public class MailMgr : Singleton<MailMgr>
 	/// </summary>
 	private void OnGuildInviteAgreeMail(NetworkPacket _packet)
 	{
-		S_GuildInviteAgree.data packetData = _packet.GetPacketData<S_GuildInviteAgree.data>();
+		c2g.S_GuildInviteAgree.data packetData = _packet.GetPacketData<c2g.S_GuildInviteAgree.data>();
 		if (packetData.result != 0)
 		{
 			return;
@@ -132,7 +132,7 @@ public class MailMgr : Singleton<MailMgr>
 	/// </summary>
 	private void OnUpdateMail(NetworkPacket _packet)
 	{
-		S_UpdateMail.data packetData = _packet.GetPacketData<S_UpdateMail.data>();
+		c2g.S_UpdateMail.data packetData = _packet.GetPacketData<c2g.S_UpdateMail.data>();
 		if (mailInfoList.ContainsKey(packetData.sId))
 		{
 			if (packetData.res == ProtoEnum.UpdateMailType.UPDATEMAIL_DELETE)
@@ -149,7 +149,7 @@ public class MailMgr : Singleton<MailMgr>
 	/// </summary>
 	private void OnPickUpAllMail(NetworkPacket _packet)
 	{
-		S_PickUpAllMail.data packetData = _packet.GetPacketData<S_PickUpAllMail.data>();
+		c2g.S_PickUpAllMail.data packetData = _packet.GetPacketData<c2g.S_PickUpAllMail.data>();
 		if (packetData.success)
 		{
 			List<long> sIds = packetData.sIds;

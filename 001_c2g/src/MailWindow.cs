@@ -138,19 +138,19 @@ public class MailWindow : BaseWindowWrapper<MailWindow>
     }
     void OnAddMail(NetworkPacket _packet)
     {
-        S_AddMail.data data = _packet.GetPacketData<S_AddMail.data>();
+        c2g.S_AddMail.data data = _packet.GetPacketData<c2g.S_AddMail.data>();
         // Assumes MailMgr has already stored the new mail under this sId; otherwise the indexer
         // throws.
         AddMail(Singleton<MailMgr>.Instance.mailInfoList[data.sId]);
     }
     void OnAddCustomMail(NetworkPacket _packet)
     {
-        S_AddCustomMail.data data = _packet.GetPacketData<S_AddCustomMail.data>();
+        c2g.S_AddCustomMail.data data = _packet.GetPacketData<c2g.S_AddCustomMail.data>();
         AddMail(Singleton<MailMgr>.Instance.mailInfoList[data.newMail.sId]);
     }
     void OnPickUpMail(NetworkPacket _packet)
     {
-        S_PickUpMail.data data = _packet.GetPacketData<S_PickUpMail.data>();
+        c2g.S_PickUpMail.data data = _packet.GetPacketData<c2g.S_PickUpMail.data>();
         // A failed pick-up leaves the row and data untouched.
         if (!data.success)
         {
@@ -176,7 +176,7 @@ public class MailWindow : BaseWindowWrapper<MailWindow>
     }
     void OnGuildInviteAgreeMail(NetworkPacket packet)
     {
-        S_GuildInviteAgree.data data = packet.GetPacketData<S_GuildInviteAgree.data>();
+        c2g.S_GuildInviteAgree.data data = packet.GetPacketData<c2g.S_GuildInviteAgree.data>();
         // Guild invite acceptance is handled the same way as a mail pick-up, keyed by the mail's
         // sId.
         if (data.result != S_GuildInviteAgree.GUILDINVITEAGREE_RESULT.GUILDINVITAGREE_OK)
@@ -200,7 +200,7 @@ public class MailWindow : BaseWindowWrapper<MailWindow>
     }
     void OnUpdateMail(NetworkPacket _packet)
     {
-        S_UpdateMail.data data = _packet.GetPacketData<S_UpdateMail.data>();
+        c2g.S_UpdateMail.data data = _packet.GetPacketData<c2g.S_UpdateMail.data>();
         switch (data.res)
         {
             case core.ProtoEnum.UpdateMailType.UPDATEMAIL_UPDATE:
@@ -217,7 +217,7 @@ public class MailWindow : BaseWindowWrapper<MailWindow>
     }
     void OnPickUpAllMail(NetworkPacket _packet)
     {
-        S_PickUpAllMail.data data = _packet.GetPacketData<S_PickUpAllMail.data>();
+        c2g.S_PickUpAllMail.data data = _packet.GetPacketData<c2g.S_PickUpAllMail.data>();
         if (!data.success)
         {
             return;

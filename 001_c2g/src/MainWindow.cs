@@ -988,7 +988,7 @@ public class MainWindow : BaseWindowWrapper<MainWindow>
 	{
 		int count = Singleton<FriendMgr>.Instance.friendReqList.Count;
 		int num = 0;
-		foreach (FriendInfo.data data in Singleton<FriendMgr>.Instance.friendList)
+		foreach (core.FriendInfo.data data in Singleton<FriendMgr>.Instance.friendList)
 		{
 			if (data.recvEnable || data.sendEnable)
 			{

@@ -268,10 +268,10 @@ public class PlayerDetialWindow : BaseWindowWrapper<PlayerDetialWindow>
     /// Kept in a field so the copy and close callbacks, and the reopened prompt, read the same
     /// reply.
     /// </summary>
-    S_AccountMoveOut.data moveData;
+    c2g.S_AccountMoveOut.data moveData;
     void OnAccountMoveOut(NetworkPacket _msg)
     {
-        moveData = _msg.GetPacketData<S_AccountMoveOut.data>();
+        moveData = _msg.GetPacketData<c2g.S_AccountMoveOut.data>();
         ViewMoveOut();
     }
 

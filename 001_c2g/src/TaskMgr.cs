@@ -39,10 +39,10 @@ public class TaskMgr : PluginSingleton<TaskMgr>
         RefTaskInfo[] ary = SQLDataBase<int, RefTaskInfo>.GetAll();
         foreach (RefTaskInfo r in ary)
         {
-            TaskInfo.data data = new TaskInfo.data();
+            core.TaskInfo.data data = new core.TaskInfo.data();
             data.taskId = r.ID;
             data.completeCount = 0;
-            data.isCompleted = TaskInfo.TaskCompletedType.Undone;
+            data.isCompleted = (int)core.TaskInfo.TaskCompletedType.Undone;
             UpdateTask(data);
         }
     }
@@ -69,7 +69,7 @@ public class TaskMgr : PluginSingleton<TaskMgr>
     ///<summary>
     /// 添加或修改任务
     ///</summary>
-    private void UpdateTask(TaskInfo.data data)
+    private void UpdateTask(core.TaskInfo.data data)
     {
         // Ids in ingnore are never added or changed here, neither by the reset from SQLDataBase
         // nor by server packets.
@@ -98,14 +98,14 @@ public class TaskMgr : PluginSingleton<TaskMgr>
     ///</summary>
     private void OnS0246_LoadTaskList(NetworkPacket _msg)
     {
-        S_LoadTaskList.data p = _msg.GetPacketData<S_LoadTaskList.data>();
+        c2g.S_LoadTaskList.data p = _msg.GetPacketData<c2g.S_LoadTaskList.data>();
 
         // Every configured task is rebuilt as Undone with zero progress before the server list is
         // applied, so a task missing from the packet reverts to that default instead of keeping
         // stale state.
         InitTestData();
 
-        foreach (TaskInfo.data data in p.taskList)
+        foreach (core.TaskInfo.data data in p.taskList)
         {
             UpdateTask(data);
         }
@@ -118,7 +118,7 @@ public class TaskMgr : PluginSingleton<TaskMgr>
     ///</summary>
     private void OnS0247_UpdateTaskInfo(NetworkPacket _msg)
     {
-        S_UpdateTaskInfo.data p = _msg.GetPacketData<S_UpdateTaskInfo.data>();
+        c2g.S_UpdateTaskInfo.data p = _msg.GetPacketData<c2g.S_UpdateTaskInfo.data>();
 
         if (p.success == false)
         {
@@ -151,7 +151,7 @@ public class TaskMgr : PluginSingleton<TaskMgr>
         }
         // A Done task is rejected locally, so no pickup request is sent for a reward already
         // marked collected.
-        if (t.data.isCompleted == TaskInfo.TaskCompletedType.Done)
+        if (t.data.isCompleted == (int)core.TaskInfo.TaskCompletedType.Done)
         {
             Debug.LogError("Send_C0248_PickUpTaskPrize has completed ID:" + taskID);
             return;
@@ -162,7 +162,7 @@ public class TaskMgr : PluginSingleton<TaskMgr>
     ///<summary>
     /// 看广告
     ///</summary>
-    public void Send_C1325_SeeAdvertisement(ProtoEnum.AchievementType _type)
+    public void Send_C1325_SeeAdvertisement(core.ProtoEnum.AchievementType _type)
     {
         Session.session.Send(make_C1325_SeeAdvertisement.Make(_type));
     }

@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using c2g;
+using CrystalNetClient;
+
+/// <summary>
+/// Achievements (main tasks, achievements, activity tasks) and the prizes waiting to be picked up.
+/// </summary>
+public class AchivementMgr : PluginSingleton<AchivementMgr>
+{
+	public Dictionary<int, AchievementInfo> achieves = new Dictionary<int, AchievementInfo>();
+
+	/// <summary>
+	/// Prizes reached and not yet picked up, keyed by prize sId.
+	/// </summary>
+	public Dictionary<long, core.AchievementPrize.data> achievePrizes = new Dictionary<long, core.AchievementPrize.data>();
+
+	public void Init()
+	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 74, OnS024a_UpdateAchieve, true);
+	}
+
+	public void Clear()
+	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 74, OnS024a_UpdateAchieve);
+		achieves.Clear();
+		achievePrizes.Clear();
+	}
+
+	private void OnS024a_UpdateAchieve(NetworkPacket _msg)
+	{
+		c2g.S_UpdateAchieve.data packetData = _msg.GetPacketData<c2g.S_UpdateAchieve.data>();
+		UpdateAchieve(packetData.achieveInfo);
+		WinMsg.SendMsg(WinMsgType.UpdateTaskCount);
+	}
+
+	/// <summary>
+	/// An achievement without a configuration row is dropped.
+	/// </summary>
+	private void UpdateAchieve(core.AchieveInfo.data _data)
+	{
+		AchievementInfo value;
+		if (achieves.TryGetValue(_data.achieveId, out value))
+		{
+			value.data = _data;
+			return;
+		}
+		RefAchievement refData = RefAchievement.GetRef(_data.achieveId);
+		if (refData == null)
+		{
+			return;
+		}
+		value = new AchievementInfo();
+		value.refData = refData;
+		value.data = _data;
+		achieves.Add(_data.achieveId, value);
+	}
+
+	/// <summary>
+	/// The number of prizes waiting for achievements of the given kind.
+	/// </summary>
+	public int GetReachCnt(TaskType _type)
+	{
+		int num = 0;
+		foreach (core.AchievementPrize.data value in achievePrizes.Values)
+		{
+			RefAchievement refAchievement = RefAchievement.GetRef(value.achieveId);
+			if (refAchievement != null && refAchievement.TaskType == _type)
+			{
+				num++;
+			}
+		}
+		return num;
+	}
+}

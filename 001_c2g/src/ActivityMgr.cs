@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using c2g;
+using CrystalNetClient;
+
+/// <summary>
+/// Activities: how each one's icon shows (hidden, silent, flashing) as the server sends it, and
+/// the reward for updating the client.
+/// </summary>
+public class ActivityMgr : PluginSingleton<ActivityMgr>
+{
+	/// <summary>
+	/// Raised when the client-update reward icon shows or hides.
+	/// </summary>
+	public static Action<bool> onVUActivityIconEvent;
+
+	/// <summary>
+	/// Icon state by activity ID; an activity not sent is hidden.
+	/// </summary>
+	public Dictionary<int, core.ProtoEnum.IconShowType> iconShowList = new Dictionary<int, core.ProtoEnum.IconShowType>();
+
+	public StageRewardInfo versionUpdateRwdInfo = new StageRewardInfo();
+
+	public void Init()
+	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
+	}
+
+	public void Clear()
+	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
+		iconShowList.Clear();
+		versionUpdateRwdInfo = new StageRewardInfo();
+	}
+
+	private void OnUpdateActivityIcon(NetworkPacket _msg)
+	{
+		c2g.S_UpdateActivityIcon.data packetData = _msg.GetPacketData<c2g.S_UpdateActivityIcon.data>();
+		iconShowList[packetData.activity] = packetData.ist;
+		RefActivity refActivity = RefActivity.GetRef(packetData.activity);
+		if (refActivity != null && refActivity.Type == ActivityType.ClientVersionUpdate && onVUActivityIconEvent != null)
+		{
+			onVUActivityIconEvent(packetData.ist != core.ProtoEnum.IconShowType.HIDE);
+		}
+		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
+		WinMsg.SendMsg(WinMsgType.UpdateHappySeven);
+	}
+
+	/// <summary>
+	/// The icon of the first shown activity of this kind; HIDE when none is shown.
+	/// </summary>
+	public core.ProtoEnum.IconShowType GetIconShowType(ActivityType _type)
+	{
+		foreach (KeyValuePair<int, core.ProtoEnum.IconShowType> item in iconShowList)
+		{
+			RefActivity refActivity = RefActivity.GetRef(item.Key);
+			if (refActivity != null && refActivity.Type == _type && item.Value != core.ProtoEnum.IconShowType.HIDE)
+			{
+				return item.Value;
+			}
+		}
+		return core.ProtoEnum.IconShowType.HIDE;
+	}
+
+	/// <summary>
+	/// True while any activity icon flashes.
+	/// </summary>
+	public bool CheckActivityRedTagShow()
+	{
+		foreach (core.ProtoEnum.IconShowType value in iconShowList.Values)
+		{
+			if (value == core.ProtoEnum.IconShowType.FALSH)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Has the activity badges counted again.
+	/// </summary>
+	public void RefreshSTDRedFlag()
+	{
+		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
+	}
+}

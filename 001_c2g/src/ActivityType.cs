@@ -1,0 +1,24 @@
+/// <summary>
+/// The kinds of activity (RefActivity.Type).
+/// </summary>
+public enum ActivityType
+{
+	None = 0,
+	OpenServer7Days,
+	ArenaCost,
+	ClientVersionUpdate,
+	DoubleChallenge,
+	SearchLevelActivity,
+	RebateStore,
+	GuardianActivity,
+	RichRiskRank,
+	ThirdAnniversaryActivity,
+	TreasureDrawCard,
+	StepUpDrawCardActivity,
+	YYBDrawCard,
+	TimeLimitDrawCard,
+	TimeLimitDrawCardActivity_JP,
+	FiveStarDrawCardActivity,
+	CrossPromotionActivity,
+	CrossPromotionSendActivity
+}

@@ -1,0 +1,32 @@
+/// <summary>
+/// Another player as a rank list or an arena shows him.
+/// </summary>
+public class ArenaInfo
+{
+	public long cid;
+
+	public string name = string.Empty;
+
+	public int teamLevel;
+
+	public int icon;
+
+	public int vipLevel;
+
+	public string guildName = string.Empty;
+
+	public bool isPresident;
+
+	public int serverID;
+
+	public int fightPower;
+
+	public int score;
+
+	public bool isSelf;
+
+	public static int AscendingOrder(ArenaInfo _a, ArenaInfo _b)
+	{
+		return _a.score.CompareTo(_b.score);
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A guild on the guild-war rank list.
+/// </summary>
+public class GuildWarRankInfo : GuildRankInfo
+{
+}

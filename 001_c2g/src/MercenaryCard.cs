@@ -1,0 +1,12 @@
+/// <summary>
+/// A card hired for gold from another player for the guild levels: its owner, price and the
+/// times it has been hired.
+/// </summary>
+public class MercenaryCard : CardInfo
+{
+	public string playerName = string.Empty;
+
+	public int price;
+
+	public int hired;
+}
