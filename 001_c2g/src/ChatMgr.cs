@@ -19,13 +19,13 @@ public class ChatMgr : Singleton<ChatMgr> {
     /// Every chat type except CHATTYPE_UNKOWN gets a list from ClearChatData; indexing a type that
     /// was never filled throws KeyNotFoundException.
     /// </summary>
-    private Dictionary<ProtoEnum.ChatType, List<ChatInfo>> chatChannelsDict = new Dictionary<ProtoEnum.ChatType, List<ChatInfo>>();//各类聊天的聊天信息记录
+    private Dictionary<core.ProtoEnum.ChatType, List<ChatInfo>> chatChannelsDict = new Dictionary<core.ProtoEnum.ChatType, List<ChatInfo>>();//各类聊天的聊天信息记录
     /// <summary>
     /// Keyed by RefWorldChannel ID; a world message whose channel is not a table ID throws in
     /// AddChatContent.
     /// </summary>
     private Dictionary<int, List<ChatInfo>> worldChannelsDict = new Dictionary<int, List<ChatInfo>>();//各个世界频道的聊天信息记录
-    private Dictionary<ProtoEnum.ChatType, int> newChatCount = new Dictionary<ProtoEnum.ChatType, int>();
+    private Dictionary<core.ProtoEnum.ChatType, int> newChatCount = new Dictionary<core.ProtoEnum.ChatType, int>();
     public List<core.ChatInfo.data> chatInfos = new List<core.ChatInfo.data>();
     /*
 	 * add for duplicate filter
@@ -42,9 +42,9 @@ public class ChatMgr : Singleton<ChatMgr> {
     public void ClearChatData()
     {
 		// 清除之前的记录
-        foreach (ProtoEnum.ChatType each in Enum.GetValues(typeof(ProtoEnum.ChatType)))
+        foreach (core.ProtoEnum.ChatType each in Enum.GetValues(typeof(core.ProtoEnum.ChatType)))
         {
-            if (each != ProtoEnum.ChatType.CHATTYPE_UNKOWN)
+            if (each != core.ProtoEnum.ChatType.CHATTYPE_UNKOWN)
             {
                 chatChannelsDict[each] = new List<ChatInfo>();
                 newChatCount[each] = 0;
@@ -103,14 +103,14 @@ public class ChatMgr : Singleton<ChatMgr> {
     /*
      * 获取指定频道新消息提醒数
      * */ 
-    public int GetNewChatCount(ProtoEnum.ChatType _type)
+    public int GetNewChatCount(core.ProtoEnum.ChatType _type)
     {
         return newChatCount[_type];
     }
     /*
      * 指定频道新消息提醒数加1
      * */
-    public void AddTag(ProtoEnum.ChatType _type)
+    public void AddTag(core.ProtoEnum.ChatType _type)
     {
         // While the chat window shows this channel the message is already in view, so the count is
         // reset instead of raised.
@@ -122,16 +122,16 @@ public class ChatMgr : Singleton<ChatMgr> {
         bool flag = false;
         switch (_type)
         {
-            case ProtoEnum.ChatType.CHATTYPE_COMPANY:
+            case core.ProtoEnum.ChatType.CHATTYPE_COMPANY:
                 flag = PluginSingleton<VersionMgr>.Instance.openPrivateChatFlag;
                 break;
-            case ProtoEnum.ChatType.CHATTYPE_WORLD:
+            case core.ProtoEnum.ChatType.CHATTYPE_WORLD:
                 flag = PluginSingleton<VersionMgr>.Instance.openWorldChatFlag;
                 break;
-            case ProtoEnum.ChatType.CHATTYPE_GUILD:
+            case core.ProtoEnum.ChatType.CHATTYPE_GUILD:
                 flag = PluginSingleton<VersionMgr>.Instance.openGuildChatFlag;
                 break;
-            case ProtoEnum.ChatType.CHATTYPE_SYSTEM:
+            case core.ProtoEnum.ChatType.CHATTYPE_SYSTEM:
                 flag = PluginSingleton<VersionMgr>.Instance.openSystemChatFlag;
                 break;
         }
@@ -145,7 +145,7 @@ public class ChatMgr : Singleton<ChatMgr> {
     /*
      * 指定频道新消息提醒数清0
      * */
-    public void DelTag(ProtoEnum.ChatType _type)
+    public void DelTag(core.ProtoEnum.ChatType _type)
     {
         newChatCount[_type] = 0;
     }
@@ -190,12 +190,12 @@ public class ChatMgr : Singleton<ChatMgr> {
     {
         c2g.S_ChatNotify.data data = _msg.GetPacketData<c2g.S_ChatNotify.data>();
         ChatInfo chatInfo = ChatInfo.CreateChatInfo(data.chatInfo);
-        ProtoEnum.ChatType chatType = (ProtoEnum.ChatType)data.chatInfo.chatType;
+        core.ProtoEnum.ChatType chatType = (core.ProtoEnum.ChatType)data.chatInfo.chatType;
         AddChatContent(chatType, chatInfo);
         AddTag(chatType);
         // Only world and private messages are passed to the wallpaper window; guild and system
         // messages are not.
-        if (chatType == ProtoEnum.ChatType.CHATTYPE_WORLD || chatType == ProtoEnum.ChatType.CHATTYPE_COMPANY)
+        if (chatType == core.ProtoEnum.ChatType.CHATTYPE_WORLD || chatType == core.ProtoEnum.ChatType.CHATTYPE_COMPANY)
         {
             BaseWindowWrapper<WallpaperInfoWindow>.instance.AddChatInfo(chatInfo.data.message, chatInfo.data.senderName, chatInfo.data.senderVipLvl, chatType);
         }
@@ -209,11 +209,11 @@ public class ChatMgr : Singleton<ChatMgr> {
         for (int i = 0; i < data.chatInfo.Count; i++)
         {
             ChatInfo chatInfo = ChatInfo.CreateChatInfo(data.chatInfo[i]);
-            ProtoEnum.ChatType chatType = (ProtoEnum.ChatType)data.chatInfo[i].chatType;
+            core.ProtoEnum.ChatType chatType = (core.ProtoEnum.ChatType)data.chatInfo[i].chatType;
             AddChatContent(chatType, chatInfo);
 			// History replies raise the unread count for every channel except private chat; a
 			// pushed private message in OnChatNotify still raises it.
-			if (chatType != ProtoEnum.ChatType.CHATTYPE_COMPANY)
+			if (chatType != core.ProtoEnum.ChatType.CHATTYPE_COMPANY)
 			{
 				AddTag(chatType);
 			}
@@ -230,7 +230,7 @@ public class ChatMgr : Singleton<ChatMgr> {
        foreach (core.ChatInfo.data chatInfoData in data.chatInfoList)
        {
            ChatInfo chatInfo = ChatInfo.CreateChatInfo(chatInfoData);
-           AddChatContent((ProtoEnum.ChatType)chatInfoData.chatType, chatInfo);
+           AddChatContent((core.ProtoEnum.ChatType)chatInfoData.chatType, chatInfo);
        }
        queryChatInfo = true;
    }
@@ -242,16 +242,16 @@ public class ChatMgr : Singleton<ChatMgr> {
        c2g.S_SendUniverse.data data = _msg.GetPacketData<c2g.S_SendUniverse.data>();
        core.ChatInfo.data chatInfoData = new core.ChatInfo.data();
        // Broadcasts of any other type are ignored.
-       if (data.messageType == (byte)ProtoEnum.BroadcastEvent.Chat)
+       if (data.messageType == (byte)core.ProtoEnum.BroadcastEvent.Chat)
        {
-           chatInfoData.chatType = (byte)ProtoEnum.ChatType.CHATTYPE_SYSTEM;
+           chatInfoData.chatType = (byte)core.ProtoEnum.ChatType.CHATTYPE_SYSTEM;
 		   var doFilter = true;
 		   if (data != null && data.messages != null) {
 			   // Web announcements are shown as sent, apart from the nbsp replacement, and skip
 			   // the word filter; other keys are built from the system message table and filtered.
 			   if (string.Compare("webGmAnnouncement", data.key, true) == 0) {
 				   // Announcements whose clientType is the Flash login flag are dropped here.
-				   if (data.clientType == (int)ProtoEnum.LoginFromFlag.YGP_fltFlash) {
+				   if (data.clientType == (int)core.ProtoEnum.LoginFromFlag.YGP_fltFlash) {
 					   return;
 				   }
 				   var str = data.messages[0].Replace("&nbsp;", " ");
@@ -265,7 +265,7 @@ public class ChatMgr : Singleton<ChatMgr> {
 			   // at another moment hashes differently and is not seen as a duplicate.
 			   chatInfoData.sendTime = TimeUtil.ToUTC(System.DateTime.Now.ToLocalTime());
 			   chatInfoData.senderName = string.Empty;
-			   AddChatContent((ProtoEnum.ChatType)chatInfoData.chatType, ChatInfo.CreateChatInfo(false, chatInfoData), doFilter);
+			   AddChatContent((core.ProtoEnum.ChatType)chatInfoData.chatType, ChatInfo.CreateChatInfo(false, chatInfoData), doFilter);
 		   }
            
 
@@ -276,9 +276,9 @@ public class ChatMgr : Singleton<ChatMgr> {
     /*
      * 发送聊天消息
      * */
-    public void Send_Chat(ProtoEnum.ChatType chatType, string content, long toCId = 0, string tagName="", int channel=0)
+    public void Send_Chat(core.ProtoEnum.ChatType chatType, string content, long toCId = 0, string tagName="", int channel=0)
     {
-        if (chatType == ProtoEnum.ChatType.CHATTYPE_COMPANY)
+        if (chatType == core.ProtoEnum.ChatType.CHATTYPE_COMPANY)
         {
             // Remembers the last private chat target so the window can show who was written to.
             privateChatObj = tagName;
@@ -295,7 +295,7 @@ public class ChatMgr : Singleton<ChatMgr> {
     /*
      * 发送聊天记录请求
      * */
-    public void Send_ChatRecord(ProtoEnum.ChatType chatType)
+    public void Send_ChatRecord(core.ProtoEnum.ChatType chatType)
     {
         Launch.session.Send(make_C0217_ChatListNotify.Make(chatType));
     }
@@ -303,13 +303,13 @@ public class ChatMgr : Singleton<ChatMgr> {
      * 获取指定频道聊天记录信息
      * @_channel：世界频道编号
      * */
-    public List<ChatInfo> GetChatInfoList(ProtoEnum.ChatType _type, int _channel = 1)
+    public List<ChatInfo> GetChatInfoList(core.ProtoEnum.ChatType _type, int _channel = 1)
     {
         // Per-channel world history is only returned when jpWorldChannel is on; otherwise world
         // chat comes from the single list kept for all channels.
         if (PluginSingleton<VersionMgr>.Instance.jpWorldChannel)
         {
-            if (_type != ProtoEnum.ChatType.CHATTYPE_WORLD)
+            if (_type != core.ProtoEnum.ChatType.CHATTYPE_WORLD)
                 return new List<ChatInfo>(chatChannelsDict[_type]);
             else
                 return new List<ChatInfo>(worldChannelsDict[_channel]);
@@ -322,7 +322,7 @@ public class ChatMgr : Singleton<ChatMgr> {
 	/*
      * 增加指定频道聊天记录信息
      * */
-    public void AddChatContent(ProtoEnum.ChatType chatType, ChatInfo _chatInfo, bool _filterWord = true)
+    public void AddChatContent(core.ProtoEnum.ChatType chatType, ChatInfo _chatInfo, bool _filterWord = true)
     {
         // The hash uses the message before filtering, so one message sent twice is caught even
         // though the stored text is changed below.
@@ -346,7 +346,7 @@ public class ChatMgr : Singleton<ChatMgr> {
             chatChannelsDict[chatType].RemoveAt(0);
         }
         chatChannelsDict[chatType].Add(_chatInfo);
-        if (chatType == ProtoEnum.ChatType.CHATTYPE_WORLD)//分频道聊天
+        if (chatType == core.ProtoEnum.ChatType.CHATTYPE_WORLD)//分频道聊天
         {
             // The per-channel world lists have no such cap and grow without limit.
             worldChannelsDict[_chatInfo.data.channel].Add(_chatInfo);

@@ -135,7 +135,7 @@ public class MailMgr : Singleton<MailMgr>
 		c2g.S_UpdateMail.data packetData = _packet.GetPacketData<c2g.S_UpdateMail.data>();
 		if (mailInfoList.ContainsKey(packetData.sId))
 		{
-			if (packetData.res == ProtoEnum.UpdateMailType.UPDATEMAIL_DELETE)
+			if (packetData.res == core.ProtoEnum.UpdateMailType.UPDATEMAIL_DELETE)
 			{
 				mailInfoList.Remove(packetData.sId);
 			}
