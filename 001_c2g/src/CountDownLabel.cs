@@ -18,8 +18,9 @@ public class CountDownLabel : UILabel
         nextUpdate = 0f;
     }
 
-    void Update()
+    public override void Update()
     {
+        base.Update();
         if (Time.realtimeSinceStartup < nextUpdate)
         {
             return;

@@ -11,8 +11,9 @@ public class UILabelEx : UILabel
 
     float nextUpdate = 0f;
 
-    void Update()
+    public override void Update()
     {
+        base.Update();
         if (Time.realtimeSinceStartup < nextUpdate)
         {
             return;
