@@ -1,5 +1,5 @@
 /// <summary>
-/// The openers that go through a window's own entry, or take an argument.
+/// The openers that go through a window's own entry.
 /// </summary>
 public static partial class DefaultOpen
 {
@@ -23,13 +23,5 @@ public static partial class DefaultOpen
 
     public static void OpenMarketShopWindow(MarketTab _tab) { ShopMarketWindow.instance.OpenShopMarket(_tab); }
 
-    public static void OpenMazeRewardWindow() { SearchLevelRewardWindow.instance.OpenGoldTreeWindow(); }
-
     public static void OpenHappySevenWindow() { HappySevenWindow.instance.OpenWindow(); }
-
-    public static void OpenRichRiskWindow() { RichRiskWindow.OpenRichRiskWindow(); }
-
-    public static void OpenActivityWindow(ActivityType _type) { Open("ActivityWindow"); }
-
-    public static void OpenRiskLevelWindow(AdventureType _type) { Open("RiskLevelWindow"); }
 }

@@ -85,4 +85,12 @@ public static partial class DefaultOpen
     public static void OpenLadderArenaWindow() { Open("TeamArenaWindow"); }
 
     public static void OpenChampionshipWindow() { Open("ChampionshipWindow"); }
+
+    public static void OpenRichRiskWindow() { Open("RichRiskWindow"); }
+
+    public static void OpenMazeRewardWindow() { Open("SearchLevelRewardWindow"); }
+
+    public static void OnGameFriendWindow() { Open("FriendWindow"); }
+
+    public static void OnOpenActivities() { Open("ActivityWindow"); }
 }
