@@ -26,6 +26,7 @@ public class RefCrystalPrice : SQLDataBase<int, RefCrystalPrice>
     public int WorldBossInstantlyRevivePrice;
     public int ThirdAnniversaryResetCost;
     public int ThirdAnniversaryContinueCost;
+    public int BuyPuzzleLinkTimes;
 
     public override string GetFirstKeyName()
     {
@@ -55,20 +56,15 @@ public class RefCrystalPrice : SQLDataBase<int, RefCrystalPrice>
         WorldBossInstantlyRevivePrice = GetInt("WorldBossInstantlyRevivePrice");
         ThirdAnniversaryResetCost = GetInt("ThirdAnniversaryResetCost");
         ThirdAnniversaryContinueCost = GetInt("ThirdAnniversaryContinueCost");
+        BuyPuzzleLinkTimes = GetInt("BuyPuzzleLinkTimes");
     }
 
     /// <summary>
-    /// The prices of the _times-th purchase; past the last row, the last row's.
+    /// The prices of the _times-th purchase; null past the last row.
     /// </summary>
     public static RefCrystalPrice GetRefCrystalPrice(int _times)
     {
-        RefCrystalPrice data = RefCrystalPrice.GetDataByKey(_times);
-        if (data == null && RefCrystalPrice.Count() > 0)
-        {
-            List<RefCrystalPrice> all = RefCrystalPrice.GetAll();
-            data = _times > all[all.Count - 1].Times ? all[all.Count - 1] : all[0];
-        }
-        return data;
+        return RefCrystalPrice.GetDataByKey(_times);
     }
 
     public static int GetThirdAnniversaryResetCost()

@@ -1,19 +1,17 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Item chips: how many make the item (ItemID) and the gold it costs.
+/// Item chips: how many make the item (ItemId) and the gold it costs.
 /// </summary>
 public class RefItemChip : SQLDataBase<int, RefItemChip>
 {
     [PrimaryKey]
     public int ID;
-    public int ItemID;
-    public PrizeType ItemType;
+    public int ItemId;
     public string IconID;
     public string Name;
     public int ChipCount;
     public int CostGold;
-    public int SoulStone;
 
     public override string GetFirstKeyName()
     {
@@ -24,13 +22,11 @@ public class RefItemChip : SQLDataBase<int, RefItemChip>
     {
         base.LoadByLine(_value, _line);
         ID = GetInt("ID");
-        ItemID = GetInt("ItemID");
-        ItemType = (PrizeType)GetEnum("ItemType", typeof(PrizeType));
+        ItemId = GetInt("ItemId");
         IconID = GetString("IconID");
         Name = GetString("Name");
         ChipCount = GetInt("ChipCount");
         CostGold = GetInt("CostGold");
-        SoulStone = GetInt("SoulStone");
     }
 
         public static RefItemChip GetRef(int _id)

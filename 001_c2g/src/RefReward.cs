@@ -33,15 +33,18 @@ public class RefReward : SQLDataBase<int, RefReward>
     /// </summary>
     public static List<RewardStruct> GetRewardList(int _rewardId)
     {
+        return GetRewardList(GetReward(_rewardId));
+    }
+
+    /// <summary>
+    /// The reward's items, one entry per item with its count; empty for no reward.
+    /// </summary>
+    public static List<RewardStruct> GetRewardList(RefReward _reward)
+    {
         List<RewardStruct> list = new List<RewardStruct>();
-        RefReward data = GetReward(_rewardId);
-        if (data == null)
+        for (int i = 0; _reward != null && i < _reward.ItemList.Count && i < _reward.CountList.Count; ++i)
         {
-            return list;
-        }
-        for (int i = 0; i < data.ItemList.Count && i < data.CountList.Count; ++i)
-        {
-            list.Add(new RewardStruct(RefUniformItem.GetRef(data.ItemList[i]), data.CountList[i]));
+            list.Add(new RewardStruct(RefUniformItem.GetRef(_reward.ItemList[i]), _reward.CountList[i]));
         }
         return list;
     }
@@ -64,15 +67,20 @@ public class RefReward : SQLDataBase<int, RefReward>
     /// </summary>
     public static List<RewardStruct> GetItemRewardList(int _rewardId)
     {
-        return GetRewardList(_rewardId).FindAll(x => !IsCurrency(x.ItemType));
+        return GetItemRewardList(GetReward(_rewardId));
+    }
+
+    public static List<RewardStruct> GetItemRewardList(RefReward _reward)
+    {
+        return GetRewardList(_reward).FindAll(x => !IsCurrency(x.ItemType));
     }
 
     /// <summary>
     /// The reward's currencies only.
     /// </summary>
-    public static List<RewardStruct> GetCurrencyRewardList(int _rewardId)
+    public static List<RewardStruct> GetCurrencyRewardList(RefReward _reward)
     {
-        return GetRewardList(_rewardId).FindAll(x => IsCurrency(x.ItemType));
+        return GetRewardList(_reward).FindAll(x => IsCurrency(x.ItemType));
     }
 
     /// <summary>
@@ -115,8 +123,13 @@ public class RefReward : SQLDataBase<int, RefReward>
     /// </summary>
     public static int GetValue(int _rewardId, PrizeType _type)
     {
+        return GetValue(GetReward(_rewardId), _type);
+    }
+
+    public static int GetValue(RefReward _reward, PrizeType _type)
+    {
         int total = 0;
-        foreach (RewardStruct item in GetRewardList(_rewardId))
+        foreach (RewardStruct item in GetRewardList(_reward))
         {
             if (item.ItemType == _type)
             {
@@ -139,7 +152,7 @@ public class RefReward : SQLDataBase<int, RefReward>
     private static bool IsCurrency(PrizeType _type)
     {
         return _type == PrizeType.Gold || _type == PrizeType.Crystal || _type == PrizeType.Dollar || _type == PrizeType.Friendship
-            || _type == PrizeType.Activity || _type == PrizeType.TeamExp || _type == PrizeType.VipExp;
+            || _type == PrizeType.Activity || _type == PrizeType.TeamExp || _type == PrizeType.VipExp || _type == PrizeType.Fame;
     }
 
     private static List<RewardStruct> Unstack(List<RewardStruct> _items)

@@ -1,13 +1,15 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Trial score prizes: the exp and gold each gives.
+/// Trial score prizes: the score that wins each and the exp or gold it gives.
 /// </summary>
 public class RefTrialScoreRankPrize : SQLDataBase<int, RefTrialScoreRankPrize>
 {
     [PrimaryKey]
     public int ID;
+    public int ExpScore;
     public int Exp;
+    public int GoldScore;
     public int Gold;
 
     public override string GetFirstKeyName()
@@ -19,7 +21,9 @@ public class RefTrialScoreRankPrize : SQLDataBase<int, RefTrialScoreRankPrize>
     {
         base.LoadByLine(_value, _line);
         ID = GetInt("ID");
+        ExpScore = GetInt("ExpScore");
         Exp = GetInt("Exp");
+        GoldScore = GetInt("GoldScore");
         Gold = GetInt("Gold");
     }
 

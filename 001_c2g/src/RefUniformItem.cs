@@ -11,6 +11,7 @@ public class RefUniformItem : SQLDataBase<int, RefUniformItem>
     public int ItemID;
     public string IconID;
     public string Name;
+    public int Quality;
     public int Sell;
     public List<int> ProduceIdList;
 
@@ -27,6 +28,7 @@ public class RefUniformItem : SQLDataBase<int, RefUniformItem>
         ItemID = GetInt("ItemID");
         IconID = GetString("IconID");
         Name = GetString("Name");
+        Quality = GetInt("Quality");
         Sell = GetInt("Sell");
         ProduceIdList = GetList<int>("ProduceIdList", typeof(int));
     }

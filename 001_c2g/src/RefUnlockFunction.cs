@@ -9,6 +9,8 @@ public class RefUnlockFunction : SQLDataBase<UnlockType, RefUnlockFunction>
     public UnlockType UnlockType;
     public int UnlockLevel;
     public bool NeedFunction;
+    public string UnlockName;
+    public string UnlockIcon;
 
     public override string GetFirstKeyName()
     {
@@ -21,6 +23,8 @@ public class RefUnlockFunction : SQLDataBase<UnlockType, RefUnlockFunction>
         UnlockType = (UnlockType)GetEnum("UnlockType", typeof(UnlockType));
         UnlockLevel = GetInt("UnlockLevel");
         NeedFunction = GetBool("NeedFunction");
+        UnlockName = GetString("UnlockName");
+        UnlockIcon = GetString("UnlockIcon");
     }
 
     public static RefUnlockFunction GetUnlockData(UnlockType _type)
