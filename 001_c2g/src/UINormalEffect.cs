@@ -2,8 +2,9 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// An effect that starts after _delay and finishes after _lifeTime more seconds (0: plays until
-/// stopped); it is then removed unless it loops.
+/// An effect that starts after _delay and finishes after _lifeTime more seconds, then is removed
+/// unless it loops; without a life time it finishes after its own length and stays (a looping
+/// one never finishes) until stopped.
 /// </summary>
 public class UINormalEffect : UIEffect
 {
@@ -21,13 +22,14 @@ public class UINormalEffect : UIEffect
 
     IEnumerator Play(float _delay, float _lifeTime, bool _isLoop)
     {
-        if (_lifeTime <= 0f)
+        if (_lifeTime <= 0f && _isLoop)
         {
             yield break;
         }
+        // Without a life time the effect plays its own length, none for a blank effect.
         yield return new WaitForSeconds(_delay + _lifeTime);
         Finish();
-        if (!_isLoop)
+        if (_lifeTime > 0f && !_isLoop)
         {
             StopEffect();
         }
