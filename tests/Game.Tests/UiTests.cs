@@ -22,6 +22,9 @@ public class UiTests
         MakeUiRoot();
         RulePicWindow picture = RulePicWindow.instance;
         OpenFightWindow fight = OpenFightWindow.instance;
+        // One window per class, found by its name; a name no window has gives none.
+        Assert.Same(picture, WindowManager.Instance.GetWindow("RulePicWindow"));
+        Assert.Null(WindowManager.Instance.GetWindow("RiskLevelsWindow"));
         picture.DoOpen();
 
         WindowManager.Instance.OpenAndRecordAllOpen<OpenFightWindow>(fight);
