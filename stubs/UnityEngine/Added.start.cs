@@ -1,0 +1,14 @@
+// Stand-in for the engine members the start part calls that the engine stand-in lacks:
+// QualitySettings keeps the level it is set to; nothing is drawn.
+namespace UnityEngine
+{
+    public sealed partial class QualitySettings
+    {
+        public static int currentLevel;
+
+        public static void SetQualityLevel(int index)
+        {
+            currentLevel = index;
+        }
+    }
+}
