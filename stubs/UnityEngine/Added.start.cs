@@ -4,11 +4,11 @@ namespace UnityEngine
 {
     public sealed partial class QualitySettings
     {
-        public static int currentLevel;
+        private static int level;
 
         public static void SetQualityLevel(int index)
         {
-            currentLevel = index;
+            level = index;
         }
     }
 }
