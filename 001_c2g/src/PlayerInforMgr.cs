@@ -36,6 +36,12 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     // The name and the first card chosen when the role was created.
     public string creatName = string.Empty;
     public int creatSelectId;
+    // Gift codes waiting for their result, ';'-separated, the first sent first.
+    public string GameGiftCode = string.Empty;
+    // Set when the team level has changed since the level-up screen last showed it.
+    public bool levelChange = false;
+    // Set once the store review prompt has been shown.
+    public bool jpIsShowComment = false;
 
     public void Init()
     {
@@ -46,6 +52,29 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
         playerInfo = new PlayerInfo();
+    }
+
+    public RefVIP GetVipInfo()
+    {
+        return SQLDataBase<int, RefVIP>.GetDataByKey(playerInfo.vipLevel);
+    }
+
+    /// <summary>
+    /// Whether the team level has reached the level the function opens at; when not, and _showTip
+    /// is set, the player is told that level.
+    /// </summary>
+    public bool IsReadyOrUnlock(UnlockType _type, bool _showTip = true)
+    {
+        RefUnlockFunction unlock = RefUnlockFunction.GetUnlockData(_type);
+        if (unlock == null || playerInfo.teamLevel >= unlock.UnlockLevel)
+        {
+            return true;
+        }
+        if (_showTip)
+        {
+            GameMessage.ShowMessage("OpenPositionLevel", unlock.UnlockLevel);
+        }
+        return false;
     }
 
     public void Send_RequireRoleList()
