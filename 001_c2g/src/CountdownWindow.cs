@@ -77,7 +77,7 @@ public class CountdownWindow : BaseWindowWrapper<CountdownWindow>
         // The clones made by ShowTip are destroyed so a reopened window starts empty.
         for (int i = 0; i < tipParent.transform.childCount; i++)
         {
-            tipParent.transform.GetChild(i).Destroy();
+            tipParent.transform.GetChild(i).gameObject.Destroy();
         }
     }
 
