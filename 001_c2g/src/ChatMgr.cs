@@ -16,7 +16,7 @@ public class ChatMgr : Singleton<ChatMgr> {
     public bool requestChat = false;//当退出世界频道时，是否有世界频道的聊天信息
 
     /// <summary>
-    /// Every chat type except CHATTYPE_UNKOWN gets a list from ClearChatData; indexing a type that
+    /// Every chat type except CHATTYPE_NONE gets a list from ClearChatData; indexing a type that
     /// was never filled throws KeyNotFoundException.
     /// </summary>
     private Dictionary<core.ProtoEnum.ChatType, List<ChatInfo>> chatChannelsDict = new Dictionary<core.ProtoEnum.ChatType, List<ChatInfo>>();//各类聊天的聊天信息记录
@@ -44,7 +44,7 @@ public class ChatMgr : Singleton<ChatMgr> {
 		// 清除之前的记录
         foreach (core.ProtoEnum.ChatType each in Enum.GetValues(typeof(core.ProtoEnum.ChatType)))
         {
-            if (each != core.ProtoEnum.ChatType.CHATTYPE_UNKOWN)
+            if (each != core.ProtoEnum.ChatType.CHATTYPE_NONE)
             {
                 chatChannelsDict[each] = new List<ChatInfo>();
                 newChatCount[each] = 0;
