@@ -194,3 +194,17 @@ INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "
  (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
 
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5');
+
+INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES
+ ('OpenBattle3', 1, 0), ('Task', 2, 1), ('Shop', 2, 0), ('Equip', 3, 1), ('OpenBattle4', 3, 1), ('Challenge', 4, 0), ('Trial', 4, 1),
+ ('OpenReserve1', 4, 1), ('PVP', 5, 1), ('Endless', 5, 1), ('Recycle', 6, 0), ('Rebirth', 6, 0), ('Merge', 6, 0), ('Element', 6, 1),
+ ('WorldBoss', 7, 1), ('Guild', 8, 1), ('TD', 8, 1), ('Guardian', 9, 1), ('SkyArena', 9, 1), ('Maze', 10, 1), ('HonorArena', 10, 1);
+
+INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
+
+INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "Days", "Icon", "Description", "Process", "FirstArgsList", "PrizeIDList") VALUES
+ (101, 'None', 'Single', 'MainTask', 0, 'Task_101', 'Achieve_101', '1', '', '1'),
+ (201, 'None', 'Serial', 'Achievement', 0, 'Achieve_201', 'Achieve_201', '5,10,20', '', '1,1,1'),
+ (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
+
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0);
