@@ -29,8 +29,6 @@ namespace UnityEngine
             string name = pendingLevel;
             pendingLevel = null;
             foreach (GameObject go in roots.ToArray()) if (!go.keepOnLoad) Object.DestroyImmediate(go);
-            Application.LevelLoaded(name);
-            Time.LevelLoaded();
             foreach (var scene in scenes) if (scene.Key == name) Safe(scene.Value);
         }
 
@@ -152,7 +150,7 @@ namespace UnityEngine
 
     public static partial class Time
     {
-        static float timeField, unscaledTimeField, deltaTimeField, unscaledDeltaTimeField, levelLoadTime;
+        static float timeField, unscaledTimeField, deltaTimeField, unscaledDeltaTimeField;
         static int frameCountField;
         internal static void Advance(float step)
         {
@@ -162,19 +160,12 @@ namespace UnityEngine
             deltaTimeField = step * timeScale;
             timeField += deltaTimeField;
         }
-        internal static void LevelLoaded() { levelLoadTime = timeField; }
         public static float time { get { return timeField; } }
         public static float deltaTime { get { return deltaTimeField; } }
         public static float unscaledTime { get { return unscaledTimeField; } }
         public static float unscaledDeltaTime { get { return unscaledDeltaTimeField; } }
         public static float realtimeSinceStartup { get { return unscaledTimeField; } }
-        public static float smoothDeltaTime { get { return deltaTimeField; } }
-        public static float timeSinceLevelLoad { get { return timeField - levelLoadTime; } }
         public static int frameCount { get { return frameCountField; } }
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime { get { return timeField; } }
-        public static float maximumDeltaTime { get; set; } = 0.33f;
-        public static int captureFramerate { get; set; }
     }
 }

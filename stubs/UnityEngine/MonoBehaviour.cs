@@ -9,7 +9,6 @@ namespace UnityEngine
     public partial class MonoBehaviour : Behaviour
     {
         internal bool awoken, started, onEnabledCalled;
-        public bool useGUILayout { get; set; } = true;
 
         // Awake once the object is first active, then OnEnable/OnDisable as it turns on and off.
         internal void RefreshState(bool goActive)
@@ -87,20 +86,11 @@ namespace UnityEngine
             if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
             return StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }), methodName);
         }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-        public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutines(c => c.owner == this && c.routine == routine); }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) EngineLoop.StopCoroutines(c => c == routine); }
-        public void StopCoroutine(string methodName) { EngineLoop.StopCoroutines(c => c.owner == this && c.methodName == methodName); }
         public void StopAllCoroutines() { EngineLoop.StopCoroutines(c => c.owner == this); }
 
         public void Invoke(string methodName, float time) { EngineLoop.invokes.Add(new EngineLoop.Invocation(this, methodName, Time.time + time, -1f)); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineLoop.invokes.Add(new EngineLoop.Invocation(this, methodName, Time.time + time, repeatRate)); }
         public void CancelInvoke() { EngineLoop.invokes.RemoveAll(i => i.owner == this); }
-        public void CancelInvoke(string methodName) { EngineLoop.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-        public bool IsInvoking() { return EngineLoop.invokes.Exists(i => i.owner == this); }
-        public bool IsInvoking(string methodName) { return EngineLoop.invokes.Exists(i => i.owner == this && i.method == methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public partial class YieldInstruction { }
@@ -136,7 +126,6 @@ namespace UnityEngine
             switch (y)
             {
                 case WaitForSeconds w: { float until = Time.time + w.seconds; ready = () => Time.time >= until; break; }
-                case WaitForSecondsRealtime w: { float until = Time.realtimeSinceStartup + w.waitTime; ready = () => Time.realtimeSinceStartup >= until; break; }
                 case WaitForEndOfFrame _: waitsForEndOfFrame = true; ready = () => true; break;
                 case Coroutine c: ready = () => c.done && Time.frameCount > frame; break;
                 case CustomYieldInstruction cy: ready = () => !cy.keepWaiting; break;
@@ -146,7 +135,6 @@ namespace UnityEngine
                         ready = () => (child == null || child.done) && Time.frameCount > frame;
                         break;
                     }
-                case AsyncOperation op: ready = () => op.isDone; break;
                 default: ready = () => Time.frameCount > frame; break;
             }
         }
@@ -158,26 +146,11 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
     public sealed partial class WaitForEndOfFrame : YieldInstruction { }
-    public sealed partial class WaitForFixedUpdate : YieldInstruction { }
     public abstract partial class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
         public object Current { get { return null; } }
         public bool MoveNext() { return keepWaiting; }
         public void Reset() { }
-    }
-    public partial class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        public float waitTime;
-        readonly float until;
-        public WaitForSecondsRealtime(float time) { waitTime = time; until = Time.realtimeSinceStartup + time; }
-        public override bool keepWaiting { get { return Time.realtimeSinceStartup < until; } }
-    }
-    public partial class AsyncOperation : YieldInstruction
-    {
-        public bool isDone { get; internal set; } = true;
-        public float progress { get { return isDone ? 1f : 0f; } }
-        public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine
 {
-    public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
+    public enum FullScreenMovieControlMode { CancelOnInput = 2, Hidden = 3 }
 
     public partial class Handheld
     {
@@ -13,18 +13,13 @@ namespace UnityEngine
             Debug.Log("PlayFullScreenMovie " + path + " (not shown)");
             return true;
         }
-        public static void Vibrate() { }
     }
 
     public partial class AndroidJavaObject : IDisposable
     {
-        public AndroidJavaObject(string className, params object[] args) { throw new Exception("AndroidJavaObject " + className + ": Java is only on Android"); }
         protected AndroidJavaObject() { }
         public T Call<T>(string methodName, params object[] args) { throw new Exception("Java is only on Android"); }
-        public void Call(string methodName, params object[] args) { throw new Exception("Java is only on Android"); }
         public T GetStatic<T>(string fieldName) { throw new Exception("Java is only on Android"); }
-        public T CallStatic<T>(string methodName, params object[] args) { throw new Exception("Java is only on Android"); }
-        public void CallStatic(string methodName, params object[] args) { throw new Exception("Java is only on Android"); }
         public void Dispose() { }
     }
     public partial class AndroidJavaClass : AndroidJavaObject
@@ -32,7 +27,7 @@ namespace UnityEngine
         public AndroidJavaClass(string className) { throw new Exception("AndroidJavaClass " + className + ": Java is only on Android"); }
     }
 
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+    public enum TextAnchor { MiddleCenter }
 
     public partial class GUIContent
     {
@@ -41,18 +36,15 @@ namespace UnityEngine
         public Texture image;
         public GUIContent() { }
         public GUIContent(string text) { this.text = text; }
-        public GUIContent(Texture image) { this.image = image; }
     }
     public partial class GUIStyleState
     {
         public Texture2D background { get; set; }
-        public Color textColor { get; set; }
     }
     public partial class GUIStyle
     {
         public GUIStyleState normal { get; } = new GUIStyleState();
         public TextAnchor alignment { get; set; }
-        public int fontSize { get; set; }
     }
     public sealed partial class GUISkin : Object
     {
@@ -64,7 +56,6 @@ namespace UnityEngine
     {
         public static GUISkin skin { get; set; } = new GUISkin();
         public static void Box(Rect position, GUIContent content) { }
-        public static void Label(Rect position, string text) { }
         public static void Label(Rect position, Texture image, GUIStyle style) { }
     }
     public sealed partial class GUIUtility
@@ -75,9 +66,7 @@ namespace UnityEngine
     public partial class TextEditor
     {
         public GUIContent content = new GUIContent();
-        public string text { get { return content.text; } set { content.text = value; } }
         public void OnFocus() { }
-        public void SelectAll() { }
         public void Copy() { GUIUtility.systemCopyBuffer = content.text ?? ""; }
     }
 }

@@ -65,34 +65,12 @@ namespace UnityEngine
             asset.name = name;
             return asset;
         }
-
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            string dir = Path.Combine(Folder, path);
-            if (!Directory.Exists(dir)) return new Object[0];
-            return Directory.GetFiles(dir).Select(f => LoadFile(Path.Combine(path, Path.GetFileNameWithoutExtension(f)), systemTypeInstance)).Where(o => o != null).ToArray();
-        }
-        public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).Cast<T>().ToArray(); }
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-        public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest { asset = Load(path, type) }; }
-        public static void UnloadAsset(Object assetToUnload) { }
-        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-    }
-
-    public partial class ResourceRequest : AsyncOperation
-    {
-        public Object asset { get; internal set; }
     }
 
     public partial class TextAsset : Object
     {
         readonly byte[] data;
-        public TextAsset() : this(new byte[0]) { }
-        public TextAsset(string text) : this(Encoding.UTF8.GetBytes(text ?? "")) { }
         internal TextAsset(byte[] data) { this.data = data; }
-        public byte[] bytes { get { return data; } }
         public string text
         {
             get
@@ -104,24 +82,18 @@ namespace UnityEngine
         public override string ToString() { return text; }
     }
 
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, ETC_RGB4 = 34 }
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
+    public enum TextureFormat { RGBA32 = 4 }
 
     public partial class Texture : Object
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
-        public FilterMode filterMode { get; set; }
-        public int anisoLevel { get; set; }
     }
 
     // Pixels are kept in memory; images are not decoded beyond their size.
     public sealed partial class Texture2D : Texture
     {
         Color[] pixels;
-        public Texture2D() : this(2, 2) { }
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap)
         {
@@ -129,16 +101,8 @@ namespace UnityEngine
             pixels = new Color[Math.Max(0, width * height)];
         }
         public TextureFormat format { get; private set; }
-        public static Texture2D whiteTexture { get { var t = new Texture2D(4, 4); t.SetPixels(Enumerable.Repeat(Color.white, 16).ToArray()); return t; } }
-        public static Texture2D blackTexture { get { var t = new Texture2D(4, 4); t.SetPixels(Enumerable.Repeat(Color.black, 16).ToArray()); return t; } }
-        public Color GetPixel(int x, int y) { int i = y * width + x; return i >= 0 && i < pixels.Length ? pixels[i] : Color.clear; }
         public void SetPixel(int x, int y, Color color) { int i = y * width + x; if (i >= 0 && i < pixels.Length) pixels[i] = color; }
-        public Color[] GetPixels() { return (Color[])pixels.Clone(); }
-        public void SetPixels(Color[] colors) { pixels = (Color[])colors.Clone(); }
         public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
-        public bool Resize(int w, int h) { width = w; height = h; pixels = new Color[w * h]; return true; }
         // Reads the size from a PNG or JPEG header.
         public bool LoadImage(byte[] data)
         {
@@ -162,27 +126,18 @@ namespace UnityEngine
             pixels = new Color[width * height];
             return true;
         }
-        public byte[] EncodeToPNG() { return new byte[0]; }
-        public byte[] EncodeToJPG() { return new byte[0]; }
     }
 
     public sealed partial class Sprite : Object
     {
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Rect textureRect { get { return rect; } }
         public Vector2 pivot { get; private set; }
-        public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width, rect.height, 0f)); } }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture, rect = rect, pivot = pivot, name = texture != null ? texture.name : "" }; }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) { return Create(texture, rect, pivot); }
     }
 
     public sealed partial class Shader : Object
     {
-        public static Shader Find(string name) { return new Shader { name = name }; }
-        public static int PropertyToID(string name) { return name.GetHashCode(); }
-        public bool isSupported { get { return true; } }
-        public int renderQueue { get; set; } = 2000;
     }
 
     // Material properties are kept by name.
@@ -190,7 +145,6 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> properties = new Dictionary<string, object>();
         public Material() { }
-        public Material(Shader shader) { this.shader = shader; }
         public Material(Material source)
         {
             if (source == null) return;
@@ -199,34 +153,18 @@ namespace UnityEngine
         }
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = 2000;
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get; set; }
-        public Vector2 mainTextureScale { get; set; } = Vector2.one;
-        public bool HasProperty(string name) { return true; }
         T Get<T>(string name, T fallback) { return properties.TryGetValue(name, out object v) && v is T t ? t : fallback; }
         public Color GetColor(string name) { return Get(name, Color.white); }
         public void SetColor(string name, Color value) { properties[name] = value; }
-        public float GetFloat(string name) { return Get(name, 0f); }
         public void SetFloat(string name, float value) { properties[name] = value; }
-        public int GetInt(string name) { return Get(name, 0); }
         public void SetInt(string name, int value) { properties[name] = value; }
-        public Vector4 GetVector(string name) { return Get(name, Vector4.zero); }
-        public void SetVector(string name, Vector4 value) { properties[name] = value; }
         public Texture GetTexture(string name) { return Get<Texture>(name, null); }
         public void SetTexture(string name, Texture value) { properties[name] = value; }
-        public void SetTextureOffset(string name, Vector2 offset) { properties[name + "_ST_offset"] = offset; }
-        public void SetTextureScale(string name, Vector2 scale) { properties[name + "_ST_scale"] = scale; }
-        public void CopyPropertiesFromMaterial(Material m) { foreach (var kv in m.properties) properties[kv.Key] = kv.Value; }
-        public void EnableKeyword(string keyword) { }
-        public void DisableKeyword(string keyword) { }
     }
 
     public sealed partial class AudioClip : Object
     {
         public float length { get; set; }
-        public int samples { get; set; }
-        public int channels { get; set; } = 1;
-        public int frequency { get; set; } = 44100;
     }
 }
