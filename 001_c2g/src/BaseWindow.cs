@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// Base of every screen. The prefab is loaded once under the UI root, named after the window's
 /// class, and the hooks run in this order: OnInitCfg and OnInitUIControlLogic on load, OnPreOpen
-/// and OnOpen on open, OnPreClose on close and OnClose once the close animation has finished.
+/// and OnOpen on open, OnPreClose on close and OnClose once the close animation has finished,
+/// before the close callbacks.
 /// </summary>
 public class BaseWindow
 {
@@ -126,7 +127,6 @@ public class BaseWindow
         }
         uiPrefab.SetActive(false);
         OnClose();
-        EventDelegate.Execute(OnCloseCallBack);
         WinMsg.SendMsg(WinMsgType.WindowClose, this);
         if (destroy)
         {
@@ -134,6 +134,8 @@ public class BaseWindow
             uiPrefab = null;
             subUIPanels.Clear();
         }
+        // Last, so that a callback may open the window again.
+        EventDelegate.Execute(OnCloseCallBack);
     }
 
     /// <summary>
