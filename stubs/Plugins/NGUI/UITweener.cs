@@ -79,7 +79,12 @@ public abstract class UITweener : MonoBehaviour
     {
         mAmountPerDelta = Mathf.Abs(amountPerDelta);
         if (!forward) mAmountPerDelta = -mAmountPerDelta;
-        enabled = true;
+        // A tween played again after it stopped waits its delay again.
+        if (!enabled)
+        {
+            enabled = true;
+            mStarted = false;
+        }
         Update();
     }
 
