@@ -36,41 +36,9 @@ public class SysNotice
 
 public partial class VersionMgr
 {
-    // The switches the center server sends for the monitoring SDK, by name.
-    public Dictionary<string, bool> dicSendSDK = new Dictionary<string, bool>();
-
     // Announcements before the login (from the center server) and after it (from the game server).
     public SysNotice notice_BeforeGame = new SysNotice();
     public SysNotice notice_AfterGame = new SysNotice();
-
-    private static readonly ThirdPlatformAccessType[] regions = { ThirdPlatformAccessType.zh_CN_REGION, ThirdPlatformAccessType.jp_JP_REGION,
-        ThirdPlatformAccessType.ko_KR_REGION, ThirdPlatformAccessType.en_EN_REGION, ThirdPlatformAccessType.zh_TW_REGION, ThirdPlatformAccessType.ru_RU_REGION };
-
-    /// <summary>
-    /// Sets each feature switch from the RefVersionFeatures row of its name, in the column of the
-    /// region of this build's channel (CN when the region has no column). A switch with no row
-    /// keeps its value.
-    /// </summary>
-    public void SetAllValue()
-    {
-        ENUM_LANGUAGE lang = ENUM_LANGUAGE.CN;
-        for (int i = 0; i < regions.Length; i++)
-        {
-            if (Singleton<ThirdPlatformMgr>.Instance.IsCurrentRegion(regions[i]))
-            {
-                lang = (ENUM_LANGUAGE)i;
-            }
-        }
-        foreach (FieldInfo field in typeof(VersionMgr).GetFields())
-        {
-            if (field.FieldType == typeof(bool))
-            {
-                bool value = (bool)field.GetValue(this);
-                RefVersionFeatures.GetValueByKey(field.Name, lang, ref value);
-                field.SetValue(this, value);
-            }
-        }
-    }
 
     /// <summary>
     /// Takes the game server's clock (S_ServerVersion.time, in milliseconds).
@@ -79,26 +47,6 @@ public partial class VersionMgr
     {
         serverTime = _data.time;
         serverTimeReceived = DateTime.Now;
-    }
-
-    /// <summary>
-    /// The center server's switches, "name=1;name=0...": a name of a switch of this class sets it,
-    /// and every name goes to dicSendSDK.
-    /// </summary>
-    public void InitVersionConstant(string _constants)
-    {
-        dicSendSDK.Clear();
-        foreach (string pair in (_constants ?? string.Empty).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-        {
-            string[] parts = pair.Split('=');
-            bool value = parts.Length > 1 && parts[1].Trim() == "1";
-            FieldInfo field = typeof(VersionMgr).GetField(parts[0].Trim());
-            if (field != null && field.FieldType == typeof(bool))
-            {
-                field.SetValue(this, value);
-            }
-            dicSendSDK[parts[0].Trim()] = value;
-        }
     }
 
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
+using System.Reflection;
 
 /// <summary>
 /// What this version of the game offers: the feature switches (from RefVersionFeatures, for this
@@ -66,6 +66,9 @@ public partial class VersionMgr : PluginSingleton<VersionMgr>
     public bool tipsWriteComment;
     public bool useTimestampCheck;
 
+    // The switches the center server sends for the monitoring SDK, by name.
+    public Dictionary<string, bool> dicSendSDK = new Dictionary<string, bool>();
+
     public string localVersion = string.Empty;
     public bool isNewVersionFirstTime = false;
 
@@ -90,6 +93,26 @@ public partial class VersionMgr : PluginSingleton<VersionMgr>
                 return DateTime.Now;
             }
             return TimeUtil.FromUTC(serverTime) + (DateTime.Now - serverTimeReceived);
+        }
+    }
+
+    /// <summary>
+    /// The center server's switches, "name=1;name=0...": a name of a switch of this class sets it,
+    /// and every name goes to dicSendSDK.
+    /// </summary>
+    public void InitVersionConstant(string _constants)
+    {
+        dicSendSDK.Clear();
+        foreach (string pair in (_constants ?? string.Empty).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            string[] parts = pair.Split('=');
+            bool value = parts.Length > 1 && parts[1].Trim() == "1";
+            FieldInfo field = typeof(VersionMgr).GetField(parts[0].Trim());
+            if (field != null && field.FieldType == typeof(bool))
+            {
+                field.SetValue(this, value);
+            }
+            dicSendSDK[parts[0].Trim()] = value;
         }
     }
 
