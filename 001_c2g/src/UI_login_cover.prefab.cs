@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CrystalNetClient;
 using UnityEngine;
 
-using Math = ExMath;
 using Object = UnityEngine.Object;
 
 /// <summary>
