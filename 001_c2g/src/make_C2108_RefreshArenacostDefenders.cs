@@ -11,7 +11,7 @@ public class make_C2108_RefreshArenacostDefenders : NetworkPacket
 
 	public static NetworkPacket Make(bool reload)
 	{
-		C_RefreshArenacostDefenders.data data = new C_RefreshArenacostDefenders.data();
+		c2g.C_RefreshArenacostDefenders.data data = new c2g.C_RefreshArenacostDefenders.data();
 		data.reload = reload;
 		NetworkPacket pkt = new make_C2108_RefreshArenacostDefenders();
 		// Opcode 33 is 0x21 and subcode 8 is 0x08, which together give the 2108 in the class name.

@@ -11,7 +11,7 @@ public class make_C2109_BeginArenacostFight : NetworkPacket
 
 	public static NetworkPacket Make(int defenderCid)
 	{
-		C_BeginArenacostFight.data data = new C_BeginArenacostFight.data();
+		c2g.C_BeginArenacostFight.data data = new c2g.C_BeginArenacostFight.data();
 		data.defenderCid = defenderCid;
 		NetworkPacket pkt = new make_C2109_BeginArenacostFight();
 		pkt.Opcode = (ushort)33;

@@ -11,7 +11,7 @@ public class make_C210a_ResetArenacostFightCooldown : NetworkPacket
 
 	public static NetworkPacket Make()
 	{
-		C_ResetArenacostFightCooldown.data data = new C_ResetArenacostFightCooldown.data();
+		c2g.C_ResetArenacostFightCooldown.data data = new c2g.C_ResetArenacostFightCooldown.data();
 		NetworkPacket pkt = new make_C210a_ResetArenacostFightCooldown();
 		pkt.Opcode = (ushort)33;
 		// Subcode 10 is 0x0a, the 0a in the class name. No fields are set on data, so the payload

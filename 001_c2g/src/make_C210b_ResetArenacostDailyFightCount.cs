@@ -11,7 +11,7 @@ public class make_C210b_ResetArenacostDailyFightCount : NetworkPacket
 
 	public static NetworkPacket Make()
 	{
-		C_ResetArenacostDailyFightCount.data data = new C_ResetArenacostDailyFightCount.data();
+		c2g.C_ResetArenacostDailyFightCount.data data = new c2g.C_ResetArenacostDailyFightCount.data();
 		NetworkPacket pkt = new make_C210b_ResetArenacostDailyFightCount();
 		pkt.Opcode = (ushort)33;
 		// Subcode 11 is 0x0b. This request differs from the cooldown reset only by this code, so

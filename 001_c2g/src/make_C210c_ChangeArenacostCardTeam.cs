@@ -12,7 +12,7 @@ public class make_C210c_ChangeArenacostCardTeam : NetworkPacket
 
 	public static NetworkPacket Make(List<int> teamMembers)
 	{
-		C_ChangeArenacostCardTeam.data data = new C_ChangeArenacostCardTeam.data();
+		c2g.C_ChangeArenacostCardTeam.data data = new c2g.C_ChangeArenacostCardTeam.data();
 		// teamMembers must not be null, because AddRange throws on null. Order and duplicates are
 		// passed on unchanged.
 		data.teamMembers.AddRange(teamMembers);

@@ -11,7 +11,7 @@ public class make_C210d_QueryArenacostTeamInfo : NetworkPacket
 
 	public static NetworkPacket Make(long cId, int teamIndex)
 	{
-		C_QueryArenacostTeamInfo.data data = new C_QueryArenacostTeamInfo.data();
+		c2g.C_QueryArenacostTeamInfo.data data = new c2g.C_QueryArenacostTeamInfo.data();
 		data.cId = cId;
 		// Both values are copied as given. Neither cId nor teamIndex gets any range check here.
 		data.teamIndex = teamIndex;

@@ -11,7 +11,7 @@ public class make_C2112_ArenaCostActivityPanel : NetworkPacket
 
 	public static NetworkPacket Make()
 	{
-		C_ArenaCostActivityPanel.data data = new C_ArenaCostActivityPanel.data();
+		c2g.C_ArenaCostActivityPanel.data data = new c2g.C_ArenaCostActivityPanel.data();
 		NetworkPacket pkt = new make_C2112_ArenaCostActivityPanel();
 		pkt.Opcode = (ushort)33;
 		// Subcode 18 is 0x12, the 12 in the class name. Writing decimal 12 would send the card

@@ -11,7 +11,7 @@ public class make_C2113_ThirdAnniversaryActivityPanel : NetworkPacket
 
 	public static NetworkPacket Make()
 	{
-		C_ThirdAnniversaryActivityPanel.data data = new C_ThirdAnniversaryActivityPanel.data();
+		c2g.C_ThirdAnniversaryActivityPanel.data data = new c2g.C_ThirdAnniversaryActivityPanel.data();
 		NetworkPacket pkt = new make_C2113_ThirdAnniversaryActivityPanel();
 		pkt.Opcode = (ushort)33;
 		// Subcode 19 is 0x13. Writing decimal 13 would send the team query instead.

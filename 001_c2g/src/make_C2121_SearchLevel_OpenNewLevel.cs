@@ -13,7 +13,7 @@ public class make_C2121_SearchLevel_OpenNewLevel : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_SearchLevel_OpenNewLevel.data _send_data_ = new C_SearchLevel_OpenNewLevel.data() ;
+        c2g.C_SearchLevel_OpenNewLevel.data _send_data_ = new c2g.C_SearchLevel_OpenNewLevel.data() ;
         NetworkPacket packet = new make_C2121_SearchLevel_OpenNewLevel();
         // These repeat the class name's hex digits 21 and 21.
         packet.Opcode = 0x21 ;

@@ -10,7 +10,7 @@ public class make_C2122_SearchLevel_OpenSmallLevel : NetworkPacket
 {
     public static NetworkPacket Make(Int32 levelID)
     {
-        C_SearchLevel_OpenSmallLevel.data _send_data_ = new C_SearchLevel_OpenSmallLevel.data() ;
+        c2g.C_SearchLevel_OpenSmallLevel.data _send_data_ = new c2g.C_SearchLevel_OpenSmallLevel.data() ;
         // Set before the debug dump so that the dump shows the level ID actually sent.
         _send_data_.levelID = levelID ;
         NetworkPacket packet = new make_C2122_SearchLevel_OpenSmallLevel();

@@ -10,7 +10,7 @@ public class make_C2123_SearchLevel_FetchBigTreasure : NetworkPacket
 {
     public static NetworkPacket Make(Int32 palaceID)
     {
-        C_SearchLevel_FetchBigTreasure.data _send_data_ = new C_SearchLevel_FetchBigTreasure.data() ;
+        c2g.C_SearchLevel_FetchBigTreasure.data _send_data_ = new c2g.C_SearchLevel_FetchBigTreasure.data() ;
         // Filled before the dump and serialization, which both read this field.
         _send_data_.palaceID = palaceID ;
         NetworkPacket packet = new make_C2123_SearchLevel_FetchBigTreasure();

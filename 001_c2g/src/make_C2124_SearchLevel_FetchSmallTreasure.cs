@@ -10,7 +10,7 @@ public class make_C2124_SearchLevel_FetchSmallTreasure : NetworkPacket
 {
     public static NetworkPacket Make(Int32 palaceID,Int32 pos)
     {
-        C_SearchLevel_FetchSmallTreasure.data _send_data_ = new C_SearchLevel_FetchSmallTreasure.data() ;
+        c2g.C_SearchLevel_FetchSmallTreasure.data _send_data_ = new c2g.C_SearchLevel_FetchSmallTreasure.data() ;
         _send_data_.palaceID = palaceID ;
         // Both palace ID and position must be set before the dump and serialization below read
         // them.

@@ -13,7 +13,7 @@ public class make_C2125_SearchLevel_PlayerInfo : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_SearchLevel_PlayerInfo.data _send_data_ = new C_SearchLevel_PlayerInfo.data() ;
+        c2g.C_SearchLevel_PlayerInfo.data _send_data_ = new c2g.C_SearchLevel_PlayerInfo.data() ;
         NetworkPacket packet = new make_C2125_SearchLevel_PlayerInfo();
         // From the class name digits 2125: 0x21 and 0x25.
         packet.Opcode = 0x21 ;

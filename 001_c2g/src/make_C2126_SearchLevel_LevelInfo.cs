@@ -13,7 +13,7 @@ public class make_C2126_SearchLevel_LevelInfo : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_SearchLevel_LevelInfo.data _send_data_ = new C_SearchLevel_LevelInfo.data() ;
+        c2g.C_SearchLevel_LevelInfo.data _send_data_ = new c2g.C_SearchLevel_LevelInfo.data() ;
         NetworkPacket packet = new make_C2126_SearchLevel_LevelInfo();
         packet.Opcode = 0x21 ;
         // Subcode 0x26 comes from the class name digits 2126.

@@ -10,7 +10,7 @@ public class make_C2127_SearchLevel_EnterLevel : NetworkPacket
 {
     public static NetworkPacket Make(Int32 palaceID,Int32 levelID)
     {
-        C_SearchLevel_EnterLevel.data _send_data_ = new C_SearchLevel_EnterLevel.data() ;
+        c2g.C_SearchLevel_EnterLevel.data _send_data_ = new c2g.C_SearchLevel_EnterLevel.data() ;
         // Both IDs are set before the dump, so the log matches what is sent.
         _send_data_.palaceID = palaceID ;
         _send_data_.levelID = levelID ;

@@ -14,9 +14,9 @@ public class make_C2128_SearchLevel_CommitFight : NetworkPacket
     /// Sends the result data of a fight: the IDs, the energy spent, the check records, the team
     /// members and the mobs.
     /// </summary>
-    public static NetworkPacket Make(Int32 palaceID,Int32 levelID,Int32 consumeEnergy,List<core.FightCheck.data> checks,List<Int32> teamMembers,List<SearchLevelInfo.mobInfo> mobs)
+    public static NetworkPacket Make(Int32 palaceID,Int32 levelID,Int32 consumeEnergy,List<core.FightCheck.data> checks,List<Int32> teamMembers,List<core.SearchLevelInfo.mobInfo> mobs)
     {
-        C_SearchLevel_CommitFight.data _send_data_ = new C_SearchLevel_CommitFight.data() ;
+        c2g.C_SearchLevel_CommitFight.data _send_data_ = new c2g.C_SearchLevel_CommitFight.data() ;
         _send_data_.palaceID = palaceID ;
         _send_data_.levelID = levelID ;
         _send_data_.consumeEnergy = consumeEnergy ;

@@ -14,7 +14,7 @@ public class make_C2129_SearchLevel_OpenPanel : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_SearchLevel_OpenPanel.data _send_data_ = new C_SearchLevel_OpenPanel.data() ;
+        c2g.C_SearchLevel_OpenPanel.data _send_data_ = new c2g.C_SearchLevel_OpenPanel.data() ;
         NetworkPacket packet = new make_C2129_SearchLevel_OpenPanel();
         packet.Opcode = 0x21 ;
         packet.Subcode = 0x29 ;

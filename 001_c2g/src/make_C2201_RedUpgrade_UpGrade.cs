@@ -10,7 +10,7 @@ public class make_C2201_RedUpgrade_UpGrade : NetworkPacket
 {
     public static NetworkPacket Make(Int32 cardSid)
     {
-        C_RedUpgrade_UpGrade.data _send_data_ = new C_RedUpgrade_UpGrade.data() ;
+        c2g.C_RedUpgrade_UpGrade.data _send_data_ = new c2g.C_RedUpgrade_UpGrade.data() ;
         // The card sid is the only field; it is set before the dump and serialization read it.
         _send_data_.cardSid = cardSid ;
         NetworkPacket packet = new make_C2201_RedUpgrade_UpGrade();

@@ -10,7 +10,7 @@ public class make_C2203_RedUpgrade_FastUpGrade : NetworkPacket
 {
     public static NetworkPacket Make(Int32 cardSid)
     {
-        C_RedUpgrade_FastUpGrade.data _send_data_ = new C_RedUpgrade_FastUpGrade.data() ;
+        c2g.C_RedUpgrade_FastUpGrade.data _send_data_ = new c2g.C_RedUpgrade_FastUpGrade.data() ;
         // Same single field as the other 0x22 builders; only subcode 0x03 tells this request
         // apart.
         _send_data_.cardSid = cardSid ;

@@ -10,7 +10,7 @@ public class make_C2204_RedUpgrade_BeginUpGrade : NetworkPacket
 {
     public static NetworkPacket Make(Int32 cardSid)
     {
-        C_RedUpgrade_BeginUpGrade.data _send_data_ = new C_RedUpgrade_BeginUpGrade.data() ;
+        c2g.C_RedUpgrade_BeginUpGrade.data _send_data_ = new c2g.C_RedUpgrade_BeginUpGrade.data() ;
         // Carries just the card sid, like UpGrade and FastUpGrade; subcode 0x04 distinguishes it.
         _send_data_.cardSid = cardSid ;
         NetworkPacket packet = new make_C2204_RedUpgrade_BeginUpGrade();

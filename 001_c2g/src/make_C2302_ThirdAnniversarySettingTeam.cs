@@ -9,7 +9,7 @@ using core;
 
 public class make_C2302_ThirdAnniversarySettingTeam : NetworkPacket
 {
-    public static NetworkPacket Make(ThirdAnniversary.team team)
+    public static NetworkPacket Make(core.ThirdAnniversary.team team)
     {
         c2g.C_ThirdAnniversarySettingTeam.data _send_data_ = new c2g.C_ThirdAnniversarySettingTeam.data() ;
         // The team is set as a single field before the dump and serialization, which both read it.

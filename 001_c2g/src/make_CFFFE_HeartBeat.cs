@@ -13,7 +13,7 @@ public class make_CFFFE_HeartBeat : NetworkPacket
     /// </summary>
     public static NetworkPacket Make( )
     {
-        C_HeartBeat.data _send_data_ = new C_HeartBeat.data() ;
+        c2g.C_HeartBeat.data _send_data_ = new c2g.C_HeartBeat.data() ;
         NetworkPacket packet = new make_CFFFE_HeartBeat();
         packet.Opcode = 0xff ;
         packet.Subcode = 0xfe ;

@@ -781,7 +781,7 @@ public class make_C1761_Puzzle_Link : NetworkPacket
     /// The linked pieces are appended in list order, so the order the caller builds must be the
     /// order of the link.
     /// </summary>
-    public static NetworkPacket Make(List< Puzzle.PuzzleItem > linkedPuzzles)
+    public static NetworkPacket Make(List< core.Puzzle.PuzzleItem > linkedPuzzles)
     {
         c2g.C_Puzzle_Link.data pd = new c2g.C_Puzzle_Link.data();
         pd.linkedPuzzles.AddRange(linkedPuzzles);

@@ -12,8 +12,8 @@ public class make_C0583_EnterLevelTower : CrystalNetClient.NetworkPacket
         c2g.C_EnterLevelTower.data event_data = new c2g.C_EnterLevelTower.data();
 
 		CrystalNetClient.NetworkPacket p = new make_C0583_EnterLevelTower();
-        p.Opcode = c2g.OPCode.OP_C0000_PROTOCOLFAMILY;
-        p.Subcode = c2g.SubCode.OP_C0583_EnterLevelTower;
+        p.Opcode = 0x05;
+        p.Subcode = 0x83;
         p.SetDebugStr(CommonUtility.GetInfoPropertys(event_data), "c2g.C_EnterLevelTower.data");
 
 		try

@@ -9,9 +9,9 @@ namespace c2g.S_EquipRebirth
 	{
 		public data() {}
 		
-		private int _result;
+		private core.ProtoEnum.ItemRecycleResult _result;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int result
+		public core.ProtoEnum.ItemRecycleResult result
 		{
 			get { return _result; }
 			set { _result = value; }

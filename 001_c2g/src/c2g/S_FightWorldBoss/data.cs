@@ -41,6 +41,15 @@ namespace c2g.S_FightWorldBoss
 		{
 			get { return _prizeList; }
 		}
+		
+		private int _fightCD = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"fightCD", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int fightCD
+		{
+			get { return _fightCD; }
+			set { _fightCD = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -50,6 +50,15 @@ namespace c2g.S_InstantlyReviveAndFightBoss
 		{
 			get { return _prizeList; }
 		}
+		
+		private int _getFightCD = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"getFightCD", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int getFightCD
+		{
+			get { return _getFightCD; }
+			set { _getFightCD = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

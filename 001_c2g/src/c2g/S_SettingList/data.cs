@@ -9,12 +9,11 @@ namespace c2g.S_SettingList
 	{
 		public data() {}
 		
-		private core.SettingEntry.data _lst;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"lst", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public core.SettingEntry.data lst
+		private readonly global::System.Collections.Generic.List<core.SettingEntry.data> _lst = new global::System.Collections.Generic.List<core.SettingEntry.data>();
+		[global::ProtoBuf.ProtoMember(1, Name=@"lst", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.SettingEntry.data> lst
 		{
 			get { return _lst; }
-			set { _lst = value; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

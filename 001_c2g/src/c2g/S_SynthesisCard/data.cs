@@ -9,9 +9,9 @@ namespace c2g.S_SynthesisCard
 	{
 		public data() {}
 		
-		private int _res;
+		private core.ProtoEnum.GeneralErrorResult _res;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"res", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int res
+		public core.ProtoEnum.GeneralErrorResult res
 		{
 			get { return _res; }
 			set { _res = value; }

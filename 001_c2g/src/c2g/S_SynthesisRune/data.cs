@@ -34,6 +34,13 @@ namespace c2g.S_SynthesisRune
 			get { return _count; }
 			set { _count = value; }
 		}
+		
+		private readonly global::System.Collections.Generic.List<core.UniformItem.data> _currMaterial = new global::System.Collections.Generic.List<core.UniformItem.data>();
+		[global::ProtoBuf.ProtoMember(4, Name=@"currMaterial", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.UniformItem.data> currMaterial
+		{
+			get { return _currMaterial; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -62,6 +62,15 @@ namespace c2g.S_UpdatePlayerWorldBossStatus
 			get { return _inspiringTimes; }
 			set { _inspiringTimes = value; }
 		}
+		
+		private int _getFightCD = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"getFightCD", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int getFightCD
+		{
+			get { return _getFightCD; }
+			set { _getFightCD = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

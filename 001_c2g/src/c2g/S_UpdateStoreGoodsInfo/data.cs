@@ -34,6 +34,15 @@ namespace c2g.S_UpdateStoreGoodsInfo
 			get { return _info; }
 			set { _info = value; }
 		}
+		
+		private int _uniqueId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"uniqueId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int uniqueId
+		{
+			get { return _uniqueId; }
+			set { _uniqueId = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -57,6 +57,24 @@ namespace core.EndlessRankInfo
 			get { return _completeTime; }
 			set { _completeTime = value; }
 		}
+		
+		private string _guildName = "";
+		[global::System.ComponentModel.DefaultValue("")]
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"guildName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string guildName
+		{
+			get { return _guildName; }
+			set { _guildName = value; }
+		}
+		
+		private int _vipLv = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"vipLv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int vipLv
+		{
+			get { return _vipLv; }
+			set { _vipLv = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -123,6 +123,24 @@ namespace core.FriendInfo
 			get { return _refreshTimeOffset; }
 			set { _refreshTimeOffset = value; }
 		}
+		
+		private int _vipLv = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"vipLv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int vipLv
+		{
+			get { return _vipLv; }
+			set { _vipLv = value; }
+		}
+		
+		private bool _isPresident = default(bool);
+		[global::System.ComponentModel.DefaultValue(default(bool))]
+		[global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"isPresident", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool isPresident
+		{
+			get { return _isPresident; }
+			set { _isPresident = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -66,6 +66,60 @@ namespace core.GuildInfo
 			get { return _createTime; }
 			set { _createTime = value; }
 		}
+		
+		private int _rank = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int rank
+		{
+			get { return _rank; }
+			set { _rank = value; }
+		}
+		
+		private string _masterName = "";
+		[global::System.ComponentModel.DefaultValue("")]
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"masterName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string masterName
+		{
+			get { return _masterName; }
+			set { _masterName = value; }
+		}
+		
+		private int _memberCnt = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"memberCnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int memberCnt
+		{
+			get { return _memberCnt; }
+			set { _memberCnt = value; }
+		}
+		
+		private int _historiDonate = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"historiDonate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int historiDonate
+		{
+			get { return _historiDonate; }
+			set { _historiDonate = value; }
+		}
+		
+		private int _serverID = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"serverID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int serverID
+		{
+			get { return _serverID; }
+			set { _serverID = value; }
+		}
+		
+		private int _chgNameTimes = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"chgNameTimes", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int chgNameTimes
+		{
+			get { return _chgNameTimes; }
+			set { _chgNameTimes = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -66,6 +66,24 @@ namespace core.GuildJoinInfo
 			get { return _hasRequest; }
 			set { _hasRequest = value; }
 		}
+		
+		private int _rank = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int rank
+		{
+			get { return _rank; }
+			set { _rank = value; }
+		}
+		
+		private string _masterName = "";
+		[global::System.ComponentModel.DefaultValue("")]
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"masterName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string masterName
+		{
+			get { return _masterName; }
+			set { _masterName = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

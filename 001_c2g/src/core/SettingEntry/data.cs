@@ -24,6 +24,15 @@ namespace core.SettingEntry
 			get { return _value; }
 			set { _value = value; }
 		}
+		
+		private int _extend = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"extend", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int extend
+		{
+			get { return _extend; }
+			set { _extend = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -56,6 +56,15 @@ namespace core.TJArenaInfo
 			get { return _winTotal; }
 			set { _winTotal = value; }
 		}
+		
+		private int _sweepStatus = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"sweepStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int sweepStatus
+		{
+			get { return _sweepStatus; }
+			set { _sweepStatus = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

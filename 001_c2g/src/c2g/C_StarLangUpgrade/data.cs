@@ -1,0 +1,43 @@
+namespace c2g.C_StarLangUpgrade
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private long _sid = default(long);
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"sid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long sid
+		{
+			get { return _sid; }
+			set { _sid = value; }
+		}
+		
+		private int _type = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+		
+		private int _times = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int times
+		{
+			get { return _times; }
+			set { _times = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

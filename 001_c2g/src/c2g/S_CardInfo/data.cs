@@ -1,0 +1,24 @@
+namespace c2g.S_CardInfo
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private core.CardInfo.data _card = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"card", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.CardInfo.data card
+		{
+			get { return _card; }
+			set { _card = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

@@ -1,0 +1,32 @@
+namespace c2g.S_CardReBreak
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private core.ProtoEnum.GeneralErrorResult _res;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"res", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.GeneralErrorResult res
+		{
+			get { return _res; }
+			set { _res = value; }
+		}
+		
+		private core.CardBreakInfo.data _cardBreakInfo = null;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"cardBreakInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.CardBreakInfo.data cardBreakInfo
+		{
+			get { return _cardBreakInfo; }
+			set { _cardBreakInfo = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

@@ -1,0 +1,33 @@
+namespace c2g.S_GetGloryArenaRankRewards
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private core.ProtoEnum.GloryResult _result;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.GloryResult result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+		
+		private int _totalRankRewards = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"totalRankRewards", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int totalRankRewards
+		{
+			get { return _totalRankRewards; }
+			set { _totalRankRewards = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

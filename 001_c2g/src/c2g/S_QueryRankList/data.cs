@@ -1,0 +1,49 @@
+namespace c2g.S_QueryRankList
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private core.ProtoEnum.GeneralErrorResult _ret;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ret", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.GeneralErrorResult ret
+		{
+			get { return _ret; }
+			set { _ret = value; }
+		}
+		
+		private int _myRank = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"myRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int myRank
+		{
+			get { return _myRank; }
+			set { _myRank = value; }
+		}
+		
+		private long _myScore = default(long);
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"myScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long myScore
+		{
+			get { return _myScore; }
+			set { _myScore = value; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<core.PlayerRankInfo.data> _rankList = new global::System.Collections.Generic.List<core.PlayerRankInfo.data>();
+		[global::ProtoBuf.ProtoMember(4, Name=@"rankList", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.PlayerRankInfo.data> rankList
+		{
+			get { return _rankList; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

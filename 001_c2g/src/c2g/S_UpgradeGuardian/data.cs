@@ -1,0 +1,78 @@
+namespace c2g.S_UpgradeGuardian
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private int _nowLevel = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nowLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int nowLevel
+		{
+			get { return _nowLevel; }
+			set { _nowLevel = value; }
+		}
+		
+		private int _preLevel = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"preLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int preLevel
+		{
+			get { return _preLevel; }
+			set { _preLevel = value; }
+		}
+		
+		private core.ProtoEnum.GeneralErrorResult _result;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.GeneralErrorResult result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+		
+		private int _critPower = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"critPower", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int critPower
+		{
+			get { return _critPower; }
+			set { _critPower = value; }
+		}
+		
+		private int _type = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+		
+		private int _preExp = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"preExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int preExp
+		{
+			get { return _preExp; }
+			set { _preExp = value; }
+		}
+		
+		private int _nowExp = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"nowExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int nowExp
+		{
+			get { return _nowExp; }
+			set { _nowExp = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

@@ -1,0 +1,12 @@
+namespace core.ProtoEnum
+{
+    /// <summary>
+    /// Result of restarting the guild dungeon.
+    /// </summary>
+    [ProtoBuf.ProtoContract(Name="RestartGuildDungeon")]
+    public enum RestartGuildDungeon
+    {
+        [ProtoBuf.ProtoEnum(Name="RESTART_DUNGEON_SUCCESS", Value=0)]
+        RESTART_DUNGEON_SUCCESS = 0,
+    }
+}
