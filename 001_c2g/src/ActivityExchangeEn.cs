@@ -241,7 +241,7 @@ public class ActivityExchangeEn : ActivitySubWindow
         {
             // Sends only the trade id. The result is expected to come back through the 0x0c/0xf9
             // handler, which refreshes the list.
-            Session.session.Send(core.make_C0cfa_SamTradeExchange.Make(aid));
+            Session.session.Send(make_C0cfa_SamTradeExchange.Make(aid));
         }
     }
 }

@@ -97,12 +97,12 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     public void SendChangePlayerIcon(int _refCardId)
     {
-        Launch.session.Send(c2g.make_C0b02_ChangePlayerIcon.Make(_refCardId));
+        Launch.session.Send(make_C0b02_ChangePlayerIcon.Make(_refCardId));
     }
 
     public void SendChangePlayerName(string _newName)
     {
-        Launch.session.Send(c2g.make_C0b03_RenamePlayer.Make(_newName));
+        Launch.session.Send(make_C0b03_RenamePlayer.Make(_newName));
     }
 
     public void SendRequestClientData(eGameSetting _eGs)
@@ -115,7 +115,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
             return;
         }
         // The first argument is 0 in both request and update calls.
-        Launch.session.Send(c2g.make_C0228_ClientData.Make(0, (int)_eGs));
+        Launch.session.Send(make_C0228_ClientData.Make(0, (int)_eGs));
     }
 
     public void SendUpdateClientData(eGameSetting _eGS, string _value)
@@ -125,7 +125,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
             Debug.Log("GameSettingMgr -> SendUpdateClientData err");
             return;
         }
-        Launch.session.Send(c2g.make_C0229_UpdateClientData.Make(0, (int)_eGS, _value));
+        Launch.session.Send(make_C0229_UpdateClientData.Make(0, (int)_eGS, _value));
     }
 
     private void OnChangePlayerIcon(NetworkPacket _packet)

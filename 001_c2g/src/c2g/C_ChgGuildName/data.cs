@@ -9,6 +9,14 @@ namespace c2g.C_ChgGuildName
 	{
 		public data() {}
 		
+		private string _name = "";
+		[global::System.ComponentModel.DefaultValue("")]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -9,6 +9,23 @@ namespace c2g.C_LadderArena_FightRecordDetail
 	{
 		public data() {}
 		
+		private int _fightId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"fightId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int fightId
+		{
+			get { return _fightId; }
+			set { _fightId = value; }
+		}
+		
+		private int _round = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"round", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int round
+		{
+			get { return _round; }
+			set { _round = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

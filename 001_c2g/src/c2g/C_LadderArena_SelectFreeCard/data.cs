@@ -9,6 +9,14 @@ namespace c2g.C_LadderArena_SelectFreeCard
 	{
 		public data() {}
 		
+		private int _freeId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"freeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int freeId
+		{
+			get { return _freeId; }
+			set { _freeId = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

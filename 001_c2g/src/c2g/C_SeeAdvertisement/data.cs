@@ -9,6 +9,13 @@ namespace c2g.C_SeeAdvertisement
 	{
 		public data() {}
 		
+		private core.ProtoEnum.AchievementType _type;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.AchievementType type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

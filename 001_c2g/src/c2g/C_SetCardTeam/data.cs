@@ -9,6 +9,42 @@ namespace c2g.C_SetCardTeam
 	{
 		public data() {}
 		
+		private int _teamType = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"teamType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int teamType
+		{
+			get { return _teamType; }
+			set { _teamType = value; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<int> _battleCards = new global::System.Collections.Generic.List<int>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"battleCards", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> battleCards
+		{
+			get { return _battleCards; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<int> _reserveCards = new global::System.Collections.Generic.List<int>();
+		[global::ProtoBuf.ProtoMember(3, Name=@"reserveCards", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> reserveCards
+		{
+			get { return _reserveCards; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<core.CheerCard.data> _cheerCards = new global::System.Collections.Generic.List<core.CheerCard.data>();
+		[global::ProtoBuf.ProtoMember(4, Name=@"cheerCards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.CheerCard.data> cheerCards
+		{
+			get { return _cheerCards; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<core.TowerDefenceCard.data> _towerDefenceCards = new global::System.Collections.Generic.List<core.TowerDefenceCard.data>();
+		[global::ProtoBuf.ProtoMember(5, Name=@"towerDefenceCards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.TowerDefenceCard.data> towerDefenceCards
+		{
+			get { return _towerDefenceCards; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -9,6 +9,14 @@ namespace c2g.C_WorldBossAutoFight
 	{
 		public data() {}
 		
+		private bool _enable = default(bool);
+		[global::System.ComponentModel.DefaultValue(default(bool))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"enable", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool enable
+		{
+			get { return _enable; }
+			set { _enable = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

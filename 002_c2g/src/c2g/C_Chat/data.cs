@@ -52,6 +52,19 @@ namespace c2g.C_Chat
 			get { return _toPlayerName; }
 			set { _toPlayerName = value; }
 		}
+		
+		/// <summary>
+		/// The chat channel the client sends on; the newer client fills it, so it follows the
+		/// older fields.
+		/// </summary>
+		private int _channel = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMemberAttribute(5, IsRequired = false, Name=@"channel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int channel
+		{
+			get { return _channel; }
+			set { _channel = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
