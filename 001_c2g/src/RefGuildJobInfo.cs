@@ -42,10 +42,10 @@ public class RefGuildJobInfo : SQLDataBase<int, RefGuildJobInfo>
     }
 
     /// <summary>
-    /// The rights of guild job _job, or null.
+    /// The rights of the job with GuildJobID _jobId, or null.
     /// </summary>
-    public static RefGuildJobInfo GetGuildJobInfo(int _job)
+    public static RefGuildJobInfo GetGuildJobInfo(int _jobId)
     {
-        return RefGuildJobInfo.GetAll().Find(x => (int)x.GuildJob == _job);
+        return RefGuildJobInfo.GetDataByKey(_jobId);
     }
 }

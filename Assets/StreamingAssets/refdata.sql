@@ -20,7 +20,7 @@ CREATE TABLE "RefCardrebirthfactor" ("Key" TEXT PRIMARY KEY, "ValueList" TEXT);
 CREATE TABLE "RefCheerCondition" ("CheerNo" INTEGER PRIMARY KEY, "TeamOrder" INTEGER, "NeedLevel" INTEGER, "NeedVip" INTEGER, "CostCrystal" INTEGER);
 CREATE TABLE "RefCheerStarBuff" ("StarAmount" INTEGER PRIMARY KEY, "SkillID" INTEGER, "NextAmount" INTEGER);
 CREATE TABLE "RefCompositeitem" ("ID" INTEGER PRIMARY KEY, "MergeType" INTEGER, "Quality" INTEGER, "CostMoney" INTEGER, "SuccRate" INTEGER);
-CREATE TABLE "RefCrystalPrice" ("Times" INTEGER PRIMARY KEY, "BuyEliteLevelChallengeCost" INTEGER, "BuyGWChallengeTimePrice" INTEGER, "BuyGloryArenaFight" INTEGER, "BuyLevelSweep" INTEGER, "BuyRichRiskDicePrice" INTEGER, "FateAwardRefresh" INTEGER, "FateDrawAward" INTEGER, "NormalGuardianCostGold" INTEGER, "RefreshArenaFightCDPrice" INTEGER, "RefreshArenaFightCountPrice" INTEGER, "RefreshGloryArenaFightCD" INTEGER, "SearchLevelFetchRewardPrice" INTEGER, "SearchLevelFetchTreasurePrice" INTEGER, "SpecialGuardianCostCrystal" INTEGER, "WorldBossInspiringPrice" INTEGER, "WorldBossInstantlyMassRevivePrice" INTEGER, "WorldBossInstantlyRevivePrice" INTEGER, "ThirdAnniversaryResetCost" INTEGER, "ThirdAnniversaryContinueCost" INTEGER);
+CREATE TABLE "RefCrystalPrice" ("Times" INTEGER PRIMARY KEY, "BuyEliteLevelChallengeCost" INTEGER, "BuyGWChallengeTimePrice" INTEGER, "BuyGloryArenaFight" INTEGER, "BuyLevelSweep" INTEGER, "BuyRichRiskDicePrice" INTEGER, "FateAwardRefresh" INTEGER, "FateDrawAward" INTEGER, "NormalGuardianCostGold" INTEGER, "RefreshArenaFightCDPrice" INTEGER, "RefreshArenaFightCountPrice" INTEGER, "RefreshGloryArenaFightCD" INTEGER, "SearchLevelFetchRewardPrice" INTEGER, "SearchLevelFetchTreasurePrice" INTEGER, "SpecialGuardianCostCrystal" INTEGER, "WorldBossInspiringPrice" INTEGER, "WorldBossInstantlyMassRevivePrice" INTEGER, "WorldBossInstantlyRevivePrice" INTEGER, "ThirdAnniversaryResetCost" INTEGER, "ThirdAnniversaryContinueCost" INTEGER, "BuyPuzzleLinkTimes" INTEGER);
 CREATE TABLE "RefDecomposition" ("ID" INTEGER PRIMARY KEY, "ConsumptionID" TEXT, "ConsumptionNum" TEXT);
 CREATE TABLE "RefDownloadTip" ("ID" INTEGER PRIMARY KEY, "Tip" TEXT);
 CREATE TABLE "RefElementLevel" ("ID" INTEGER PRIMARY KEY, "Element" TEXT, "LevelID" INTEGER);
@@ -57,7 +57,7 @@ CREATE TABLE "RefHelpSystem" ("ID" INTEGER PRIMARY KEY, "Title" TEXT, "Content" 
 CREATE TABLE "RefHeroStoryLevel" ("ID" INTEGER PRIMARY KEY, "HeroRefID" INTEGER, "Chapter" INTEGER, "LevelID" INTEGER);
 CREATE TABLE "RefHonourArenaRankingPrize" ("ID" INTEGER PRIMARY KEY, "Ranking" INTEGER, "MaxRanking" INTEGER, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
 CREATE TABLE "RefItem" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Quality" TEXT, "StarLevel" TEXT, "ItemType" TEXT, "ItemID" INTEGER, "ItemUseType" TEXT, "RewardList" TEXT);
-CREATE TABLE "RefItemChip" ("ID" INTEGER PRIMARY KEY, "ItemID" INTEGER, "ItemType" TEXT, "IconID" TEXT, "Name" TEXT, "ChipCount" INTEGER, "CostGold" INTEGER, "SoulStone" INTEGER);
+CREATE TABLE "RefItemChip" ("ID" INTEGER PRIMARY KEY, "ItemId" INTEGER, "IconID" TEXT, "Name" TEXT, "ChipCount" INTEGER, "CostGold" INTEGER);
 CREATE TABLE "RefKeywords" ("Keyword" TEXT PRIMARY KEY);
 CREATE TABLE "RefLadderGrade" ("ID" INTEGER PRIMARY KEY, "LadderLevel" INTEGER, "Type" TEXT, "Season" INTEGER, "Name" TEXT, "Icon" TEXT, "Material" TEXT, "DailyReward" INTEGER);
 CREATE TABLE "RefLadderLevelLimit" ("Type" TEXT PRIMARY KEY, "LevelLowerLimit" INTEGER, "LevelUpperLimit" INTEGER);
@@ -108,10 +108,10 @@ CREATE TABLE "RefTeach" ("ID" INTEGER PRIMARY KEY, "TeachGroup" INTEGER, "TeachC
 CREATE TABLE "RefTeamexp" ("Level" INTEGER PRIMARY KEY, "UpExp" INTEGER, "MaxEnergy" INTEGER, "BattleNumber" INTEGER, "LittleFriendNumber" INTEGER);
 CREATE TABLE "RefTreasureCount" ("ID" INTEGER PRIMARY KEY, "Group" INTEGER, "Digit" INTEGER, "AddedGoldNum" INTEGER);
 CREATE TABLE "RefTreasureHunt" ("ID" INTEGER PRIMARY KEY, "ItemIDList" TEXT, "ItemCountList" TEXT, "ShowItemID" INTEGER, "Title" TEXT, "UseClick" TEXT);
-CREATE TABLE "RefTrialScoreRankPrize" ("ID" INTEGER PRIMARY KEY, "Exp" INTEGER, "Gold" INTEGER);
+CREATE TABLE "RefTrialScoreRankPrize" ("ID" INTEGER PRIMARY KEY, "ExpScore" INTEGER, "Exp" INTEGER, "GoldScore" INTEGER, "Gold" INTEGER);
 CREATE TABLE "RefTrialStarAddition" ("Star" INTEGER PRIMARY KEY, "Addition" INTEGER);
-CREATE TABLE "RefUniformItem" ("ID" INTEGER PRIMARY KEY, "ItemType" TEXT, "ItemID" INTEGER, "IconID" TEXT, "Name" TEXT, "Sell" INTEGER, "ProduceIdList" TEXT);
-CREATE TABLE "RefUnlockFunction" ("UnlockType" TEXT PRIMARY KEY, "UnlockLevel" INTEGER, "NeedFunction" TEXT);
+CREATE TABLE "RefUniformItem" ("ID" INTEGER PRIMARY KEY, "ItemType" TEXT, "ItemID" INTEGER, "IconID" TEXT, "Name" TEXT, "Quality" INTEGER, "Sell" INTEGER, "ProduceIdList" TEXT);
+CREATE TABLE "RefUnlockFunction" ("UnlockType" TEXT PRIMARY KEY, "UnlockLevel" INTEGER, "NeedFunction" TEXT, "UnlockName" TEXT, "UnlockIcon" TEXT);
 CREATE TABLE "RefVIP" ("VIPLevel" INTEGER PRIMARY KEY, "Exp" INTEGER, "OpenMine_LimitNum" INTEGER, "SearchLevelFetchTreasureCount" INTEGER, "SearchLevelFetchRewardCount" INTEGER, "DailyFrequencyBuyEnergy" INTEGER, "DailyFrequencyBuyMoney" INTEGER, "DailyFrequencyBuySkillPoint" INTEGER, "DailyReceiveActivityLimit" INTEGER, "EndlessRefreshCount" INTEGER, "ImmediateEndlessCleanSweep" TEXT, "DailyTrialLevelRepeatLimit" INTEGER, "DailySecretStoreMaxRefresh" INTEGER, "DailyGoldStoreMaxRefresh" INTEGER, "DailyEliteLevelRepeatLimit" INTEGER, "DailyEliteLevelResetRepeatLimit" INTEGER, "FateDrawCardNumAdd" INTEGER, "PrivilegePhysicalDan" INTEGER, "PrivilegeSliverChests" INTEGER, "PrivilegeGoldChests" INTEGER, "DailyFreeWorldChatCount" INTEGER, "WorldBossEnableAutoRevive" TEXT, "WorldBossEnableAutoFight" TEXT, "DailyFreeLevelSweep" INTEGER, "ElementLevelCount" INTEGER, "DailyTJArenaChallengeCount" INTEGER, "TJArenaGoldRewardRate" INTEGER, "GarrisonCardNum" INTEGER, "DailyNormalTrainCount" INTEGER, "DailySpecialTrainCount" INTEGER, "CritUpLevelList" TEXT, "CanCleanSweep" TEXT, "DailyRichRiskBuyDiceLimit" INTEGER, "BuyPuzzleLinkTimes" INTEGER);
 CREATE TABLE "RefVersionFeatures" ("Id" TEXT PRIMARY KEY, "CN" INTEGER, "JP" INTEGER, "KR" INTEGER, "EN" INTEGER, "TW" INTEGER, "RU" INTEGER);
 CREATE TABLE "RefWorldBoss" ("ID" INTEGER PRIMARY KEY, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BOSSID" INTEGER, "BossBirthPos" TEXT, "RankingRange" TEXT, "RankingRewards" TEXT, "KillRewards" TEXT, "WeeklyHeroList_1" TEXT, "WeeklyHeroList_2" TEXT, "WeeklyHeroList_3" TEXT, "WeeklyHeroList_4" TEXT, "WeeklyHeroSkillList" INTEGER, "DailyHeroList" TEXT, "DailyHeroSkillList" INTEGER);
@@ -194,3 +194,13 @@ INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "
  (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
 
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5');
+
+INSERT INTO "RefWorldChannel" ("ID", "ChannelName") VALUES (1, 'WorldChannel_1');
+
+INSERT INTO "RefGuildJobInfo" ("GuildJobID", "GuildJob", "JobName", "ChangeIcon", "ChangeNotice", "DealRequest", "DissoveGuild", "UpgradeGuild",
+ "OpenGuildDungeon", "SignGuildWar", "FirePointTeam", "SortPointTeam") VALUES
+ (1, 'President', 'GuildJob_President', 1, 1, 1, 1, 1, 1, 1, 1, 1),
+ (2, 'Elder', 'GuildJob_Elder', 0, 1, 1, 0, 0, 1, 0, 1, 1),
+ (3, 'Member', 'GuildJob_Member', 0, 0, 0, 0, 0, 0, 0, 0, 0);
+
+INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
