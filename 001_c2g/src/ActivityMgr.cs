@@ -21,6 +21,13 @@ public class ActivityMgr : PluginSingleton<ActivityMgr>
 
 	public StageRewardInfo versionUpdateRwdInfo = new StageRewardInfo();
 
+	/// <summary>
+	/// The fight-power and team-level competitions: their rank lists and rewards.
+	/// </summary>
+	public RankActivityInfo powerRankInfo = new RankActivityInfo();
+
+	public RankActivityInfo levelRankInfo = new RankActivityInfo();
+
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
@@ -31,6 +38,8 @@ public class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
+		powerRankInfo = new RankActivityInfo();
+		levelRankInfo = new RankActivityInfo();
 	}
 
 	private void OnUpdateActivityIcon(NetworkPacket _msg)

@@ -346,6 +346,19 @@ public class CardListMgr : Singleton<CardListMgr>
     }
 
     /// <summary>
+    /// True when the card bag is full (the limit bought in the settings); the player is told so.
+    /// </summary>
+    public bool CheckLimitCard(bool _showTip = true)
+    {
+        bool full = cardList.Count >= Singleton<GameSettingMgr>.Instance.limitCardNum;
+        if (full && _showTip)
+        {
+            GameMessage.ShowMessage("CardBagFull");
+        }
+        return full;
+    }
+
+    /// <summary>
     /// The card the player chose when creating the role.
     /// </summary>
     public CardInfo GetInitCard()

@@ -526,7 +526,7 @@ public class CardTeamData
         // slot is sent as sid 0.
         for (int i = 0; i < CardTeamMgr.unlockCheer.Count; i++)
         {
-            core.CheerCard.data card = new CheerCard.data();
+            core.CheerCard.data card = new core.CheerCard.data();
             card.type = (int)teamType;
             card.No = CardTeamMgr.unlockCheer[i];
             card.sId = recordCheer[card.No] == null ? 0 : recordCheer[card.No].sId;

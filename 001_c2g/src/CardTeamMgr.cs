@@ -35,14 +35,14 @@ public class CardTeamMgr : Singleton<CardTeamMgr>
 	public void Init()
 	{
 		// 네트워크 핸들러 등록
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(PluginCommand.Type.LOBBY2C, (ushort)PluginCommand.LOBBY2C.GET_CARD_TEAM, OnGetCardTeam);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 8, OnGetCardTeam);
 		// Every handler registered here must be removed in Clear with the same type, command and
 		// delegate, or a later Init would add it a second time.
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(PluginCommand.Type.LOBBY2C, (ushort)PluginCommand.LOBBY2C.SET_CARD_TEAM, OnSetCardTeam);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 9, OnSetCardTeam);
 
 		// 응원 카드
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(PluginCommand.Type.CHEER_LOBBY, (ushort)PluginCommand.CHEER_LOBBY.CHEERCARD_NO_BUY, OnBuyCheerNo);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(PluginCommand.Type.CHEER_LOBBY, (ushort)PluginCommand.CHEER_LOBBY.CHEERCARD_NO_UNLOCK_NOTIFY, OnCheerNoUnlock);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(14, 0, OnBuyCheerNo);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(14, 1, OnCheerNoUnlock);
 	}
 
 	/// <summary>
@@ -51,12 +51,12 @@ public class CardTeamMgr : Singleton<CardTeamMgr>
 	public void Clear()
 	{
 		// 네트워크 핸들러 제거
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(PluginCommand.Type.LOBBY2C, (ushort)PluginCommand.LOBBY2C.GET_CARD_TEAM, OnGetCardTeam);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(PluginCommand.Type.LOBBY2C, (ushort)PluginCommand.LOBBY2C.SET_CARD_TEAM, OnSetCardTeam);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 8, OnGetCardTeam);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 9, OnSetCardTeam);
 
 		// 응원 카드
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(PluginCommand.Type.CHEER_LOBBY, (ushort)PluginCommand.CHEER_LOBBY.CHEERCARD_NO_BUY, OnBuyCheerNo);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(PluginCommand.Type.CHEER_LOBBY, (ushort)PluginCommand.CHEER_LOBBY.CHEERCARD_NO_UNLOCK_NOTIFY, OnCheerNoUnlock);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(14, 0, OnBuyCheerNo);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(14, 1, OnCheerNoUnlock);
 	}
 
 	/// <summary>

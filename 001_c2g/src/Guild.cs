@@ -157,31 +157,31 @@ public class GuildLogInfo
         // fixed placeholder text.
         switch (_data.type)
         {
-            case ProtoEnum.GuildLogType.Down3:
+            case core.ProtoEnum.GuildLogType.Down3:
                 log = GameMessage.GetSystemMessage("ChengeToMemberLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.EditDes:
+            case core.ProtoEnum.GuildLogType.EditDes:
                 log = GameMessage.GetSystemMessage("ChangeGuildDescLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.EditIcon:
+            case core.ProtoEnum.GuildLogType.EditIcon:
                 log = GameMessage.GetSystemMessage("ChangeGuildIconLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.Fire:
+            case core.ProtoEnum.GuildLogType.Fire:
                 log = GameMessage.GetSystemMessage("FireMemberLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.Job1Change:
+            case core.ProtoEnum.GuildLogType.Job1Change:
                 log = GameMessage.GetSystemMessage("ResetPresidentLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.PermmitJoin:
+            case core.ProtoEnum.GuildLogType.PermmitJoin:
                 log = GameMessage.GetSystemMessage("ApplyJoinGuildLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.UpGrade1:
+            case core.ProtoEnum.GuildLogType.UpGrade1:
                 log = GameMessage.GetSystemMessage("ChengeToPresidentLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.UpGrade2:
+            case core.ProtoEnum.GuildLogType.UpGrade2:
                 log = GameMessage.GetSystemMessage("ChengeToElderLog", _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildLogType.Invite:
+            case core.ProtoEnum.GuildLogType.Invite:
                 log = GameMessage.GetSystemMessage("InviteToGuildLog", _data.param1, _data.param2, _data.param3);
                 break;
             default:
@@ -199,22 +199,22 @@ public class GuildLogInfo
         // matching message entry.
         switch (_data.type)
         {
-            case ProtoEnum.GuildWarLogType.GuildWarLogType_Plunder_Win:
+            case core.ProtoEnum.GuildWarLogType.GuildWarLogType_Plunder_Win:
                 log = GameMessage.GetSystemMessage(_data.type.ToString(), _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildWarLogType.GuildWarLogType_LastHit_Obtain_Empty_Stronghold:
+            case core.ProtoEnum.GuildWarLogType.GuildWarLogType_LastHit_Obtain_Empty_Stronghold:
                 log = GameMessage.GetSystemMessage(_data.type.ToString(), _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildWarLogType.GuildWarLogType_Damage_EmptyStronghold:
+            case core.ProtoEnum.GuildWarLogType.GuildWarLogType_Damage_EmptyStronghold:
                 log = GameMessage.GetSystemMessage(_data.type.ToString(), _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildWarLogType.GuildWarLogType_Obtain_Others_Stronghold:
+            case core.ProtoEnum.GuildWarLogType.GuildWarLogType_Obtain_Others_Stronghold:
                 log = GameMessage.GetSystemMessage(_data.type.ToString(), _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildWarLogType.GuildWarLogType_NoLayout_Lose_Stronghold:
+            case core.ProtoEnum.GuildWarLogType.GuildWarLogType_NoLayout_Lose_Stronghold:
                 log = GameMessage.GetSystemMessage(_data.type.ToString(), _data.param1, _data.param2, _data.param3);
                 break;
-            case ProtoEnum.GuildWarLogType.GuildWarLogType_Defence_Success:
+            case core.ProtoEnum.GuildWarLogType.GuildWarLogType_Defence_Success:
                 log = GameMessage.GetSystemMessage(_data.type.ToString(), _data.param1, _data.param2, _data.param3);
                 break;
             default:

@@ -110,6 +110,20 @@ public class ItemMgr : Singleton<ItemMgr>
 	}
 
 	/// <summary>
+	/// True when the equipment in the bag (not worn) reaches the limit bought in the settings; the
+	/// player is told so.
+	/// </summary>
+	public bool CheckEquipLimit(bool _showTip)
+	{
+		bool full = equipList.FindAll((EquipInfo item) => item.equipCardId == 0).Count >= Singleton<GameSettingMgr>.Instance.limitEquipNum;
+		if (full && _showTip)
+		{
+			GameMessage.ShowMessage("EquipBagFull");
+		}
+		return full;
+	}
+
+	/// <summary>
 	/// The number of card fragment kinds held in enough number to make their card.
 	/// </summary>
 	public int GetBagCanMerge()
