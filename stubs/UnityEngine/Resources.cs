@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 
 namespace UnityEngine
@@ -60,8 +61,8 @@ namespace UnityEngine
                 var go = new GameObject(name, true) { placeholder = true };
                 return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
             }
-            if (type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null) return null;
-            var asset = (Object)Activator.CreateInstance(type);
+            if (type.IsAbstract || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null) return null;
+            var asset = (Object)Activator.CreateInstance(type, true);
             asset.name = name;
             return asset;
         }
@@ -94,6 +95,7 @@ namespace UnityEngine
     public sealed partial class Texture2D : Texture
     {
         Color[] pixels;
+        internal Texture2D() : this(2, 2) { } // the blank placeholder
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap)
         {
