@@ -256,7 +256,7 @@ namespace UnityEngine
                         foreach (object e in list) nl.Add(Mapped(e, map));
                         v = nl;
                     }
-                    else if (ft.IsGenericType && !ft.IsValueType) continue;
+                    else if (!ft.IsValueType && ft != typeof(string) && !typeof(Object).IsAssignableFrom(ft) && (ft.IsGenericType || !ft.IsSerializable)) continue;
                     else v = Mapped(v, map);
                     f.SetValue(to, v);
                 }
