@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Team levels 1..n: the exp to the next level, the energy cap and how many battle and reserve slots are open.
+/// Team levels 1..n: the exp to the next level and the energy cap.
 /// </summary>
 public class RefTeamexp : SQLDataBase<int, RefTeamexp>
 {
@@ -9,8 +9,6 @@ public class RefTeamexp : SQLDataBase<int, RefTeamexp>
     public int Level;
     public int UpExp;
     public int MaxEnergy;
-    public int BattleNumber;
-    public int LittleFriendNumber;
 
     public override string GetFirstKeyName()
     {
@@ -23,8 +21,6 @@ public class RefTeamexp : SQLDataBase<int, RefTeamexp>
         Level = GetInt("Level");
         UpExp = GetInt("UpExp");
         MaxEnergy = GetInt("MaxEnergy");
-        BattleNumber = GetInt("BattleNumber");
-        LittleFriendNumber = GetInt("LittleFriendNumber");
     }
 
     public static RefTeamexp GetRefTeamexp(int _level)
@@ -69,32 +65,25 @@ public class RefTeamexp : SQLDataBase<int, RefTeamexp>
     }
 
     /// <summary>
-    /// The lowest team level whose row opens battle slot _slot (1-based); 0 when none does.
+    /// The team level that opens battle slot _index (1-based): the UnlockLevel of OpenBattle1, 2...;
+    /// 0 when the table has no such row.
     /// </summary>
-    public static int GetOpenBattleLevel(int _slot)
+    public static int GetOpenBattleLevel(int _index)
     {
-        foreach (RefTeamexp data in RefTeamexp.GetAll())
-        {
-            if (data.BattleNumber >= _slot)
-            {
-                return data.Level;
-            }
-        }
-        return 0;
+        return GetUnlockLevel(UnlockType.OpenBattle1 + (_index - 1));
     }
 
     /// <summary>
-    /// The lowest team level whose row opens reserve (little friend) slot _slot (1-based); 0 when none does.
+    /// The team level that opens reserve (little friend) slot _index (1-based): OpenReserve1, 2...
     /// </summary>
-    public static int GetOpenLittleFriendLevel(int _slot)
+    public static int GetOpenLittleFriendLevel(int _index)
     {
-        foreach (RefTeamexp data in RefTeamexp.GetAll())
-        {
-            if (data.LittleFriendNumber >= _slot)
-            {
-                return data.Level;
-            }
-        }
-        return 0;
+        return GetUnlockLevel(UnlockType.OpenReserve1 + (_index - 1));
+    }
+
+    private static int GetUnlockLevel(UnlockType _type)
+    {
+        RefUnlockFunction data = RefUnlockFunction.GetUnlockData(_type);
+        return data == null ? 0 : data.UnlockLevel;
     }
 }

@@ -105,7 +105,7 @@ CREATE TABLE "RefTDMine" ("ID" INTEGER PRIMARY KEY, "Type" TEXT, "Icon" TEXT, "U
 CREATE TABLE "RefTJArenaGrade" ("ID" INTEGER PRIMARY KEY, "RewardID" INTEGER);
 CREATE TABLE "RefTaskInfo" ("ID" INTEGER PRIMARY KEY);
 CREATE TABLE "RefTeach" ("ID" INTEGER PRIMARY KEY, "TeachGroup" INTEGER, "TeachCommand" TEXT, "CommandParam" TEXT, "TriggerType" TEXT, "TriggerParam" INTEGER, "EndType" TEXT);
-CREATE TABLE "RefTeamexp" ("Level" INTEGER PRIMARY KEY, "UpExp" INTEGER, "MaxEnergy" INTEGER, "BattleNumber" INTEGER, "LittleFriendNumber" INTEGER);
+CREATE TABLE "RefTeamexp" ("Level" INTEGER PRIMARY KEY, "UpExp" INTEGER, "MaxEnergy" INTEGER);
 CREATE TABLE "RefTreasureCount" ("ID" INTEGER PRIMARY KEY, "Group" INTEGER, "Digit" INTEGER, "AddedGoldNum" INTEGER);
 CREATE TABLE "RefTreasureHunt" ("ID" INTEGER PRIMARY KEY, "ItemIDList" TEXT, "ItemCountList" TEXT, "ShowItemID" INTEGER, "Title" TEXT, "UseClick" TEXT);
 CREATE TABLE "RefTrialScoreRankPrize" ("ID" INTEGER PRIMARY KEY, "ExpScore" INTEGER, "Exp" INTEGER, "GoldScore" INTEGER, "Gold" INTEGER);
@@ -140,9 +140,8 @@ INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading
 
 INSERT INTO "RefKeywords" ("Keyword") VALUES ('admin'), ('gm'), ('system');
 
-INSERT INTO "RefTeamexp" ("Level", "UpExp", "MaxEnergy", "BattleNumber", "LittleFriendNumber") VALUES
- (1, 100, 60, 3, 0), (2, 200, 62, 3, 0), (3, 300, 64, 4, 0), (4, 450, 66, 4, 1), (5, 600, 68, 5, 1),
- (6, 800, 70, 5, 2), (7, 1000, 72, 5, 2), (8, 1300, 74, 5, 3), (9, 1600, 76, 5, 3), (10, 0, 78, 5, 3);
+INSERT INTO "RefTeamexp" ("Level", "UpExp", "MaxEnergy") VALUES
+ (1, 100, 60), (2, 200, 62), (3, 300, 64), (4, 450, 66), (5, 600, 68), (6, 800, 70), (7, 1000, 72), (8, 1300, 74), (9, 1600, 76), (10, 0, 78);
 
 INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "SearchLevelFetchRewardCount", "DailyFrequencyBuyEnergy",
  "DailyFrequencyBuyMoney", "DailyFreeWorldChatCount", "DailyFreeLevelSweep", "CritUpLevelList", "CanCleanSweep",

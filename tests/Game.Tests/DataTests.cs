@@ -96,9 +96,10 @@ public class DataTests
         Assert.Equal(3, RefTeamexp.GetLevelByExp(300));
         // Capped at the last level.
         Assert.Equal(10, RefTeamexp.GetLevelByExp(1000000));
+        // A slot opens at the level of its row in the unlock table; with no row it is open from the start.
         Assert.Equal(3, RefTeamexp.GetOpenBattleLevel(4));
         Assert.Equal(4, RefTeamexp.GetOpenLittleFriendLevel(1));
-        Assert.Equal(0, RefTeamexp.GetOpenBattleLevel(6));
+        Assert.Equal(0, RefTeamexp.GetOpenBattleLevel(1));
     }
 
     [Fact]
