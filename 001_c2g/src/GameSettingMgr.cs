@@ -37,26 +37,26 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
     /// </summary>
     public void Init()
     {
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_ChangePlayerIcon, OnChangePlayerIcon, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_RenamePlayer, OnChangePlayerName, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 2, OnChangePlayerIcon, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 3, OnChangePlayerName, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_SettingList, OnSettingList, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_CLIENTDATA, OnClientData, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_UPDATACLIENTDATA, OnUpdateClientData, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 40, OnClientData, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 41, OnUpdateClientData, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_PlayerIconList, OnPlayerIconList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_AddPlayerIcon, OnAddPlayerIcon, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_BuyGridLimit, OnBuyGridLimit, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 6, OnBuyGridLimit, true);
     }
 
     public void Release()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_ChangePlayerIcon, OnChangePlayerIcon);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_RenamePlayer, OnChangePlayerName);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 2, OnChangePlayerIcon);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 3, OnChangePlayerName);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_SettingList, OnSettingList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_CLIENTDATA, OnClientData);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_UPDATACLIENTDATA, OnUpdateClientData);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 40, OnClientData);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 41, OnUpdateClientData);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_PlayerIconList, OnPlayerIconList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_AddPlayerIcon, OnAddPlayerIcon);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_BuyGridLimit, OnBuyGridLimit);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 6, OnBuyGridLimit);
     }
 
     /// <summary>
@@ -97,12 +97,12 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
 
     public void SendChangePlayerIcon(int _refCardId)
     {
-        Launch.session.Send(c2g.make_C0b02_ChangePlayerIcon.Make(_refCardId));
+        Launch.session.Send(make_C0b02_ChangePlayerIcon.Make(_refCardId));
     }
 
     public void SendChangePlayerName(string _newName)
     {
-        Launch.session.Send(c2g.make_C0b03_RenamePlayer.Make(_newName));
+        Launch.session.Send(make_C0b03_RenamePlayer.Make(_newName));
     }
 
     public void SendRequestClientData(eGameSetting _eGs)
@@ -115,7 +115,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
             return;
         }
         // The first argument is 0 in both request and update calls.
-        Launch.session.Send(c2g.make_C0228_ClientData.Make(0, (int)_eGs));
+        Launch.session.Send(make_C0228_ClientData.Make(0, (int)_eGs));
     }
 
     public void SendUpdateClientData(eGameSetting _eGS, string _value)
@@ -125,7 +125,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
             Debug.Log("GameSettingMgr -> SendUpdateClientData err");
             return;
         }
-        Launch.session.Send(c2g.make_C0229_UpdateClientData.Make(0, (int)_eGS, _value));
+        Launch.session.Send(make_C0229_UpdateClientData.Make(0, (int)_eGS, _value));
     }
 
     private void OnChangePlayerIcon(NetworkPacket _packet)
