@@ -37,26 +37,26 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
     /// </summary>
     public void Init()
     {
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_ChangePlayerIcon, OnChangePlayerIcon, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_RenamePlayer, OnChangePlayerName, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 2, OnChangePlayerIcon, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 3, OnChangePlayerName, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_SettingList, OnSettingList, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_CLIENTDATA, OnClientData, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_UPDATACLIENTDATA, OnUpdateClientData, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 40, OnClientData, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 41, OnUpdateClientData, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_PlayerIconList, OnPlayerIconList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_AddPlayerIcon, OnAddPlayerIcon, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_BuyGridLimit, OnBuyGridLimit, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 6, OnBuyGridLimit, true);
     }
 
     public void Release()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_ChangePlayerIcon, OnChangePlayerIcon);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_RenamePlayer, OnChangePlayerName);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 2, OnChangePlayerIcon);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 3, OnChangePlayerName);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_SettingList, OnSettingList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_CLIENTDATA, OnClientData);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.GAMEINFO_SERVER, (ushort)c2g.TNGAMEINFOSIGNAL.S_UPDATACLIENTDATA, OnUpdateClientData);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 40, OnClientData);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 41, OnUpdateClientData);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_PlayerIconList, OnPlayerIconList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_AddPlayerIcon, OnAddPlayerIcon);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_BuyGridLimit, OnBuyGridLimit);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 6, OnBuyGridLimit);
     }
 
     /// <summary>
