@@ -23,7 +23,6 @@ namespace UnityEngine
         static bool appStarted;
         public static void AddScene(string name, Action makeObjects) { scenes.Add(new KeyValuePair<string, Action>(name, makeObjects)); }
         internal static string SceneName(int index) { return index >= 0 && index < scenes.Count ? scenes[index].Key : index.ToString(); }
-        internal static int SceneIndex(string name) { return Math.Max(0, scenes.FindIndex(s => s.Key == name)); }
         static void LoadPendingLevel()
         {
             string name = pendingLevel;
@@ -50,16 +49,6 @@ namespace UnityEngine
         }
         public static GameObject[] RootObjects() { return roots.ToArray(); }
 
-        internal static Type FindType(string name)
-        {
-            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = asm.GetType(name) ?? asm.GetType("UnityEngine." + name);
-                if (t != null) return t;
-            }
-            return null;
-        }
-
         internal static void QueueDestroy(Object obj, float delay) { destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + delay)); }
         internal static void StopCoroutines(Predicate<Coroutine> which)
         {
@@ -71,8 +60,6 @@ namespace UnityEngine
         // Runs an action on the main thread at the start of the next frame (for readers on other threads).
         public static void Post(Action action) { lock (mainThreadQueue) mainThreadQueue.Add(action); }
 
-        public static event Action FrameStarted;
-
         public static void RunFrame()
         {
             Time.Advance(FrameStep);
@@ -80,14 +67,12 @@ namespace UnityEngine
             lock (mainThreadQueue) { posted = mainThreadQueue.ToArray(); mainThreadQueue.Clear(); }
             foreach (Action a in posted) Safe(a);
             Input.BeginFrame();
-            FrameStarted?.Invoke();
 
             // As a device does when the application starts: not paused, focused.
             if (!appStarted && behaviours.Count > 0) { appStarted = true; SendToAll("OnApplicationPause", false); SendToAll("OnApplicationFocus", true); }
             MonoBehaviour[] live = behaviours.ToArray();
             foreach (MonoBehaviour b in live)
                 if (Running(b) && !b.started) { b.started = true; b.CallMessage("Start", null); }
-            foreach (MonoBehaviour b in live) if (Running(b) && b.started) b.CallMessage("FixedUpdate", null);
             foreach (MonoBehaviour b in live) if (Running(b) && b.started) b.CallMessage("Update", null);
 
             foreach (Invocation inv in invokes.ToArray())
@@ -142,7 +127,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in behaviours.ToArray()) if (!b.destroyed) b.CallMessage("OnApplicationQuit", null);
             foreach (GameObject go in roots.ToArray()) Object.DestroyImmediate(go);
         }
-        public static void SendToAll(string message, object value)
+        static void SendToAll(string message, object value)
         {
             foreach (MonoBehaviour b in behaviours.ToArray()) if (!b.destroyed) b.CallMessage(message, value);
         }

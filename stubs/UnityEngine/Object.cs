@@ -69,7 +69,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
         void InitCopy() { typeof(Object).GetField("instanceId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, ++nextId); }
-        internal Object ShallowCopy() { Object copy = (Object)MemberwiseClone(); copy.InitCopy(); return copy; }
         public static Object[] FindObjectsOfType(Type type)
         {
             var found = new List<Object>();
