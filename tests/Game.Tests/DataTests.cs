@@ -1,5 +1,7 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using Xunit;
 
 public class DataTests
@@ -48,6 +50,19 @@ public class DataTests
         Assert.Equal(PrizeType.Gold, cost[1].ItemType);
         Assert.Equal(5000, cost[1].count);
         Assert.Equal(50, RefCardBreakCondition.GetRef(1).GetReBreakCostItems(CardRebreakType.Extreme)[0].count);
+    }
+
+    [Fact]
+    public void TheDatabaseIsMadeAgainWhenTheShippedSqlIsNewer()
+    {
+        string db = Path.Combine(UnityEngine.Application.persistentDataPath, "refdata.db");
+        DateTime old = new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        File.SetLastWriteTimeUtc(db, old);
+        IEnumerator load = PluginSingleton<SQLDataMgr>.Instance.LoadDatabase("");
+        while (load.MoveNext())
+        {
+        }
+        Assert.True(File.GetLastWriteTimeUtc(db) > old);
     }
 
     [Fact]
