@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using core.Puzzle;
 using core.ProtoEnum;
 using core.config;
-using iTween = UKCoroutine.iTween;
 
 public class ThreeMatchWindow : ActivitySubWindow
 {
