@@ -1,10 +1,10 @@
 /// <summary>
 /// Sets an icon on a sprite by the icon's sprite name, switching the sprite to the loaded atlas
-/// that holds that sprite.
+/// that holds that sprite. Callers use it as RefIcon.SetSprite(sprite, name) or sprite.SetSprite(name).
 /// </summary>
-public class RefIcon
+public static class RefIcon
 {
-    public static void SetSprite(UISprite _sprite, string _spriteName)
+    public static void SetSprite(this UISprite _sprite, string _spriteName)
     {
         UIAtlas atlas = Singleton<AtlasMgr>.Instance.GetAtlasFromSpriteName(_spriteName);
         if (atlas != null)
