@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CrystalNetClient;
 
 /// <summary>
@@ -42,6 +43,8 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     public bool levelChange = false;
     // Set once the store review prompt has been shown.
     public bool jpIsShowComment = false;
+    // The VIP levels whose privilege gift can be fetched now, as the VIP screen last heard.
+    public List<int> vipGiftFetchable = new List<int>();
 
     public void Init()
     {
@@ -52,6 +55,14 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
         playerInfo = new PlayerInfo();
+    }
+
+    /// <summary>
+    /// Whether a VIP privilege gift waits to be fetched.
+    /// </summary>
+    public bool CheckHasAnyFetch()
+    {
+        return vipGiftFetchable.Count > 0;
     }
 
     public RefVIP GetVipInfo()
