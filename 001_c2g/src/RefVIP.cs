@@ -38,6 +38,10 @@ public class RefVIP : SQLDataBase<int, RefVIP>
     public int DailySpecialTrainCount;
     public List<int> CritUpLevelList;
     public bool CanCleanSweep;
+    public bool CanEndlessCleanSweep;
+    public int DailyArenaFightCount;
+    public int DailyArenaFightCanBuy;
+    public int DailyGiveGiftTimesLimit;
     public int DailyRichRiskBuyDiceLimit;
     public int BuyPuzzleLinkTimes;
     [Ignore]
@@ -83,6 +87,10 @@ public class RefVIP : SQLDataBase<int, RefVIP>
         DailySpecialTrainCount = GetInt("DailySpecialTrainCount");
         CritUpLevelList = GetList<int>("CritUpLevelList", typeof(int));
         CanCleanSweep = GetBool("CanCleanSweep");
+        CanEndlessCleanSweep = GetBool("CanEndlessCleanSweep");
+        DailyArenaFightCount = GetInt("DailyArenaFightCount");
+        DailyArenaFightCanBuy = GetInt("DailyArenaFightCanBuy");
+        DailyGiveGiftTimesLimit = GetInt("DailyGiveGiftTimesLimit");
         DailyRichRiskBuyDiceLimit = GetInt("DailyRichRiskBuyDiceLimit");
         BuyPuzzleLinkTimes = GetInt("BuyPuzzleLinkTimes");
     }
