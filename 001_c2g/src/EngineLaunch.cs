@@ -254,6 +254,8 @@ public class EngineLaunch : Singleton<EngineLaunch>
         {
             GameObject ret = UnityEngine.Object.Instantiate(o) as GameObject;
             ret.name = "Sound";
+            // The Sound prefab carries the sound manager.
+            NGUITools.AddMissingComponent<SoundManager>(ret);
         }
     }
 
