@@ -121,11 +121,12 @@ namespace UnityEngine
             return condition();
         }
 
-        // Unity's quit: OnApplicationQuit on every script, then every object is destroyed.
+        // Unity's quit: OnApplicationQuit on every script, every object destroyed, PlayerPrefs saved.
         public static void Quit()
         {
             foreach (MonoBehaviour b in behaviours.ToArray()) if (!b.destroyed) b.CallMessage("OnApplicationQuit", null);
             foreach (GameObject go in roots.ToArray()) Object.DestroyImmediate(go);
+            PlayerPrefs.Save();
         }
         static void SendToAll(string message, object value)
         {

@@ -40,13 +40,15 @@ namespace UnityEngine
             return sb.ToString();
         }
 
+        // Written by Save and when the application quits, as the engine does.
         public static void Save()
         {
+            if (values == null) return;
             var sb = new StringBuilder();
             foreach (var kv in Values) sb.Append(Escape(kv.Key)).Append('\t').Append(Escape(kv.Value)).Append('\n');
-            File.WriteAllText(FilePath, sb.ToString(), Encoding.UTF8);
+            File.WriteAllText(FilePath, sb.ToString(), new UTF8Encoding(false));
         }
-        static void Set(string key, string value) { Values[key] = value; Save(); }
+        static void Set(string key, string value) { Values[key] = value; }
 
         public static void SetInt(string key, int value) { Set(key, value.ToString(CultureInfo.InvariantCulture)); }
         public static void SetFloat(string key, float value) { Set(key, value.ToString("R", CultureInfo.InvariantCulture)); }
