@@ -1,13 +1,29 @@
 using System.Collections;
 using System.Reflection;
 using System.Text;
+using UnityEngine;
 
 /// <summary>
-/// Helpers shared by the builders: GetInfoPropertys writes a message's properties as text for the
-/// packet's debug string.
+/// Helpers shared by the builders and the model views: GetInfoPropertys writes a message's
+/// properties as text for the packet's debug string; GetBone and GetRunEffect find a model's
+/// named parts.
 /// </summary>
 public class CommonUtility
 {
+    /// <summary>
+    /// The model's bone of the given name, or the model itself when it has none.
+    /// </summary>
+    public static Transform GetBone(GameObject model, string boneName)
+    {
+        Transform bone = model.transform.Find(boneName);
+        return bone != null ? bone : model.transform;
+    }
+
+    public static Transform GetRunEffect(GameObject model)
+    {
+        return model.transform.Find("Effect_Run");
+    }
+
     public static string GetInfoPropertys(object obj, string indent = null)
     {
         StringBuilder text = new StringBuilder();

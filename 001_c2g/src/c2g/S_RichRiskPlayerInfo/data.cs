@@ -9,10 +9,9 @@ namespace c2g.S_RichRiskPlayerInfo
 	{
 		public data() {}
 		
-		private int _rslt = default(int);
-		[global::System.ComponentModel.DefaultValue(default(int))]
+		private core.ProtoEnum.ESlotAttackerErrorCode _rslt;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rslt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int rslt
+		public core.ProtoEnum.ESlotAttackerErrorCode rslt
 		{
 			get { return _rslt; }
 			set { _rslt = value; }

@@ -9,9 +9,9 @@ namespace core.CardTeamInfo
 	{
 		public data() {}
 		
-		private readonly global::System.Collections.Generic.List<int> _campList = new global::System.Collections.Generic.List<int>();
-		[global::ProtoBuf.ProtoMember(1, Name=@"campList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public global::System.Collections.Generic.List<int> campList
+		private readonly global::System.Collections.Generic.List<CampType> _campList = new global::System.Collections.Generic.List<CampType>();
+		[global::ProtoBuf.ProtoMember(1, Name=@"campList", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<CampType> campList
 		{
 			get { return _campList; }
 		}

@@ -83,6 +83,24 @@ namespace core.ChatInfo
 			get { return _sendTime; }
 			set { _sendTime = value; }
 		}
+		
+		private int _channel = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"channel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int channel
+		{
+			get { return _channel; }
+			set { _channel = value; }
+		}
+		
+		private bool _isPresident = default(bool);
+		[global::System.ComponentModel.DefaultValue(default(bool))]
+		[global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"isPresident", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool isPresident
+		{
+			get { return _isPresident; }
+			set { _isPresident = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
