@@ -1,5 +1,4 @@
 using System;
-using UnityEngine.Assertions;
 public class ActSignFinish : PluginSingleton<ActSignFinish>
 {
     int index;

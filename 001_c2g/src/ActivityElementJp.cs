@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using core;
 using CrystalNetClient;
-using UnityEngine.Rendering;
 using UnityEngine;
 
 /// <summary>

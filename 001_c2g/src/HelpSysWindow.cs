@@ -2,7 +2,6 @@ using c2v;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Help topic list, paged by up and down arrows over a scroll bar.
