@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 /// <summary>
 /// The notices shown around the login: pictures and announcements (RefAnnouncement rows).
