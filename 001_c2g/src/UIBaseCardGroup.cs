@@ -17,6 +17,7 @@ public class UIBaseCardGroup : UIGroup
     public override void InitGroup(GameObject _parent)
     {
         base.InitGroup(_parent);
+        groupButton = _parent.AddMissingComponent<UIEventTrigger>();
         portraitSprite = _parent.GetChildControl<UISprite>("Spt_Portrait");
         qualitySprite = _parent.GetChildControl<UISprite>("Spt_Quality");
         elementSprite = _parent.GetChildControl<UISprite>("Spt_Element");
