@@ -276,7 +276,7 @@ public class StandInServer
             {
                 c2g.C_SendAppSign.data a = request.GetPacketData<c2g.C_SendAppSign.data>();
                 c2g.S_SendAppSign.data r = new c2g.S_SendAppSign.data();
-                r.success = (a.dynamicKey ?? "") == world.appSign;
+                r.success = !string.IsNullOrEmpty(world.appSign) && a.dynamicKey == world.appSign;
                 Reply(conn, 20, 2, r);
                 break;
             }
