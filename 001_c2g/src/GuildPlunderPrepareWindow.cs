@@ -50,7 +50,7 @@ public class GuildPlunderPrepareWindow : BaseWindowWrapper<GuildPlunderPrepareWi
     /// keeps whatever value it had before.
     /// </summary>
     private DateTime                                        dueTime;
-    private UITeamDataGroup				     teamView = new UITeamDataGroup();
+    private UITeamViewGroup				     teamView = new UITeamViewGroup();
     public static StrongHoldInfo			    strongHoldInfo;
     public static PointType				     type;
     /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using c2g;
 using CrystalNetClient;
 using UnityEngine;
@@ -204,5 +205,84 @@ public class UIFastStronghold : BaseStronghold
         // Adds the handler again on every refresh, so repeated refreshes can stack duplicate click
         // calls.
         EventDelegate.Add(groupButton.onClick, ViewStrongHold);
+    }
+}
+
+/// <summary>
+/// A stronghold on the guild war map: name, owner guild and quality, with an effect while it is
+/// fought over.
+/// </summary>
+public class UIStrongholdGroup : BaseStronghold
+{
+    protected UILabelEx strongholdName;
+    protected UILabelEx guildName;
+    protected UISprite quality;
+    public UIEffect effect;
+
+    public override void InitGroup(GameObject _parent)
+    {
+        base.InitGroup(_parent);
+
+        groupButton = NGUITools.AddMissingComponent<UIEventTrigger>(_parent);
+        strongholdName = _parent.GetChildControl<UILabelEx>("Lbl_Name");
+        guildName = _parent.GetChildControl<UILabelEx>("Lbl_GuildName");
+        quality = _parent.GetChildControl<UISprite>("Spt_Icon");
+        EventDelegate.Set(groupButton.onClick, ViewStrongHold);
+    }
+
+    public override void Refresh()
+    {
+        strongholdName.text = strongHoldInfo.strongHold.GetName();
+        guildName.text = strongHoldInfo.state == StrongHoldState.Empty ? string.Empty : strongHoldInfo.ownerGuildName;
+        if (strongHoldInfo.strongHoldQuality != null)
+        {
+            RefIcon.SetSprite(quality, strongHoldInfo.strongHoldQuality.Icon);
+        }
+        bool fighting = strongHoldInfo.state == StrongHoldState.Fighting;
+        if (fighting && effect == null)
+        {
+            effect = UIWidgetEffect.BeginEffect(BaseWindowWrapper<GuildWarWindow>.instance, "UI_GuildWar_Fight", parent);
+        }
+        if (effect != null)
+        {
+            effect.gameObject.SetActive(fighting);
+        }
+    }
+}
+
+/// <summary>
+/// One section of the guild war quick view: a title and the strongholds under it.
+/// </summary>
+public class StrongholdListGroup : UIGroup
+{
+    UILabelEx title;
+    GameObject itemPrefab;
+    List<UIFastStronghold> items = new List<UIFastStronghold>();
+
+    public override void InitGroup(GameObject _parent)
+    {
+        base.InitGroup(_parent);
+        title = _parent.GetChildControl<UILabelEx>("Lbl_Title");
+        itemPrefab = _parent.GetChildControl<Transform>("Item").gameObject;
+        itemPrefab.SetActive(false);
+    }
+
+    public void SetGroupValue(List<StrongHoldInfo> _list, string _title)
+    {
+        title.text = _title;
+        for (int i = 0; i < _list.Count; i++)
+        {
+            if (items.Count <= i)
+            {
+                UIFastStronghold item = new UIFastStronghold();
+                item.InitGroup(NGUITools.AddChild(parent, itemPrefab));
+                items.Add(item);
+            }
+            items[i].SetGroupValue(_list[i]);
+        }
+        for (int i = _list.Count; i < items.Count; i++)
+        {
+            items[i].SetGroupValue(null);
+        }
     }
 }
