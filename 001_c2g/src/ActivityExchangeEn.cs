@@ -11,8 +11,8 @@ public class ActivityExchangeEn : ActivitySubWindow
     UIPanel listPanel;
     UITable listTable;
     GameObject listPrefab;
-    SamTradeInfo.data samTradeInfo;
-    List<SamTradeReward.data> samTradeRewardList;
+    core.SamTradeInfo.data samTradeInfo;
+    List<core.SamTradeReward.data> samTradeRewardList;
 
     UIButton btnRule;
 
@@ -177,7 +177,7 @@ public class ActivityExchangeEn : ActivitySubWindow
             ExchangeRewardItem.InitGroup(_parent.GetChildControl<Transform>("Reward").gameObject);
         }
 
-        public void SetGroupValue(SamTradeReward.data data)
+        public void SetGroupValue(core.SamTradeReward.data data)
         {
 
             // Starts as true and turns false when any cost falls short, so the button is enabled

@@ -1,3 +1,4 @@
+using SpecialRewardGroup = SpecialDivinationRewardWindow.SpecialRewardGroup;
 using UnityEngine;
 using core;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using c2s;
 using core;
 using CrystalNetClient;
 using UnityEngine;

@@ -576,7 +576,7 @@ public class RecyleMergeGroup : RecyleBaseGroup {
 	/// <summary>
 	/// The view reset, the list refresh and the result window wait until the effect finishes.
 	/// </summary>
-	void PlayerMeltEffect (S_CompositeItem.data _res) {
+	void PlayerMeltEffect (c2g.S_CompositeItem.data _res) {
 		UINormalEffect meltEffect = UINormalEffect.BeginEffect(baseWnd, melt_effect_name, effectPlaceGo, 0f, 1f, true);
 		EventDelegate.Add(meltEffect.OnFinished, delegate(){
 			OnViewTypeChanged();
@@ -767,7 +767,7 @@ public class RecyleMergeGroup : RecyleBaseGroup {
 	/// merge button still disabled.
 	/// </summary>
 	void S031b_CompositeItem (CrystalNetClient.NetworkPacket _msg) {
-		S_CompositeItem.data res = _msg.GetPacketData<S_CompositeItem.data>();
+		c2g.S_CompositeItem.data res = _msg.GetPacketData<c2g.S_CompositeItem.data>();
 		if (res.result == core.ProtoEnum.ItemCompositeResult.ITEM_COMPOSITE_SUCCESS) {
 			PlayerMeltEffect(res);
 		}

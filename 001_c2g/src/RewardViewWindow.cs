@@ -1,3 +1,4 @@
+using SpecialRewardGroup = SpecialDivinationRewardWindow.SpecialRewardGroup;
 using System.Collections.Generic;
 using UnityEngine;
 

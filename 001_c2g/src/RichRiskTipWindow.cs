@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using core.RichRisk;
-using c2s;
 
 /// <summary>
 /// 富贵险中求tip窗口

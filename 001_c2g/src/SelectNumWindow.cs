@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProtoEnum;
 
 /// <summary>
 /// Chooses how many of one fragment to melt; the total currency is the count times obtainPer.

@@ -60,6 +60,19 @@ public class SpecialDivinationRewardWindow: BaseWindowWrapper<SpecialDivinationR
             //组排序
             parent.name = (10000000 + _specialReward.luckyValue).ToString();
         }
+
+        /// <summary>
+        /// Shows the row under another reward's name: a language key that takes the row's value
+        /// as it stands, with that reward's icon beside it when one is given.
+        /// </summary>
+        public void SetOtherValue(string _rewardName, string _rewardIcon)
+        {
+            luckyValue.text = GameMessage.GetLang(_rewardName, reward.luckyValue);
+            if (!string.IsNullOrEmpty(_rewardIcon))
+            {
+                RefIcon.SetSprite(parent.GetChildControl<UISprite>("Lbl_LuckyValue/Spt_Icon"), _rewardIcon);
+            }
+        }
     }
 
     //奖励

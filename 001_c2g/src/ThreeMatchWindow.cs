@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using core.Puzzle;
 using core.ProtoEnum;
-using core.config;
 
 public class ThreeMatchWindow : ActivitySubWindow
 {

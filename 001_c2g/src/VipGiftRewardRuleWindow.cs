@@ -87,7 +87,7 @@ public class VipGiftRewardRuleWindow : BaseWindowWrapper<VipGiftRewardRuleWindow
     private List<VipGiftInfo> welfareGiftList = new List<VipGiftInfo>();
     private List<VipGiftInfo> honorGiftList = new List<VipGiftInfo>();
 
-    private List<VipActivityAward.data> vaAward;
+    private List<core.VipActivityAward.data> vaAward;
     protected override void OnInitUIControlLogic()
     {
         base.OnInitUIControlLogic();

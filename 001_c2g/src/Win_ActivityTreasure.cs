@@ -412,7 +412,7 @@ public class ActivityTreasure : ActivitySubWindow
         int itemp = Mathf.Min(Singleton<TreasureKingMgr>.Instance.showCardList.Count, showProxyList.Count);
         for(int i = 0; i < itemp; i++)
         {
-            TreasureCardInfo.data data = Singleton<TreasureKingMgr>.Instance.showCardList[i];
+            core.TreasureCardInfo.data data = Singleton<TreasureKingMgr>.Instance.showCardList[i];
             TreasureShowProxy proxy = showProxyList[i];
             proxy.SetData(this, data);
         }
@@ -511,7 +511,7 @@ public class ActivityTreasure : ActivitySubWindow
 			int id = Singleton<TreasureKingMgr>.Instance.selectCardList[i];
 			for (int j = 0; j < Singleton<TreasureKingMgr>.Instance.showCardList.Count; j++)
 			{
-				TreasureCardInfo.data data = Singleton<TreasureKingMgr>.Instance.showCardList[j];
+				core.TreasureCardInfo.data data = Singleton<TreasureKingMgr>.Instance.showCardList[j];
 				if (data == null)
 				{
 					continue;
@@ -569,7 +569,7 @@ public class TreasureShowProxy : UIGroup
     // 确定标记
     UISprite sptSure;
     // 卡牌数据
-    TreasureCardInfo.data info = null;
+    core.TreasureCardInfo.data info = null;
     
     public override void InitGroup(GameObject _parent)
     {
@@ -579,7 +579,7 @@ public class TreasureShowProxy : UIGroup
     }
 
     // 设置数据
-    public void SetData(BaseWindow baseWindow, TreasureCardInfo.data _info)
+    public void SetData(BaseWindow baseWindow, core.TreasureCardInfo.data _info)
     {
         parent.gameObject.SetActive(true);
         info = _info;
@@ -662,7 +662,7 @@ public class TreasureSelectProxy : UIGroup
         StopEffect();
         for (int i = 0; i < Singleton<TreasureKingMgr>.Instance.showCardList.Count; i++)
         {
-            TreasureCardInfo.data data = Singleton<TreasureKingMgr>.Instance.showCardList[i];
+            core.TreasureCardInfo.data data = Singleton<TreasureKingMgr>.Instance.showCardList[i];
             if (data == null)
             {
                 continue;

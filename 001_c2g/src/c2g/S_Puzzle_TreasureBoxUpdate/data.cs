@@ -9,9 +9,9 @@ namespace c2g.S_Puzzle_TreasureBoxUpdate
 	{
 		public data() {}
 		
-		private readonly global::System.Collections.Generic.List<int> _boxes = new global::System.Collections.Generic.List<int>();
-		[global::ProtoBuf.ProtoMember(1, Name=@"boxes", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public global::System.Collections.Generic.List<int> boxes
+		private readonly global::System.Collections.Generic.List<core.Puzzle.TreaureBox> _boxes = new global::System.Collections.Generic.List<core.Puzzle.TreaureBox>();
+		[global::ProtoBuf.ProtoMember(1, Name=@"boxes", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.Puzzle.TreaureBox> boxes
 		{
 			get { return _boxes; }
 		}
