@@ -399,7 +399,7 @@ public class ActivitySearch : ActivitySubWindow
         // On success the bar is tweened rather than set, and rewards are only stored here; they
         // are displayed at the end of the effect chain.
         var recvt = _msg.GetPacketData<c2g.S_TreasureHuntSubmit.data>();
-        if (recvt.ret == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        if (recvt.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             TreasureInfo treasure = PluginSingleton<ActivityMgr>.Instance.treasurePanelInfo;
             drawTimes.text = GameMessage.GetLang("Activity_SearchCount", treasure.huntedNum);
@@ -444,7 +444,7 @@ public class ActivitySearch : ActivitySubWindow
     private void S0x98_FetchHuntNumAward(CrystalNetClient.NetworkPacket _msg)
     {
         var recvt = _msg.GetPacketData<c2g.S_FetchHuntNumAward.data>();
-        if (recvt.ret == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        if (recvt.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             TreasureInfo treasure = PluginSingleton<ActivityMgr>.Instance.treasurePanelInfo;
             // The reward popup opens for the milestone whose stage equals the claimed number; the

@@ -106,7 +106,7 @@ public class ArenaResultWindow : BaseWindowWrapper<ArenaResultWindow>
     bool addLegend;
     bool playEffect;
 
-    S_LadderArena_CommitRoundResult.data ladderResult = new S_LadderArena_CommitRoundResult.data();
+    c2g.S_LadderArena_CommitRoundResult.data ladderResult = new c2g.S_LadderArena_CommitRoundResult.data();
 
     protected override void OnInitUIControlLogic()
     {
@@ -589,7 +589,7 @@ public class ArenaResultWindow : BaseWindowWrapper<ArenaResultWindow>
         }
     }
 
-    public void OpenGuildBattlePvp(bool isWin, List<PrizeItem.data> prizeList)
+    public void OpenGuildBattlePvp(bool isWin, List<core.PrizeItem.data> prizeList)
     {
         //Reset
         for (int i = 0, count = windowTweens.Length; i != count; ++i)
@@ -748,7 +748,7 @@ public class ArenaResultWindow : BaseWindowWrapper<ArenaResultWindow>
         RefIcon.SetSprite(sptGrade, ArenaMgr.ArenaGradeIcon[curGrade]);
     }
 
-    public void OpenSkyArenaResultWindow(S_CommitTJArenaFightResult.data _data)
+    public void OpenSkyArenaResultWindow(c2g.S_CommitTJArenaFightResult.data _data)
     {
         //Reset
         for (int i = 0, count = windowTweens.Length; i != count; ++i)
@@ -824,7 +824,7 @@ public class ArenaResultWindow : BaseWindowWrapper<ArenaResultWindow>
         }));
     }
 
-    public void OpenAttackTDResultWindow(bool win, List<UniformItem.data> prize)
+    public void OpenAttackTDResultWindow(bool win, List<core.UniformItem.data> prize)
     {
         for (int i = 0, count = windowTweens.Length; i != count; ++i)
         {
@@ -1137,7 +1137,7 @@ public class ArenaResultWindow : BaseWindowWrapper<ArenaResultWindow>
     }
 
     //天梯
-    public void OpenLadderResult(bool _win, S_LadderArena_CommitRoundResult.data _data)
+    public void OpenLadderResult(bool _win, c2g.S_LadderArena_CommitRoundResult.data _data)
     {
         for (int i = 0, count = windowTweens.Length; i != count; ++i)
         {

@@ -1272,7 +1272,7 @@ public class ChampionshipReadyWindow : BaseWindowWrapper<ChampionshipReadyWindow
 
     void S1504_JinBiaoSaiRoomInfo(NetworkPacket _msg)
     {
-        S_JinBiaoSaiRoomInfo.data recv = _msg.GetPacketData<S_JinBiaoSaiRoomInfo.data>();
+        c2g.S_JinBiaoSaiRoomInfo.data recv = _msg.GetPacketData<c2g.S_JinBiaoSaiRoomInfo.data>();
         var errorId = recv.result;
         if (errorId != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -1284,7 +1284,7 @@ public class ChampionshipReadyWindow : BaseWindowWrapper<ChampionshipReadyWindow
     }
     void S1507_JinBiaoSaiBeginFight(NetworkPacket _msg)
     {
-        S_JinBiaoSaiBeginFight.data recv = _msg.GetPacketData<S_JinBiaoSaiBeginFight.data>();
+        c2g.S_JinBiaoSaiBeginFight.data recv = _msg.GetPacketData<c2g.S_JinBiaoSaiBeginFight.data>();
         var errorId = recv.result;
         if (errorId != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -1302,7 +1302,7 @@ public class ChampionshipReadyWindow : BaseWindowWrapper<ChampionshipReadyWindow
 
     void S1509_JinBiaoSaiNotifyGroupStatus(NetworkPacket _msg)
     {
-        S_JinBiaoSaiNotifyGroupStatus.data recv = _msg.GetPacketData<S_JinBiaoSaiNotifyGroupStatus.data>();
+        c2g.S_JinBiaoSaiNotifyGroupStatus.data recv = _msg.GetPacketData<c2g.S_JinBiaoSaiNotifyGroupStatus.data>();
         var groupNo = (JBSGroupNo)recv.groupNo;
         var status = (JBSGroupStatus)recv.newStatus;
         // Only status changes of the player's own group trigger a redraw. A change to Ready is

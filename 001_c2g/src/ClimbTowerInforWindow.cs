@@ -459,7 +459,7 @@ public class ClimbTowerInforWindow : BaseWindowWrapper<ClimbTowerInforWindow>
     /// <param name="_msg"></param>
     private void OnS0547_SweepEndless(NetworkPacket _msg)
     {
-        S_SweepEndless.data recvData = _msg.GetPacketData<S_SweepEndless.data>();
+        c2g.S_SweepEndless.data recvData = _msg.GetPacketData<c2g.S_SweepEndless.data>();
         if (recvData.success)
         {
             OnDuringSweep(true);

@@ -16,8 +16,8 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
     public List<ArenaOpponentInfo> currentSingleRank = new List<ArenaOpponentInfo>();
     public List<ArenaOpponentInfo> backSingleRank = new List<ArenaOpponentInfo>();
 
-    public List<ArenacostActivityInfo.rankData> rankRewards = new List<ArenacostActivityInfo.rankData>();
-    public List<ArenacostActivityInfo.gradeData> gradeRewards = new List<ArenacostActivityInfo.gradeData>();
+    public List<core.ArenacostActivityInfo.rankData> rankRewards = new List<core.ArenacostActivityInfo.rankData>();
+    public List<core.ArenacostActivityInfo.gradeData> gradeRewards = new List<core.ArenacostActivityInfo.gradeData>();
     public List<RefCard> heroBanShowList = new List<RefCard>();
     public List<RefCard> heroBanList = new List<RefCard>();
     public List<RefCard> heroAssignShowList = new List<RefCard>();
@@ -57,7 +57,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     private void OnGetPlayerArenaInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryPlayerArenacostInfo.data data = _msg.GetPacketData<S_QueryPlayerArenacostInfo.data>();
+        c2g.S_QueryPlayerArenacostInfo.data data = _msg.GetPacketData<c2g.S_QueryPlayerArenacostInfo.data>();
         PlayerInfo playerInfo = Singleton<PlayerInforMgr>.Instance.playerInfo;
         // Replies for another player's id are ignored; an id of 0 instead resets the stored info
         // to an empty PlayerArenaInfo.
@@ -73,7 +73,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     private void OnGetRankList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryArenacostRankingList.data data = _msg.GetPacketData<S_QueryArenacostRankingList.data>();
+        c2g.S_QueryArenacostRankingList.data data = _msg.GetPacketData<c2g.S_QueryArenacostRankingList.data>();
 
         currentRank.Clear();
         // At most 10 entries are kept, or 50 when jpArenaRank is set; shorter lists are kept
@@ -111,7 +111,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     private void OnGetRankList_Single(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryArenacostRankingList_Single.data data = _msg.GetPacketData<S_QueryArenacostRankingList_Single.data>();
+        c2g.S_QueryArenacostRankingList_Single.data data = _msg.GetPacketData<c2g.S_QueryArenacostRankingList_Single.data>();
 
         currentSingleRank.Clear();
         // Same 10 or 50 cap and 1-based ranking as OnGetRankList, for the single rankings.
@@ -143,9 +143,9 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     private void OnReadArenaFightReview(CrystalNetClient.NetworkPacket _msg)
     {
-        S_ReadArenacostFightReview.data data = _msg.GetPacketData<S_ReadArenacostFightReview.data>();
+        c2g.S_ReadArenacostFightReview.data data = _msg.GetPacketData<c2g.S_ReadArenacostFightReview.data>();
 
-        if (data.result == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             BaseWindowWrapper<ArenaDamageStatisticsWindow>.instance.OpenRecoredInfo(data.fightReview);
         }
@@ -160,7 +160,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
         // The key is prefixed with the player id so each account on the device keeps its own
         // last-seen record time.
         string recordFinalTimeKey = "" + Singleton<PlayerInforMgr>.Instance.playerInfo.id + "CostArenaRecordFinalTime";
-        S_QueryArenacostFightReviewList.data data = _msg.GetPacketData<S_QueryArenacostFightReviewList.data>();
+        c2g.S_QueryArenacostFightReviewList.data data = _msg.GetPacketData<c2g.S_QueryArenacostFightReviewList.data>();
 
         recordList.Clear();
         needShowRecordFlag = false;
@@ -170,7 +170,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
         long oldTime = LocalSave.HasKey(recordFinalTimeKey) ? long.Parse(LocalSave.GetString(recordFinalTimeKey)) : 0;
         long newTime = oldTime;
 
-        foreach (FightReviewInfo.summary job in data.reviews)
+        foreach (core.FightReviewInfo.summary job in data.reviews)
         {
             ArenaRecordInfo recordInfo = new ArenaRecordInfo();
             recordInfo.SetData(job);
@@ -198,7 +198,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     private void OnGetRefreshCount(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryRefreshAreancostDefenderCount.data data = _msg.GetPacketData<S_QueryRefreshAreancostDefenderCount.data>();
+        c2g.S_QueryRefreshAreancostDefenderCount.data data = _msg.GetPacketData<c2g.S_QueryRefreshAreancostDefenderCount.data>();
 
         // The server reports refreshes used and the client shows refreshes left out of 3; a count
         // above 3 gives a negative value here.
@@ -207,7 +207,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     private void OnGetOpponentList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RefreshArenacostDefenders.data data = _msg.GetPacketData<S_RefreshArenacostDefenders.data>();
+        c2g.S_RefreshArenacostDefenders.data data = _msg.GetPacketData<c2g.S_RefreshArenacostDefenders.data>();
 
         opponentList.Clear();
         // Same 3-based conversion as OnGetRefreshCount, so either reply leaves refreshCount as
@@ -218,7 +218,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
         // ArenaInfo.AscendingOrder, not server order.
         data.defenders.Sort(ArenaInfo.AscendingOrder);
 
-        foreach (PlayerRankInfo.data job in data.defenders)
+        foreach (core.PlayerRankInfo.data job in data.defenders)
         {
             ArenaOpponentInfo opponentInfo = new ArenaOpponentInfo();
             opponentInfo.SetData(job);
@@ -228,15 +228,15 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     private void OnGetResetFightCD(CrystalNetClient.NetworkPacket _msg)
     {
-        S_ResetArenacostFightCooldown.data data = _msg.GetPacketData<S_ResetArenacostFightCooldown.data>();
+        c2g.S_ResetArenacostFightCooldown.data data = _msg.GetPacketData<c2g.S_ResetArenacostFightCooldown.data>();
 
         // Only a low VIP level shows a message; success and every other result are handled
         // silently.
         switch (data.res)
         {
-            case ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS:
+            case core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS:
                 break;
-            case ProtoEnum.GeneralErrorResult.LOW_VIP_LEVEL:
+            case core.ProtoEnum.GeneralErrorResult.LOW_VIP_LEVEL:
                 GameMessage.ShowMessage("LowVipLevel");
                 break;
         }
@@ -244,7 +244,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
 
     public void OnGetCostArenaActivityPanel(CrystalNetClient.NetworkPacket _msg)
     {
-        S_ArenaCostActivityPanel.data data = _msg.GetPacketData<S_ArenaCostActivityPanel.data>();
+        c2g.S_ArenaCostActivityPanel.data data = _msg.GetPacketData<c2g.S_ArenaCostActivityPanel.data>();
         // A limit of 0 or below falls back to a large default, so an unset limit never restricts
         // anything; e.g. starLimit 0 gives 9999.
         if (data.starLimit > 0)
@@ -281,8 +281,8 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
         }
         // New lists are built from the packet, so callers holding the old list references keep the
         // previous rewards.
-        rankRewards = new List<ArenacostActivityInfo.rankData>(data.ranks);
-        gradeRewards = new List<ArenacostActivityInfo.gradeData>(data.grades);
+        rankRewards = new List<core.ArenacostActivityInfo.rankData>(data.ranks);
+        gradeRewards = new List<core.ArenacostActivityInfo.gradeData>(data.grades);
         heroBanList.Clear();
         heroBanShowList.Clear();
         // heroBanList also holds each banned card's connected card so checks match both forms,

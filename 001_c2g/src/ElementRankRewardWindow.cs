@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
-using c2s;
 using CrystalNetClient;
 
 public class ElementRankRewardWindow:BaseWindowWrapper<ElementRankRewardWindow>

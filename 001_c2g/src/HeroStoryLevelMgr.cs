@@ -71,7 +71,7 @@ public class HeroStoryLevelMgr : Singleton<HeroStoryLevelMgr>
 	// 英雄的试炼活动面板
 	private void S2000_HeroStoryActivityPanal(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_HeroStoryActivityPanal.data info = _msg.GetPacketData<S_HeroStoryActivityPanal.data>();
+		c2g.S_HeroStoryActivityPanal.data info = _msg.GetPacketData<c2g.S_HeroStoryActivityPanal.data>();
 		// heroStoryInfo, rewardDiff and recordList below take the received objects themselves,
 		// replacing the old ones rather than filling them.
 		heroStoryInfo = info.info;
@@ -178,7 +178,7 @@ public class HeroStoryLevelMgr : Singleton<HeroStoryLevelMgr>
 	/// <param name="_msg"></param>
 	private void S2003_UpdateChapter(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_UpdateChapter.data info = _msg.GetPacketData<S_UpdateChapter.data>();
+		c2g.S_UpdateChapter.data info = _msg.GetPacketData<c2g.S_UpdateChapter.data>();
 		// levelProgress is set from the panel's levelID, and here it is overwritten with the
 		// chapter number from this message. It stays at -1 until either message arrives.
 		levelProgress = info.chapter;
@@ -189,7 +189,7 @@ public class HeroStoryLevelMgr : Singleton<HeroStoryLevelMgr>
 	// 排行榜
 	private void S2004_QueryRankList(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_QueryRankList.data info = _msg.GetPacketData<S_QueryRankList.data>();
+		c2g.S_QueryRankList.data info = _msg.GetPacketData<c2g.S_QueryRankList.data>();
 		if (info.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			myRank = info.myRank;
@@ -230,7 +230,7 @@ public class HeroStoryLevelMgr : Singleton<HeroStoryLevelMgr>
 	// 试炼记录
 	private void S2005_QueryHeroStoryRecord(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_QueryHeroStoryRecord.data info = _msg.GetPacketData<S_QueryHeroStoryRecord.data>();	
+		c2g.S_QueryHeroStoryRecord.data info = _msg.GetPacketData<c2g.S_QueryHeroStoryRecord.data>();	
 		recordList = info.recordList;
 	}
 	
@@ -239,7 +239,7 @@ public class HeroStoryLevelMgr : Singleton<HeroStoryLevelMgr>
 	// 试炼领取奖励
 	private void S2006_PickUpHeroStoryReward(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_PickUpHeroStoryReward.data info = _msg.GetPacketData<S_PickUpHeroStoryReward.data>();	
+		c2g.S_PickUpHeroStoryReward.data info = _msg.GetPacketData<c2g.S_PickUpHeroStoryReward.data>();	
 		// A successful claim changes no local state here. Only failures are shown, as the result
 		// code's name.
 		if (info.ret != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)

@@ -57,7 +57,7 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
         /// diff is kept so OnGet can send this tier's awardID. Slots past the item count are
         /// hidden; for example, 4 items leaves Reward5 and Reward6 hidden.
         /// </summary>
-        public void SetReward(HSActivityAward.data _data)
+        public void SetReward(core.HSActivityAward.data _data)
         {
             diff = _data.awardID;
             title.text = GameMessage.GetLang("$HeroStoryReward_Diff" + diff);
@@ -74,7 +74,7 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
         }
 
         //获取英雄事件副本通关记录返回
-        public void SetRewardState(HeroStoryRecord.data _data)
+        public void SetRewardState(core.HeroStoryRecord.data _data)
         {
 	        // Number of clears needed for a tier, falling back to 5 when the config key is
 	        // missing. Progress then reads like "3/5".
@@ -211,7 +211,7 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
     /// </summary>
     private void S2006_PickUpHeroStoryReward(NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_PickUpHeroStoryReward.data>();
+        var data = _msg.GetPacketData<c2g.S_PickUpHeroStoryReward.data>();
         if (data.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GetRewardWindow.Open();

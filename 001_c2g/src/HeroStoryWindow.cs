@@ -412,7 +412,7 @@ public class HeroStoryWindow : BaseWindowWrapper<HeroStoryWindow>
     #region 协议相关
     private void S0560_QueryElemLevelInfo(NetworkPacket _packet)
     {
-        var msg = _packet.GetPacketData<S_QueryElemLevelInfo.data>();
+        var msg = _packet.GetPacketData<c2g.S_QueryElemLevelInfo.data>();
         //防止检测消息由其他群组发来造成错乱
         if (Singleton<ElementLevelMgr>.Instance.groupID != msg.group)
         {
@@ -468,7 +468,7 @@ public class HeroStoryWindow : BaseWindowWrapper<HeroStoryWindow>
 
     private void OnUpdateActivityIcon(NetworkPacket _msg)
     {
-        var _data = _msg.GetPacketData<S_UpdateActivityIcon.data>();
+        var _data = _msg.GetPacketData<c2g.S_UpdateActivityIcon.data>();
         var _ref = RefActivity.GetRef(_data.activity);
         if (_ref == null)
             return;

@@ -9,8 +9,8 @@ using UnityEngine;
 public class HonorArenaMgr : Singleton<HonorArenaMgr>
 {
     public string HonorAttacklTeamKey = "GloryAttackTeam";
-    public S_GetGloryArenaInfo.data arenaInfo;
-    public S_GetGloryArenaPlayerInfo.data arenaPlayerInfo;
+    public c2g.S_GetGloryArenaInfo.data arenaInfo;
+    public c2g.S_GetGloryArenaPlayerInfo.data arenaPlayerInfo;
     public List<ArenaRecordInfo> recordList = new List<ArenaRecordInfo>();
 
     public ArenaInfo playerHonorInfo = new ArenaInfo();
@@ -116,7 +116,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void GetGloryArenaInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GetGloryArenaInfo.data data = _msg.GetPacketData<S_GetGloryArenaInfo.data>();
+        c2g.S_GetGloryArenaInfo.data data = _msg.GetPacketData<c2g.S_GetGloryArenaInfo.data>();
         arenaInfo = data;
         // Server sends remaining seconds; they are turned into local absolute times when the reply
         // arrives, so network delay shifts them slightly.
@@ -137,7 +137,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void GetGloryArenaRankList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GloryArenaRankList.data data = _msg.GetPacketData<S_GloryArenaRankList.data>();
+        c2g.S_GloryArenaRankList.data data = _msg.GetPacketData<c2g.S_GloryArenaRankList.data>();
 
 
         // investPlayerInfo must be filled before both loops, because each rank entry compares its
@@ -151,7 +151,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
         lastRankList.Clear();
         for (int i = 0; i < data.curRankList.Count; i++)
         {
-            PlayerRankInfo.data value = data.curRankList[i];
+            core.PlayerRankInfo.data value = data.curRankList[i];
             ArenaOpponentInfo info = new ArenaOpponentInfo();
             info.SetData(value);
             // A cid of 0 never counts as the player's own vote, so a default investPlayerInfo with
@@ -162,7 +162,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
 
         for (int i = 0; i < data.preRankList.Count; i++)
         {
-            PlayerRankInfo.data value = data.preRankList[i];
+            core.PlayerRankInfo.data value = data.preRankList[i];
             ArenaOpponentInfo info = new ArenaOpponentInfo();
             info.SetData(value);
             info.SetSelfVote(value.cid != 0 && value.cid == investPlayerInfo.cid);
@@ -183,7 +183,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void GloryArenaLike(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GloryArenaLike.data data = _msg.GetPacketData<S_GloryArenaLike.data>();
+        c2g.S_GloryArenaLike.data data = _msg.GetPacketData<c2g.S_GloryArenaLike.data>();
         if (data.result == GloryResult.Glory_Success)
         {
             WinMsg.SendMsg(WinMsgType.GetReward, new RewardStruct(PrizeType.EvolveStone, 0, data.prize));
@@ -209,7 +209,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void GloryArenaInvest(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GloryArenaInvest.data data = _msg.GetPacketData<S_GloryArenaInvest.data>();
+        c2g.S_GloryArenaInvest.data data = _msg.GetPacketData<c2g.S_GloryArenaInvest.data>();
         if (data.result == GloryResult.Glory_Success)
         {
             // The pending target chosen before sending is committed only when the server confirms;
@@ -235,7 +235,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void GetGloryArenaPlayerInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GetGloryArenaPlayerInfo.data data = _msg.GetPacketData<S_GetGloryArenaPlayerInfo.data>();
+        c2g.S_GetGloryArenaPlayerInfo.data data = _msg.GetPacketData<c2g.S_GetGloryArenaPlayerInfo.data>();
         arenaPlayerInfo = data;
         challengeList.Clear();
         for (int i = 0; i < data.defenders.Count; i++)
@@ -276,7 +276,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void GetGloryArenaRankRewards(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GetGloryArenaRankRewards.data data = _msg.GetPacketData<S_GetGloryArenaRankRewards.data>();
+        c2g.S_GetGloryArenaRankRewards.data data = _msg.GetPacketData<c2g.S_GetGloryArenaRankRewards.data>();
         if (data.result == GloryResult.Glory_Success)
         {
             WinMsg.SendMsg(WinMsgType.GetReward, new RewardStruct(PrizeType.EvolveStone, 0, data.totalRankRewards));
@@ -303,7 +303,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void QueryGloryArenaFightReviewList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryGloryArenaFightReviewList.data data = _msg.GetPacketData<S_QueryGloryArenaFightReviewList.data>();
+        c2g.S_QueryGloryArenaFightReviewList.data data = _msg.GetPacketData<c2g.S_QueryGloryArenaFightReviewList.data>();
 
         // The key is per player id, so accounts on the same device keep separate last-seen stamps.
         string key = Singleton<PlayerInforMgr>.Instance.playerInfo.id + "HonorArenaRecordFinalTime";
@@ -348,7 +348,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void ReadGloryArenaFightReview(CrystalNetClient.NetworkPacket _msg)
     {
-        S_ReadGloryArenaFightReview.data data = _msg.GetPacketData<S_ReadGloryArenaFightReview.data>();
+        c2g.S_ReadGloryArenaFightReview.data data = _msg.GetPacketData<c2g.S_ReadGloryArenaFightReview.data>();
     }
 
     /// <summary>
@@ -363,7 +363,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void BuyGloryArenaFightTimes(CrystalNetClient.NetworkPacket _msg)
     {
-        S_BuyGloryArenaFightTimes.data data = _msg.GetPacketData<S_BuyGloryArenaFightTimes.data>();
+        c2g.S_BuyGloryArenaFightTimes.data data = _msg.GetPacketData<c2g.S_BuyGloryArenaFightTimes.data>();
         if (data.result == GloryResult.Glory_Success)
         {
             // The purchased count is added to the cached fightTimes, while buyFightTimes is
@@ -412,7 +412,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
     /// </summary>
     private void ResetGloryArenaFightCD(CrystalNetClient.NetworkPacket _msg)
     {
-        S_ResetGloryArenaFightCDs.data data = _msg.GetPacketData<S_ResetGloryArenaFightCDs.data>();
+        c2g.S_ResetGloryArenaFightCDs.data data = _msg.GetPacketData<c2g.S_ResetGloryArenaFightCDs.data>();
         if (data.result == GloryResult.Glory_Success)
         {
             arenaPlayerInfo.fightCD = 0;

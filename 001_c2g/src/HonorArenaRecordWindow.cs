@@ -93,7 +93,7 @@ public class HonorArenaRecordWindow : BaseWindowWrapper<HonorArenaRecordWindow>
 	/// </summary>
 	private void ReadGloryArenaFightReview(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_ReadGloryArenaFightReview.data packetData = _msg.GetPacketData<S_ReadGloryArenaFightReview.data>();
+		c2g.S_ReadGloryArenaFightReview.data packetData = _msg.GetPacketData<c2g.S_ReadGloryArenaFightReview.data>();
 		if (packetData.result == core.ProtoEnum.GloryResult.Glory_Success)
 		{
 			BaseWindowWrapper<ArenaDamageStatisticsWindow>.instance.OpenRecoredInfo(packetData.fightReview, true);

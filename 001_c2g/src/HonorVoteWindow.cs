@@ -85,7 +85,7 @@ public class HonorVoteWindow : BaseWindowWrapper<HonorVoteWindow>
 
     void GloryArenaInvest(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GloryArenaInvest.data data = _msg.GetPacketData<S_GloryArenaInvest.data>();
+        c2g.S_GloryArenaInvest.data data = _msg.GetPacketData<c2g.S_GloryArenaInvest.data>();
         // Only a success result closes the window; any other result leaves it open with the chosen
         // amounts in place.
         if(data.result == core.ProtoEnum.GloryResult.Glory_Success)

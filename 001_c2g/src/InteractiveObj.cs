@@ -55,7 +55,7 @@ public class InteractiveObj
         isPresident = _arenaInfo.isPresident;
         isSelf = (id == Singleton<PlayerInforMgr>.Instance.playerInfo.id);
     }
-    public InteractiveObj(FriendInfo.data _info)
+    public InteractiveObj(core.FriendInfo.data _info)
     {
         id = _info.cid;
         cName = _info.name;
@@ -66,7 +66,7 @@ public class InteractiveObj
         isPresident = _info.isPresident;
         isSelf = (id == Singleton<PlayerInforMgr>.Instance.playerInfo.id);
     }
-    public InteractiveObj(EndlessRankInfo.data _info)
+    public InteractiveObj(core.EndlessRankInfo.data _info)
     {
         id = _info.cid;
         cName = _info.name;
@@ -79,7 +79,7 @@ public class InteractiveObj
     /// <summary>
     /// Team-rank data carries no guild or VIP level, so guildName stays null and vipLvl stays 0.
     /// </summary>
-    public InteractiveObj(PlayerTeamRank.data _data)
+    public InteractiveObj(core.PlayerTeamRank.data _data)
     {
         id = _data.cid;
         cName = _data.name;

@@ -11,7 +11,7 @@ public class ArenaFightInfo : ArenaOpponentInfo
 
 	public GuardianInfo guardianInfo = new GuardianInfo();
 
-	public void SetData(PlayerRankInfo.data rank, int _buildingLevel, GuardianInfo.data _data)
+	public void SetData(core.PlayerRankInfo.data rank, int _buildingLevel, core.GuardianInfo.data _data)
 	{
 		SetData(rank);
 		// A negative building level means there is no building, and pvpBuilding is null.
@@ -36,7 +36,7 @@ public class OtherPlayerTeamData
 	/// data.cards is laid out positionally: 4 battle slots, then 3 reserve slots, then one card per
 	/// cheer. For example, cheer 0 is cards[7].
 	/// </summary>
-	public void SetData(CardTeamInfo.data data)
+	public void SetData(core.CardTeamInfo.data data)
 	{
 		// Every camp gets an entry first so the lookups by campSkill.Camp below find a target. All
 		// cards share this one dictionary.
@@ -100,7 +100,7 @@ public class OtherPlayerTeamData
 			}
 			// Extra equips are grouped by the card sId they are equipped on.
 			Dictionary<long, List<EquipInfo>> equipsByCard = new Dictionary<long, List<EquipInfo>>();
-			foreach (EquipInfo.data equip in data.equipList)
+			foreach (core.EquipInfo.data equip in data.equipList)
 			{
 				if (!equipsByCard.TryGetValue(equip.equipCardId, out var value))
 				{

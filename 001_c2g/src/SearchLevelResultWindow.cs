@@ -26,8 +26,8 @@ public class SearchLevelResultWindow : BaseWindowWrapper<SearchLevelResultWindow
     TweenAlpha goldTween, expTween;
     TweenAlpha bgTween;
 
-    UniformItem.data reward;
-    List<FightPrize.data> prizeList = new List<FightPrize.data>();
+    core.UniformItem.data reward;
+    List<core.FightPrize.data> prizeList = new List<core.FightPrize.data>();
 
     protected override void OnInitUIControlLogic()
     {
@@ -147,7 +147,7 @@ public class SearchLevelResultWindow : BaseWindowWrapper<SearchLevelResultWindow
     int curEnergy;
     int totalEnergy;
     int consume;
-    public void OpenWindow(int _res, int _curEnergy, int _consume, List<FightPrize.data> _prizeList)
+    public void OpenWindow(int _res, int _curEnergy, int _consume, List<core.FightPrize.data> _prizeList)
     {
         res = _res;
         // Tween order: reset all tweens, start the first container and the background, then fill

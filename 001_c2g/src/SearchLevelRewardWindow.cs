@@ -257,7 +257,7 @@ public partial class SearchLevelRewardWindow : BaseWindowWrapper<SearchLevelRewa
     }
 	
 	private void S2123_SearchLevel_FetchBigTreasure(NetworkPacket _msg) {
-        S_SearchLevel_FetchBigTreasure.data data = _msg.GetPacketData<S_SearchLevel_FetchBigTreasure.data>();
+        c2g.S_SearchLevel_FetchBigTreasure.data data = _msg.GetPacketData<c2g.S_SearchLevel_FetchBigTreasure.data>();
 		if(data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS) {
 			icon.ResetTween();
 			icon.BeginTween();
@@ -292,7 +292,7 @@ public partial class SearchLevelRewardWindow : BaseWindowWrapper<SearchLevelRewa
 	}
 	
 	private void S2124_SearchLevel_FetchSmallTreasure(NetworkPacket _msg) {
-        S_SearchLevel_FetchSmallTreasure.data data = _msg.GetPacketData<S_SearchLevel_FetchSmallTreasure.data>();
+        c2g.S_SearchLevel_FetchSmallTreasure.data data = _msg.GetPacketData<c2g.S_SearchLevel_FetchSmallTreasure.data>();
 		if(data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS) {
 			// The server reports the chest position 1-based (1..4), so position 1 maps to
 			// levels[0].

@@ -151,7 +151,7 @@ public class SearchLevelWindow : BaseWindowWrapper<SearchLevelWindow>
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 117, GetRankSystemInfo, false);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivity, false);
         // The rank query is sent on every open; its reply lands in GetRankSystemInfo.
-        PluginSingleton<RankDataMgr>.Instance.Send_QueryRankSystemInfo(ProtoEnum.RankSystemType.RankSystem_SearchPalace);
+        PluginSingleton<RankDataMgr>.Instance.Send_QueryRankSystemInfo(core.ProtoEnum.RankSystemType.RankSystem_SearchPalace);
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
         BaseWindowWrapper<PlayerResourceBarWindow>.instance.SwitchWindow(ToggleWindow.Maze);
     }
@@ -555,8 +555,8 @@ public class SearchLevelWindow : BaseWindowWrapper<SearchLevelWindow>
     #region 消息处理
     void S2121_SearchLevel_OpenNewLevel(NetworkPacket _msg)
     {
-        S_SearchLevel_OpenNewLevel.data data = _msg.GetPacketData<S_SearchLevel_OpenNewLevel.data>();
-        if (data.result == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        c2g.S_SearchLevel_OpenNewLevel.data data = _msg.GetPacketData<c2g.S_SearchLevel_OpenNewLevel.data>();
+        if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             nextLevel.gameObject.SetActive(false);
             UINormalEffect.BeginEffect(this, "UI_SearchLevel_NewLevel", effectNewLevel, 0f, 1f, true);
@@ -569,8 +569,8 @@ public class SearchLevelWindow : BaseWindowWrapper<SearchLevelWindow>
 
     void S2122_SearchLevel_OpenSmallLevel(NetworkPacket _msg)
     {
-        S_SearchLevel_OpenSmallLevel.data data = _msg.GetPacketData<S_SearchLevel_OpenSmallLevel.data>();
-        if (data.result == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        c2g.S_SearchLevel_OpenSmallLevel.data data = _msg.GetPacketData<c2g.S_SearchLevel_OpenSmallLevel.data>();
+        if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             search.gameObject.SetActive(false);
             bgAniGo.ResetTween();
@@ -609,7 +609,7 @@ public class SearchLevelWindow : BaseWindowWrapper<SearchLevelWindow>
     {
         // When the activity becomes hidden while open, the window tells the player and returns to
         // the main window.
-        if (PluginSingleton<ActivityMgr>.Instance.GetIconShowType(ActivityType.SearchLevelActivity) == ProtoEnum.IconShowType.HIDE)
+        if (PluginSingleton<ActivityMgr>.Instance.GetIconShowType(ActivityType.SearchLevelActivity) == core.ProtoEnum.IconShowType.HIDE)
         {
             GameMessage.ShowMessage("SearchLevelClose");
             DefaultOpen.OpenMainWindow();

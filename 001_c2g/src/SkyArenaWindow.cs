@@ -213,7 +213,7 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
 
     void RefreshUI( )
     {
-        TJArenaInfo.data data = Singleton<SkyArenaMgr>.Instance.skyArenaData;
+        core.TJArenaInfo.data data = Singleton<SkyArenaMgr>.Instance.skyArenaData;
         allWinNumLabel.text = data.winTotal.ToString();
         fightPowerLabel.text = Singleton<CardTeamMgr>.Instance.normalTeam.GetTeamPower().ToString();
         if (data.remain <= 0)
@@ -270,7 +270,7 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
 
     void RefreshRewardView()
     {
-        TJArenaInfo.data data = Singleton<SkyArenaMgr>.Instance.skyArenaData;
+        core.TJArenaInfo.data data = Singleton<SkyArenaMgr>.Instance.skyArenaData;
         List<RewardStruct> rewardView = RefReward.GetRewardList(RefTJArenaGrade.GetRef(data.grade).RewardID);
         List<RewardStruct> ItemView = new List<RewardStruct>();
         rewardGold = 0;
@@ -688,7 +688,7 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
 
     void OnTJArenaSweep(CrystalNetClient.NetworkPacket _msg)
     {
-        S_TJArenaSweep.data data = _msg.GetPacketData<S_TJArenaSweep.data>();
+        c2g.S_TJArenaSweep.data data = _msg.GetPacketData<c2g.S_TJArenaSweep.data>();
         if (data.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             // The flag is set only on a successful sweep. It is not cleared in the shown code, so

@@ -2,7 +2,7 @@ namespace core.FightReviewInfo
 {
 	
 	/// <summary>
-	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// Fields 1 to 9 as the older protocol's serializer writes them; 10 to 13 as the ladder arena's record list reads them.
 	/// </summary>
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"summary")]
 	public class summary : global::ProtoBuf.IExtensible
@@ -55,6 +55,38 @@ namespace core.FightReviewInfo
 		{
 			get { return _sideInfo; }
 			set { _sideInfo = value; }
+		}
+		
+		private core.LadderArenaInfo.data _attacker = null;
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"attacker", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.LadderArenaInfo.data attacker
+		{
+			get { return _attacker; }
+			set { _attacker = value; }
+		}
+		
+		private core.LadderArenaInfo.data _defender = null;
+		[global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"defender", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.LadderArenaInfo.data defender
+		{
+			get { return _defender; }
+			set { _defender = value; }
+		}
+		
+		private int _roundAmount = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"roundAmount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int roundAmount
+		{
+			get { return _roundAmount; }
+			set { _roundAmount = value; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<int> _roundResult = new global::System.Collections.Generic.List<int>();
+		[global::ProtoBuf.ProtoMember(13, Name=@"roundResult", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> roundResult
+		{
+			get { return _roundResult; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
