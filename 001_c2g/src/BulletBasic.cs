@@ -7,7 +7,7 @@ public class BulletBasic : MonoBehaviour {
     Vector3 destVec;
     BaseFightObj caster;
     BaseFightObj destActor;
-    Define.SettlePos continuePosType = Define.SettlePos.CasterPos;
+    SettlePos continuePosType = SettlePos.SelfPos;
     float speed;
     string projectileName;
     System.Action onEndEvent;
@@ -36,7 +36,7 @@ public class BulletBasic : MonoBehaviour {
     /// Unless the skill settles at a fixed target position, the aim follows the live actor; once
     /// the actor is null it falls back to the last stored point.
     /// </summary>
-    Vector3 nowDestVec { get { return (continuePosType != Define.SettlePos.TargetPos && destActor != null) ? Unity.SetY(destActor.position, (destActor.position.y + offsetY)) : Unity.SetY(destVec, (destVec.y + offsetY)); } }
+    Vector3 nowDestVec { get { return (continuePosType != SettlePos.TargetPos && destActor != null) ? Unity.SetY(destActor.position, (destActor.position.y + offsetY)) : Unity.SetY(destVec, (destVec.y + offsetY)); } }
 
     Vector3 position {get{return gameObject.transform.position;}}
 
@@ -101,7 +101,7 @@ public class BulletBasic : MonoBehaviour {
         }
         // Bounce skills keep this projectile alive and retarget it from the current hit point
         // until MaxHit hits, or until no target is found.
-        if(skillActualInfo.refSkillInfo.RangeType == Define.RangeType.Eject) {
+        if(skillActualInfo.refSkillInfo.RangeType == RangeType.Eject) {
             curEjectNum++;
             if(curEjectNum < skillActualInfo.refSkillInfo.MaxHit) {
                 // The search radius uses the same scaling as the speed: RangeParamOne 500 with a

@@ -1,0 +1,7 @@
+/// <summary>
+/// A monster of a level's waves: a BaseFightObj built from its RefCard.
+/// </summary>
+public class MobFightObj : BaseFightObj
+{
+    public bool isBoss;
+}
