@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using core;
+using ProtoEnum = core.ProtoEnum;
 
 /// <summary>
 /// Plunder battle against three defender waves that keep their remaining health between fights; the

@@ -38,7 +38,7 @@ public class GenderDungeon : EndlessDungeon
 
 		// 获取关卡应该满足的时间条件
 		List<int> valueList = new List<int>();
-		foreach (var condition in Singleton<DungeonMgr>.Instance.CurDungeon.conditionList)
+		foreach (var condition in ((EndlessDungeon)Singleton<DungeonMgr>.Instance.CurDungeon).conditionList)
 		{
 			if (condition.refCondition.Condition == LevelCondition.LimitTime)
 			{

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using core;
 using c2g;
 using CrystalNetClient;
-using ProtoEnum = g2c.ProtoEnum;
+using ProtoEnum = core.ProtoEnum;
 using System;
 
 /// <summary>

@@ -1,11 +1,9 @@
 using core;
-using g2c;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using WXB;
 using c2g;
-using ProtoEnum = g2c.ProtoEnum;
+using ProtoEnum = core.ProtoEnum;
 
 /// <summary>
 /// 公会战PVP副本

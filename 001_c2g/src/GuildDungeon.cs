@@ -1,13 +1,11 @@
 using core;
-using g2c;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using WXB;
 using c2g;
 using CrystalNetClient;
 using Object = UnityEngine.Object;
-using ProtoEnum = g2c.ProtoEnum;
+using ProtoEnum = core.ProtoEnum;
 
 /// <summary>
 /// Guild dungeon and guild boss fight; mob HP is restored from the server record and damage dealt

@@ -1,10 +1,8 @@
 using core;
-using g2c;
 using System.Collections.Generic;
 using UnityEngine;
-using WXB;
 using c2g;
-using ProtoEnum = g2c.ProtoEnum;
+using ProtoEnum = core.ProtoEnum;
 
 /// <summary>
 /// 荣誉竞技场副本
