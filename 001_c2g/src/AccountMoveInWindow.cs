@@ -86,7 +86,7 @@ public class AccountMoveInWindow : BaseWindowWrapper<AccountMoveInWindow>
     /// </summary>
     private void OnAccountMoveIn(NetworkPacket _msg)
     {
-        R_AccountMoveIn.data data = _msg.GetPacketData<R_AccountMoveIn.data>();
+        c2a.R_AccountMoveIn.data data = _msg.GetPacketData<c2a.R_AccountMoveIn.data>();
         if (data.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             Singleton<LoginMgr>.Instance.StartLogin();

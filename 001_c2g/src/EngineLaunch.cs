@@ -68,6 +68,17 @@ public class EngineLaunch : Singleton<EngineLaunch>
 
         BaseWindowWrapper<EnterGameWindow>.instance.ShowChecking();
 
+        // The Japanese channels sign in through the platform's launcher first; on a failure the
+        // player is told to restart, so start-up goes no further.
+        if (ThirdPlatformMgr.Instance.IsCurrentRegion(ThirdPlatformAccessType.jp_JP_REGION))
+        {
+            InitYaHoo();
+            while (!initedYahoo)
+            {
+                yield return null;
+            }
+        }
+
         bool firstUrlLoad = false;
         if (DebugAsset.Use_WhiteList)
         {

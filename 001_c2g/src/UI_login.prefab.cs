@@ -2,7 +2,6 @@ using System;
 using CrystalNetClient;
 using UnityEngine;
 
-using Math = ExMath;
 using Object = UnityEngine.Object;
 
 /// <summary>

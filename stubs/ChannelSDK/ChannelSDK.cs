@@ -1,5 +1,5 @@
 // Stand-in for the channel SDK (the native library behind IThirdPlatform): answers getSDKConfig's
-// numbered commands from sdkconfig.txt, signs a player in with this machine's name, logs the
+// numbered commands from sdkconfig.txt (or the file CHANNELSDK_SETTINGS names), signs a player in with this machine's name, logs the
 // reports it is sent, and answers every purchase unpaid.
 using System;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ public static class ChannelSDK
             if (settings == null)
             {
                 settings = new Dictionary<string, string>();
-                string path = Path.Combine(AppContext.BaseDirectory, "sdkconfig.txt");
+                string path = Environment.GetEnvironmentVariable("CHANNELSDK_SETTINGS") ?? Path.Combine(AppContext.BaseDirectory, "sdkconfig.txt");
                 if (File.Exists(path))
                 {
                     foreach (string raw in File.ReadAllLines(path))
