@@ -130,6 +130,7 @@ public class BaseWindow
         WinMsg.SendMsg(WinMsgType.WindowClose, this);
         if (destroy)
         {
+            OnFiniEvent();
             UnityEngineExtends.Destroy(uiPrefab);
             uiPrefab = null;
             subUIPanels.Clear();
@@ -182,6 +183,11 @@ public class BaseWindow
     protected virtual void OnClose() { }
 
     protected virtual void OnResetEvent() { }
+
+    /// <summary>
+    /// Undoes OnInitUIControlLogic's hooks when the prefab is destroyed.
+    /// </summary>
+    protected virtual void OnFiniEvent() { }
 
     protected virtual void OnClickEmptyCloseWindow(GameObject _go)
     {

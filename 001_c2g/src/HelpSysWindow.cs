@@ -1,4 +1,3 @@
-using c2v;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

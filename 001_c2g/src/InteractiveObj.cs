@@ -55,7 +55,7 @@ public class InteractiveObj
         isPresident = _arenaInfo.isPresident;
         isSelf = (id == Singleton<PlayerInforMgr>.Instance.playerInfo.id);
     }
-    public InteractiveObj(FriendInfo.data _info)
+    public InteractiveObj(core.FriendInfo.data _info)
     {
         id = _info.cid;
         cName = _info.name;

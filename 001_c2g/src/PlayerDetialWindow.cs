@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using c2s.cache;
 using c2g;
 using CrystalNetClient;
 using core;
