@@ -46,8 +46,8 @@ using CrystalNetClient;
             base.OnPreOpen();
             // Handlers are registered only while the window is open and removed in OnPreClose, so
             // a closed window never receives list updates.
-            PluginSingleton<ProtolHandler>.Instance.RegisterHandler(ECMD.C2G, (ushort)ECMDC2G.S_QueryGuildDungeonList, S10a0_QueryGuildDungeonList, false);
-            PluginSingleton<ProtolHandler>.Instance.RegisterHandler(ECMD.C2G, (ushort)ECMDC2G.S_UpdateGuildDungeon, S10a1_UpdateGuildDungeon, false);
+            PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 0xa0, S10a0_QueryGuildDungeonList, false);
+            PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 0xa1, S10a1_UpdateGuildDungeon, false);
             EventDelegate.Add(Launch.OnClickReturn, DoClose);
         }
 
@@ -62,8 +62,8 @@ using CrystalNetClient;
         protected override void OnPreClose()
         {
             base.OnPreClose();
-            PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(ECMD.C2G, (ushort)ECMDC2G.S_QueryGuildDungeonList, S10a0_QueryGuildDungeonList);
-            PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(ECMD.C2G, (ushort)ECMDC2G.S_UpdateGuildDungeon, S10a1_UpdateGuildDungeon);
+            PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 0xa0, S10a0_QueryGuildDungeonList);
+            PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 0xa1, S10a1_UpdateGuildDungeon);
             EventDelegate.Remove(Launch.OnClickReturn, DoClose);
         }
 

@@ -10,11 +10,27 @@ public class GuildLevelInfo
     public RefGuildDungeonLevel dungeonLevelData;
     public RefLevel levelData;
     public int progress;
-    public GuildLevelState state;
+    public GuildLevelState state = GuildLevelState.NoQuery;
     public DateTime dueTime;
     public bool isBossLevel;
     public ArenaInfo challenger = new ArenaInfo();
     public Dictionary<int, List<GuildLevelMobInfo>> mobList = new Dictionary<int, List<GuildLevelMobInfo>>();
+
+    /// <summary>
+    /// The hp of all the level's mobs together.
+    /// </summary>
+    public int totalHp
+    {
+        get
+        {
+            int hp = 0;
+            foreach (List<GuildLevelMobInfo> wave in mobList.Values)
+            {
+                wave.ForEach(mob => hp += mob.maxHp);
+            }
+            return hp;
+        }
+    }
 
     public GuildLevelInfo(int _levelId)
     {

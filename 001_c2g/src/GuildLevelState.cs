@@ -3,5 +3,6 @@ public enum GuildLevelState
 	Locked,
 	Free,
 	Prepare,
-	Fighting
+	Fighting,
+	NoQuery
 }

@@ -84,12 +84,12 @@ public class GuildLevelWindow : BaseWindowWrapper<GuildLevelWindow>
 	{
 		base.OnPreOpen();
 		EventDelegate.Add(Launch.OnClickReturn, OnReturn);
-		ProtolHandler.Instance.RegisterHandler((int)Module.MOD_GUILD, (int)ProtolCs2c.ProtoCs2cBase.P_CS_GUILD_INFO, OnGetGuildInfo);
-		ProtolHandler.Instance.RegisterHandler((int)Module.MOD_GUILD, (int)Command.S_UPDATE_GUILD_DUNGEON, S10a1_UpdateGuildDungeon);
-		ProtolHandler.Instance.RegisterHandler((int)Module.MOD_GUILD, (int)Command.S_UPDATE_GUILD_LEVEL, S10a6_UpdateGuildLevel);
-		ProtolHandler.Instance.RegisterHandler((int)Module.MOD_GUILD, (int)Command.S_QUERY_LEVEL_DAMAGE_RANK, S10a6_QueryDamageRank);
-		ProtolHandler.Instance.RegisterHandler((int)Module.MOD_GUILD, (int)Command.S_RESTART_GUILD_DUNGEON, S10b0_RestartGuildDungeon);
-		ProtolHandler.Instance.RegisterHandler((int)Module.MOD_GUILD, (int)Command.S_ENTER_GUILD_LEVEL, S10b1_EnterGuildLevel);
+		ProtolHandler.Instance.RegisterHandler(16, 19, OnGetGuildInfo);
+		ProtolHandler.Instance.RegisterHandler(16, 0xa1, S10a1_UpdateGuildDungeon);
+		ProtolHandler.Instance.RegisterHandler(16, 0xa6, S10a6_UpdateGuildLevel);
+		ProtolHandler.Instance.RegisterHandler(16, 0xa8, S10a8_QueryDamageRank);
+		ProtolHandler.Instance.RegisterHandler(16, 0xb0, S10b0_RestartGuildDungeon);
+		ProtolHandler.Instance.RegisterHandler(16, 0xb1, S10b1_EnterGuildLevel);
 		BaseWindowWrapper<PlayerResourceBarWindow>.instance.SwitchWindow(ToggleWindow.GuildLevel);
 	}
 	
@@ -105,12 +105,12 @@ public class GuildLevelWindow : BaseWindowWrapper<GuildLevelWindow>
 	{
 		base.OnPreClose();
 		EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
-		ProtolHandler.Instance.UnregisterHandler((int)Module.MOD_GUILD, (int)ProtolCs2c.ProtoCs2cBase.P_CS_GUILD_INFO, OnGetGuildInfo);
-		ProtolHandler.Instance.UnregisterHandler((int)Module.MOD_GUILD, (int)Command.S_UPDATE_GUILD_DUNGEON, S10a1_UpdateGuildDungeon);
-		ProtolHandler.Instance.UnregisterHandler((int)Module.MOD_GUILD, (int)Command.S_UPDATE_GUILD_LEVEL, S10a6_UpdateGuildLevel);
-		ProtolHandler.Instance.UnregisterHandler((int)Module.MOD_GUILD, (int)Command.S_QUERY_LEVEL_DAMAGE_RANK, S10a6_QueryDamageRank);
-		ProtolHandler.Instance.UnregisterHandler((int)Module.MOD_GUILD, (int)Command.S_RESTART_GUILD_DUNGEON, S10b0_RestartGuildDungeon);
-		ProtolHandler.Instance.UnregisterHandler((int)Module.MOD_GUILD, (int)Command.S_ENTER_GUILD_LEVEL, S10b1_EnterGuildLevel);
+		ProtolHandler.Instance.UnregisterHandler(16, 19, OnGetGuildInfo);
+		ProtolHandler.Instance.UnregisterHandler(16, 0xa1, S10a1_UpdateGuildDungeon);
+		ProtolHandler.Instance.UnregisterHandler(16, 0xa6, S10a6_UpdateGuildLevel);
+		ProtolHandler.Instance.UnregisterHandler(16, 0xa8, S10a8_QueryDamageRank);
+		ProtolHandler.Instance.UnregisterHandler(16, 0xb0, S10b0_RestartGuildDungeon);
+		ProtolHandler.Instance.UnregisterHandler(16, 0xb1, S10b1_EnterGuildLevel);
 		// CutDownTime may have been hooked by RefreshDungeonInfo; removing it here stops per-frame
 		// updates after close.
 		EventDelegate.Remove(WindowManager.Instance.onUpdate, CutDownTime);
@@ -315,7 +315,7 @@ public class GuildLevelWindow : BaseWindowWrapper<GuildLevelWindow>
 	/// <summary>
 	/// The server reply fills the rank data, so the rank window opens only after it arrives.
 	/// </summary>
-	private void S10a6_QueryDamageRank(CrystalNetClient.NetworkPacket _msg)
+	private void S10a8_QueryDamageRank(CrystalNetClient.NetworkPacket _msg)
 	{
 		GuildLevelRankWindow.Open();
 	}

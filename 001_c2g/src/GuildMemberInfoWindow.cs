@@ -122,8 +122,8 @@ public class GuildMemberInfoWindow : BaseWindowWrapper<GuildMemberInfoWindow>
 
 		viewMember = _member;
 		RefIcon.SetSprite( playerIcon, viewMember.icon );
-		// The second frame is used only for the GuildJob.Min rank.
-		RefIcon.SetSprite( playerEdge, _member.jobInfo.GuildJob != GuildJob.Min ? "FightNoneAwakeIcon" : "icon_PresidentRecBg" );
+		// The second frame is used only for the GuildJob.President rank.
+		RefIcon.SetSprite( playerEdge, _member.jobInfo.GuildJob != GuildJob.President ? "FightNoneAwakeIcon" : "icon_PresidentRecBg" );
 		level.text = viewMember.lv.ToString();
 		name.text = viewMember.name;
 		job.text = viewMember.jobInfo.JobName;
@@ -138,7 +138,7 @@ public class GuildMemberInfoWindow : BaseWindowWrapper<GuildMemberInfoWindow>
 		worship.isEnabled = _member.lv > Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel;
 		if ( PluginSingleton<VersionMgr>.Instance.jpJobWorship )
 		{
-			if ( _member.jobInfo.GuildJob == GuildJob.Min || _member.jobInfo.GuildJob == GuildJob.Elder )
+			if ( _member.jobInfo.GuildJob == GuildJob.President || _member.jobInfo.GuildJob == GuildJob.Elder )
 			{
 				worship.isEnabled = !( _member.cid == Singleton<PlayerInforMgr>.Instance.playerInfo.id );
 			}

@@ -29,7 +29,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //帮主数量
     public int PresidentCount
     {
-        // Counts members whose job is Master. It walks the whole member table on every read, so
+        // Counts members whose job is President. It walks the whole member table on every read, so
         // cache the value if it is needed in a loop.
         get
         {
@@ -37,7 +37,7 @@ public class GuildMgr : Singleton<GuildMgr>
             int count = 0;
             foreach (GuildMemberInfo info in memberList.Values)
             {
-                if (info.jobInfo.GuildJob == GuildJob.Master)
+                if (info.jobInfo.GuildJob == GuildJob.President)
                 {
                     ++count;
                 }
@@ -90,39 +90,39 @@ public class GuildMgr : Singleton<GuildMgr>
     {
         // Every handler registered here must also be unregistered in Clear. Otherwise a second
         // Init would leave two handlers for one message.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_all_guild_short_info,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 1,
             OnGetJoinList, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_short_info,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 2,
             OnGetGuildShortInfo, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_create_guild,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 17,
             OnCreateGuild, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_request_join_guild,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 18,
             OnRequireJoinGuild, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_zleague, (int)CrystalNetClient.c2glink.zleague_guild_join_invite,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 113,
             OnGuildInvite, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_info,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 19,
             OnGetGuildInfo, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_add_log,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 20,
             OnAddGuildLog, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_refresh_member_info,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 21,
             OnRefreshMember, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_request_info,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 22,
             OnGetRequestInfo, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_del_join_request,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 33,
                 OnDelRequest, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_del_member,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 23,
                 OnDelMember, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_member_list,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 24,
                 OnGetMemberList, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_log_list,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 25,
                 OnGetLogList, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_leave_guild,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 35,
                 OnLeaveGuild, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_dissove_guild,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 36,
                 OnDissoveGuild, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_rank_list,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 59,
         OnQueryGuildRankList, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_change_name,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 60,
         OnChangeGuildName, true);
 
         // Fills the static job-to-ID map from the job table. The indexer overwrites existing keys,
@@ -136,39 +136,39 @@ public class GuildMgr : Singleton<GuildMgr>
     public void Clear()
     {
         // Mirrors Init one for one. Keep both lists in step when adding a message.
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_all_guild_short_info,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 1,
             OnGetJoinList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_short_info,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 2,
             OnGetGuildShortInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_create_guild,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 17,
             OnCreateGuild);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_request_join_guild,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 18,
             OnRequireJoinGuild);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_zleague, (int)CrystalNetClient.c2glink.zleague_guild_join_invite,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 113,
             OnGuildInvite);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_info,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 19,
             OnGetGuildInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_add_log,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 20,
             OnAddGuildLog);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_refresh_member_info,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 21,
             OnRefreshMember);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_request_info,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 22,
             OnGetRequestInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_del_join_request,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 33,
                 OnDelRequest);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_del_member,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 23,
                 OnDelMember);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_member_list,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 24,
                 OnGetMemberList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_log_list,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 25,
                 OnGetLogList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_leave_guild,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 35,
                 OnLeaveGuild);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_dissove_guild,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 36,
                 OnDissoveGuild);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_query_guild_rank_list,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 59,
         OnQueryGuildRankList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.c2glink.gs2c_guild, (int)CrystalNetClient.c2glink.guild_change_name,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 60,
         OnChangeGuildName);
     }
 

@@ -374,7 +374,7 @@ public class GuildPlunderPrepareWindow : BaseWindowWrapper<GuildPlunderPrepareWi
             EventDelegate.Add(WindowManager.Instance.onUpdate, this.CutDownTime);
             WindowManager.Instance.OpenAndRecordAllOpen<GuildPlunderPrepareWindow>(instance);
         }
-        else if (strongHoldInfo.state == StrongHoldInfo.StrongHoldState.EMPTY || strongHoldInfo.garrisonCount <= 0)
+        else if (strongHoldInfo.state == StrongHoldState.Empty || strongHoldInfo.garrisonCount <= 0)
         {
             type                    = PointType.EmptyFight;
             WindowManager.Instance.OpenAndRecordAllOpen<GuildPlunderPrepareWindow>(instance);

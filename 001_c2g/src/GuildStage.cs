@@ -69,9 +69,9 @@ public class GuildStage : Stage
             OnStartGuild();
         }
         // 监听踢人和自己退出帮会
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DelMember, OnDelMember);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.guild, (int)c2g.SubGuldType.LeaveGuild, OnLeaveGuild);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DissoveGuild, OnDissoveGuild);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 23, OnDelMember);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 35, OnLeaveGuild);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 36, OnDissoveGuild);
         return base.OnPreRun();
     }
 
@@ -83,9 +83,9 @@ public class GuildStage : Stage
     protected override void OnDestroy()
     {
         base.OnDestroy();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DelMember, OnDelMember);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.guild, (int)c2g.SubGuldType.LeaveGuild, OnLeaveGuild);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DissoveGuild, OnDissoveGuild);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 23, OnDelMember);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 35, OnLeaveGuild);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 36, OnDissoveGuild);
     }
 
     private void OnDelMember(NetworkPacket _msg)

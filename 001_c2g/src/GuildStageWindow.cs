@@ -15,7 +15,7 @@ public class GuildStageWindow : BaseWindowWrapper<GuildStageWindow> {
 		this.buttonChat.GetChildControl<UILabel>("Lbl_Tag").gameObject.SetActive(false);
 
 		this.rewardBox = uiPrefab.GetChildControl<UIButton>("BD_03/Btn_Get");
-		EventDelegate.Add(this.rewardBox.onClick, Selbetix.Plugins.Singleton<GuildDonateMgr>.Instance.Send_ReceiveWelfare);
+		EventDelegate.Add(this.rewardBox.onClick, Singleton<GuildDonateMgr>.Instance.Send_ReceiveWelfare);
 
 		for (int i = 0; i != this.guildWarRank.Length; i++) {
 			this.guildWarRank[i] = uiPrefab.GetChildControl<UILabelEx>("BD_02/Lbl_Rank" + i);
@@ -39,7 +39,7 @@ public class GuildStageWindow : BaseWindowWrapper<GuildStageWindow> {
 		EventDelegate.Add(WindowManager.Instance.onUpdate, UpdateNameTransform);
 		// Sets the reward box from the current count at once, because the message handler only
 		// fires when the value changes later.
-		OnDailyRefresh(DailyRefresh_ValueType.GuildBuildingWelfare_Times, Selbetix.Plugins.Singleton<DailyRefreshValueMgr>.Instance.GetDailyRefreshValue(DailyRefresh_ValueType.GuildBuildingWelfare_Times));
+		OnDailyRefresh(DailyRefresh_ValueType.GuildBuildingWelfare_Times, Singleton<DailyRefreshValueMgr>.Instance.GetDailyRefreshValue(DailyRefresh_ValueType.GuildBuildingWelfare_Times));
 
 
 		EventDelegate.Add(Launch.OnClickReturn, this.OnReturn);
@@ -79,7 +79,7 @@ public class GuildStageWindow : BaseWindowWrapper<GuildStageWindow> {
 
 	void GuildChat() {
 
-		Framework.Logic.UI.DefaultOpen.OpenChatWindow(core.ProtoEnum.ChatType.CHATTYPE_GUILD, string.Empty);
+		DefaultOpen.OpenChatWindow(core.ProtoEnum.ChatType.CHATTYPE_GUILD, string.Empty);
 	}
 
 	void UpdateNameTransform() {
@@ -106,9 +106,9 @@ public class GuildStageWindow : BaseWindowWrapper<GuildStageWindow> {
 	void S0a41_QueryGuildWarRankList(CrystalNetClient.NetworkPacket _msg){
 		// Capped at the label count, so a longer ranking only fills three labels and a shorter one
 		// leaves the rest for the placeholder loop.
-		var si = Mathf.Min( Selbetix.Plugins.Singleton<GuildWarMgr>.Instance.weekRank.Count, this.guildWarRank.Length );
+		var si = Mathf.Min( Singleton<GuildWarMgr>.Instance.weekRank.Count, this.guildWarRank.Length );
 		for( int i = 0; i < si; i++ ){
-			guildWarRank[i].text = string.Format( GameMessage.GetLang( "GuildRanking", new object[]{ i + 1, Selbetix.Plugins.Singleton<GuildWarMgr>.Instance.weekRank[i].name} ) );
+			guildWarRank[i].text = string.Format( GameMessage.GetLang( "GuildRanking", new object[]{ i + 1, Singleton<GuildWarMgr>.Instance.weekRank[i].name} ) );
 		}
 		for( int i = si; i < this.guildWarRank.Length; i++ ){
 			guildWarRank[i].text = string.Format( GameMessage.GetLang( "GuildRanking", new object[]{i + 1, GameMessage.GetLang("WaitingList") } ) ); 

@@ -70,12 +70,12 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
         base.OnPreOpen();
         // Both subtypes 16 and 17 run the war-state check. Handlers are registered only while the
         // window is open and are removed in OnPreClose with the same arguments.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, 16, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, 17, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_UpdateStrongHold, S0a23_UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_PointSignupInfo, S0a36_PointSignupInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_SignupPoint, S0a37_SignupPoint);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_QueryFightRecord, S0a38_QueryFightRecord);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 16, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 17, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x23, S0a23_UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x36, S0a36_PointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x37, S0a37_SignupPoint);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x38, S0a38_QueryFightRecord);
 
     }
     protected override void OnOpen()
@@ -87,12 +87,12 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, 16, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, 17, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_UpdateStrongHold, S0a23_UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_PointSignupInfo, S0a36_PointSignupInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_SignupPoint, S0a37_SignupPoint);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_QueryFightRecord, S0a38_QueryFightRecord);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 16, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 17, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x23, S0a23_UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x36, S0a36_PointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x37, S0a37_SignupPoint);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x38, S0a38_QueryFightRecord);
 
     }
     protected override void OnClose()

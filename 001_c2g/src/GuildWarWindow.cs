@@ -120,12 +120,12 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
         // SC_GUILD_WAR_INFO and SC_GUILD_WAR_UPDATE_INFO share one handler that redraws the whole
         // window.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_STRONG_HOLD_LIST, GetStrongHoldList);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_STRONG_HOLD_INFO, UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_ENTER_PLUNDER_PREPARE, EnterPlunderPrepare);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_SIGNUP_INFO, GetPointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x10, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x11, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x21, GetStrongHoldList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x23, UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x28, EnterPlunderPrepare);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x36, GetPointSignupInfo);
         WinMsg.RegisterMsg(WinMsgType.GuildWarScale, ScaleWindowBg);
 
         PlayerResourceBarWindow.instance.SwitchWindow(ToggleWindow.GuildWar);
@@ -145,12 +145,12 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
         base.OnPreClose();
         WinMsg.UnregisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyRefreshEvent);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_STRONG_HOLD_LIST, GetStrongHoldList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_STRONG_HOLD_INFO, UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_ENTER_PLUNDER_PREPARE, EnterPlunderPrepare);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_SIGNUP_INFO, GetPointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x10, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x11, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x21, GetStrongHoldList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x23, UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x28, EnterPlunderPrepare);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x36, GetPointSignupInfo);
         WinMsg.UnregisterMsg(WinMsgType.GuildWarScale, ScaleWindowBg);
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
     }
@@ -236,7 +236,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
             }
 
             // Every stronghold falls into exactly one of free, own, or other.
-            if (strongHoldInfo.state == StrongHoldState.Free)
+            if (strongHoldInfo.state == StrongHoldState.Empty)
             {
                 emptyData.Add(strongHoldInfo);
             }

@@ -16,6 +16,33 @@ public class PointTeamInfo
     public int power;
     public CardTeamData teamData = new CardTeamData(TeamType.GuildWar);
 
+    public void SetData(int _id, core.PointTeamInfo.data _data)
+    {
+        id = _id;
+        cid = _data.cid;
+        name = _data.name;
+        icon = _data.icon;
+        ownerLevel = _data.level;
+        position = _data.position;
+        power = _data.power;
+        teamData = new CardTeamData(TeamType.GuildWar);
+        for (int i = 0; i < _data.battle.Count && i < teamData.recordBattle.Count; i++)
+        {
+            teamData.recordBattle[i] = ToCard(_data.battle[i]);
+        }
+        for (int i = 0; i < _data.reserve.Count && i < teamData.recordReserve.Count; i++)
+        {
+            teamData.recordReserve[i] = ToCard(_data.reserve[i]);
+        }
+    }
+
+    private static CardInfo ToCard(core.CardInfo.data _data)
+    {
+        GuildWarCardInfo card = new GuildWarCardInfo();
+        card.SetData(_data);
+        return card;
+    }
+
     public List<CardInfo> defenderBattle
     {
         get { return teamData.recordBattle; }

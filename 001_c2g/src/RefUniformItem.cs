@@ -14,6 +14,7 @@ public class RefUniformItem : SQLDataBase<int, RefUniformItem>
     public int Quality;
     public int Sell;
     public List<int> ProduceIdList;
+    public int ConvertGuildDonate;
 
     public override string GetFirstKeyName()
     {
@@ -31,6 +32,7 @@ public class RefUniformItem : SQLDataBase<int, RefUniformItem>
         Quality = GetInt("Quality");
         Sell = GetInt("Sell");
         ProduceIdList = GetList<int>("ProduceIdList", typeof(int));
+        ConvertGuildDonate = GetInt("ConvertGuildDonate");
     }
 
     public static RefUniformItem GetRef(int _id)

@@ -82,12 +82,12 @@ public class TDDefenceWindow : BaseWindowWrapper<TDDefenceWindow>
     {
         // Handlers are registered before base.OnPreOpen and removed in OnPreClose, so card add,
         // delete and update events refresh the list only while the window is open.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(ServerType.GATEWAY, S2CProtol.Card, OnGetCardInfoResult, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(ServerType.GATEWAY, S2CProtol.Del_Card, OnDeleteCardResult, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(ServerType.GATEWAY, S2CProtol.Add_Card, OnAddCard, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnGetCardInfoResult, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 3, OnDeleteCardResult, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 4, OnAddCard, false);
         EventDelegate.Add(Launch.OnClickReturn, CloseHandle);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(ServerType.TD, S2CProtol.S1215_GuildTD_MineGarrsion, S1215_GuildTD_MineGarrsion, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(ServerType.TD, S2CProtol.S1235_STD_MineGarrsion, S1235_STD_MineGarrsion, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x15, S1215_GuildTD_MineGarrsion, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x35, S1235_STD_MineGarrsion, false);
 
         base.OnPreOpen();
 
@@ -115,11 +115,11 @@ public class TDDefenceWindow : BaseWindowWrapper<TDDefenceWindow>
     {
         base.OnPreClose();
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(ServerType.GATEWAY, S2CProtol.Card, OnGetCardInfoResult);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(ServerType.GATEWAY, S2CProtol.Add_Card, OnAddCard);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(ServerType.GATEWAY, S2CProtol.Del_Card, OnDeleteCardResult);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(ServerType.TD, S2CProtol.S1215_GuildTD_MineGarrsion, S1215_GuildTD_MineGarrsion);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(ServerType.TD, S2CProtol.S1235_STD_MineGarrsion, S1235_STD_MineGarrsion);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 4, OnAddCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 3, OnDeleteCardResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x15, S1215_GuildTD_MineGarrsion);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x35, S1235_STD_MineGarrsion);
 
         EventDelegate.Remove(Launch.OnClickReturn, CloseHandle);
     }

@@ -514,7 +514,7 @@ public class TDInfoJpWindow : BaseWindowWrapper<TDInfoJpWindow>
                 RefIcon.SetSprite(sptRewardIcon, GeneralDefine.GetTDRewardIcon(mineInfo.refTDMine.Type));
                 // Gold mines play the gold effect; every other mine type plays the experience dust
                 // effect.
-                string MineDoneRwd = mineInfo.refTDMine.Type == TDMineType.Gold ? MineReward_Gold : MineReward_ExpDust;
+                string MineDoneRwd = mineInfo.refTDMine.Type == MineType.MineType_Gold ? MineReward_Gold : MineReward_ExpDust;
                 UIWidgetEffect.BeginEffect(this, MineDoneRwd, btnGet.gameObject, true);
             }
             else

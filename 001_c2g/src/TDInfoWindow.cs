@@ -290,17 +290,17 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 
 		// Every handler registered here is unregistered in OnPreClose with the same id pair. An
 		// unmatched registration would keep calling into this window after it closes.
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_INFO, S1210_GuildTDInfo);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_UPDATE_FIGHT_TIMES, S1211_GuildTD_UpdateFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_BUY_FIGHT_TIMES, S1212_GuildTD_BuyFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_MINE_GARRSION, S1215_GuildTD_MineGarrsion);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ACCEPT_MINE_PRIZE, S1218_GuildTD_AcceptMinePrize);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ADD_OR_UPDATE_MINE, S121a_GuildTD_AddOrUpdateMine);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_ATK_MINE, S1216_GuildTD_SearchAtkMine);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_OPEN_MINE, S1217_GuildTD_SearchOpenMine);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x10, S1210_GuildTDInfo);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x11, S1211_GuildTD_UpdateFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x12, S1212_GuildTD_BuyFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x15, S1215_GuildTD_MineGarrsion);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x18, S1218_GuildTD_AcceptMinePrize);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x1a, S121a_GuildTD_AddOrUpdateMine);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x16, S1216_GuildTD_SearchAtkMine);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x17, S1217_GuildTD_SearchOpenMine);
 
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_GETRECORDSLIST, OnGetRecordList);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_PLAYER_MSG, (int)PlayerMsgCmd.PlayerMsgCommand_Currency, OnCurrencyChange);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x23, OnGetRecordList);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3, OnCurrencyChange);
 
 		EventDelegate.Add(Launch.OnClickReturn, OnReturn);
 
@@ -318,16 +318,16 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	{
 		base.OnPreClose();
 
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_INFO, S1210_GuildTDInfo);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_UPDATE_FIGHT_TIMES, S1211_GuildTD_UpdateFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_BUY_FIGHT_TIMES, S1212_GuildTD_BuyFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_MINE_GARRSION, S1215_GuildTD_MineGarrsion);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ACCEPT_MINE_PRIZE, S1218_GuildTD_AcceptMinePrize);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ADD_OR_UPDATE_MINE, S121a_GuildTD_AddOrUpdateMine);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_ATK_MINE, S1216_GuildTD_SearchAtkMine);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_OPEN_MINE, S1217_GuildTD_SearchOpenMine);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_GETRECORDSLIST, OnGetRecordList);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_PLAYER_MSG, (int)PlayerMsgCmd.PlayerMsgCommand_Currency, OnCurrencyChange);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x10, S1210_GuildTDInfo);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x11, S1211_GuildTD_UpdateFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x12, S1212_GuildTD_BuyFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x15, S1215_GuildTD_MineGarrsion);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x18, S1218_GuildTD_AcceptMinePrize);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x1a, S121a_GuildTD_AddOrUpdateMine);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x16, S1216_GuildTD_SearchAtkMine);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x17, S1217_GuildTD_SearchOpenMine);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x23, OnGetRecordList);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3, OnCurrencyChange);
 
 		EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
 
@@ -667,7 +667,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 				RefIcon.SetSprite(sptRewardIcon, GeneralDefine.GetTDRewardIcon(mineInfo.refTDMine.Type));
 
 				// Any type other than gold gets the experience-dust effect.
-				string reward = mineInfo.refTDMine.Type == ResType.RES_GOLD ? MineReward_Gold : MineReward_ExpDust;
+				string reward = mineInfo.refTDMine.Type == MineType.MineType_Gold ? MineReward_Gold : MineReward_ExpDust;
 				UIWidgetEffect.BeginEffect(this, reward, btnGet.gameObject, true);
 			}
 			else

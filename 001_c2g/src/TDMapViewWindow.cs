@@ -77,13 +77,13 @@ public class TDMapViewWindow : BaseWindowWrapper<TDMapViewWindow>
         // closed window keeps receiving packets.
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ServiceType.GUILD_TD, (ushort)EGUILD_TD_POSITION_SUBCMD.S_GUILD_TD_UPDATE_FIGHT_TIMES, S1211_GuildTD_UpdateFightTimes);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ServiceType.GUILD_TD, (ushort)EGUILD_TD_POSITION_SUBCMD.S_GUILD_TD_SEARCH_OPEN_MINE, S1217_GuildTD_SearchOpenMine);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ServiceType.GUILD_TD, (ushort)EGUILD_TD_POSITION_SUBCMD.S_GUILD_TD_SEARCH_ATK_MINE, S1216_GuildTD_SearchAtkMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x11, S1211_GuildTD_UpdateFightTimes);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x17, S1217_GuildTD_SearchOpenMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x16, S1216_GuildTD_SearchAtkMine);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ServiceType.GUILD_TD, (ushort)ESINGLE_TD_POSITION_SUBCMD.STD_UPDATE_FIGHT_TIMES, S1231_STD_UpdateFightTimes);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ServiceType.GUILD_TD, (ushort)ESINGLE_TD_POSITION_SUBCMD.S_STD_SEARCH_OPEN_MINE, S1237_STD_SearchOpenMine);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ServiceType.GUILD_TD, (ushort)ESINGLE_TD_POSITION_SUBCMD.S_STD_SEARCH_ATK_MINE, S1236_STD_SearchAtkMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x31, S1231_STD_UpdateFightTimes);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x37, S1237_STD_SearchOpenMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x36, S1236_STD_SearchAtkMine);
     }
 
     protected override void OnPreClose()
@@ -92,13 +92,13 @@ public class TDMapViewWindow : BaseWindowWrapper<TDMapViewWindow>
 
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ServiceType.GUILD_TD, (ushort)EGUILD_TD_POSITION_SUBCMD.S_GUILD_TD_UPDATE_FIGHT_TIMES, S1211_GuildTD_UpdateFightTimes);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ServiceType.GUILD_TD, (ushort)EGUILD_TD_POSITION_SUBCMD.S_GUILD_TD_SEARCH_OPEN_MINE, S1217_GuildTD_SearchOpenMine);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ServiceType.GUILD_TD, (ushort)EGUILD_TD_POSITION_SUBCMD.S_GUILD_TD_SEARCH_ATK_MINE, S1216_GuildTD_SearchAtkMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x11, S1211_GuildTD_UpdateFightTimes);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x17, S1217_GuildTD_SearchOpenMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x16, S1216_GuildTD_SearchAtkMine);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ServiceType.GUILD_TD, (ushort)ESINGLE_TD_POSITION_SUBCMD.STD_UPDATE_FIGHT_TIMES, S1231_STD_UpdateFightTimes);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ServiceType.GUILD_TD, (ushort)ESINGLE_TD_POSITION_SUBCMD.S_STD_SEARCH_OPEN_MINE, S1237_STD_SearchOpenMine);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ServiceType.GUILD_TD, (ushort)ESINGLE_TD_POSITION_SUBCMD.S_STD_SEARCH_ATK_MINE, S1236_STD_SearchAtkMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x31, S1231_STD_UpdateFightTimes);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x37, S1237_STD_SearchOpenMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x36, S1236_STD_SearchAtkMine);
     }
 
     protected override void OnOpen()

@@ -107,13 +107,13 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     protected override void OnPreOpen()
     {
         //注册列表的一些信息返回接口
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_CardInfo, OnGetCardInfoResult);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_DelCard, OnDeleteCardResult);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_AddCard, OnAddCard);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 3, OnDeleteCardResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 4, OnAddCard);
         // Guild and activity modes each have their own reply; both handlers stay registered while
         // the window is open.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)SystemIDDefine.GUILDTD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1227_GuildTD_BeginObtainMine, S1227_GuildTD_BeginObtainMine);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)SystemIDDefine.STD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1247_STD_BeginObtainMine, S1247_STD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x27, S1227_GuildTD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x47, S1247_STD_BeginObtainMine);
         // The platform back key closes the window the same way as the close button, including the
         // local save.
         EventDelegate.Add(Launch.OnClickReturn, CloseHandle);
@@ -125,11 +125,11 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
         base.OnPreClose();
         // Every registration in OnPreOpen must be undone here, or a closed window would still
         // receive replies.
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_CardInfo, OnGetCardInfoResult);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_AddCard, OnAddCard);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_DelCard, OnDeleteCardResult);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)SystemIDDefine.GUILDTD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1227_GuildTD_BeginObtainMine, S1227_GuildTD_BeginObtainMine);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)SystemIDDefine.STD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1247_STD_BeginObtainMine, S1247_STD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 4, OnAddCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 3, OnDeleteCardResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x27, S1227_GuildTD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x47, S1247_STD_BeginObtainMine);
         EventDelegate.Remove(Launch.OnClickReturn, CloseHandle);
     }
 

@@ -63,8 +63,8 @@ public class TeamViewWindow : BaseWindowWrapper<TeamViewWindow>
     protected override void OnPreOpen()
     {
         base.OnPreOpen();
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)SystemIDDefine.GUILDTD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S121a_GuildTD_AddOrUpdateMine, S121a_GuildTD_AddOrUpdateMine);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)SystemIDDefine.STD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S123a_STD_AddOrUpdateMine, S123a_STD_AddOrUpdateMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x1a, S121a_GuildTD_AddOrUpdateMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x3a, S123a_STD_AddOrUpdateMine);
         EventDelegate.Add(Launch.OnClickReturn, DoClose);
     }
 
@@ -77,8 +77,8 @@ public class TeamViewWindow : BaseWindowWrapper<TeamViewWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)SystemIDDefine.GUILDTD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S121a_GuildTD_AddOrUpdateMine, S121a_GuildTD_AddOrUpdateMine);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)SystemIDDefine.STD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S123a_STD_AddOrUpdateMine, S123a_STD_AddOrUpdateMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x1a, S121a_GuildTD_AddOrUpdateMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x3a, S123a_STD_AddOrUpdateMine);
         EventDelegate.Remove(Launch.OnClickReturn, DoClose);
     }
     protected override void OnClose()

@@ -66,7 +66,7 @@ public class BaseStronghold : UIGroup
         System.TimeSpan remainTime = Singleton<GuildWarMgr>.Instance.guildWarInfo.stageDueTime.Subtract(System.DateTime.Now);
         int guildId = Singleton<GuildMgr>.Instance.guildInfo.sid;
         //空的据点，且报名列表中包含自己
-        if (strongHoldInfo.state == StrongHoldState.Free)
+        if (strongHoldInfo.state == StrongHoldState.Empty)
         {
             // Entry is blocked in the last three minutes of the stage.
             if (remainTime.TotalMinutes < 3)
@@ -181,7 +181,7 @@ public class UIFastStronghold : BaseStronghold
         parent.name = (int.MaxValue - (int)strongHoldInfo.strongHold.Quality).ToString("D4") + strongHoldInfo.id.ToString("D4");
         //设置名字
         //自由据点
-        if (strongHoldInfo.state == StrongHoldState.Free)
+        if (strongHoldInfo.state == StrongHoldState.Empty)
         {
             strongholdName.text = strongHoldInfo.strongHold.GetName();
         }

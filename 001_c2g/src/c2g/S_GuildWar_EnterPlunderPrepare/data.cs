@@ -25,6 +25,27 @@ namespace c2g.S_GuildWar_EnterPlunderPrepare
 			get { return _id; }
 			set { _id = value; }
 		}
+		private core.PointTeamInfo.data _defender = null;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"defender", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.PointTeamInfo.data defender
+		{
+			get { return _defender; }
+			set { _defender = value; }
+		}
+		private readonly global::System.Collections.Generic.List<core.GuildRankInfo.data> _guilds = new global::System.Collections.Generic.List<core.GuildRankInfo.data>();
+		[global::ProtoBuf.ProtoMember(4, Name=@"guilds", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.GuildRankInfo.data> guilds
+		{
+			get { return _guilds; }
+		}
+		private int _fightCount = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"fightCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int fightCount
+		{
+			get { return _fightCount; }
+			set { _fightCount = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

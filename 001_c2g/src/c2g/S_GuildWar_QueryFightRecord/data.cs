@@ -16,6 +16,12 @@ namespace c2g.S_GuildWar_QueryFightRecord
 			get { return _ret; }
 			set { _ret = value; }
 		}
+		private readonly global::System.Collections.Generic.List<core.FightReviewInfo.summary> _summaryList = new global::System.Collections.Generic.List<core.FightReviewInfo.summary>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"summaryList", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.FightReviewInfo.summary> summaryList
+		{
+			get { return _summaryList; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

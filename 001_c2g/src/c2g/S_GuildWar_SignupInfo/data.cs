@@ -25,6 +25,12 @@ namespace c2g.S_GuildWar_SignupInfo
 			get { return _id; }
 			set { _id = value; }
 		}
+		private readonly global::System.Collections.Generic.List<core.GuildRankInfo.data> _guilds = new global::System.Collections.Generic.List<core.GuildRankInfo.data>();
+		[global::ProtoBuf.ProtoMember(3, Name=@"guilds", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.GuildRankInfo.data> guilds
+		{
+			get { return _guilds; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
