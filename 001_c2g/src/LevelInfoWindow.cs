@@ -657,7 +657,7 @@ public class LevelInfoWindow : BaseWindowWrapper<LevelInfoWindow>
             }
         }
 
-        if (!PlayerInforMgr.Instance.CheckConsumeVipLevel(vipLevel))
+        if (!PlayerInforMgr.Instance.CheckConsumeVipLimit(vipLevel, true))
         {
             return;
         }

@@ -45,16 +45,199 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     public bool jpIsShowComment = false;
     // The VIP levels whose privilege gift can be fetched now, as the VIP screen last heard.
     public List<int> vipGiftFetchable = new List<int>();
+    // The last team level change, as the level-up screen shows it.
+    public c2g.S_TeamLevelChange.data upgradeData = new c2g.S_TeamLevelChange.data();
+
+    public event Action<string> changePlayerNameEvent;
+    public event Action<int> changePlayerIconEvent;
 
     public void Init()
     {
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 37, OnTeamLevelChange, true);
     }
 
     public void Clear()
     {
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 37, OnTeamLevelChange);
         playerInfo = new PlayerInfo();
+        upgradeData = new c2g.S_TeamLevelChange.data();
+        levelChange = false;
+    }
+
+    /// <summary>
+    /// The battle slots open at the player's team level.
+    /// </summary>
+    public int GetTotalBattleNumber()
+    {
+        return GetTotalBattleNumber(playerInfo.teamLevel);
+    }
+
+    /// <summary>
+    /// The battle slots open at a team level: those of OpenBattle1..4 whose level it has reached.
+    /// </summary>
+    public static int GetTotalBattleNumber(int _teamLevel)
+    {
+        int count = 0;
+        while (count < 4 && RefTeamexp.GetOpenBattleLevel(count + 1) <= _teamLevel)
+        {
+            count++;
+        }
+        return count;
+    }
+
+    public int GetTotalLittleFriend()
+    {
+        return GetTotalLittleFriend(playerInfo.teamLevel);
+    }
+
+    /// <summary>
+    /// The reserve slots open at a team level: those of OpenReserve1..3 whose level it has reached.
+    /// </summary>
+    public static int GetTotalLittleFriend(int _teamLevel)
+    {
+        int count = 0;
+        while (count < 3 && RefTeamexp.GetOpenLittleFriendLevel(count + 1) <= _teamLevel)
+        {
+            count++;
+        }
+        return count;
+    }
+
+    /// <summary>
+    /// The energy cap at the player's team level.
+    /// </summary>
+    public int GetMaxActivity()
+    {
+        RefTeamexp data = RefTeamexp.GetRefTeamexp(playerInfo.teamLevel);
+        return data == null ? 0 : data.MaxEnergy;
+    }
+
+    /// <summary>
+    /// Whether the player holds at least _count of the currency; when not, and _showTip is set,
+    /// crystal offers the recharge screen, gold the gold shop, energy the energy purchase, and
+    /// any other currency says it is short.
+    /// </summary>
+    public bool CheckCurrency(PrizeType _type, int _count, bool _showTip = true)
+    {
+        if (GetCurrency(_type) >= _count)
+        {
+            return true;
+        }
+        if (_showTip)
+        {
+            switch (_type)
+            {
+                case PrizeType.Crystal:
+                    BaseWindowWrapper<SystemPromptWindow>.instance.OpenAndShowTooltip(GameMessage.GetLang("NoEnough_Crystal"), GameMessage.GetLang("Cancel"), GameMessage.GetLang("GotoNow"), UnityEngineExtends.DoNothing, DefaultOpen.OpenRechargeWindow);
+                    break;
+                case PrizeType.Gold:
+                    BaseWindowWrapper<SystemPromptWindow>.instance.OpenAndShowTooltip(GameMessage.GetLang("NoEnough_Gold"), GameMessage.GetLang("Cancel"), GameMessage.GetLang("GotoNow"), UnityEngineExtends.DoNothing, DefaultOpen.OpenBuyGoldWindow);
+                    break;
+                case PrizeType.Activity:
+                    PopToBuyActivity();
+                    break;
+                default:
+                    GameMessage.ShowMessage("NoEnough_" + _type);
+                    break;
+            }
+        }
+        return false;
+    }
+
+    int GetCurrency(PrizeType _type)
+    {
+        switch (_type)
+        {
+            case PrizeType.Gold: return playerInfo.money;
+            case PrizeType.Crystal: return playerInfo.crystal;
+            case PrizeType.Activity: return playerInfo.activity;
+            case PrizeType.SoulStone: return playerInfo.soulStone;
+            case PrizeType.DreamCoin: return playerInfo.dreamCoins;
+            case PrizeType.ExpDust: return playerInfo.expDust;
+            case PrizeType.GuardianMat: return playerInfo.guardian;
+            default: return 0;
+        }
+    }
+
+    public bool CheckConsumeCrystal(int _count, bool _showTip = true)
+    {
+        return CheckCurrency(PrizeType.Crystal, _count, _showTip);
+    }
+
+    /// <summary>
+    /// Whether the team level has reached _level; when not, and _showTip is set, the level is shown.
+    /// </summary>
+    public bool ChcekConsumeLevel(int _level, bool _showTip = false)
+    {
+        if (playerInfo.teamLevel >= _level)
+        {
+            return true;
+        }
+        if (_showTip)
+        {
+            GameMessage.ShowMessage("NeedTeamLevel", _level);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Whether the VIP level has reached _vipLevel; when not, and _showTip is set, the level is shown.
+    /// </summary>
+    public bool CheckConsumeVipLimit(int _vipLevel, bool _showTip)
+    {
+        if (playerInfo.vipLevel >= _vipLevel)
+        {
+            return true;
+        }
+        if (_showTip)
+        {
+            GameMessage.ShowMessage("NeedVipLevel", _vipLevel);
+        }
+        return false;
+    }
+
+    // No screen sells energy, arena energy or equipment room in this client: the player is told
+    // what is short.
+    public void PopToBuyActivity()
+    {
+        GameMessage.ShowMessage("NoEnough_Activity");
+    }
+
+    public void PopToBuyTDActivity()
+    {
+        GameMessage.ShowMessage("NoEnough_TDActivity");
+    }
+
+    public void PopToBuySTDActivity()
+    {
+        GameMessage.ShowMessage("NoEnough_STDActivity");
+    }
+
+    public void PopToBuyEquipNum()
+    {
+        GameMessage.ShowMessage("NoEnough_EquipNum");
+    }
+
+    /// <summary>
+    /// Asks for a code that moves this account to another device; the reply (2/46) shows it.
+    /// </summary>
+    public void Send_AccountMoveOut()
+    {
+        Launch.session.Send(LoginMgr.MakePacket(2, 46, new c2g.C_AccountMoveOut.data()));
+    }
+
+    /// <summary>
+    /// The team level changed: kept for the level-up screen, which shows it on the next return.
+    /// </summary>
+    private void OnTeamLevelChange(NetworkPacket _msg)
+    {
+        upgradeData = _msg.GetPacketData<c2g.S_TeamLevelChange.data>();
+        playerInfo.teamLevel = upgradeData.lvl;
+        playerInfo.exp = upgradeData.exp;
+        playerInfo.activity = upgradeData.activity;
+        levelChange = true;
     }
 
     /// <summary>

@@ -215,3 +215,9 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0);
+
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES
+ ('NoEnough_Crystal', 'Not enough crystal. Get more?'), ('NoEnough_Gold', 'Not enough gold. Buy more?'),
+ ('NoEnough_Activity', 'Not enough energy.'), ('NoEnough_TDActivity', 'Not enough mine energy.'),
+ ('NoEnough_STDActivity', 'Not enough mine energy.'), ('NoEnough_EquipNum', 'The equipment bag is full.'),
+ ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now');

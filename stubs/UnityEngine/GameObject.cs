@@ -74,8 +74,22 @@ namespace UnityEngine
         {
             Component c = (Component)Activator.CreateInstance(componentType, true);
             Attach(c);
+            if (placeholder && c is MonoBehaviour) FillBlankReferences(c);
             if (c is MonoBehaviour mb) mb.RefreshState(activeInHierarchy);
             return c;
+        }
+
+        // A script on a placeholder prefab: the engine components its serialized fields would have
+        // referenced on the prefab are blank ones added beside it, one for each field.
+        void FillBlankReferences(Component c)
+        {
+            foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+                if (serialized && f.FieldType.Assembly == typeof(GameObject).Assembly && typeof(Component).IsAssignableFrom(f.FieldType)
+                    && !f.FieldType.IsAbstract && !typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(c) == null)
+                    f.SetValue(c, AddComponent(f.FieldType));
+            }
         }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
