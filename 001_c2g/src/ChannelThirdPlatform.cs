@@ -15,6 +15,13 @@ public class ChannelThirdPlatform : IThirdPlatform
 
     public void processSDKLogin()
     {
+        // Tencent's channel lets the player choose QQ or WeChat first (EnterGameQQWindow); the
+        // choice comes back through getSDKConfig("3_...").
+        if (GetAccessType() == ThirdPlatformAccessType.TencentForAndroid)
+        {
+            BaseWindowWrapper<EnterGameQQWindow>.instance.OpenWithMsg(string.Empty);
+            return;
+        }
         ChannelSDK.Login(false, OnSDKLogin);
     }
 
@@ -90,7 +97,14 @@ public class ChannelThirdPlatform : IThirdPlatform
 
     public string getSDKConfig(string content)
     {
-        return ChannelSDK.GetConfig(content);
+        string ret = ChannelSDK.GetConfig(content);
+        // 3_0_ signs in with QQ, 3_1_ with WeChat.
+        if (content.StartsWith("3_"))
+        {
+            BaseWindowWrapper<EnterGameQQWindow>.Close();
+            ChannelSDK.Login(false, OnSDKLogin);
+        }
+        return ret;
     }
 
     public void pushLocalNotification(string content)

@@ -47,8 +47,44 @@ public class LoginMgr : Singleton<LoginMgr>
     /// </summary>
     public void StartLogin()
     {
-        GameLoginWindow.Open();
+        // Korean builds show the consent screen once; its confirm opens the login screen and logs in.
+        if (Singleton<ThirdPlatformMgr>.Instance.IsCurrentRegion(ThirdPlatformAccessType.ko_KR_REGION) && !LocalSave.GetBool("KOKR_COPYRIGHT_SHOWED"))
+        {
+            KokrRightProtectWindow.Open();
+            return;
+        }
+        if (IsJpLogin())
+        {
+            JpGameLoginWindow.Open();
+        }
+        else
+        {
+            GameLoginWindow.Open();
+        }
         Login();
+    }
+
+    /// <summary>
+    /// Japanese builds log in through their own login screen (JpGameLoginWindow).
+    /// </summary>
+    private static bool IsJpLogin()
+    {
+        return Singleton<ThirdPlatformMgr>.Instance.IsCurrentRegion(ThirdPlatformAccessType.jp_JP_REGION);
+    }
+
+    /// <summary>
+    /// Shows the chosen server on the login screen that is open.
+    /// </summary>
+    public void ShowSelectSever(SeverInfo _sever)
+    {
+        if (IsJpLogin())
+        {
+            JpGameLoginWindow.instance.ShowSelectSever(_sever);
+        }
+        else
+        {
+            GameLoginWindow.instance.ShowSelectSever(_sever);
+        }
     }
 
     public void Login()
@@ -106,7 +142,7 @@ public class LoginMgr : Singleton<LoginMgr>
                 id = new List<int>(severList.Keys)[0];
             }
         }
-        GameLoginWindow.instance.ShowSelectSever(severList[id]);
+        ShowSelectSever(severList[id]);
     }
 
     private static string LastServerId()

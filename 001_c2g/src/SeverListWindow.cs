@@ -48,7 +48,7 @@ public class SeverListWindow : BaseWindowWrapper<SeverListWindow>
 
     private void SelectSever(SeverInfo _sever)
     {
-        GameLoginWindow.instance.ShowSelectSever(_sever);
+        Singleton<LoginMgr>.Instance.ShowSelectSever(_sever);
         DoClose();
     }
 
