@@ -185,7 +185,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// <param name="_msg"></param>
     private void S1230_STD_Info(NetworkPacket _msg)
     {
-        S_STD_Info.data data = _msg.GetPacketData<S_STD_Info.data>();
+        c2g.S_STD_Info.data data = _msg.GetPacketData<c2g.S_STD_Info.data>();
         if (data.result != 0)
         {
             GameMessage.ShowMessage(data.result.ToString());
@@ -216,7 +216,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S1231_STD_UpdateFightTimes(NetworkPacket _msg)
     {
-        S_STD_UpdateFightTimes.data data = _msg.GetPacketData<S_STD_UpdateFightTimes.data>();
+        c2g.S_STD_UpdateFightTimes.data data = _msg.GetPacketData<c2g.S_STD_UpdateFightTimes.data>();
         useTdActivityTimes = data.usedTimes;
     }
 
@@ -225,8 +225,8 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S1236_STD_SearchAtkMine(NetworkPacket _msg)
     {
-        S_STD_SearchAtkMine.data data = _msg.GetPacketData<S_STD_SearchAtkMine.data>();
-        if (data.result != ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        c2g.S_STD_SearchAtkMine.data data = _msg.GetPacketData<c2g.S_STD_SearchAtkMine.data>();
+        if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.result.ToString());
             return;
@@ -239,7 +239,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S1237_STD_SearchOpenMine(NetworkPacket _msg)
     {
-        S_STD_SearchOpenMine.data data = _msg.GetPacketData<S_STD_SearchOpenMine.data>();
+        c2g.S_STD_SearchOpenMine.data data = _msg.GetPacketData<c2g.S_STD_SearchOpenMine.data>();
         if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.result.ToString());
@@ -254,7 +254,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S1238_STD_AcceptMinePrize(NetworkPacket _msg)
     {
-        S_STD_AcceptMinePrize.data data = _msg.GetPacketData<S_STD_AcceptMinePrize.data>();
+        c2g.S_STD_AcceptMinePrize.data data = _msg.GetPacketData<c2g.S_STD_AcceptMinePrize.data>();
         if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.result.ToString());
@@ -267,7 +267,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S123a_STD_AddOrUpdateMine(NetworkPacket _msg)
     {
-        S_STD_AddOrUpdateMine.data data = _msg.GetPacketData<S_STD_AddOrUpdateMine.data>();
+        c2g.S_STD_AddOrUpdateMine.data data = _msg.GetPacketData<c2g.S_STD_AddOrUpdateMine.data>();
         RefreshMineInfo(data.info);
     }
 
@@ -276,7 +276,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S123b_STD_RemoveMine(NetworkPacket _msg)
     {
-        S_STD_RemoveMine.data data = _msg.GetPacketData<S_STD_RemoveMine.data>();
+        c2g.S_STD_RemoveMine.data data = _msg.GetPacketData<c2g.S_STD_RemoveMine.data>();
         // If the id is unknown, GetMineInfo returns null and List.Remove(null) just returns false,
         // so nothing is removed.
         tdMineInfos.Remove(GetMineInfo(data.mineID));
@@ -294,14 +294,14 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S123d_STD_GarrisonCards(NetworkPacket _msg)
     {
-        S_STD_GarrisonCards.data data = _msg.GetPacketData<S_STD_GarrisonCards.data>();
+        c2g.S_STD_GarrisonCards.data data = _msg.GetPacketData<c2g.S_STD_GarrisonCards.data>();
         garrisonCards.Clear();
         garrisonCards.AddRange(data.cards);
     }
 
     private void S123e_STD_GarrisonCards_Add(NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_STD_GarrisonCards_Add.data>();
+        var data = _msg.GetPacketData<c2g.S_STD_GarrisonCards_Add.data>();
         for(int i = 0 ; i < data.cards.Count; i ++)
         {
             int yicid = data.cards[i];
@@ -314,7 +314,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
 
     private void S123f_STD_GarrisonCards_Remove(NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_STD_GarrisonCards_Remove.data>();
+        var data = _msg.GetPacketData<c2g.S_STD_GarrisonCards_Remove.data>();
         for (int i = 0; i < data.cards.Count; i++)
         {
             int yicid = data.cards[i];
@@ -328,7 +328,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S1243_STD_QueryDefenceRecordList(NetworkPacket _msg)
     {
-        S_STD_QueryDefenceRecordList.data data = _msg.GetPacketData<S_STD_QueryDefenceRecordList.data>();
+        c2g.S_STD_QueryDefenceRecordList.data data = _msg.GetPacketData<c2g.S_STD_QueryDefenceRecordList.data>();
         string _key = Singleton<PlayerInforMgr>.Instance.playerInfo.id + "TDRecordFinalTime";
         recordList.Clear();
         needShowRecordFlag = false;
@@ -336,7 +336,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
         // defence record time; a missing key counts as 0, so every record is newer on first load.
         long timeBefore = LocalSave.HasKey(_key) ? long.Parse(LocalSave.GetString(_key)) : 0;
         long timeNow = timeBefore;
-        foreach (FightReviewInfo.summary info in data.summaryList)
+        foreach (core.FightReviewInfo.summary info in data.summaryList)
         {
             ArenaRecordInfo record = new ArenaRecordInfo();
             record.SetData(info);
@@ -367,7 +367,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S1244_STD_QueryDefenceRecordDetail(NetworkPacket _msg)
     {
-        S_STD_QueryDefenceRecordDetail.data data = _msg.GetPacketData<S_STD_QueryDefenceRecordDetail.data>();
+        c2g.S_STD_QueryDefenceRecordDetail.data data = _msg.GetPacketData<c2g.S_STD_QueryDefenceRecordDetail.data>();
         BaseWindowWrapper<ArenaDamageStatisticsWindow>.instance.OpenRecoredInfo(data.fightDetail);
     }
 
@@ -376,8 +376,8 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     /// </summary>
     private void S1246_STD_ObtainMine(NetworkPacket _msg)
     {
-        S_STD_ObtainMine.data data = _msg.GetPacketData<S_STD_ObtainMine.data>();
-        if (data.result == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        c2g.S_STD_ObtainMine.data data = _msg.GetPacketData<c2g.S_STD_ObtainMine.data>();
+        if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             // Resetting mineId to 0 marks the current collect slot as empty once the reward is
             // taken.

@@ -31,12 +31,12 @@ public class DailyRefreshValueMgr : Singleton<DailyRefreshValueMgr>
 
     private void S0290_AllRefreshDailyValue(NetworkPacket _msg)
     {
-        values = new List<int>(_msg.GetPacketData<S_AllRefreshDailyValue.data>().values);
+        values = new List<int>(_msg.GetPacketData<c2g.S_AllRefreshDailyValue.data>().values);
     }
 
     private void S0291_RefreshDailyValue(NetworkPacket _msg)
     {
-        S_RefreshDailyValue.data data = _msg.GetPacketData<S_RefreshDailyValue.data>();
+        c2g.S_RefreshDailyValue.data data = _msg.GetPacketData<c2g.S_RefreshDailyValue.data>();
         while (values.Count <= data.index)
         {
             values.Add(0);

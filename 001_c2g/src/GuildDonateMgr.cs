@@ -38,7 +38,7 @@ public class GuildDonateMgr : Singleton<GuildDonateMgr>
 
     private void S105a_QueryGuildBuildingInfo(NetworkPacket _msg)
     {
-        S_QueryGuildBuildingInfo.data data = _msg.GetPacketData<S_QueryGuildBuildingInfo.data>();
+        c2g.S_QueryGuildBuildingInfo.data data = _msg.GetPacketData<c2g.S_QueryGuildBuildingInfo.data>();
         buildingList.Clear();
         for (int i = 0; i < data.types.Count && i < data.levels.Count; i++)
         {
@@ -49,12 +49,12 @@ public class GuildDonateMgr : Singleton<GuildDonateMgr>
 
     private void S105b_QueryGuildDonateTimes(NetworkPacket _msg)
     {
-        donateTimesList = new List<int>(_msg.GetPacketData<S_QueryGuildDonateTimes.data>().times);
+        donateTimesList = new List<int>(_msg.GetPacketData<c2g.S_QueryGuildDonateTimes.data>().times);
     }
 
     private void S105c_ReceiveGuildWelfare(NetworkPacket _msg)
     {
-        S_ReceiveGuildWelfare.data data = _msg.GetPacketData<S_ReceiveGuildWelfare.data>();
+        c2g.S_ReceiveGuildWelfare.data data = _msg.GetPacketData<c2g.S_ReceiveGuildWelfare.data>();
         if (data.ret != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.ret.ToString());

@@ -103,18 +103,18 @@ public class GuildDungeonMgr : Singleton<GuildDungeonMgr>
     private void S10a0_QueryGuildDungeonList(NetworkPacket _msg)
     {
         dungeonList.Clear();
-        _msg.GetPacketData<S_QueryGuildDungeonList.data>().dungeons.ForEach(UpdateDungeon);
+        _msg.GetPacketData<c2g.S_QueryGuildDungeonList.data>().dungeons.ForEach(UpdateDungeon);
         dungeonList.Sort((a, b) => a.dungeonData.ID.CompareTo(b.dungeonData.ID));
     }
 
     private void S10a1_UpdateGuildDungeon(NetworkPacket _msg)
     {
-        UpdateDungeon(_msg.GetPacketData<S_UpdateGuildDungeon.data>().guildDungeon);
+        UpdateDungeon(_msg.GetPacketData<c2g.S_UpdateGuildDungeon.data>().guildDungeon);
     }
 
     private void S10a6_UpdateGuildLevel(NetworkPacket _msg)
     {
-        S_UpdateGuildLevel.data data = _msg.GetPacketData<S_UpdateGuildLevel.data>();
+        c2g.S_UpdateGuildLevel.data data = _msg.GetPacketData<c2g.S_UpdateGuildLevel.data>();
         GuildLevelInfo info = GetDungeonLevelInfo(data.levelId);
         info.progress = data.progress;
         info.state = (GuildLevelState)data.state;
@@ -135,7 +135,7 @@ public class GuildDungeonMgr : Singleton<GuildDungeonMgr>
 
     private void S10a8_QueryDungeonLevelRank(NetworkPacket _msg)
     {
-        damageRank = _msg.GetPacketData<S_QueryDungeonLevelRank.data>().ranks.ConvertAll(rank =>
+        damageRank = _msg.GetPacketData<c2g.S_QueryDungeonLevelRank.data>().ranks.ConvertAll(rank =>
         {
             ArenaOpponentInfo info = new ArenaOpponentInfo();
             info.cid = rank.cid;

@@ -126,7 +126,7 @@ using CrystalNetClient;
 
         void S10a1_UpdateGuildDungeon(NetworkPacket _msg)
         {
-            S_UpdateGuildDungeon.data msg = _msg.GetPacketData<S_UpdateGuildDungeon.data>();
+            c2g.S_UpdateGuildDungeon.data msg = _msg.GetPacketData<c2g.S_UpdateGuildDungeon.data>();
             RefreshDungeonView(Singleton<GuildDungeonMgr>.Instance.GetDungeonInfo(msg.guildDungeon.refId));
         }
 

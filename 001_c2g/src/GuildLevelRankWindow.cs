@@ -104,7 +104,7 @@ public class GuildLevelRankWindow : BaseWindowWrapper<GuildLevelRankWindow>
 		
 		public void SetGroupValue(ArenaOpponentInfo _data, int _totalHp)
 		{
-			sid = _data == null ? 0 : _data.cid;
+			sid = _data == null ? 0 : (int)_data.cid;
 			rankInfo = _data;
 			parent.SetActive(_data != null);
 			if (_data == null)

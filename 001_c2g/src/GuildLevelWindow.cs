@@ -322,7 +322,7 @@ public class GuildLevelWindow : BaseWindowWrapper<GuildLevelWindow>
 
 	private void S10b0_RestartGuildDungeon(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_RestartGuildDungeon.data data = _msg.GetPacketData<S_RestartGuildDungeon.data>();
+		c2g.S_RestartGuildDungeon.data data = _msg.GetPacketData<c2g.S_RestartGuildDungeon.data>();
 		switch (data.result)
 		{
 		case core.ProtoEnum.RestartGuildDungeon.RESTART_DUNGEON_SUCCESS:
@@ -336,7 +336,7 @@ public class GuildLevelWindow : BaseWindowWrapper<GuildLevelWindow>
 
 	private void S10b1_EnterGuildLevel(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_EnterGuildLevel.data data = _msg.GetPacketData<S_EnterGuildLevel.data>();
+		c2g.S_EnterGuildLevel.data data = _msg.GetPacketData<c2g.S_EnterGuildLevel.data>();
 		switch (data.result)
 		{
 		case core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS:

@@ -27,7 +27,7 @@ public class GuildMercenaryMgr : Singleton<GuildMercenaryMgr>
 
     private void S1040_QueryGuildMercenaryList(NetworkPacket _msg)
     {
-        S_QueryGuildMercenaryList.data data = _msg.GetPacketData<S_QueryGuildMercenaryList.data>();
+        c2g.S_QueryGuildMercenaryList.data data = _msg.GetPacketData<c2g.S_QueryGuildMercenaryList.data>();
         mercenaryList = data.mercenaries.ConvertAll(card =>
         {
             CardInfo info = new CardInfo();
@@ -47,7 +47,7 @@ public class GuildMercenaryMgr : Singleton<GuildMercenaryMgr>
 
     private void S1041_GuildMercenaryGarrison(NetworkPacket _msg)
     {
-        S_GuildMercenaryGarrison.data data = _msg.GetPacketData<S_GuildMercenaryGarrison.data>();
+        c2g.S_GuildMercenaryGarrison.data data = _msg.GetPacketData<c2g.S_GuildMercenaryGarrison.data>();
         if (data.ret != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.ret.ToString());

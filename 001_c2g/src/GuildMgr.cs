@@ -242,7 +242,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //查询工会列表
     private void OnGetJoinList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryAllGuildShortInfo.data _response_msg = _msg.GetPacketData<S_QueryAllGuildShortInfo.data>();
+        c2g.S_QueryAllGuildShortInfo.data _response_msg = _msg.GetPacketData<c2g.S_QueryAllGuildShortInfo.data>();
         // Replaces the whole list, so an empty reply leaves an empty list.
         guildList.Clear();
         for (int i = 0; i < _response_msg.infos.Count; i++)
@@ -256,7 +256,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //查询特定工会
     private void OnGetGuildShortInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryGuildShortInfo.data _response_msg = _msg.GetPacketData<S_QueryGuildShortInfo.data>();
+        c2g.S_QueryGuildShortInfo.data _response_msg = _msg.GetPacketData<c2g.S_QueryGuildShortInfo.data>();
         if (_response_msg.success)
         {
             queryGuildInfo = new GuildJoinInfo();
@@ -273,8 +273,8 @@ public class GuildMgr : Singleton<GuildMgr>
     //创建工会初级结果
     private void OnCreateGuild(CrystalNetClient.NetworkPacket _msg)
     {
-        S_CreateGuild.data _response_msg = _msg.GetPacketData<S_CreateGuild.data>();
-        if (_response_msg.reason == ProtoEnum.GuildCreateResult.Success)
+        c2g.S_CreateGuild.data _response_msg = _msg.GetPacketData<c2g.S_CreateGuild.data>();
+        if (_response_msg.reason == core.ProtoEnum.GuildCreateResult.Success)
         {
             Send_RequireGuildInfo();
         }
@@ -283,9 +283,9 @@ public class GuildMgr : Singleton<GuildMgr>
     //申请加入工会
     private void OnRequireJoinGuild(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RequestJoinGuild.data tempmessage = _msg.GetPacketData<S_RequestJoinGuild.data>();
+        c2g.S_RequestJoinGuild.data tempmessage = _msg.GetPacketData<c2g.S_RequestJoinGuild.data>();
         // Only a Requested result marks the guild. Other results leave the flags untouched.
-        if (tempmessage.result == ProtoEnum.GuildJoinResult.Requested)
+        if (tempmessage.result == core.ProtoEnum.GuildJoinResult.Requested)
         {
             // The searched guild and the browse list are separate objects, so both are flagged to
             // keep both views consistent.
@@ -307,8 +307,8 @@ public class GuildMgr : Singleton<GuildMgr>
     //工会邀请
     private void OnGuildInvite(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildInvite.data tempmessage = _msg.GetPacketData<S_GuildInvite.data>();
-        if (tempmessage.result == GuildInviteResult.Success)
+        c2g.S_GuildInvite.data tempmessage = _msg.GetPacketData<c2g.S_GuildInvite.data>();
+        if (tempmessage.result == core.ProtoEnum.GuildInviteResult.Success)
         {
             GameMessage.ShowSystemNotice(GameMessage.GetLang("GuildInviteSuccess"), MessageWindowType.FlyUp);
         }
@@ -321,7 +321,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //工会信息
     private void OnGetGuildInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryGuildInfo.data _response_msg = _msg.GetPacketData<S_QueryGuildInfo.data>();
+        c2g.S_QueryGuildInfo.data _response_msg = _msg.GetPacketData<c2g.S_QueryGuildInfo.data>();
         // Guild data is stored before the callbacks run, because they read guildInfo.sid.
         surplusTime = _response_msg.joinGuildCoolDown;
         guildInfo.SetData(_response_msg.guildInfo);
@@ -366,14 +366,14 @@ public class GuildMgr : Singleton<GuildMgr>
     //添加一条日志
     private void OnAddGuildLog(CrystalNetClient.NetworkPacket _msg)
     {
-        S_AddGuildLog.data _response_msg = _msg.GetPacketData<S_AddGuildLog.data>();
+        c2g.S_AddGuildLog.data _response_msg = _msg.GetPacketData<c2g.S_AddGuildLog.data>();
         AddGuildLog(_response_msg.log);
     }
 
     //刷新成员信息
     private void OnRefreshMember(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RefreshMemberInfo.data _response_msg = _msg.GetPacketData<S_RefreshMemberInfo.data>();
+        c2g.S_RefreshMemberInfo.data _response_msg = _msg.GetPacketData<c2g.S_RefreshMemberInfo.data>();
         // Upserts first so the member count sent below includes a new member.
         RefreshMemberInfo(_response_msg.member);
 
@@ -384,7 +384,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //查询申请列表
     private void OnGetRequestInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryRequestInfo.data _response_msg = _msg.GetPacketData<S_QueryRequestInfo.data>();
+        c2g.S_QueryRequestInfo.data _response_msg = _msg.GetPacketData<c2g.S_QueryRequestInfo.data>();
         // Rebuilt from scratch, so requests the server no longer lists disappear.
         requestList.Clear();
         for (int i = 0; i < _response_msg.requests.Count; i++)
@@ -403,7 +403,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //删除申请
     private void OnDelRequest(CrystalNetClient.NetworkPacket _msg)
     {
-        S_DelJoinRequest.data _response_msg = _msg.GetPacketData<S_DelJoinRequest.data>();
+        c2g.S_DelJoinRequest.data _response_msg = _msg.GetPacketData<c2g.S_DelJoinRequest.data>();
         // Removing a cid that is not present does nothing.
         requestList.Remove(_response_msg.cid);
     }
@@ -411,7 +411,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //删除成员
     private void OnDelMember(CrystalNetClient.NetworkPacket _msg)
     {
-        S_DelMember.data _response_msg = _msg.GetPacketData<S_DelMember.data>();
+        c2g.S_DelMember.data _response_msg = _msg.GetPacketData<c2g.S_DelMember.data>();
         // Removing a cid that is not present does nothing, but the count update below is still
         // sent.
         memberList.Remove(_response_msg.cid);
@@ -426,13 +426,13 @@ public class GuildMgr : Singleton<GuildMgr>
         WinMsg.SendMsg(WinMsgType.UpdateGuildMemberCount, new object[] { Singleton<GuildMgr>.Instance.memberList.Count, Singleton<GuildMgr>.Instance.guildInfo.guildLevel.MaxMemberAmount });
         // Switches chat back to the world channel on every member removal, not only the player's
         // own.
-        BaseWindowWrapper<ChatWindow>.instance.SwitchChatType(ProtoEnum.ChatType.CHATTYPE_WORLD);
+        BaseWindowWrapper<ChatWindow>.instance.SwitchChatType(core.ProtoEnum.ChatType.CHATTYPE_WORLD);
     }
 
     //查询工会成员列表
     private void OnGetMemberList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryGuildMemberList.data _response_msg = _msg.GetPacketData<S_QueryGuildMemberList.data>();
+        c2g.S_QueryGuildMemberList.data _response_msg = _msg.GetPacketData<c2g.S_QueryGuildMemberList.data>();
         // Clearing does not reset memberInfo. It keeps the previous object until the player's own
         // entry is reapplied.
         memberList.Clear();
@@ -445,7 +445,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //查询工会日志列表
     private void OnGetLogList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryGuildLogList.data _response_msg = _msg.GetPacketData<S_QueryGuildLogList.data>();
+        c2g.S_QueryGuildLogList.data _response_msg = _msg.GetPacketData<c2g.S_QueryGuildLogList.data>();
         // Replaces the cached logs with the server's full list, in reply order.
         logList.Clear();
 
@@ -458,7 +458,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //离开工会
     private void OnLeaveGuild(CrystalNetClient.NetworkPacket _msg)
     {
-        S_LeaveGuild.data _response_msg = _msg.GetPacketData<S_LeaveGuild.data>();
+        c2g.S_LeaveGuild.data _response_msg = _msg.GetPacketData<c2g.S_LeaveGuild.data>();
         if (_response_msg.success)
         {
             // Guild info is re-queried rather than cleared locally, so the cleanup happens once
@@ -470,7 +470,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //解散工会
     private void OnDissoveGuild(CrystalNetClient.NetworkPacket _msg)
     {
-        S_DissoveGuild.data _response_msg = _msg.GetPacketData<S_DissoveGuild.data>();
+        c2g.S_DissoveGuild.data _response_msg = _msg.GetPacketData<c2g.S_DissoveGuild.data>();
         if (_response_msg.success)
         {
             Send_RequireGuildInfo();
@@ -480,7 +480,7 @@ public class GuildMgr : Singleton<GuildMgr>
     //公会等级排名
     private void OnQueryGuildRankList(CrystalNetClient.NetworkPacket _msg)
     {
-        S_QueryGuildRankList.data _response_msg = _msg.GetPacketData<S_QueryGuildRankList.data>();
+        c2g.S_QueryGuildRankList.data _response_msg = _msg.GetPacketData<c2g.S_QueryGuildRankList.data>();
         guildRankList.Clear();
         for (int i = 0, length = _response_msg.guilds.Count; i < length; ++i)
         {
@@ -495,10 +495,10 @@ public class GuildMgr : Singleton<GuildMgr>
 
     private void OnChangeGuildName(CrystalNetClient.NetworkPacket _packet)
     {
-        S_ChgGuildName.data _response = _packet.GetPacketData<S_ChgGuildName.data>();
+        c2g.S_ChgGuildName.data _response = _packet.GetPacketData<c2g.S_ChgGuildName.data>();
         switch (_response.reason)
         {
-            case ProtoEnum.GuildCreateResult.Success:
+            case core.ProtoEnum.GuildCreateResult.Success:
                 // Increments the local counter to match the server without fetching guild info
                 // again.
                 ++guildInfo.changeNameTimes;
@@ -508,16 +508,16 @@ public class GuildMgr : Singleton<GuildMgr>
                 }
                 break;
             // The failure reasons reuse the guild creation result enum.
-            case ProtoEnum.GuildCreateResult.Failed_NameRepeated:
+            case core.ProtoEnum.GuildCreateResult.Failed_NameRepeated:
                 GameMessage.ShowSystemNotice(GameMessage.GetLang("NAME_EXISTS"), MessageWindowType.FlyUp);
                 break;
-            case ProtoEnum.GuildCreateResult.Failed_NameDirty:
+            case core.ProtoEnum.GuildCreateResult.Failed_NameDirty:
                 GameMessage.ShowSystemNotice(GameMessage.GetLang("$namenotpass"), MessageWindowType.FlyUp);
                 break;
-            case ProtoEnum.GuildCreateResult.Failed_NameLengthError:
+            case core.ProtoEnum.GuildCreateResult.Failed_NameLengthError:
                 GameMessage.ShowSystemNotice(GameMessage.GetLang("$nametolong"), MessageWindowType.FlyUp);
                 break;
-            case ProtoEnum.GuildCreateResult.Failed_AlreadyJoin:
+            case core.ProtoEnum.GuildCreateResult.Failed_AlreadyJoin:
                 GameMessage.ShowSystemNotice(GameMessage.GetLang("NAME_EXISTS"), MessageWindowType.FlyUp);
                 break;
             default:

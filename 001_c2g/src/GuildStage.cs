@@ -90,7 +90,7 @@ public class GuildStage : Stage
 
     private void OnDelMember(NetworkPacket _msg)
     {
-        S_DelMember.data _data = _msg.GetPacketData<S_DelMember.data>();
+        c2g.S_DelMember.data _data = _msg.GetPacketData<c2g.S_DelMember.data>();
         if (_data.cid == Singleton<PlayerInforMgr>.Instance.playerInfo.id)
         {
             Send.SendMsg(SendType.ReturnCity, new object[] { new Action(DefaultOpen.OpenMainWindow) });
@@ -99,7 +99,7 @@ public class GuildStage : Stage
 
     private void OnLeaveGuild(NetworkPacket _msg)
     {
-        S_LeaveGuild.data _data = _msg.GetPacketData<S_LeaveGuild.data>();
+        c2g.S_LeaveGuild.data _data = _msg.GetPacketData<c2g.S_LeaveGuild.data>();
         if (_data.success)
         {
             Send.SendMsg(SendType.ReturnCity, new object[] { new Action(DefaultOpen.OpenMainWindow) });
@@ -108,7 +108,7 @@ public class GuildStage : Stage
 
     private void OnDissoveGuild(NetworkPacket _msg)
     {
-        S_DissoveGuild.data _data = _msg.GetPacketData<S_DissoveGuild.data>();
+        c2g.S_DissoveGuild.data _data = _msg.GetPacketData<c2g.S_DissoveGuild.data>();
         if (_data.success)
         {
             Send.SendMsg(SendType.ReturnCity, new object[] { new Action(DefaultOpen.OpenMainWindow) });

@@ -177,7 +177,7 @@ public class TDRecordWindow : BaseWindowWrapper<TDRecordWindow>
         public void SetGroupValue(ArenaRecordInfo _record, TDEntranceType _entranceType)
         {
             // sid and fightId are set before the null check, so a hidden row holds 0 for both.
-            sid = _record == null ? 0 : _record.sideInfo.cid;
+            sid = _record == null ? 0 : (int)_record.sideInfo.cid;
             fightId = _record == null ? 0 : _record.fightId;
             if (_record == null)
             {

@@ -237,8 +237,8 @@ public class GuildWarDefendWindow : BaseWindowWrapper<GuildWarDefendWindow>
 
     void S0a38_QueryFightRecord(NetworkPacket _msg)
     {
-        S_GuildWar_QueryFightRecord.data data	= _msg.GetPacketData<S_GuildWar_QueryFightRecord.data>();
-        if (data.ret == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        c2g.S_GuildWar_QueryFightRecord.data data	= _msg.GetPacketData<c2g.S_GuildWar_QueryFightRecord.data>();
+        if (data.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             BaseWindowWrapper<GuildWarPointLogWindow>.Open();
         }

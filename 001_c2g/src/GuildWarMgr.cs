@@ -91,7 +91,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
     #region 接收
     private void S0a10_GuildWarInfo(NetworkPacket _msg)
     {
-        S_GuildWarInfo.data data = _msg.GetPacketData<S_GuildWarInfo.data>();
+        c2g.S_GuildWarInfo.data data = _msg.GetPacketData<c2g.S_GuildWarInfo.data>();
         guildWarInfo.state = (GuildWarState)data.state;
         guildWarInfo.stageDueTime = TimeUtil.FromUTC(data.stageDueTime * 1000L);
         guildWarInfo.signupCount = data.signupCount;
@@ -100,7 +100,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a21_StrongHoldList(NetworkPacket _msg)
     {
-        S_GuildWar_StrongHoldList.data data = _msg.GetPacketData<S_GuildWar_StrongHoldList.data>();
+        c2g.S_GuildWar_StrongHoldList.data data = _msg.GetPacketData<c2g.S_GuildWar_StrongHoldList.data>();
         strongHoldList.Clear();
         foreach (core.StrongHoldInfo.data hold in data.holdList)
         {
@@ -113,7 +113,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a23_UpdateStrongHold(NetworkPacket _msg)
     {
-        S_GuildWar_UpdateStrongHoldInfo.data data = _msg.GetPacketData<S_GuildWar_UpdateStrongHoldInfo.data>();
+        c2g.S_GuildWar_UpdateStrongHoldInfo.data data = _msg.GetPacketData<c2g.S_GuildWar_UpdateStrongHoldInfo.data>();
         StrongHoldInfo info = GetStrongHoldInfo(data.holdInfo.id);
         if (info == null)
         {
@@ -125,7 +125,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a24_PointTeam(NetworkPacket _msg)
     {
-        S_GuildWar_PointTeam.data data = _msg.GetPacketData<S_GuildWar_PointTeam.data>();
+        c2g.S_GuildWar_PointTeam.data data = _msg.GetPacketData<c2g.S_GuildWar_PointTeam.data>();
         GuildPointInfo point = GetGuildPointInfo(data.id);
         if (point == null)
         {
@@ -148,7 +148,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a28_EnterPlunderPrepare(NetworkPacket _msg)
     {
-        S_GuildWar_EnterPlunderPrepare.data data = _msg.GetPacketData<S_GuildWar_EnterPlunderPrepare.data>();
+        c2g.S_GuildWar_EnterPlunderPrepare.data data = _msg.GetPacketData<c2g.S_GuildWar_EnterPlunderPrepare.data>();
         if (data.ret != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.ret.ToString());
@@ -174,7 +174,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a2a_BeginPlunderFight(NetworkPacket _msg)
     {
-        S_GuildWar_BeginPlunderFight.data data = _msg.GetPacketData<S_GuildWar_BeginPlunderFight.data>();
+        c2g.S_GuildWar_BeginPlunderFight.data data = _msg.GetPacketData<c2g.S_GuildWar_BeginPlunderFight.data>();
         if (data.ret != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.ret.ToString());
@@ -195,7 +195,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a2b_CommitFight(NetworkPacket _msg)
     {
-        S_GuildWar_CommitFight.data data = _msg.GetPacketData<S_GuildWar_CommitFight.data>();
+        c2g.S_GuildWar_CommitFight.data data = _msg.GetPacketData<c2g.S_GuildWar_CommitFight.data>();
         prize.Clear();
         foreach (core.UniformItem.data item in data.prize)
         {
@@ -205,12 +205,12 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a41_WeekRank(NetworkPacket _msg)
     {
-        weekRank = _msg.GetPacketData<S_GuildWar_WeekRank.data>().guilds.ConvertAll(ToGuildRankInfo);
+        weekRank = _msg.GetPacketData<c2g.S_GuildWar_WeekRank.data>().guilds.ConvertAll(ToGuildRankInfo);
     }
 
     private void S0a33_GuildRankList(NetworkPacket _msg)
     {
-        S_GuildWar_GuildRankList.data data = _msg.GetPacketData<S_GuildWar_GuildRankList.data>();
+        c2g.S_GuildWar_GuildRankList.data data = _msg.GetPacketData<c2g.S_GuildWar_GuildRankList.data>();
         guildRankSingleList = data.guilds.ConvertAll(guild =>
         {
             GuildWarRankInfo info = new GuildWarRankInfo();
@@ -223,7 +223,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a34_PlayerRankList(NetworkPacket _msg)
     {
-        S_GuildWar_PlayerRankList.data data = _msg.GetPacketData<S_GuildWar_PlayerRankList.data>();
+        c2g.S_GuildWar_PlayerRankList.data data = _msg.GetPacketData<c2g.S_GuildWar_PlayerRankList.data>();
         singleRankSingleList = data.players.ConvertAll(player =>
         {
             ArenaOpponentInfo info = new ArenaOpponentInfo();
@@ -244,7 +244,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a35_Logs(NetworkPacket _msg)
     {
-        guildWarLogList = _msg.GetPacketData<S_GuildWar_Logs.data>().logs.ConvertAll(log =>
+        guildWarLogList = _msg.GetPacketData<c2g.S_GuildWar_Logs.data>().logs.ConvertAll(log =>
         {
             GuildLogInfo info = new GuildLogInfo();
             info.SetData(log);
@@ -254,12 +254,12 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a36_SignupInfo(NetworkPacket _msg)
     {
-        signupGuildList = _msg.GetPacketData<S_GuildWar_SignupInfo.data>().guilds.ConvertAll(ToGuildRankInfo);
+        signupGuildList = _msg.GetPacketData<c2g.S_GuildWar_SignupInfo.data>().guilds.ConvertAll(ToGuildRankInfo);
     }
 
     private void S0a38_QueryFightRecord(NetworkPacket _msg)
     {
-        fightRecord = _msg.GetPacketData<S_GuildWar_QueryFightRecord.data>().summaryList.ConvertAll(summary =>
+        fightRecord = _msg.GetPacketData<c2g.S_GuildWar_QueryFightRecord.data>().summaryList.ConvertAll(summary =>
         {
             ArenaRecordInfo record = new ArenaRecordInfo();
             record.SetData(summary);
@@ -269,7 +269,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     private void S0a39_RecordDetail(NetworkPacket _msg)
     {
-        BaseWindowWrapper<ArenaDamageStatisticsWindow>.instance.OpenRecoredInfo(_msg.GetPacketData<S_GuildWar_RecordDetail.data>().fightDetail);
+        BaseWindowWrapper<ArenaDamageStatisticsWindow>.instance.OpenRecoredInfo(_msg.GetPacketData<c2g.S_GuildWar_RecordDetail.data>().fightDetail);
     }
 
     private static GuildRankInfo ToGuildRankInfo(core.GuildRankInfo.data _data)

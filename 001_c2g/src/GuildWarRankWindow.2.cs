@@ -37,7 +37,7 @@ public class SingleRankGroup : UIGroup
     {
         // Unlike the guild row, a null entry only hides the row. The old arenaInfo stays set, so a
         // click on a hidden row is not possible, but the field is not cleared.
-        sid = _arenaInfo == null ? 0 : _arenaInfo.cid;
+        sid = _arenaInfo == null ? 0 : (int)_arenaInfo.cid;
         parent.SetActive(_arenaInfo != null);
         if (_arenaInfo == null)
             return;

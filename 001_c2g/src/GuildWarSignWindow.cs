@@ -186,7 +186,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a23_UpdateStrongHold(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_UpdateStrongHoldInfo.data packet = _msg.GetPacketData<S_GuildWar_UpdateStrongHoldInfo.data>();
+        c2g.S_GuildWar_UpdateStrongHoldInfo.data packet = _msg.GetPacketData<c2g.S_GuildWar_UpdateStrongHoldInfo.data>();
         // An update for another stronghold is ignored. A change to this one re-queries the sign-up
         // info, and the view refreshes when the reply comes.
         if (packet.holdInfo.id == strongHoldInfo.strongHold.ID)
@@ -197,7 +197,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a36_PointSignupInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_SignupInfo.data packet = _msg.GetPacketData<S_GuildWar_SignupInfo.data>();
+        c2g.S_GuildWar_SignupInfo.data packet = _msg.GetPacketData<c2g.S_GuildWar_SignupInfo.data>();
         if (packet.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             RefreshSignupView();
@@ -208,7 +208,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a37_SignupPoint(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_Signup.data packet = _msg.GetPacketData<S_GuildWar_Signup.data>();
+        c2g.S_GuildWar_Signup.data packet = _msg.GetPacketData<c2g.S_GuildWar_Signup.data>();
         if (packet.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             // A successful sign-up is not shown right away. The window re-queries the stronghold
@@ -221,7 +221,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a38_QueryFightRecord(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_QueryFightRecord.data packet = _msg.GetPacketData<S_GuildWar_QueryFightRecord.data>();
+        c2g.S_GuildWar_QueryFightRecord.data packet = _msg.GetPacketData<c2g.S_GuildWar_QueryFightRecord.data>();
         if (packet.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             GuildWarPointLogWindow.Open();

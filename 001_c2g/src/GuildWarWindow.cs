@@ -365,7 +365,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
     void UpdateStrongHold(NetworkPacket _msg)
     {
-        S_GuildWar_UpdateStrongHoldInfo.data data = _msg.GetPacketData<S_GuildWar_UpdateStrongHoldInfo.data>();
+        c2g.S_GuildWar_UpdateStrongHoldInfo.data data = _msg.GetPacketData<c2g.S_GuildWar_UpdateStrongHoldInfo.data>();
         for (int i = 0; i < strongHoldList.Count; i++)
         {
             // Only the matching item redraws, from data the manager already holds; the packet id
@@ -382,7 +382,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
     void EnterPlunderPrepare(NetworkPacket _msg)
     {
-        S_GuildWar_EnterPlunderPrepare.data data = _msg.GetPacketData<S_GuildWar_EnterPlunderPrepare.data>();
+        c2g.S_GuildWar_EnterPlunderPrepare.data data = _msg.GetPacketData<c2g.S_GuildWar_EnterPlunderPrepare.data>();
         // Any result other than success is ignored without a message.
         if (data.ret == GeneralErrorResult.GENERAL_SUCCESS)
             GuildPlunderPrepareWindow.instance.OpenPlunderPrepare(data.id);
@@ -390,7 +390,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
     void GetPointSignupInfo(NetworkPacket _msg)
     {
-        S_GuildWar_SignupInfo.data data = _msg.GetPacketData<S_GuildWar_SignupInfo.data>();
+        c2g.S_GuildWar_SignupInfo.data data = _msg.GetPacketData<c2g.S_GuildWar_SignupInfo.data>();
         if (data.ret == GeneralErrorResult.GENERAL_SUCCESS)
             GuildWarSignWindow.instance.OpenSignupWindow(data.id);
     }

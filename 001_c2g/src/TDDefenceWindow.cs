@@ -468,7 +468,7 @@ public class TDDefenceWindow : BaseWindowWrapper<TDDefenceWindow>
             }
 
             // 弹出提示框-- 保存武阵
-            teamData.SaveTeamMembers(OnReturn, ConfirmSaveTeam, CancelSaveTeam);
+            teamData.SaveTeamMembers(OnReturn, ConfirmSaveTeam, CancelSaveTeam, true);
         }
         else
         {

@@ -979,7 +979,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1210_GuildTDInfo(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTDInfo.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTDInfo.data>();
 		if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			RefreshWnd();
@@ -999,7 +999,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1212_GuildTD_BuyFightTimes(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_BuyFightTimes.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_BuyFightTimes.data>();
 		if (data.result != GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			GameMessage.ShowMessage(data.result.ToString());
@@ -1011,7 +1011,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1215_GuildTD_MineGarrsion(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_MineGarrsion.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_MineGarrsion.data>();
 		if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			RefreshWnd();
@@ -1023,7 +1023,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1218_GuildTD_AcceptMinePrize(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_AcceptMinePrize.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_AcceptMinePrize.data>();
 		btnGet.isEnabled = true;
 		if (data.result != GeneralErrorResult.GENERAL_SUCCESS)
 		{
@@ -1061,7 +1061,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S121a_GuildTD_AddOrUpdateMine(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_AddOrUpdateMine.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_AddOrUpdateMine.data>();
 
 		// Any update to a mine ends invite mode, so the next refresh shows the player's own mine
 		// list. A mine id unknown to the manager leaves the view unchanged.
@@ -1079,7 +1079,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1216_GuildTD_SearchAtkMine(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_SearchAtkMine.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_SearchAtkMine.data>();
 		btnSearch.isEnabled=true;
 		// The map opens only when the search found something (refid not -1) and the query flag is
 		// set.
@@ -1094,7 +1094,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1217_GuildTD_SearchOpenMine(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_SearchOpenMine.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_SearchOpenMine.data>();
 		btnSearch.isEnabled=true;
 		if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
 		{

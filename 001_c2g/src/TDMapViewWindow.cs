@@ -319,7 +319,7 @@ public class TDMapViewWindow : BaseWindowWrapper<TDMapViewWindow>
             if (!Singleton<PlayerInforMgr>.Instance.CheckCurrency(PrizeType.Gold, tmpNeedGold))
                 return;
 
-            Singleton<GuildTDMgr>.Instance.Send_C1216_GuildTD_SearchAtkMine();
+            Singleton<GuildTDMgr>.Instance.Send_C1216_GuildTD_SearchAtkMine(false);
         }
         else
         {
@@ -328,7 +328,7 @@ public class TDMapViewWindow : BaseWindowWrapper<TDMapViewWindow>
             if (!Singleton<PlayerInforMgr>.Instance.CheckCurrency(PrizeType.Gold, tmpNeedGold))
                 return;
 
-            Singleton<ActivityTDMgr>.Instance.Send_C1236_STD_SearchAtkMine();
+            Singleton<ActivityTDMgr>.Instance.Send_C1236_STD_SearchAtkMine(false);
         }
 
 

@@ -419,7 +419,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     /// <param name="_msg"></param>
     private void OnDeleteCardResult(NetworkPacket _msg)
     {
-        S_DelCard.data data = _msg.GetPacketData<S_DelCard.data>();
+        c2g.S_DelCard.data data = _msg.GetPacketData<c2g.S_DelCard.data>();
         if (data.success)
         {
             cardListView.RefreshListView();            
@@ -437,7 +437,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     /// <param name="_msg"></param>
     private void OnGetCardInfoResult(NetworkPacket _msg)
     {
-        S_CardInfo.data data = _msg.GetPacketData<S_CardInfo.data>();
+        c2g.S_CardInfo.data data = _msg.GetPacketData<c2g.S_CardInfo.data>();
         int sid = data.card.sId;
         CardInfo cardInfo = Singleton<CardListMgr>.Instance.GetPlayerCardInfo(sid);
         cardListView.RefreshCardView(cardInfo);
@@ -452,7 +452,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     {
         // Re-enabled on any reply, so a failure lets the player try again.
         btnFight.isEnabled = true;
-        S_GuildTD_BeginObtainMine.data data = _msg.GetPacketData<S_GuildTD_BeginObtainMine.data>();
+        c2g.S_GuildTD_BeginObtainMine.data data = _msg.GetPacketData<c2g.S_GuildTD_BeginObtainMine.data>();
         core.ProtoEnum.GeneralErrorResult result = data.result;
         if (result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -466,7 +466,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     private void S1247_STD_BeginObtainMine(NetworkPacket _msg)
     {
         btnFight.isEnabled = true;
-        S_STD_BeginObtainMine.data data = _msg.GetPacketData<S_STD_BeginObtainMine.data>();
+        c2g.S_STD_BeginObtainMine.data data = _msg.GetPacketData<c2g.S_STD_BeginObtainMine.data>();
         core.ProtoEnum.GeneralErrorResult result = data.result;
         if (result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {

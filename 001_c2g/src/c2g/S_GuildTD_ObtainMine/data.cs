@@ -1,0 +1,36 @@
+namespace c2g.S_GuildTD_ObtainMine
+{
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		private core.ProtoEnum.GeneralErrorResult _result = default(core.ProtoEnum.GeneralErrorResult);
+		[global::System.ComponentModel.DefaultValue(default(core.ProtoEnum.GeneralErrorResult))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public core.ProtoEnum.GeneralErrorResult result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+		private int _mineId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"mineId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int mineId
+		{
+			get { return _mineId; }
+			set { _mineId = value; }
+		}
+		private readonly global::System.Collections.Generic.List<core.UniformItem.data> _prizeList = new global::System.Collections.Generic.List<core.UniformItem.data>();
+		[global::ProtoBuf.ProtoMember(3, Name=@"prizeList", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.UniformItem.data> prizeList
+		{
+			get { return _prizeList; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
