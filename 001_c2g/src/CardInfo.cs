@@ -42,6 +42,11 @@ public class CardInfo
 	/// </summary>
 	public List<core.EquipInfo.data> anniversaryEquips = new List<core.EquipInfo.data>();
 
+	/// <summary>
+	/// The signet the card uses and the gems set in it.
+	/// </summary>
+	public CardSignetInfo cardSignet = new CardSignetInfo();
+
 	public void SetData(core.CardInfo.data _data)
 	{
 		data = _data;

@@ -580,7 +580,7 @@ public class CardManualDetailWindow : BaseWindowWrapper<CardManualDetailWindow>
     #region NetWork
     private void OnUnlockCard(CrystalNetClient.NetworkPacket _msg)
     {
-        var _data= _msg.GetPacketData<S_UnlockCard.data>();
+        var _data= _msg.GetPacketData<c2g.S_UnlockCard.data>();
         if (!_data.success)
             return;
         // Any successful unlock switches the window to that card, even if it is not the card being
@@ -595,7 +595,7 @@ public class CardManualDetailWindow : BaseWindowWrapper<CardManualDetailWindow>
     }
     private void OnAddCardchip(CrystalNetClient.NetworkPacket _msg)
     {
-        var _data = _msg.GetPacketData<S_AddCardchip.data>();
+        var _data = _msg.GetPacketData<c2g.S_AddCardchip.data>();
 
         // The chip id is used directly as the lookup key for card manual data.
         CardManualData _cardData = CardManualMgr.Instance.GetCardManualData(_data.chipId);
@@ -608,7 +608,7 @@ public class CardManualDetailWindow : BaseWindowWrapper<CardManualDetailWindow>
     }
     private void OnDelCardchip(CrystalNetClient.NetworkPacket _msg)
     {
-        var _data = _msg.GetPacketData<S_DelCardchip.data>();
+        var _data = _msg.GetPacketData<c2g.S_DelCardchip.data>();
 
         CardManualData _cardData = CardManualMgr.Instance.GetCardManualData(_data.chipId);
         if (_cardData == null)

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using c2g=CrystalNetClient;
+using CrystalNetClient;
 
 public class EquipRedEquipWindow : BaseWindowWrapper<EquipRedEquipWindow>
 {
@@ -90,7 +90,7 @@ public class EquipRedEquipWindow : BaseWindowWrapper<EquipRedEquipWindow>
         }
     }
 
-    private void S1114_RedEquip(c2g.NetworkPacket _msg)
+    private void S1114_RedEquip(NetworkPacket _msg)
     {
         c2g.S_RedEquip.data data = _msg.GetPacketData<c2g.S_RedEquip.data>();
         if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)

@@ -330,7 +330,7 @@ public class EquipRefiningWindow : BaseWindowWrapper<EquipRefiningWindow>
 
     private void S1113_RefineEquip(NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_RefineEquip.data>();
+        var data = _msg.GetPacketData<c2g.S_RefineEquip.data>();
 
         // On failure, or a reply for another piece of equipment, the screen only redraws so costs
         // and the button match the current state.

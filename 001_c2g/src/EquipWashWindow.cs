@@ -667,7 +667,7 @@ public class EquipWashWindow : BaseWindowWrapper<EquipWashWindow>
     // 士兵洗练  
     void S1110_WashEquip(CrystalNetClient.NetworkPacket _msg)
     {
-        S_WashEquip.data data = _msg.GetPacketData<S_WashEquip.data>();
+        c2g.S_WashEquip.data data = _msg.GetPacketData<c2g.S_WashEquip.data>();
         if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.result.ToString());
@@ -704,7 +704,7 @@ public class EquipWashWindow : BaseWindowWrapper<EquipWashWindow>
     // 士兵洗练属性保存  
     void S1111_WashEquipAccept(CrystalNetClient.NetworkPacket _msg)
     {
-        S_WashEquipAccept.data data = _msg.GetPacketData<S_WashEquipAccept.data>();
+        c2g.S_WashEquipAccept.data data = _msg.GetPacketData<c2g.S_WashEquipAccept.data>();
         // On a failed save the window stays in Washing with the results still shown.
         if (data.succ)
         {

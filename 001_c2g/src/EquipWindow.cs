@@ -192,7 +192,7 @@ public class EquipWindow : BaseWindowWrapper<EquipWindow>
     }
     void OnTakedownEquip(NetworkPacket _msg)
     {
-        S_TakedownEquip.data dat = _msg.GetPacketData<S_TakedownEquip.data>();
+        c2g.S_TakedownEquip.data dat = _msg.GetPacketData<c2g.S_TakedownEquip.data>();
         // A failed takedown is dropped without a tip, unlike a failed puton.
         if (!dat.success)
             return;
@@ -201,7 +201,7 @@ public class EquipWindow : BaseWindowWrapper<EquipWindow>
     }
     void OnPutonEquip(NetworkPacket _msg)
     {
-        S_PutonEquip.data dat = _msg.GetPacketData<S_PutonEquip.data>();
+        c2g.S_PutonEquip.data dat = _msg.GetPacketData<c2g.S_PutonEquip.data>();
         if (!dat.success)
         {
             BaseWindowWrapper<CenterTipsWindow>.instance.AddFadeTips(Color.white, GameMessage.GetLang("TakeOnEquipTipsFail"));
@@ -214,7 +214,7 @@ public class EquipWindow : BaseWindowWrapper<EquipWindow>
     }
     void OnS0850_PutonEquipSpecial(NetworkPacket _msg)
     {
-        S_PutonEquipSpecial.data dat = _msg.GetPacketData<S_PutonEquipSpecial.data>();
+        c2g.S_PutonEquipSpecial.data dat = _msg.GetPacketData<c2g.S_PutonEquipSpecial.data>();
         if (!dat.success)
         {
             BaseWindowWrapper<CenterTipsWindow>.instance.AddFadeTips(Color.white, GameMessage.GetLang("TakeOnEquipTipsFail"));

@@ -120,7 +120,7 @@ public class GuardianSelectWindow : BaseWindowWrapper<GuardianSelectWindow>
 	private void S11a7_IntoBattle(CrystalNetClient.NetworkPacket _msg)
 	{
 		// Failed replies are ignored and leave the list as it was.
-		S_IntoBattle.data rev = _msg.GetPacketData<S_IntoBattle.data>();
+		c2g.S_IntoBattle.data rev = _msg.GetPacketData<c2g.S_IntoBattle.data>();
 		if (rev.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			OnSetValue();
@@ -130,7 +130,7 @@ public class GuardianSelectWindow : BaseWindowWrapper<GuardianSelectWindow>
 	//成功离战
 	private void S11a8_OutBattle(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_OutBattle.data rev = _msg.GetPacketData<S_OutBattle.data>();
+		c2g.S_OutBattle.data rev = _msg.GetPacketData<c2g.S_OutBattle.data>();
 		if (rev.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			OnSetValue();
@@ -139,7 +139,7 @@ public class GuardianSelectWindow : BaseWindowWrapper<GuardianSelectWindow>
 
 	private void S11a9_PutOnPet(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_PutOnPet.data rev = _msg.GetPacketData<S_PutOnPet.data>();
+		c2g.S_PutOnPet.data rev = _msg.GetPacketData<c2g.S_PutOnPet.data>();
 		if (rev.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			OnSetValue();
@@ -148,7 +148,7 @@ public class GuardianSelectWindow : BaseWindowWrapper<GuardianSelectWindow>
 
 	private void S11aa_UninstallPet(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_UninstallPet.data rev = _msg.GetPacketData<S_UninstallPet.data>();
+		c2g.S_UninstallPet.data rev = _msg.GetPacketData<c2g.S_UninstallPet.data>();
 		if (rev.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			OnSetValue();

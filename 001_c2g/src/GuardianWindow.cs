@@ -386,7 +386,7 @@ public class GuardianWindow : BaseWindowWrapper<GuardianWindow>
 
     void OnUpgradeGuardian(CrystalNetClient.NetworkPacket _msg)
     {
-        S_UpgradeGuardian.data packet = _msg.GetPacketData<S_UpgradeGuardian.data>();
+        c2g.S_UpgradeGuardian.data packet = _msg.GetPacketData<c2g.S_UpgradeGuardian.data>();
         trainProxy.OnUpgradeGuardian(packet);
     }
 
@@ -399,7 +399,7 @@ public class GuardianWindow : BaseWindowWrapper<GuardianWindow>
 
     void S11a4_SynthesisPet(CrystalNetClient.NetworkPacket _msg)
     {
-        S_SynthesisPet.data packet = _msg.GetPacketData<S_SynthesisPet.data>();
+        c2g.S_SynthesisPet.data packet = _msg.GetPacketData<c2g.S_SynthesisPet.data>();
         if (packet.result == GeneralErrorResult.GENERAL_SUCCESS)
         {
             tgGuaridan.value = true;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The player's bag: items, card fragments and runes by ID with their counts, and equipment.
 /// </summary>
-public class ItemMgr : Singleton<ItemMgr>
+public partial class ItemMgr : Singleton<ItemMgr>
 {
 	public Dictionary<int, int> itemList = new Dictionary<int, int>();
 

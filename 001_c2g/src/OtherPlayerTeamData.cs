@@ -36,7 +36,7 @@ public class OtherPlayerTeamData
 	/// data.cards is laid out positionally: 4 battle slots, then 3 reserve slots, then one card per
 	/// cheer. For example, cheer 0 is cards[7].
 	/// </summary>
-	public void SetData(CardTeamInfo.data data)
+	public void SetData(core.CardTeamInfo.data data)
 	{
 		// Every camp gets an entry first so the lookups by campSkill.Camp below find a target. All
 		// cards share this one dictionary.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ProtoEnum;
 using c2g;
 
 //符文展示及更多途径界面
@@ -274,7 +273,7 @@ public class RuneItemWindow : BaseWindowWrapper<RuneItemWindow>
 
     private void OnSynthesisRune(CrystalNetClient.NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_SynthesisRune.data>();
+        var data = _msg.GetPacketData<c2g.S_SynthesisRune.data>();
         if (data.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             // Only the visual effect is played here; the new counts come in through
@@ -285,7 +284,7 @@ public class RuneItemWindow : BaseWindowWrapper<RuneItemWindow>
 
     private void OnPutonRune(CrystalNetClient.NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_PutonRune.data>();
+        var data = _msg.GetPacketData<c2g.S_PutonRune.data>();
         if (data.success)
         {
             var refRune = RefRune.GetRef(itemProxy.itemData.ItemID);

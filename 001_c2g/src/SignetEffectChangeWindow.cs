@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ProtoEnum;
 
 /// <summary>
 /// Short popup listing the stat gain and loss after one gem replaces another; it closes on its own

@@ -27,6 +27,36 @@ public class UIGroup
     }
 
     /// <summary>
+    /// Plays the named effect on the row; StopEffect takes it off.
+    /// </summary>
+    public virtual void PlayEffect(BaseWindow _window, string _effectName, float _scale = 1)
+    {
+        UIWidgetEffect.BeginEffect(_window, _effectName, parent, false).ScaleEffect(_scale);
+    }
+
+    public virtual void StopEffect()
+    {
+        UIWidgetEffect.StopEffect(parent);
+    }
+
+    /// <summary>
+    /// Pressing the row runs _call in place of the earlier press handlers; unless told otherwise
+    /// the click handlers are dropped too.
+    /// </summary>
+    public void SetOnPressCall(EventDelegate.Callback _call, bool _clearClick = true)
+    {
+        if (groupButton == null)
+        {
+            groupButton = parent.AddMissingComponent<UIEventTrigger>();
+        }
+        EventDelegate.Set(groupButton.onPress, _call);
+        if (_clearClick)
+        {
+            groupButton.onClick.Clear();
+        }
+    }
+
+    /// <summary>
     /// A click on the row runs _call in place of the earlier ones; unless told otherwise the
     /// press and release handlers (e.g. a tooltip) are dropped too.
     /// </summary>

@@ -1172,7 +1172,7 @@ public class UpgradeCardWindow : BaseWindowWrapper<UpgradeCardWindow>
     /// <param name="_msg"></param>
     void OnCardLevelUp(NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_CardRankUp.data>();
+        var data = _msg.GetPacketData<c2g.S_CardRankUp.data>();
         
         if (data.result != RankUpResult.RANK_UP_SUCCESS)
         { }

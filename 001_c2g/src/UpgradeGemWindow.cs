@@ -717,7 +717,7 @@ public class UpgradeGemWindow : BaseWindowWrapper<UpgradeGemWindow>
 
 	private void S1606_UpgradeGem(NetworkPacket _msg)
 	{
-		S_UpgradeGem.data packetData = _msg.GetPacketData<S_UpgradeGem.data>();
+		c2g.S_UpgradeGem.data packetData = _msg.GetPacketData<c2g.S_UpgradeGem.data>();
 		core.ProtoEnum.GeneralErrorResult result = packetData.result;
 		if (result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
 		{

@@ -99,7 +99,7 @@ public class UpgradeGuardianNameWindow : BaseWindowWrapper<UpgradeGuardianNameWi
 
     void OnChangeGuardianName(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RenameGuardian.data packet = _msg.GetPacketData<S_RenameGuardian.data>();
+        c2g.S_RenameGuardian.data packet = _msg.GetPacketData<c2g.S_RenameGuardian.data>();
         // A result of 0 is success; any other value is shown as its enum name run through the
         // message table.
         if((int)packet.result == 0)
