@@ -11,7 +11,7 @@ public class ArenaFightInfo : ArenaOpponentInfo
 
 	public GuardianInfo guardianInfo = new GuardianInfo();
 
-	public void SetData(PlayerRankInfo.data rank, int _buildingLevel, GuardianInfo.data _data)
+	public void SetData(core.PlayerRankInfo.data rank, int _buildingLevel, core.GuardianInfo.data _data)
 	{
 		SetData(rank);
 		// A negative building level means there is no building, and pvpBuilding is null.
@@ -100,7 +100,7 @@ public class OtherPlayerTeamData
 			}
 			// Extra equips are grouped by the card sId they are equipped on.
 			Dictionary<long, List<EquipInfo>> equipsByCard = new Dictionary<long, List<EquipInfo>>();
-			foreach (EquipInfo.data equip in data.equipList)
+			foreach (core.EquipInfo.data equip in data.equipList)
 			{
 				if (!equipsByCard.TryGetValue(equip.equipCardId, out var value))
 				{
