@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The player's bag: items, card fragments and runes by ID with their counts, and equipment.
 /// </summary>
-public class ItemMgr : Singleton<ItemMgr>
+public partial class ItemMgr : Singleton<ItemMgr>
 {
 	public Dictionary<int, int> itemList = new Dictionary<int, int>();
 
@@ -12,6 +12,23 @@ public class ItemMgr : Singleton<ItemMgr>
 	public Dictionary<int, int> runeList = new Dictionary<int, int>();
 
 	public List<EquipInfo> equipList = new List<EquipInfo>();
+
+	public Dictionary<int, int> equipChipList = new Dictionary<int, int>();
+
+	public Dictionary<int, int> itemChipList = new Dictionary<int, int>();
+
+	/// <summary>
+	/// The gems held, by their server id.
+	/// </summary>
+	public Dictionary<long, GemInfo> gemInfoList = new Dictionary<long, GemInfo>();
+
+	/// <summary>
+	/// How many gems the bag holds, as bought in the settings.
+	/// </summary>
+	public int limitGemNum;
+
+	// Items already looked at in the bag (by uniform id): their new-mark is off.
+	HashSet<int> checkedItems = new HashSet<int>();
 
 	public void Init()
 	{
@@ -23,6 +40,10 @@ public class ItemMgr : Singleton<ItemMgr>
 		cardChipList.Clear();
 		runeList.Clear();
 		equipList.Clear();
+		equipChipList.Clear();
+		itemChipList.Clear();
+		gemInfoList.Clear();
+		checkedItems.Clear();
 	}
 
 	private static int GetCount(Dictionary<int, int> _list, int _id)
@@ -88,6 +109,10 @@ public class ItemMgr : Singleton<ItemMgr>
 			return Singleton<ItemMgr>.Instance.GetRuneCount(_id);
 		case PrizeType.Equip:
 			return Singleton<ItemMgr>.Instance.GetRefIDList(_id).Count;
+		case PrizeType.Equipchip:
+			return GetCount(Singleton<ItemMgr>.Instance.equipChipList, _id);
+		case PrizeType.ItemChip:
+			return GetCount(Singleton<ItemMgr>.Instance.itemChipList, _id);
 		default:
 			return 0;
 		}
@@ -154,5 +179,214 @@ public class ItemMgr : Singleton<ItemMgr>
 			}
 		}
 		return num;
+	}
+
+	/// <summary>
+	/// How much of a cost the player holds; the same count as GetItemCount.
+	/// </summary>
+	public static int GetConsumeCount(PrizeType _type, int _id)
+	{
+		return GetItemCount(_type, _id);
+	}
+
+	/// <summary>
+	/// True when the player holds _count (and _extra more) of that kind. When not, and _showTip is
+	/// set, the player is told so; for crystal, with the offer to go and recharge.
+	/// </summary>
+	public static bool CheckItemCount(PrizeType _type, int _count, int _id = 0, bool _showTip = true, int _extra = 0)
+	{
+		if (GetItemCount(_type, _id) >= _count + _extra)
+		{
+			return true;
+		}
+		if (_showTip)
+		{
+			if (_type == PrizeType.Crystal)
+			{
+				BaseWindowWrapper<SystemPromptWindow>.instance.OpenAndShowTooltip(GameMessage.GetLang("NoEnough_Crystal"), GameMessage.GetLang("Cancel"), GameMessage.GetLang("GotoNow"), UnityEngineExtends.DoNothing, DefaultOpen.OpenRechargeWindow);
+			}
+			else
+			{
+				GameMessage.ShowMessage("NoEnough_" + _type);
+			}
+		}
+		return false;
+	}
+
+	private static List<RewardStruct> ToRewardList(Dictionary<int, int> _list, PrizeType _type)
+	{
+		List<RewardStruct> list = new List<RewardStruct>();
+		foreach (KeyValuePair<int, int> item in _list)
+		{
+			if (item.Value > 0)
+			{
+				list.Add(new RewardStruct(_type, item.Key, item.Value));
+			}
+		}
+		return list;
+	}
+
+	public List<RewardStruct> GetItemList()
+	{
+		return ToRewardList(itemList, PrizeType.Item);
+	}
+
+	public List<RewardStruct> GetCardChipList()
+	{
+		return ToRewardList(cardChipList, PrizeType.Cardchip);
+	}
+
+	public List<RewardStruct> GetEquipChipList()
+	{
+		return ToRewardList(equipChipList, PrizeType.Equipchip);
+	}
+
+	public List<RewardStruct> GetItemChipList()
+	{
+		return ToRewardList(itemChipList, PrizeType.ItemChip);
+	}
+
+	/// <summary>
+	/// The runes held that are whole runes; GetRuneChipList gives the rest.
+	/// </summary>
+	public List<RewardStruct> GetRuneList()
+	{
+		return ToRewardList(runeList, PrizeType.Rune).FindAll(r => !r.IsChip());
+	}
+
+	public List<RewardStruct> GetRuneChipList()
+	{
+		return ToRewardList(runeList, PrizeType.Rune).FindAll(r => r.IsChip());
+	}
+
+	/// <summary>
+	/// The equipment in the bag, that no card wears, one entry a piece.
+	/// </summary>
+	public List<RewardStruct> GetEquipList()
+	{
+		List<RewardStruct> list = new List<RewardStruct>();
+		foreach (EquipInfo equip in equipList)
+		{
+			if (equip.equipCardId == 0)
+			{
+				list.Add(new RewardStruct(PrizeType.Equip, equip.refId));
+			}
+		}
+		return list;
+	}
+
+	/// <summary>
+	/// The gems held, one entry a kind with its count.
+	/// </summary>
+	public List<RewardStruct> GetGemsList()
+	{
+		Dictionary<int, int> counts = new Dictionary<int, int>();
+		foreach (GemInfo gem in gemInfoList.Values)
+		{
+			counts[gem.gemRefId] = GetCount(counts, gem.gemRefId) + 1;
+		}
+		return ToRewardList(counts, PrizeType.Gem);
+	}
+
+	public int GetAllUnEquipedCount()
+	{
+		return equipList.FindAll((EquipInfo item) => item.equipCardId == 0).Count;
+	}
+
+	public EquipInfo GetEquipInfo(long _sid)
+	{
+		return equipList.Find((EquipInfo item) => item.sId == _sid);
+	}
+
+	/// <summary>
+	/// The gems held against the bag's limit, as "count/limit".
+	/// </summary>
+	public string GemCountView()
+	{
+		return string.Format("{0}/{1}", gemInfoList.Count, limitGemNum);
+	}
+
+	/// <summary>
+	/// The bag's gem limit is raised in the settings.
+	/// </summary>
+	public void PopToBuyGemNum()
+	{
+		GameMessage.ShowMessage("GemBagFull");
+	}
+
+	/// <summary>
+	/// Marks the item as looked at in the bag.
+	/// </summary>
+	public void SetItemCheck(int _uniformId)
+	{
+		checkedItems.Add(_uniformId);
+	}
+
+	public void Send_UseItem(int _itemId, int _count)
+	{
+		Launch.session.Send(make_C0805_UseItem.Make(_itemId, _count));
+	}
+
+	public void Send_SellItem(int _uniformId, int _count)
+	{
+		Launch.session.Send(make_C0803_SellItem.Make(_uniformId, _count));
+	}
+
+	/// <summary>
+	/// Opens a chest that lets the player choose: _count of the chosen item.
+	/// </summary>
+	public void Send_SelectItem(int _chestId, RewardStruct _item, int _count)
+	{
+		List<int> items = new List<int>();
+		for (int i = 0; i < _count; i++)
+		{
+			items.Add(_item.UniformID);
+		}
+		Launch.session.Send(make_C0807_SelectItem.Make(_chestId, items));
+	}
+
+	public void Send_SynthesisCard(int _chipId, int _count)
+	{
+		Launch.session.Send(make_C0834_SynthesisCard.Make(_chipId, _count));
+	}
+
+	public void Send_SynthesisItem(int _itemId, int _count)
+	{
+		Launch.session.Send(make_C0844_SynthesisItem.Make(_itemId, _count));
+	}
+
+	public void Send_SynthesisEquip(int _equipId, int _count)
+	{
+		Launch.session.Send(make_C0846_SynthesisEquip.Make(_equipId, _count));
+	}
+
+	public void Send_SynthesisRune(int _runeId, int _count)
+	{
+		Launch.session.Send(make_C0862_SynthesisRune.Make(_runeId, _count));
+	}
+
+	/// <summary>
+	/// The pieces of that equipment that could be given in an exchange: those in the bag that no
+	/// card wears.
+	/// </summary>
+	public int GetExchangeEquipCount(int _refId)
+	{
+		return equipList.FindAll((EquipInfo item) => item.refId == _refId && item.equipCardId == 0).Count;
+	}
+
+	/// <summary>
+	/// Reminds the player of a gold card waiting in the bag to be used.
+	/// </summary>
+	public void CheckGoldCard()
+	{
+		foreach (KeyValuePair<int, int> item in itemList)
+		{
+			RefItem refItem = RefItem.GetRefItem(item.Key);
+			if (item.Value > 0 && refItem != null && refItem.ItemUseType == ItemUseType.GoldCard)
+			{
+				GameMessage.ShowMessage("GoldCardInBag");
+				return;
+			}
+		}
 	}
 }

@@ -21,12 +21,12 @@ public class RecyleMgr : Singleton<RecyleMgr>
 
     public void Send_C031e_EquipRebirth(long _equipSid)
     {
-        Launch.session.Send(make_C031e_EquipRebirth.Make(_equipSid));
+        Launch.session.Send(make_C031e_EquipRebirth.Make((int)_equipSid));
     }
 
     public void Send_C0319_CardRebirth(long _cardSid, int _rebirthValue)
     {
-        Launch.session.Send(make_C0319_CardRebirth.Make(_cardSid, _rebirthValue));
+        Launch.session.Send(make_C0319_CardRebirth.Make((int)_cardSid, _rebirthValue));
     }
 
     public void Send_C031b_CompositeItem(List<int> _itemIdList, List<int> _recyleIdList)

@@ -13,6 +13,7 @@ public class ShopItemGroup : UIGroup
     UILabelEx lblPrice;
     UISprite sptMoneyType;
     GameObject soldOut;
+    UILabelEx lblRemainTime;
 
     public override void InitGroup(GameObject _parent)
     {
@@ -22,6 +23,7 @@ public class ShopItemGroup : UIGroup
         lblPrice = _parent.GetChildControl<UILabelEx>("Lbl_Price");
         sptMoneyType = _parent.GetChildControl<UISprite>("Lbl_Price/Spt_Icon");
         soldOut = _parent.GetChildControl<Transform>("Spt_SoldOut").gameObject;
+        lblRemainTime = _parent.GetChildControl<UILabelEx>("Lbl_RemainTime");
         SetOnClickCall(OnClick);
     }
 
@@ -42,6 +44,21 @@ public class ShopItemGroup : UIGroup
         RefIcon.SetSprite(sptMoneyType, PluginSingleton<GeneralDefine>.Instance.GetCurrencyIcon(goods.moneyType));
         soldOut.SetActive(goods.isSoldout);
         RefreshPriceColor();
+        RefreshRemainTime();
+    }
+
+    /// <summary>
+    /// The time left of a limited-time offer, as h:mm:ss; empty for other goods.
+    /// </summary>
+    public void RefreshRemainTime()
+    {
+        if (goods == null || (goods.storeType != StoreType.LimitedStore && goods.storeType != StoreType.LimitedLevelStore))
+        {
+            lblRemainTime.text = string.Empty;
+            return;
+        }
+        int sec = goods.GetRemainTime();
+        lblRemainTime.text = string.Format("{0}:{1:D2}:{2:D2}", sec / 3600, sec / 60 % 60, sec % 60);
     }
 
     public void RefreshPriceColor()

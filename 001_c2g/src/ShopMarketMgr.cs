@@ -1,49 +1,166 @@
+using System;
 using System.Collections.Generic;
+using CrystalNetClient;
 
 /// <summary>
-/// The market: which tabs have something new, and whether a new gift waits to be seen.
+/// The market: the goods of each store as the server last sent them (asked for the first time a
+/// store is shown), buying, refreshing a store, which tabs have something new, and whether a new
+/// gift waits to be seen.
 /// </summary>
 public class ShopMarketMgr : Singleton<ShopMarketMgr>
 {
-	public bool viewNewGift;
+    public bool viewNewGift;
 
-	private Dictionary<MarketTab, bool> redTags = new Dictionary<MarketTab, bool>();
+    /// <summary>
+    /// The limited-time offer shown in its own window, while it is open.
+    /// </summary>
+    public StoreGoods viewGoods;
 
-	public void Init()
-	{
-	}
+    private Dictionary<MarketTab, bool> redTags = new Dictionary<MarketTab, bool>();
 
-	public void Clear()
-	{
-		viewNewGift = false;
-		redTags.Clear();
-	}
+    private Dictionary<StoreType, List<StoreGoods>> stores = new Dictionary<StoreType, List<StoreGoods>>();
 
-	public bool GetRedTagState(MarketTab _tab)
-	{
-		bool value;
-		return redTags.TryGetValue(_tab, out value) && value;
-	}
+    private Dictionary<StoreType, StoreNextRefreshTime> refreshTimes = new Dictionary<StoreType, StoreNextRefreshTime>();
 
-	/// <summary>
-	/// Marks a tab as having something new, or as seen; the main window recounts its badge.
-	/// </summary>
-	public void SetRedTagState(MarketTab _tab, bool _show)
-	{
-		redTags[_tab] = _show;
-		WinMsg.SendMsg(WinMsgType.ShopMarketUpdate);
-	}
+    public void Init()
+    {
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(9, 0x10, OnStoreGoodsList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(9, 0x19, OnUpdateStoreGoodsInfo, true);
+    }
 
-	public int GetRedTagCount()
-	{
-		int num = 0;
-		foreach (bool value in redTags.Values)
-		{
-			if (value)
-			{
-				num++;
-			}
-		}
-		return num;
-	}
+    public void Clear()
+    {
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(9, 0x10, OnStoreGoodsList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(9, 0x19, OnUpdateStoreGoodsInfo);
+        viewNewGift = false;
+        viewGoods = null;
+        redTags.Clear();
+        stores.Clear();
+        refreshTimes.Clear();
+    }
+
+    public bool GetRedTagState(MarketTab _tab)
+    {
+        bool value;
+        return redTags.TryGetValue(_tab, out value) && value;
+    }
+
+    /// <summary>
+    /// Marks a tab as having something new, or as seen; the main window recounts its badge.
+    /// </summary>
+    public void SetRedTagState(MarketTab _tab, bool _show)
+    {
+        redTags[_tab] = _show;
+        WinMsg.SendMsg(WinMsgType.ShopMarketUpdate);
+    }
+
+    public int GetRedTagCount()
+    {
+        int num = 0;
+        foreach (bool value in redTags.Values)
+        {
+            if (value)
+            {
+                num++;
+            }
+        }
+        return num;
+    }
+
+    /// <summary>
+    /// The goods of a store; the first time, an empty list while the server is asked for them
+    /// (the store's list arrives as its own message).
+    /// </summary>
+    public List<StoreGoods> GetStoreGoodsList(StoreType _storeType)
+    {
+        List<StoreGoods> list;
+        if (!stores.TryGetValue(_storeType, out list))
+        {
+            list = new List<StoreGoods>();
+            stores[_storeType] = list;
+            Launch.session.Send(make_C0910_StoreGoodsList.Make((int)_storeType));
+        }
+        return list;
+    }
+
+    /// <summary>
+    /// The limited-time offers still on sale, of both limited stores.
+    /// </summary>
+    public List<StoreGoods> GetAllLimitGoods()
+    {
+        List<StoreGoods> list = new List<StoreGoods>();
+        foreach (StoreType type in new StoreType[] { StoreType.LimitedStore, StoreType.LimitedLevelStore })
+        {
+            List<StoreGoods> goods;
+            if (stores.TryGetValue(type, out goods))
+            {
+                list.AddRange(goods.FindAll(g => !g.isSoldout && g.GetRemainTime() > 0));
+            }
+        }
+        return list;
+    }
+
+    public StoreGoods GetLimitGoods(int _uniqueId)
+    {
+        return GetAllLimitGoods().Find(g => g.uniqueId == _uniqueId);
+    }
+
+    public StoreGoods GetSecretStoreGoods(StoreType _storeType, int _uniqueId)
+    {
+        List<StoreGoods> list;
+        return stores.TryGetValue(_storeType, out list) ? list.Find(g => g.uniqueId == _uniqueId) : null;
+    }
+
+    /// <summary>
+    /// When the store's goods are renewed next; null while not known.
+    /// </summary>
+    public StoreNextRefreshTime GetStoreNextRefreshTime(StoreType _storeType)
+    {
+        StoreNextRefreshTime time;
+        refreshTimes.TryGetValue(_storeType, out time);
+        return time;
+    }
+
+    /// <summary>
+    /// Asks for new goods in that store now; the new list arrives as the store's list.
+    /// </summary>
+    public void ManualRefreshStore(StoreType _storeType)
+    {
+        Launch.session.Send(make_C0911_RefreshStoreGoods.Make((int)_storeType));
+    }
+
+    public void Send_BuySecretStoreGoods(StoreType _storeType, int _goodsIdx, int _count, int _uniqueId)
+    {
+        Launch.session.Send(make_C0918_BuyStoreGoods.Make((int)_storeType, _goodsIdx, _count, _uniqueId));
+    }
+
+    private void OnStoreGoodsList(NetworkPacket _msg)
+    {
+        c2g.S_StoreGoodsList.data data = _msg.GetPacketData<c2g.S_StoreGoodsList.data>();
+        StoreType storeType = (StoreType)data.storeType;
+        List<StoreGoods> list = new List<StoreGoods>();
+        for (int i = 0; i < data.list.Count; i++)
+        {
+            list.Add(new StoreGoods(storeType, i, data.list[i]));
+        }
+        stores[storeType] = list;
+    }
+
+    private void OnUpdateStoreGoodsInfo(NetworkPacket _msg)
+    {
+        c2g.S_UpdateStoreGoodsInfo.data data = _msg.GetPacketData<c2g.S_UpdateStoreGoodsInfo.data>();
+        List<StoreGoods> list;
+        if (stores.TryGetValue((StoreType)data.storeType, out list) && data.goodsIdx >= 0 && data.goodsIdx < list.Count)
+        {
+            list[data.goodsIdx].SetInfo(data.info);
+        }
+    }
+}
+
+/// <summary>
+/// When a store's goods are renewed next.
+/// </summary>
+public class StoreNextRefreshTime
+{
+    public DateTime refreshTime;
 }

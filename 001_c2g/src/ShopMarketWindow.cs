@@ -123,36 +123,36 @@ public class ShopMarketWindow : BaseWindowWrapper<ShopMarketWindow>
     protected override void OnPreOpen()
     {
         base.OnPreOpen();
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.ShopGoods,
-            (int) Shop.StoreGoodsList, OnStoreGoodsList);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.ShopGoods,
-            (int) Shop.UpdateStoreGoodsInfo,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(9,
+            0x10, OnStoreGoodsList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(9,
+            0x19,
             OnUpdateStoreGoodsInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerCrystal, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerCrystalBuyed, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerGold, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerSoulStone, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Player, (int) Player.PlayerVip,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2,
+            3, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2,
+            14, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2,
+            3, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2,
+            11, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 0x10,
             OnPlayerVipChange);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.ShopGoods,
-            (int) Shop.S_UpdateStoreRefreshTime, S0952_UpdateStoreRefreshTime);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Activity,
-            (int) Activity.RebateStorePanel, S0c2c_RebateStorePanel);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Activity,
-            (int) Activity.UpdateActivityIcon, OnUpdateActivityIcon);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Bag,
-            (int) ItemMgrCode.AddItems, OnAddItem);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Bag,
-            (int) ItemMgrCode.DelItems,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(9,
+            0x52, S0952_UpdateStoreRefreshTime);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12,
+            0x2c, S0c2c_RebateStorePanel);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12,
+            17, OnUpdateActivityIcon);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(8,
+            0x20, OnAddItem);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(8,
+            0x21,
             OnDelItem);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int) CrystalPacketType.Player,
-            (int) PlayerMgrCode.PlayerVip, OnUpdateVipInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2,
+            0x10, OnUpdateVipInfo);
 
         BaseWindowWrapper<PlayerResourceBarWindow>.instance.SwitchWindow(ToggleWindow.Shop);
         btnPrivilegeGift.gameObject.SetActive(PluginSingleton<VersionMgr>.Instance.openVipView);
@@ -171,36 +171,36 @@ public class ShopMarketWindow : BaseWindowWrapper<ShopMarketWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.ShopGoods,
-            (int) Shop.StoreGoodsList, OnStoreGoodsList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.ShopGoods,
-            (int) Shop.UpdateStoreGoodsInfo,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(9,
+            0x10, OnStoreGoodsList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(9,
+            0x19,
             OnUpdateStoreGoodsInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerCrystal, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerCrystalBuyed, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerGold, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Player,
-            (int) Player.UpdatePlayerSoulStone, OnCurrencyChange);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Player, (int) Player.PlayerVip,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2,
+            3, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2,
+            14, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2,
+            3, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2,
+            11, OnCurrencyChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 0x10,
             OnPlayerVipChange);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.ShopGoods,
-            (int) Shop.S_UpdateStoreRefreshTime, S0952_UpdateStoreRefreshTime);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Activity,
-            (int) Activity.RebateStorePanel, S0c2c_RebateStorePanel);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Activity,
-            (int) Activity.UpdateActivityIcon, OnUpdateActivityIcon);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Bag,
-            (int) ItemMgrCode.AddItems, OnAddItem);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Bag,
-            (int) ItemMgrCode.DelItems,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(9,
+            0x52, S0952_UpdateStoreRefreshTime);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12,
+            0x2c, S0c2c_RebateStorePanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12,
+            17, OnUpdateActivityIcon);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(8,
+            0x20, OnAddItem);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(8,
+            0x21,
             OnDelItem);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int) CrystalPacketType.Player,
-            (int) PlayerMgrCode.PlayerVip, OnUpdateVipInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2,
+            0x10, OnUpdateVipInfo);
 
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
         Launch.TimerInSecond -= UpdateInSecond;
@@ -394,13 +394,13 @@ public class ShopMarketWindow : BaseWindowWrapper<ShopMarketWindow>
     private void RefreshRollNum()
     {
         lblRefreshRoll.SetActive(togViewType == MarketTab.Secret);
-        int num = Singleton<ItemMgr>.Instance.GetItemCount((int) SpecialItemId.RefreshStoreCountItemId);
+        int num = Singleton<ItemMgr>.Instance.GetItemCount(2002);
         lblRefreshRoll.text = num.ToString();
         // The refresh-item count turns red at zero and otherwise returns to the colour read from
         // the prefab when the controls were set up.
         lblRefreshRoll.color = num != 0 ? origRollColor : Color.red;
         RefIcon.SetSprite(sptRefreshRoll,
-            RefUniformItem.GetItemIconID(PrizeType.Item, (int) SpecialItemId.RefreshStoreCountItemId));
+            RefUniformItem.GetItemIconID(PrizeType.Item, 2002));
     }
 
     private void CheckUnlock()
@@ -417,10 +417,10 @@ public class ShopMarketWindow : BaseWindowWrapper<ShopMarketWindow>
     private void OnOpenVipUpgrade(object[] _objs)
     {
         // The VIP gift guide plays once, and is marked finished right after it opens.
-        if (!Singleton<GameGuideMgr>.Instance.AlreadyGuide((int) SubGuideId.IDVipGift))
+        if (!Singleton<GameGuideMgr>.Instance.AlreadyGuide(1301))
         {
             BaseWindowWrapper<NpcGuideWindow>.instance.OpenNpcGuide("VipGiftTip");
-            Singleton<GameGuideMgr>.Instance.FinishGuideGroup((int) SubGuideId.IDVipGift, true);
+            Singleton<GameGuideMgr>.Instance.FinishGuideGroup(1301, true);
         }
     }
 

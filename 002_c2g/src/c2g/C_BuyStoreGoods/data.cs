@@ -39,6 +39,15 @@ namespace c2g.C_BuyStoreGoods
 			get { return _goodsCount; }
 			set { _goodsCount = value; }
 		}
+
+		private int _uniqueId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = false, Name=@"uniqueId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int uniqueId
+		{
+			get { return _uniqueId; }
+			set { _uniqueId = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
