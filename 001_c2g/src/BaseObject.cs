@@ -17,6 +17,12 @@ public class BaseObject : MonoBehaviour
 
     public ActorView actorView;
 
+    /// <summary>
+    /// The attack speed the animations and effects play at.
+    /// </summary>
+    [System.NonSerialized]
+    public float atkSpeedRate = 1;
+
     public Vector3 position
     {
         get { return transform.position; }
@@ -41,6 +47,14 @@ public class BaseObject : MonoBehaviour
     public virtual void InitActorView()
     {
         actorView = new ActorView(gameObject, this);
+    }
+
+    /// <summary>
+    /// Whether a replacement material (a skill's look) is on; none is headless.
+    /// </summary>
+    public bool InReplaceMaterial()
+    {
+        return false;
     }
 
     public ObjectType GetObjectType()

@@ -115,7 +115,7 @@ public class BulletBasic : MonoBehaviour {
             }
         }
         Singleton<GFXPlay>.Instance.Stop(gameObject, projectileName);
-        UnityEngine.UnityEngineExtends.Destroy(gameObject);
+        UnityEngineExtends.Destroy(gameObject);
     }
 
     /// <summary>

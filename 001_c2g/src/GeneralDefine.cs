@@ -57,6 +57,7 @@ public partial class GeneralDefine : PluginSingleton<GeneralDefine>
     public int MaxStrongholdAmount = 3;
     public int MinReturnTime = 600;
     public int OnceBuySweep = 10;
+    public int NormalAttackSkillId = 1;
     public int ProtectHatred = 100;
     public int RichRiskMaxHeight = 8;
     public int RichRiskMaxWidth = 8;

@@ -935,7 +935,7 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
         {
             return;
         }
-        if (addTarget.roleType != RoleType.Player)
+        if (addTarget.roleType != RoleType.Normal)
         {
             return;
         }
@@ -964,7 +964,7 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
         {
             return;
         }
-        if (checkTarget.roleType != RoleType.Player)
+        if (checkTarget.roleType != RoleType.Normal)
         {
             return;
         }
@@ -991,7 +991,7 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
             {
                 continue;
             }
-            if (objTmp.roleType != RoleType.Player)
+            if (objTmp.roleType != RoleType.Normal)
             {
                 continue;
             }
@@ -1023,7 +1023,7 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
             {
                 continue;
             }
-            if (objTmp.roleType != RoleType.Player)
+            if (objTmp.roleType != RoleType.Normal)
             {
                 continue;
             }
@@ -1175,9 +1175,9 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
         Vector3 vecDir;
         switch (_standId)
         {
-            case (int)StandType.FORWARD: vecDir = Vector3.forward; break;
-            case (int)StandType.LEFT: vecDir = Vector3.left; break;
-            case (int)StandType.RIGHT: vecDir = Vector3.right; break;
+            case (int)StandType.Before: vecDir = Vector3.forward; break;
+            case (int)StandType.BeforePlus: vecDir = Vector3.left; break;
+            case (int)StandType.Middle: vecDir = Vector3.right; break;
             default: vecDir = Vector3.back; break;
         }
         // Offsets the stand slot from the formation centre by StandRadius along the rotated
@@ -1192,9 +1192,9 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
         Vector3 vecDir;
         switch (_standId)
         {
-            case (int)StandType.FORWARD: vecDir = Vector3.back; break;
-            case (int)StandType.LEFT: vecDir = Vector3.right; break;
-            case (int)StandType.RIGHT: vecDir = Vector3.left; break;
+            case (int)StandType.Before: vecDir = Vector3.back; break;
+            case (int)StandType.BeforePlus: vecDir = Vector3.right; break;
+            case (int)StandType.Middle: vecDir = Vector3.left; break;
             default: vecDir = Vector3.forward; break;
         }
         // Inverse of GetStandPos: each direction is the opposite of the one used there, so passing

@@ -13,4 +13,16 @@ public static class RefIcon
         }
         _sprite.spriteName = _spriteName;
     }
+
+    /// <summary>
+    /// The icon of a card, by the card's id.
+    /// </summary>
+    public static void SetSprite(this UISprite _sprite, int _cardId)
+    {
+        RefCard refCard = RefCard.GetCardData(_cardId);
+        if (refCard != null)
+        {
+            SetSprite(_sprite, refCard.Icon);
+        }
+    }
 }

@@ -12,7 +12,7 @@ public class RefSkillInfo : SQLDataBase<int, RefSkillInfo>
     public string Introduce;
     public string IconId;
     public int CastDistance;
-    public SelectConditions CastTarget;
+    public CastTarget CastTarget;
     public SelectConditions SelectConditions;
     public SettleType SettleType;
     public SettlePos SettlePos;
@@ -49,7 +49,7 @@ public class RefSkillInfo : SQLDataBase<int, RefSkillInfo>
         Introduce = GetString("Introduce");
         IconId = GetString("IconId");
         CastDistance = GetInt("CastDistance");
-        CastTarget = (SelectConditions)GetEnum("CastTarget", typeof(SelectConditions));
+        CastTarget = (CastTarget)GetEnum("CastTarget", typeof(CastTarget));
         SelectConditions = (SelectConditions)GetEnum("SelectConditions", typeof(SelectConditions));
         SettleType = (SettleType)GetEnum("SettleType", typeof(SettleType));
         SettlePos = (SettlePos)GetEnum("SettlePos", typeof(SettlePos));

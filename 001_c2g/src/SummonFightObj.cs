@@ -27,7 +27,7 @@ public class SummonFightObj : PlayerFightObj {
         // seconds; a non-numeric value makes int.Parse throw here.
         lifeTime = int.Parse(refSkillInfo.ExtraParameter) / 10000.0f;
         //设置为召唤类型
-        roleType = refSkillInfo.SettleType == SettleType.Summon ? RoleType.Summon : RoleType.Buff;
+        roleType = refSkillInfo.SettleType == SettleType.Summon ? RoleType.Summon : RoleType.Mirror;
     }
 
     /// <summary>

@@ -43,6 +43,14 @@ public static class UnityEngineExtends
         _com.gameObject.SetActive(_active);
     }
 
+    /// <summary>
+    /// Puts the object and all its children on the layer.
+    /// </summary>
+    public static void SetLayer(this GameObject _go, int _layer)
+    {
+        NGUITools.SetLayer(_go, _layer);
+    }
+
     public static void Destroy(this GameObject _go)
     {
         if (_go != null)

@@ -40,9 +40,9 @@ namespace Command
                 Send.SendMsg( SendType.CmdSetRotation, actor.sid, Quaternion.LookRotation( Unity.SetY( prePos ) - Unity.SetY( actor.position ) ) );
             }
 
-            // Single-target skills play the SpellOne pose; every other attack type plays
-            // SpellMore.
-            StateName sn = (preAttackType == AttackType.SkillOne) ? StateName.SpellOne : StateName.SpellMore;
+            // Single-target skills play the first skill's pre-cast pose; every other attack type plays
+            // the second's.
+            StateName sn = (preAttackType == AttackType.SkillOne) ? StateName.skillOnePre : StateName.skillTwoPre;
             Send.SendMsg( SendType.CmdPreSkill, actor.sid, sn, effectName, alertEffectName, alertEffectPos, alertEffectScale, prePos );
 
             if (!string.IsNullOrEmpty( skillAudio ))
