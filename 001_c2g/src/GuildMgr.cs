@@ -284,8 +284,8 @@ public class GuildMgr : Singleton<GuildMgr>
     private void OnRequireJoinGuild(CrystalNetClient.NetworkPacket _msg)
     {
         c2g.S_RequestJoinGuild.data tempmessage = _msg.GetPacketData<c2g.S_RequestJoinGuild.data>();
-        // Only a Requested result marks the guild. Other results leave the flags untouched.
-        if (tempmessage.result == core.ProtoEnum.GuildJoinResult.Requested)
+        // Only a successful request marks the guild. Other results leave the flags untouched.
+        if (tempmessage.result == core.ProtoEnum.GuildJoinResult.GuildJoin_Success)
         {
             // The searched guild and the browse list are separate objects, so both are flagged to
             // keep both views consistent.

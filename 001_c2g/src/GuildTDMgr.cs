@@ -11,6 +11,7 @@ using UnityEngine;
 /// </summary>
 public class GuildTDMgr : Singleton<GuildTDMgr>
 {
+    public static Action<TDMineInfo> onMineDone;
     public int useTdTimes;
     public List<TDMineInfo> tdMineInfos = new List<TDMineInfo>();
     public int lastRefMineId = 0;
@@ -37,6 +38,7 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         {
             teamDatas_Temp[i] = new CardTeamData((TeamType)(9 + i));
         }
+        EventDelegate.Add(WindowManager.Instance.onUpdate, OnRefreshTime);
     }
 
     public void Clear()
@@ -48,6 +50,7 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x23, S1223_QueryDefenceRecordList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x24, S1224_QueryDefenceRecordDetail);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x26, S1226_GuildTD_ObtainMine);
+        EventDelegate.Remove(WindowManager.Instance.onUpdate, OnRefreshTime);
         tdMineInfos.Clear();
         recordList.Clear();
         currentCollect = new TDMineInfo();
@@ -90,6 +93,14 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         return list;
     }
 
+    /// <summary>
+    /// The card defends one of the player's mines.
+    /// </summary>
+    public bool IsExistTDDefenceTeamBySid(int _cardSid)
+    {
+        return tdMineInfos.Exists(mine => mine.GetSelfGarrisonCards().Contains(_cardSid));
+    }
+
     public bool IsExistTDTeamBySid(int _sid)
     {
         return Array.Exists(teamDatas_Temp, team => team.IsExistTeamBySid(_sid));
@@ -127,6 +138,24 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         int addPrice = RefFactor.GetRefFactor("TD_SearchMineCost_Adv").Value;
         int limitPrice = RefFactor.GetRefFactor("TD_SearchMineCost_UpLim").Value;
         return Mathf.Min(basePrice + addPrice * useTdTimes, limitPrice);
+    }
+
+    /// <summary>
+    /// A collecting mine whose time is over is done, once.
+    /// </summary>
+    private void OnRefreshTime()
+    {
+        foreach (TDMineInfo mineInfo in tdMineInfos)
+        {
+            if (mineInfo.mineId > 0 && mineInfo.status == TDMineStatus.Collecting && DateTime.Now > mineInfo.endTime)
+            {
+                mineInfo.status = TDMineStatus.Done;
+                if (onMineDone != null)
+                {
+                    onMineDone(mineInfo);
+                }
+            }
+        }
     }
 
     private void RefreshMineInfo(core.TDMineInfo.data _data)

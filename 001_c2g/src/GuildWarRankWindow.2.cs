@@ -180,7 +180,7 @@ public class GuildWarRewardWindow:BaseWindowWrapper<GuildWarRewardWindow>
             // RefMail.GetRef must find the prize's MailID, because the result is dereferenced
             // without a null check. The lower and upper limits give the rank span the reward row
             // covers.
-            info.SetData(RefMail.GetRef(rank.MailID).PrizeID, rank.RankLowerLimit, rank.RankUpperLimit);
+            info.SetData(RefReward.GetRewardList(RefMail.GetRef(rank.MailID).PrizeID), rank.RankLowerLimit, rank.RankUpperLimit);
             rewardGroup.SetGroupValue(info);
         }
     }
@@ -212,7 +212,7 @@ public class GuildWarRewardWindow:BaseWindowWrapper<GuildWarRewardWindow>
 	        ActivityRewardGroup rewardGroup = new ActivityRewardGroup();
             rewardGroup.InitGroup(group);
 	       RankRewardInfo info = new RankRewardInfo();
-            info.SetData(RefMail.GetRef(rank.MailID).PrizeID, rank.RankLowerLimit, rank.RankUpperLimit);
+            info.SetData(RefReward.GetRewardList(RefMail.GetRef(rank.MailID).PrizeID), rank.RankLowerLimit, rank.RankUpperLimit);
             rewardGroup.SetGroupValue(info);
 	    }
 	}
