@@ -39,6 +39,12 @@ public class Game : Singleton<Game>
         PluginSingleton<LadderArenaMgr>.Instance.Init();
         PluginSingleton<RankDataMgr>.Instance.Init();
         Singleton<GuildMgr>.Instance.Init();
+        Singleton<GuildDungeonMgr>.Instance.Init();
+        Singleton<GuildMercenaryMgr>.Instance.Init();
+        Singleton<GuildDonateMgr>.Instance.Init();
+        Singleton<GuildWarMgr>.Instance.Init();
+        Singleton<GuildTDMgr>.Instance.Init();
+        Singleton<DailyRefreshValueMgr>.Instance.Init();
         Singleton<WorldBossMgr>.Instance.Init();
         Singleton<LotteryMgr>.Instance.Init();
         Singleton<ShopMarketMgr>.Instance.Init();
@@ -82,6 +88,12 @@ public class Game : Singleton<Game>
         PluginSingleton<LadderArenaMgr>.Instance.Clear();
         PluginSingleton<RankDataMgr>.Instance.Clear();
         Singleton<GuildMgr>.Instance.Clear();
+        Singleton<GuildDungeonMgr>.Instance.Clear();
+        Singleton<GuildMercenaryMgr>.Instance.Clear();
+        Singleton<GuildDonateMgr>.Instance.Clear();
+        Singleton<GuildWarMgr>.Instance.Clear();
+        Singleton<GuildTDMgr>.Instance.Clear();
+        Singleton<DailyRefreshValueMgr>.Instance.Clear();
         Singleton<WorldBossMgr>.Instance.Clear();
         Singleton<LotteryMgr>.Instance.Clear();
         Singleton<ShopMarketMgr>.Instance.Clear();

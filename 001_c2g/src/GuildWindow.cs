@@ -73,6 +73,7 @@ public class GuildWindow : BaseWindowWrapper<GuildWindow>
         EventDelegate.Add(Launch.OnClickReturn, DoClose);
         searchInput.value = string.Empty;
         createInput.value = string.Empty;
+        Singleton<GuildMgr>.Instance.Send_RequireGuildInfo();
         Singleton<GuildMgr>.Instance.Send_RequireJoinList();
     }
 
