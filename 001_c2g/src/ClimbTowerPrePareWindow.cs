@@ -232,16 +232,16 @@ public class ClimbTowerPrepareWindow : BaseWindowWrapper<ClimbTowerPrepareWindow
         base.OnPreOpen();
         // Handlers are registered only while the window is open; OnPreClose removes exactly the
         // same pairs, so they must stay in step.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(NetMessageType.S2C, (int)GameRequest.ERROR_SUCCESS_OF_EINTO_ENDLESS_WAREHOUSE, OnS0540_QueryEndlessInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(NetMessageType.S2C, (int)GameRequest.ERROR_SUCCESS_OF_EINTO_TOWER_WAREHOUSE, OnS0580_QueryTowerInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 64, OnS0540_QueryEndlessInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 128, OnS0580_QueryTowerInfo);
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
     }
 
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(NetMessageType.S2C, (int)GameRequest.ERROR_SUCCESS_OF_EINTO_ENDLESS_WAREHOUSE, OnS0540_QueryEndlessInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(NetMessageType.S2C, (int)GameRequest.ERROR_SUCCESS_OF_EINTO_TOWER_WAREHOUSE, OnS0580_QueryTowerInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 64, OnS0540_QueryEndlessInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 128, OnS0580_QueryTowerInfo);
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
     }
 

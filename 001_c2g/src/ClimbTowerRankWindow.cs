@@ -105,7 +105,7 @@ public class ClimbTowerRankWindow : BaseWindowWrapper<ClimbTowerRankWindow>
 
     protected override void OnPreOpen()
     {
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(NetMessageType.S2C, (int)GameRequest.ERROR_SUCCESS_OF_REPORT_ENDLESS_INFO_IN_RANK, OnS0546_QueryEndlessRankingList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 70, OnS0546_QueryEndlessRankingList);
         // The request is sent before the reply handler can run, and the list is drawn only in the
         // reply.
         Singleton<EndlessLevelMgr>.Instance.Send_QueryEndlessRankingList();
@@ -115,7 +115,7 @@ public class ClimbTowerRankWindow : BaseWindowWrapper<ClimbTowerRankWindow>
 
     protected override void OnPreClose()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(NetMessageType.S2C, (int)GameRequest.ERROR_SUCCESS_OF_REPORT_ENDLESS_INFO_IN_RANK, OnS0546_QueryEndlessRankingList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 70, OnS0546_QueryEndlessRankingList);
         EventDelegate.Remove(Launch.OnClickReturn, DoClose);
         base.OnPreClose();
     }

@@ -115,7 +115,7 @@ public class ElementRankRewardWindow:BaseWindowWrapper<ElementRankRewardWindow>
 
         // The handler is registered before the request is sent, so the reply cannot arrive
         // unhandled.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, (int)ElementLevelMessage.S0566_ElemLevelRankAwardPanel, S0566_ElemLevelRankAwardPanel);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 102, S0566_ElemLevelRankAwardPanel);
         Singleton<ElementLevelMgr>.Instance.Send_C0566_ElemLevelRankAwardPanel(elementLevel);
 
         EventDelegate.Add(Launch.OnClickReturn, DoClose);
@@ -128,7 +128,7 @@ public class ElementRankRewardWindow:BaseWindowWrapper<ElementRankRewardWindow>
     {
         base.OnPreClose();
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, (int)ElementLevelMessage.S0566_ElemLevelRankAwardPanel, S0566_ElemLevelRankAwardPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 102, S0566_ElemLevelRankAwardPanel);
         EventDelegate.Remove(Launch.OnClickReturn, DoClose);
     }
     /// <summary>

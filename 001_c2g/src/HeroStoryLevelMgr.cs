@@ -30,21 +30,21 @@ public class HeroStoryLevelMgr : Singleton<HeroStoryLevelMgr>
 	{
 		// Every handler registered here must be unregistered with the same message type, command
 		// and method in Clear, or it will keep receiving packets.
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_HeroStoryActivityPanel, S2000_HeroStoryActivityPanal, true);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_UpdateChapter, S2003_UpdateChapter, true);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_QueryRankList, S2004_QueryRankList, true);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_QueryHeroStoryRecord, S2005_QueryHeroStoryRecord, true);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_PickUpHeroStoryReward, S2006_PickUpHeroStoryReward, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 0, S2000_HeroStoryActivityPanal, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 3, S2003_UpdateChapter, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 4, S2004_QueryRankList, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 5, S2005_QueryHeroStoryRecord, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 6, S2006_PickUpHeroStoryReward, true);
 	}
 	
 	// 清除
 	public void Clear()
 	{
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_HeroStoryActivityPanel, S2000_HeroStoryActivityPanal);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_UpdateChapter, S2003_UpdateChapter);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_QueryRankList, S2004_QueryRankList);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_QueryHeroStoryRecord, S2005_QueryHeroStoryRecord);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameMsgType.HB_MSG_ACTIVITY_32, (int)proto_ga_activity_cmd.gac_PickUpHeroStoryReward, S2006_PickUpHeroStoryReward);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 0, S2000_HeroStoryActivityPanal);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 3, S2003_UpdateChapter);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 4, S2004_QueryRankList);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 5, S2005_QueryHeroStoryRecord);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 6, S2006_PickUpHeroStoryReward);
 	}
 
 	/// <summary>

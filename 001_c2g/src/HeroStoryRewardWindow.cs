@@ -136,8 +136,8 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
     protected override void OnPreOpen()
     {
         base.OnPreOpen();
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)core.ProtoType.HSActivity, (ushort)HSActivity.ProtoEnum.S_QueryHeroStoryRecord, S2005_QueryHeroStoryRecord);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)core.ProtoType.HSActivity, (ushort)HSActivity.ProtoEnum.S_PickUpHeroStoryReward, S2006_PickUpHeroStoryReward);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 5, S2005_QueryHeroStoryRecord);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 6, S2006_PickUpHeroStoryReward);
 
         Singleton<HeroStoryLevelMgr>.Instance.Send_C2005_QueryHeroStoryRecord();
 
@@ -147,8 +147,8 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)core.ProtoType.HSActivity, (ushort)HSActivity.ProtoEnum.S_QueryHeroStoryRecord, S2005_QueryHeroStoryRecord);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)core.ProtoType.HSActivity, (ushort)HSActivity.ProtoEnum.S_PickUpHeroStoryReward, S2006_PickUpHeroStoryReward);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 5, S2005_QueryHeroStoryRecord);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 6, S2006_PickUpHeroStoryReward);
     }
 
     /// <summary>

@@ -151,17 +151,17 @@ public class HeroStoryWindow : BaseWindowWrapper<HeroStoryWindow>
     /// </summary>
     protected override void OnPreOpen()
     {
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)core.ProtoType.ElementLevel, (ushort)ElementLevel.ProtoEnum.S_QueryElemLevelInfo, S0560_QueryElemLevelInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 96, S0560_QueryElemLevelInfo);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ProtoType.PlayerActivity, (ushort)PlayerActivity.ProtoEnum.S_PackagePlayerActivity, OnPlayerActivityChange);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 6, OnPlayerActivityChange);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ProtoType.Card, (ushort)c2g.Card.ProtoEnum.S_QueryCardTeamInfo, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnGetCardInfoResult);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ProtoType.ElementLevel, (ushort)ElementLevel.ProtoEnum.S_QueryElemLevelRank, S0565_QueryElemLevelRank);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 101, S0565_QueryElemLevelRank);
 
         WinMsg.RegisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyChalengeCountUpdate);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)ProtoType.ActivityTime, (ushort)ActivityTime.ProtoEnum.S_UpdateActivityIcon, OnUpdateActivityIcon);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon);
 
         //对反回键进行处理
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
@@ -183,17 +183,17 @@ public class HeroStoryWindow : BaseWindowWrapper<HeroStoryWindow>
 
     protected override void OnPreClose()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)core.ProtoType.ElementLevel, (ushort)ElementLevel.ProtoEnum.S_QueryElemLevelInfo, S0560_QueryElemLevelInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 96, S0560_QueryElemLevelInfo);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ProtoType.PlayerActivity, (ushort)PlayerActivity.ProtoEnum.S_PackagePlayerActivity, OnPlayerActivityChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 6, OnPlayerActivityChange);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ProtoType.Card, (ushort)c2g.Card.ProtoEnum.S_QueryCardTeamInfo, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnGetCardInfoResult);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ProtoType.ElementLevel, (ushort)ElementLevel.ProtoEnum.S_QueryElemLevelRank, S0565_QueryElemLevelRank);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 101, S0565_QueryElemLevelRank);
 
         WinMsg.UnregisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyChalengeCountUpdate);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)ProtoType.ActivityTime, (ushort)ActivityTime.ProtoEnum.S_UpdateActivityIcon, OnUpdateActivityIcon);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
 
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
 

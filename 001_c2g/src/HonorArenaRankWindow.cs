@@ -73,9 +73,9 @@ public class HonorArenaRankWindow : BaseWindowWrapper<HonorArenaRankWindow>
 		base.OnPreOpen();
 		// Handlers are registered on every open but never unregistered on close, unlike the timer
 		// below.
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)C2GGate.C2GGate_GloryArena, (int)GloryArenaMsg.GloryArena_GetGloryArenaRankList, GetGloryArenaRankList);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)C2GGate.C2GGate_GloryArena, (int)GloryArenaMsg.GloryArena_GloryArenaLike, GloryArenaLike);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)C2GGate.C2GGate_GloryArena, (int)GloryArenaMsg.GloryArena_GloryArenaInvest, GloryArenaInvest);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 2, GetGloryArenaRankList);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 4, GloryArenaLike);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 5, GloryArenaInvest);
 
 		// Ticks RefreshRestTime once a second; OnPreClose removes it so a closed window stops
 		// updating labels.

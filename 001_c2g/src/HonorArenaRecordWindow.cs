@@ -34,14 +34,14 @@ public class HonorArenaRecordWindow : BaseWindowWrapper<HonorArenaRecordWindow>
 	protected override void OnPreOpen()
 	{
 		base.OnPreOpen();
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)C2GGate.C2GGate_GloryArena, (int)GloryArenaMsg.GloryArena_ReadGloryArenaFightReview, ReadGloryArenaFightReview);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 9, ReadGloryArenaFightReview);
 	}
 
 
 	protected override void OnPreClose()
 	{
 		base.OnPreClose();
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)C2GGate.C2GGate_GloryArena, (int)GloryArenaMsg.GloryArena_ReadGloryArenaFightReview, ReadGloryArenaFightReview);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 9, ReadGloryArenaFightReview);
 	}
 
 	protected override void OnOpen()

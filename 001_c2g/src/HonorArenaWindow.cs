@@ -96,12 +96,12 @@ public class HonorArenaWindow : BaseWindowWrapper<HonorArenaWindow>
 
         PlayerResourceBarWindow.instance.SwitchWindow(ToggleWindow.HonorArena);
         //荣耀竞技场
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.GetGloryArenaPlayerInfo, GetGloryArenaPlayerInfo); // 获取竞技场玩家信息
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.QueryGloryArenaFightReviewList, QueryGloryArenaFightReviewList); // 查询挑战记录
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.GetGloryArenaRankRewards, GetGloryArenaRankRewards); // 领取段位奖励
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.BuyGloryArenaFightTimes, BuyGloryArenaFightTimes); // 购买挑战次数
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.ResetGloryArenaFightCD, ResetGloryArenaFightCD); // 重置挑战CD
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.Channel.Team, (int)CrystalNetClient.TeamProtocol.S_GetCardTeam, OnGetCardTeam); // 获取卡牌队伍信息
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 6, GetGloryArenaPlayerInfo); // 获取竞技场玩家信息
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 8, QueryGloryArenaFightReviewList); // 查询挑战记录
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 7, GetGloryArenaRankRewards); // 领取段位奖励
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 10, BuyGloryArenaFightTimes); // 购买挑战次数
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 14, ResetGloryArenaFightCD); // 重置挑战CD
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 8, OnGetCardTeam); // 获取卡牌队伍信息
 
         OnTimeMsg.RegisterMsg(OnTimeMsgType.Second, RefreshRestTime);
     }
@@ -110,12 +110,12 @@ public class HonorArenaWindow : BaseWindowWrapper<HonorArenaWindow>
     {
         base.OnPreClose();
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.GetGloryArenaPlayerInfo, GetGloryArenaPlayerInfo); // 获取竞技场玩家信息
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.QueryGloryArenaFightReviewList, QueryGloryArenaFightReviewList); // 查询挑战记录
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.GetGloryArenaRankRewards, GetGloryArenaRankRewards); // 领取段位奖励
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.BuyGloryArenaFightTimes, BuyGloryArenaFightTimes); // 购买挑战次数
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(c2g.CHT.SharedGloryArena, (int)c2g.PID_SGloryArena.ResetGloryArenaFightCD, ResetGloryArenaFightCD); // 重置挑战CD
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.Channel.Team, (int)CrystalNetClient.TeamProtocol.S_GetCardTeam, OnGetCardTeam); // 获取卡牌队伍信息
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 6, GetGloryArenaPlayerInfo); // 获取竞技场玩家信息
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 8, QueryGloryArenaFightReviewList); // 查询挑战记录
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 7, GetGloryArenaRankRewards); // 领取段位奖励
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 10, BuyGloryArenaFightTimes); // 购买挑战次数
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 14, ResetGloryArenaFightCD); // 重置挑战CD
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 8, OnGetCardTeam); // 获取卡牌队伍信息
         OnTimeMsg.UnregisterMsg(OnTimeMsgType.Second, RefreshRestTime);
     }
     protected override void OnOpen()

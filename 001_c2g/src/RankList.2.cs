@@ -25,7 +25,7 @@ public class TeamArenaRankWindow : BaseWindowWrapper<TeamArenaRankWindow>
         base.OnPreOpen();
         // The response handler is registered on every pre-open and removed in OnPreClose, so the
         // two must stay paired or a closed window would keep receiving rank packets.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)BattleServiceDefine.BattleService.CATEGORY_ID, (int)BattleServiceDefine.C0bc4_LadderBeforeArena_PlayerRank_Response.MSG_ID, C0bc4_LadderBeforeArena_PlayerRank, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 196, C0bc4_LadderBeforeArena_PlayerRank, false);
         // Set replaces any earlier delegate, so reopening the window does not stack duplicate
         // query callbacks. The value check skips the onChange fired by the toggle being switched
         // off.
@@ -57,7 +57,7 @@ public class TeamArenaRankWindow : BaseWindowWrapper<TeamArenaRankWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)BattleServiceDefine.BattleService.CATEGORY_ID, (int)BattleServiceDefine.C0bc4_LadderBeforeArena_PlayerRank_Response.MSG_ID, C0bc4_LadderBeforeArena_PlayerRank);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 196, C0bc4_LadderBeforeArena_PlayerRank);
     }
 
     protected override void OnClose()

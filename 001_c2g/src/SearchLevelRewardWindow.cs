@@ -88,18 +88,15 @@ public partial class SearchLevelRewardWindow : BaseWindowWrapper<SearchLevelRewa
 		base.OnPreOpen();
 		// Every handler registered here must be removed with the same protocol ids and method in
 		// OnPreClose. Otherwise a closed window would keep reacting to packets.
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, (int)p2c.SubProtocol.SC_3_PlayerInforChange
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3
 		                                                        , RefreshPlayerMoneyChange);			
 		                                                        
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-			33, (int)c2g.SubProtocol.SC_35_SearchLevel_FetchBigTreasure
-			, S2123_SearchLevel_FetchBigTreasure);
+			33, 35, S2123_SearchLevel_FetchBigTreasure);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-			33, (int)c2g.SubProtocol.SC_36_SearchLevel_FetchSmallTreasure
-			, S2124_SearchLevel_FetchSmallTreasure);
+			33, 36, S2124_SearchLevel_FetchSmallTreasure);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-			33, (int)c2g.SubProtocol.SC_37_SearchLevel_PlayerInfo
-			, S2125_SearchLevel_PlayerInfo);
+			33, 37, S2125_SearchLevel_PlayerInfo);
 		
 		
 		EventDelegate.Add(Launch.OnClickReturn, OnReturn);
@@ -110,17 +107,14 @@ public partial class SearchLevelRewardWindow : BaseWindowWrapper<SearchLevelRewa
 	protected override void OnPreClose()
 	{
 		base.OnPreClose();		
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, (int)p2c.SubProtocol.SC_3_PlayerInforChange
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3
 		                                                        , RefreshPlayerMoneyChange);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-			33, (int)c2g.SubProtocol.SC_35_SearchLevel_FetchBigTreasure
-			, S2123_SearchLevel_FetchBigTreasure);
+			33, 35, S2123_SearchLevel_FetchBigTreasure);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-			33, (int)c2g.SubProtocol.SC_36_SearchLevel_FetchSmallTreasure
-			, S2124_SearchLevel_FetchSmallTreasure);
+			33, 36, S2124_SearchLevel_FetchSmallTreasure);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-			33, (int)c2g.SubProtocol.SC_37_SearchLevel_PlayerInfo
-			, S2125_SearchLevel_PlayerInfo);
+			33, 37, S2125_SearchLevel_PlayerInfo);
 		EventDelegate.Remove(Launch.OnClickReturn, OnReturn);	
 	}
 	

@@ -180,10 +180,10 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
 
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.Achive, (int)SC.s_ArchiveList, OnS0249_LoadAchieveList);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.Achive, (int)SC.s_UpdateArchive, OnS024a_UpdateAchieve);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.Achive, (int)SC.s_ArchivePrizeList, OnS024b_LoadAchievePrizeList);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.Achive, (int)SC.s_ArchivePrizePickUp, OnS024c_PickUpAchievePrize);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 73, OnS0249_LoadAchieveList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 74, OnS024a_UpdateAchieve);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 75, OnS024b_LoadAchievePrizeList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 76, OnS024c_PickUpAchievePrize);
 
         
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
@@ -672,10 +672,10 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
 
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.Achive, (int)SC.s_ArchiveList, OnS0249_LoadAchieveList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.Achive, (int)SC.s_UpdateArchive, OnS024a_UpdateAchieve);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.Achive, (int)SC.s_ArchivePrizeList, OnS024b_LoadAchievePrizeList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.Achive, (int)SC.s_ArchivePrizePickUp, OnS024c_PickUpAchievePrize);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 73, OnS0249_LoadAchieveList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 74, OnS024a_UpdateAchieve);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 75, OnS024b_LoadAchievePrizeList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 76, OnS024c_PickUpAchievePrize);
 
         
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);

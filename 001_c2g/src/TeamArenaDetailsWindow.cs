@@ -46,7 +46,7 @@ public class TeamArenaDetailsWindow : BaseWindowWrapper<TeamArenaDetailsWindow>
 
         // The team list reply is only handled while the window is open.
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-            (int)GameProto.GP_C2S_LadderArena, (int)core.ProtoEnum.ProtoType.C2G_LadderArena_OtherPlayerTeamList,
+            11, 193,
                 S0bc1_OtherPlayerTeamList );
     }
 
@@ -60,7 +60,7 @@ public class TeamArenaDetailsWindow : BaseWindowWrapper<TeamArenaDetailsWindow>
         base.OnPreClose();
 
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-            (int)GameProto.GP_C2S_LadderArena, (int)core.ProtoEnum.ProtoType.C2G_LadderArena_OtherPlayerTeamList,
+            11, 193,
             S0bc1_OtherPlayerTeamList );
     }
 

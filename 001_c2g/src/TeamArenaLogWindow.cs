@@ -42,10 +42,10 @@ public class TeamArenaLogWindow : BaseWindowWrapper<TeamArenaLogWindow>
         base.OnPreOpen();
 
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-            (int)GameProto.GP_C2S_LadderArena, (int)core.ProtoEnum.ProtoType.C2G_LadderArena_FightRecordList,
+            11, 186,
                 S0bba_GetFightRecordList );
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-            (int)GameProto.GP_C2S_LadderArena, (int)core.ProtoEnum.ProtoType.C2G_LadderArena_FightRecordDetail,
+            11, 187,
                 S0bbb_GetFightRecordDetail );
         // Sent after both handlers are registered so the reply is caught.
         PluginSingleton<LadderArenaMgr>.Instance.Send_QueryFightRecordList();
@@ -61,10 +61,10 @@ public class TeamArenaLogWindow : BaseWindowWrapper<TeamArenaLogWindow>
         base.OnPreClose();
 
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-            (int)GameProto.GP_C2S_LadderArena, (int)core.ProtoEnum.ProtoType.C2G_LadderArena_FightRecordList,
+            11, 186,
                 S0bba_GetFightRecordList );
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-            (int)GameProto.GP_C2S_LadderArena, (int)core.ProtoEnum.ProtoType.C2G_LadderArena_FightRecordDetail,
+            11, 187,
                 S0bbb_GetFightRecordDetail );
     }
 

@@ -48,6 +48,19 @@ namespace CrystalNetClient
         }
 
         /// <summary>
+        /// A request whose builder is not a make_ class: the form serialized under the given numbers.
+        /// </summary>
+        public static NetworkPacket Make(int opcode, int subcode, ProtoBuf.IExtensible form)
+        {
+            NetworkPacket packet = new NetworkPacket();
+            packet.Opcode = opcode;
+            packet.Subcode = subcode;
+            packet.SetDebugStr(CommonUtility.GetInfoPropertys(form), form.GetType().FullName);
+            Serializer.NonGeneric.Serialize(packet._rawDataStream, form);
+            return packet;
+        }
+
+        /// <summary>
         /// Reads the body as T. Each call reads from the start, so every handler of a packet gets
         /// its own copy.
         /// </summary>

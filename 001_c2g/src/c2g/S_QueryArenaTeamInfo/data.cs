@@ -2,7 +2,7 @@ namespace c2g.S_QueryArenaTeamInfo
 {
 	
 	/// <summary>
-	/// Fields, numbers and required flags as the older protocol's serializer writes them.
+	/// Fields 1 to 7 as the older protocol's serializer writes them; teamInfo, the whole team as another player's team screens read it.
 	/// </summary>
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
 	public class data : global::ProtoBuf.IExtensible
@@ -62,6 +62,14 @@ namespace c2g.S_QueryArenaTeamInfo
 		public global::System.Collections.Generic.List<int> campList
 		{
 			get { return _campList; }
+		}
+		
+		private core.CardTeamInfo.data _teamInfo = null;
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"teamInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.CardTeamInfo.data teamInfo
+		{
+			get { return _teamInfo; }
+			set { _teamInfo = value; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
