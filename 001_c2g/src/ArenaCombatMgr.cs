@@ -1,0 +1,228 @@
+using System.Collections.Generic;
+using CrystalNetClient;
+
+/// <summary>
+/// The player-against-player fights: who meets whom with which team, the fight's id and round, and
+/// who wins; it asks the server to begin and to record each fight, and starts its dungeon.
+/// </summary>
+public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
+{
+	public FightGroupType Winner;
+
+	public long winnerCid;
+
+	public long fightID;
+
+	public int fightRound;
+
+	public ArenaInfo attackInfo = new ArenaInfo();
+
+	public ArenaInfo defenderInfo = new ArenaInfo();
+
+	public CardTeamData attackTeam;
+
+	public CardTeamData defenderTeam;
+
+	public int attackSkillID;
+
+	public GuardianInfo attackGuardian;
+
+	public RefGuildBuildingLevel defenderBuilding;
+
+	public GuardianInfo defenderGuardian;
+
+	public void Init()
+	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(6, 2, OnBeginArenaFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 9, OnBeginArenacostFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 163, OnSearchLadderOpponent, true);
+	}
+
+	public void Clear()
+	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(6, 2, OnBeginArenaFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 9, OnBeginArenacostFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 163, OnSearchLadderOpponent);
+		fightID = 0;
+		winnerCid = 0;
+	}
+
+	/// <summary>
+	/// Keeps both sides of the next fight.
+	/// </summary>
+	public void RecordArenaOpponent(long _fightId, ArenaInfo _attacker, CardTeamData _attackTeam, int _attackSkillID, GuardianInfo _attackGuardian, ArenaInfo _defender, CardTeamData _defenderTeam, RefGuildBuildingLevel _defenderBuilding, GuardianInfo _defenderGuardian)
+	{
+		fightID = _fightId;
+		attackInfo = _attacker;
+		attackTeam = _attackTeam;
+		attackSkillID = _attackSkillID;
+		attackGuardian = _attackGuardian;
+		defenderInfo = _defender;
+		defenderTeam = _defenderTeam;
+		defenderBuilding = _defenderBuilding;
+		defenderGuardian = _defenderGuardian;
+	}
+
+	/// <summary>
+	/// The player's side, then the defender's, as the arena dungeons take them.
+	/// </summary>
+	private object[] GetFightParams()
+	{
+		RefGuildBuildingLevel attackBuilding;
+		Singleton<GuildDonateMgr>.Instance.buildingList.TryGetValue(GuildBuildingType.GBType_ArenaSchool, out attackBuilding);
+		return new object[] { new List<CardInfo>(attackTeam.recordBattle), new List<CardInfo>(attackTeam.recordReserve), attackBuilding, new List<CardInfo>(defenderTeam.recordBattle), new List<CardInfo>(defenderTeam.recordReserve), defenderBuilding };
+	}
+
+	public void IntoFriendArenaDungeon()
+	{
+		Send.SendMsg(SendType.CreatFriendArena, GetFightParams());
+	}
+
+	/// <summary>
+	/// The defender's team comes from OtherPlayerMgr; it is asked for first when it is not there yet.
+	/// </summary>
+	private void BeginFight(long _fightId, long _winnerCid, long _defenderCid, CardTeamData _attackTeam, ArenaInfo _attacker, TeamType _type, SendType _dungeon)
+	{
+		OtherPlayerMgr others = Singleton<OtherPlayerMgr>.Instance;
+		CardTeamData team = others.GetCardTeamData(_defenderCid, _type, true);
+		if (team == null)
+		{
+			EventDelegate.Add(others.GetPlayerInfoCall, () => BeginFight(_fightId, _winnerCid, _defenderCid, _attackTeam, _attacker, _type, _dungeon), true);
+			others.Send_QueryOtherPlayerInfo(_defenderCid, _type);
+			return;
+		}
+		ArenaFightInfo defender = others.GetArenaInfo(_defenderCid);
+		RecordArenaOpponent(_fightId, _attacker, _attackTeam, Singleton<GuildDonateMgr>.Instance.GetPVPAdditionSkillID(), PluginSingleton<GuardianMgr>.Instance.battleGuardianInfo, defender, team, defender.pvpBuilding, defender.guardianInfo);
+		winnerCid = _winnerCid;
+		Send.SendMsg(_dungeon, GetFightParams());
+	}
+
+	private void OnBeginArenaFight(NetworkPacket _msg)
+	{
+		c2g.S_BeginArenaFight.data data = _msg.GetPacketData<c2g.S_BeginArenaFight.data>();
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		BeginFight(data.fightId, data.winnerCid, data.defenderCid, Singleton<CardTeamMgr>.Instance.arenaTeam, Singleton<ArenaMgr>.Instance.playerArenaInfo, TeamType.Arena, SendType.CreatArena);
+	}
+
+	private void OnBeginArenacostFight(NetworkPacket _msg)
+	{
+		c2g.S_BeginArenacostFight.data data = _msg.GetPacketData<c2g.S_BeginArenacostFight.data>();
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		BeginFight(data.fightId, data.winnerCid, data.defenderCid, Singleton<CardTeamMgr>.Instance.costArenaTeam, Singleton<CostArenaMgr>.Instance.playerArenaInfo, TeamType.CostArena, SendType.CreatCostArena);
+	}
+
+	/// <summary>
+	/// A ladder opponent found: his first team is met in round one.
+	/// </summary>
+	private void OnSearchLadderOpponent(NetworkPacket _msg)
+	{
+		c2g.S_LadderArena_SearchOpponent.data data = _msg.GetPacketData<c2g.S_LadderArena_SearchOpponent.data>();
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		fightID = data.fightId;
+		LadderArenaInfo defender = new LadderArenaInfo();
+		defender.SetData(data.defender);
+		defenderInfo = defender;
+		attackInfo = PluginSingleton<LadderArenaMgr>.Instance.ladderInfo;
+		LadderArenaMgr ladder = PluginSingleton<LadderArenaMgr>.Instance;
+		if (data.fightInfo != null)
+		{
+			ladder.RefreshOtherTeamDetail(data.fightInfo.teamList, data.fightInfo.cardList, data.fightInfo.equipList, data.fightInfo.campList, data.fightInfo.guildPVPLv, data.fightInfo.guardianInfo, defender);
+		}
+		BaseWindowWrapper<TeamArenaRivalWindow>.instance.DoOpen();
+	}
+
+	public void Send_BeginArenaFight(long _defenderCid)
+	{
+		c2g.C_BeginArenaFight.data form = new c2g.C_BeginArenaFight.data();
+		form.defenderCid = _defenderCid;
+		Launch.session.Send(NetworkPacket.Make(6, 2, form));
+	}
+
+	public void Send_BeginArenacostFight(long _defenderCid)
+	{
+		Launch.session.Send(make_C2109_BeginArenacostFight.Make((int)_defenderCid));
+	}
+
+	public void Send_SaveArenacostFight(int _result, List<core.FightCheck.data> _checks)
+	{
+		c2g.C_SaveArenacostFightReview.data form = new c2g.C_SaveArenacostFightReview.data();
+		form.fightId = fightID;
+		form.checks.AddRange(_checks);
+		Launch.session.Send(NetworkPacket.Make(33, 4, form));
+	}
+
+	public void SendHonorArenaResult(int _result, List<core.FightCheck.data> _checks)
+	{
+		c2g.C_SaveGloryArenaFightReview.data form = new c2g.C_SaveGloryArenaFightReview.data();
+		form.fightId = fightID;
+		form.checks.AddRange(_checks);
+		Launch.session.Send(NetworkPacket.Make(23, 12, form));
+	}
+
+	/// <summary>
+	/// 1 a normal opponent, 2 a hard one.
+	/// </summary>
+	public void Send_BeginSearchLadderOpponent(int _difficulty)
+	{
+		c2g.C_LadderArena_SearchOpponent.data form = new c2g.C_LadderArena_SearchOpponent.data();
+		form.difficulty = _difficulty;
+		Launch.session.Send(NetworkPacket.Make(11, 163, form));
+	}
+
+	public void Send_BeginLadderArenaFight()
+	{
+		c2g.C_LadderArena_BeginFight.data form = new c2g.C_LadderArena_BeginFight.data();
+		form.fightId = fightID;
+		form.round = fightRound;
+		Launch.session.Send(NetworkPacket.Make(11, 164, form));
+	}
+
+	public void SendLadderArenaResult(core.ProtoEnum.FightResult _result, List<core.FightCheck.data> _checks)
+	{
+		c2g.C_LadderArena_CommitRoundResult.data form = new c2g.C_LadderArena_CommitRoundResult.data();
+		form.fightId = fightID;
+		form.round = fightRound;
+		form.result = _result;
+		form.checks.AddRange(_checks);
+		Launch.session.Send(NetworkPacket.Make(11, 165, form));
+	}
+
+	public void SendLadderArenaGiveUp()
+	{
+		c2g.C_LadderArena_GiveUp.data form = new c2g.C_LadderArena_GiveUp.data();
+		form.fightId = fightID;
+		Launch.session.Send(NetworkPacket.Make(11, 168, form));
+	}
+
+	public void Send_C1508_JinBiaoSaiCommitFight(core.ProtoEnum.FightResult _result, List<core.FightCheck.data> _checks)
+	{
+		c2g.C_JinBiaoSaiCommitFight.data form = new c2g.C_JinBiaoSaiCommitFight.data();
+		form.result = _result;
+		form.checks.AddRange(_checks);
+		Launch.session.Send(NetworkPacket.Make(21, 8, form));
+	}
+
+	public void Send_RichRiskBeginFight()
+	{
+		Launch.session.Send(NetworkPacket.Make(23, 67, new c2g.C_RichRiskBeginFight.data()));
+	}
+
+	public void Send_RichRiskCommitFight(int _result)
+	{
+		c2g.C_RichRiskCommitFight.data form = new c2g.C_RichRiskCommitFight.data();
+		form.fightResult = _result;
+		Launch.session.Send(NetworkPacket.Make(23, 68, form));
+	}
+}

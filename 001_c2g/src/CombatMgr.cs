@@ -1,0 +1,186 @@
+using System.Collections.Generic;
+using CrystalNetClient;
+
+/// <summary>
+/// The player-against-monsters fights: it asks the server to enter a level, trial, tower, boss or
+/// maze floor, keeps what the fight's dungeon reads (level, boss, endless flags), and commits each
+/// fight's result.
+/// </summary>
+public class CombatMgr : Singleton<CombatMgr>
+{
+	public int currentLevelID;
+
+	public int bossRefID;
+
+	public int bossLevel = 1;
+
+	public bool isEndlessBoss;
+
+	public bool isEndLessSingular;
+
+	public bool isSearchLevel;
+
+	/// <summary>
+	/// The level is fought with a team it lends, not the player's own.
+	/// </summary>
+	public bool useTempTeam;
+
+	public int curTrailDamage;
+
+	public DungeonType dungeonType;
+
+	public void Init()
+	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 1, OnEnterLevel, true);
+	}
+
+	public void Clear()
+	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 1, OnEnterLevel);
+		currentLevelID = 0;
+		isSearchLevel = false;
+	}
+
+	/// <summary>
+	/// The server let the player in: the level's dungeon is built and its scene loaded.
+	/// </summary>
+	private void OnEnterLevel(NetworkPacket _msg)
+	{
+		c2g.S_EnterLevel.data data = _msg.GetPacketData<c2g.S_EnterLevel.data>();
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		RefLevel level = RefLevel.GetRefLevel(data.levelId);
+		currentLevelID = data.levelId;
+		dungeonType = DungeonType.Normal;
+		Send.SendMsg(SendType.CreatDungeon, level);
+	}
+
+	private static void Send(int _opcode, int _subcode, ProtoBuf.IExtensible _form)
+	{
+		Launch.session.Send(NetworkPacket.Make(_opcode, _subcode, _form));
+	}
+
+	public void Send_Fight(int _levelId)
+	{
+		c2g.C_EnterLevel.data form = new c2g.C_EnterLevel.data();
+		form.levelId = _levelId;
+		Send(5, 1, form);
+	}
+
+	public void Send_CommitLevelFight(int _result, int _star, int _time, List<core.FightCheck.data> _checks, List<int> _teamMembers, int _bossId, int _bossHp, EventDelegate.Callback _callback)
+	{
+		c2g.C_CommitFight.data form = new c2g.C_CommitFight.data();
+		form.result = _result;
+		form.star = _star;
+		form.time = _time;
+		form.checks.AddRange(_checks);
+		form.teamMembers.AddRange(_teamMembers);
+		form.bossId = _bossId;
+		form.bossHp = _bossHp;
+		Send(5, 2, form);
+	}
+
+	public void Send_EnterTrialLevel(TrialLevelType _type, int _difficulty)
+	{
+		c2g.C_EnterTrialLevel.data form = new c2g.C_EnterTrialLevel.data();
+		form.type = (int)_type;
+		form.difficulty = _difficulty;
+		Send(5, 80, form);
+	}
+
+	public void Send_CommitTrialFight(int _time, int _score, List<core.FightCheck.data> _checks)
+	{
+		c2g.C_CommitTrialFight.data form = new c2g.C_CommitTrialFight.data();
+		form.time = _time;
+		form.score = _score;
+		form.checks.AddRange(_checks);
+		Send(5, 81, form);
+	}
+
+	public void Send_EnterEndlesslevel()
+	{
+		Send(5, 65, new c2g.C_EnterEndless.data());
+	}
+
+	public void Send_EnterTowerlevel()
+	{
+		Launch.session.Send(make_c0583_EnterLevelTower.Make());
+	}
+
+	public void Send_CommitEndlessFight(int _result, int _time, List<core.FightCheck.data> _checks, int _star, int _bossId, int _bossHp)
+	{
+		c2g.C_CommitEndlessFight.data form = new c2g.C_CommitEndlessFight.data();
+		form.result = _result;
+		form.time = _time;
+		form.checks.AddRange(_checks);
+		form.star = _star;
+		form.bossId = _bossId;
+		form.bossHp = _bossHp;
+		Send(5, 66, form);
+	}
+
+	public void Send_CommitTowerFight(int _result, int _time, List<core.FightCheck.data> _checks, int _star, int _bossId, int _bossHp)
+	{
+		c2g.C_CommitTowerFight.data form = new c2g.C_CommitTowerFight.data();
+		form.result = _result;
+		form.time = _time;
+		form.checks.AddRange(_checks);
+		form.star = _star;
+		form.bossId = _bossId;
+		form.bossHp = _bossHp;
+		Send(5, 132, form);
+	}
+
+	public void SendEnterBossLevel(int _sid)
+	{
+		c2g.C_EnterBossLevel.data form = new c2g.C_EnterBossLevel.data();
+		form.sId = _sid;
+		Send(5, 32, form);
+	}
+
+	public void Send_BeginFightGuildLevel(int _levelId, MercenaryCard _mercenary = null)
+	{
+		c2g.C_BeginFightGuildLevel.data form = new c2g.C_BeginFightGuildLevel.data();
+		form.levelId = _levelId;
+		form.mercenarySid = _mercenary == null ? 0 : _mercenary.sId;
+		Send(16, 80, form);
+	}
+
+	public void Send_SearchLevel_EnterLevel(int _palaceId, int _levelId)
+	{
+		isSearchLevel = true;
+		Launch.session.Send(make_C2127_SearchLevel_EnterLevel.Make(_palaceId, _levelId));
+	}
+
+	/// <summary>
+	/// _result 0 won, 1 lost; _damage is the HP the boss lost in this fight.
+	/// </summary>
+	public void Send_SearchFight(int _result, int _damage, List<BaseFightObj> _mobs, List<core.FightCheck.data> _checks)
+	{
+		MazeMgr maze = PluginSingleton<MazeMgr>.Instance;
+		List<core.SearchLevelInfo.mobInfo> mobs = new List<core.SearchLevelInfo.mobInfo>();
+		foreach (BaseFightObj mob in _mobs)
+		{
+			core.SearchLevelInfo.mobInfo info = new core.SearchLevelInfo.mobInfo();
+			info.mobId = mob.cardId;
+			info.hp = (int)mob.CurHP;
+			mobs.Add(info);
+		}
+		Launch.session.Send(make_C2128_SearchLevel_CommitFight.Make(maze.mazeInfo.nowRefID, maze.curLevelID, _damage, _checks, Singleton<CardTeamMgr>.Instance.normalTeam.GetBattle(), mobs));
+	}
+
+	public void QueryThirdAnniversaryEnter(int _levelId)
+	{
+		currentLevelID = _levelId;
+		Launch.session.Send(make_C2303_ThirdAnniversaryEnter.Make(_levelId));
+	}
+
+	public void QueryThirdAnniversaryCommit(int _result, List<core.FightCheck.data> _checks, int _levelId, List<int> _hpList, int _bossHp)
+	{
+		core.ProtoEnum.FightResult result = _result == 0 ? core.ProtoEnum.FightResult.FightResult_Win : core.ProtoEnum.FightResult.FightResult_Lose;
+		Launch.session.Send(make_C2304_ThirdAnniversaryCommit.Make(result, _checks, _levelId, _hpList, _bossHp));
+	}
+}

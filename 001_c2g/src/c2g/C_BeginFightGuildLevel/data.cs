@@ -1,0 +1,34 @@
+namespace c2g.C_BeginFightGuildLevel
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private int _levelId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"levelId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int levelId
+		{
+			get { return _levelId; }
+			set { _levelId = value; }
+		}
+		
+		private long _mercenarySid = default(long);
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"mercenarySid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long mercenarySid
+		{
+			get { return _mercenarySid; }
+			set { _mercenarySid = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

@@ -1,0 +1,34 @@
+namespace c2g.C_EnterTrialLevel
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private int _type = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+		
+		private int _difficulty = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"difficulty", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int difficulty
+		{
+			get { return _difficulty; }
+			set { _difficulty = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}
