@@ -814,7 +814,7 @@ public class NormalDungeon : BaseDungeon {
 
 	protected virtual void SendWinMsg()
 	{
-		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) FightResult.WIN, starValue, (int) battleTime,
+		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) core.ProtoEnum.FightResult.FightResult_Win, starValue, (int) battleTime,
 			Singleton<DungeonMgr>.Instance.CurDungeon.checks, hireBattleTeam, checkBossId, checkBossHp, null);
 
 	}
@@ -828,7 +828,7 @@ public class NormalDungeon : BaseDungeon {
 
 	protected virtual void SendLostMsg()
 	{
-		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) FightResult.LOST, starValue, (int) battleTime,
+		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) core.ProtoEnum.FightResult.FightResult_Lose, starValue, (int) battleTime,
 			Singleton<DungeonMgr>.Instance.CurDungeon.checks, hireBattleTeam, checkBossId, checkBossHp, null);
 	}
 
