@@ -49,7 +49,7 @@ public class ArenaDungeon : BaseArenaDungeon
 	public override void CheckDie(BaseFightObj dieObj)
 	{
 		base.CheckDie(dieObj);
-		if (dieObj.roleType != RoleType.Hero || ended)
+		if (dieObj.roleType != RoleType.Normal || ended)
 		{
 			return;
 		}

@@ -290,7 +290,7 @@ public class AttackTDDungeon : BaseArenaDungeon
 	{
 		base.CheckDie (dieObj);
 		// Only heroes count toward win or loss; summons are ignored.
-		if (dieObj.roleType != RoleType.Hero) 
+		if (dieObj.roleType != RoleType.Normal) 
 		{
 			return;
 		}
@@ -381,7 +381,7 @@ public class AttackTDDungeon : BaseArenaDungeon
 		List<TDMineInfo.tdCardInfo> hpList = new List<TDMineInfo.tdCardInfo> ();
 
 		foreach (BaseFightObj value in Singleton<ObjectControlMgr>.Instance.defendObjList.Values) {
-			if(value.roleType != RoleType.Hero)
+			if(value.roleType != RoleType.Normal)
 			{
 				continue;
 			}

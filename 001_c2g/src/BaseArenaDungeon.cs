@@ -121,6 +121,21 @@ public class BaseArenaDungeon : BaseDungeon
 	}
 
 	/// <summary>
+	/// The first attacker still standing, around whom the winners gather.
+	/// </summary>
+	protected PlayerFightObj GetWinObj()
+	{
+		foreach (BaseFightObj obj in Singleton<ObjectControlMgr>.Instance.attackObjList.Values)
+		{
+			if (obj is PlayerFightObj && !obj.IsDeath())
+			{
+				return (PlayerFightObj)obj;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
 	/// A side that has not won within the time limit has lost.
 	/// </summary>
 	protected override void LimitTimeEndHandle()

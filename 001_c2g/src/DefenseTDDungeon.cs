@@ -593,7 +593,7 @@ public class DefenseTDDungeon : BaseDungeon
         if (this.ended)
             return;
         // Only character deaths affect counters and results.
-        if (obj.roleType != RoleType.eCharacter)
+        if (obj.roleType != RoleType.Normal)
             return;
         //怪物去世
         if (obj.fightGroupType == FightGroupType.Defender)
@@ -683,7 +683,7 @@ public class DefenseTDDungeon : BaseDungeon
         foreach (BaseFightObj obj in Singleton<ObjectControlMgr>.Instance.attackObjList.Values)
         {
             // The gate and non-character objects get no victory command.
-            if (obj.roleType != RoleType.eCharacter || obj is TowerGateFightObj)
+            if (obj.roleType != RoleType.Normal || obj is TowerGateFightObj)
                 continue;
             Send.SendMsg(SendType.CmdVictory, obj.sid);
         }

@@ -110,7 +110,7 @@ public class DungeonMgr : Singleton<DungeonMgr>
             return;
         }
 
-        if (obj.roleType != Const.RoleType.Player)
+        if (obj.roleType != RoleType.Normal)
         {
             return;
         }
@@ -160,7 +160,7 @@ public class DungeonMgr : Singleton<DungeonMgr>
 
         // Any non-player attacker is assumed to be a SummonFightObj; a summon whose owner is gone
         // is logged and not counted.
-        if (obj.roleType != Const.RoleType.Player)
+        if (obj.roleType != RoleType.Normal)
         {
             if (((SummonFightObj)obj).owenerObj == null)
             {

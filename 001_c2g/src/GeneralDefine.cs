@@ -91,13 +91,13 @@ public partial class GeneralDefine : PluginSingleton<GeneralDefine>
     public float BossCameraDistance = 18f;
     public float BossCameraSide = 0f;
     public float BossCameraUp = 30f;
-    public float BossMonsterFactor = 1f;
+    public int BossMonsterFactor = 1;
     public float CameraOffsetRate = 0.5f;
     public float CameraRotUp = 30f;
     public float CheckAssetTime = 600f;
     public float DoubleClickMoveDistance = 3f;
     public float DoubleClickSpeedRate = 1.5f;
-    public float EliteMonsterFactor = 1f;
+    public int EliteMonsterFactor = 1;
     public float EndlessSecondCameraSide = 180f;
     public float FastestRotateSpeed = 1f;
     public float FieldOfView = 30f;
@@ -109,7 +109,7 @@ public partial class GeneralDefine : PluginSingleton<GeneralDefine>
     public float GoldExpendFactor = 1f;
     public float GuildWarReviveRate = 1f;
     public float GuildWarScaleSpeed = 0.01f;
-    public float HardMonsterFactor = 1f;
+    public int HardMonsterFactor = 1;
     public float MaxCameraDistance = 20f;
     public float MaxFingerCameraDest = 20f;
     public float MaxRange = 10f;
@@ -117,7 +117,7 @@ public partial class GeneralDefine : PluginSingleton<GeneralDefine>
     public float MinFingerCameraDest = 8f;
     public float MinMoveStopDistance = 0.5f;
     public float MoveDampingDuration = 0.3f;
-    public float NormalMonsterFactor = 1f;
+    public int NormalMonsterFactor = 1;
     public float ReserveAddition1 = 0.1f;
     public float ReserveAddition2 = 0.1f;
     public float ReserveAddition3 = 0.1f;

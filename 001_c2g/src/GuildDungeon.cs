@@ -227,7 +227,7 @@ public class GuildDungeon : NormalDungeon
 		BaseFightObj defender = Singleton<ObjectControlMgr>.Instance.GetObject(attackResultInfo.beAttackSid);
 		if (attacker == null || defender == null) return;
 		if (attacker.fightGroupType != FightGroupType.Attacker) return;
-		if(defender.roleType != RoleType.MOB) return;
+		if(defender.roleType != RoleType.Normal) return;
 		if (battleType == BattleType.GuildBoss)
 		{
 			if(defender.cardId == bossId)

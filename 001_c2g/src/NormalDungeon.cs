@@ -709,7 +709,7 @@ public class NormalDungeon : BaseDungeon {
 	{
 		base.CheckDie(obj);
 		// Only Hero deaths affect counts, victory or defeat.
-		if (obj.roleType != RoleType.Hero)
+		if (obj.roleType != RoleType.Normal)
 		{
 			return;
 		}
@@ -739,7 +739,7 @@ public class NormalDungeon : BaseDungeon {
 		int aliveNum = 0;
 		foreach (BaseFightObj temp in Singleton<ObjectControlMgr>.Instance.attackObjList.Values)
 		{
-			if (temp.roleType == RoleType.Hero)
+			if (temp.roleType == RoleType.Normal)
 			{
 				aliveNum++;
 			}

@@ -11,7 +11,8 @@ public class RefRefreshMob : SQLDataBase<int, RefRefreshMob>
     public int Group;
     public int CreatWave;
     public List<int> MobID;
-    public string Pos;
+    public List<string> Pos;
+    public int CreatDelay;
     public int Key;
     public int Value;
 
@@ -28,7 +29,8 @@ public class RefRefreshMob : SQLDataBase<int, RefRefreshMob>
         Group = GetInt("Group");
         CreatWave = GetInt("CreatWave");
         MobID = GetList<int>("MobID", typeof(int));
-        Pos = GetString("Pos");
+        Pos = GetList<string>("Pos", typeof(string));
+        CreatDelay = GetInt("CreatDelay");
         Key = GetInt("Key");
         Value = GetInt("Value");
     }

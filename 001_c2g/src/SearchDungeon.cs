@@ -121,7 +121,7 @@ public class SearchDungeon : NormalDungeon
 		for (int i = 0; i < list.Count; i++) {
 			BaseFightObj fightObj = list[i];
 			if(fightObj == null)continue;
-			if(fightObj.roleType != RoleType.Monster)continue;
+			if(fightObj.roleType != RoleType.Normal)continue;
 			// Counts only missing health, MaxHP - CurHP. Example: remainHp 1000, one unit at 400
 			// of 500 and 200 dead hp give 1000 - 100 - 200 = 700.
 			hpNum += (int)(fightObj.MaxHP - fightObj.CurHP);

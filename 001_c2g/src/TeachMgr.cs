@@ -55,12 +55,12 @@ public class TeachMgr : Singleton<TeachMgr>
 		teachList.Remove(curCommand);
 		this.curCommand = curCommand;
 		Send.SendMsg(SendType.TeachCommandStart, curCommand);
-		if(curCommand.TeachCommand == TeachCommand.Announce)
+		if(curCommand.TeachCommand == TeachCommand.Talk)
 		{
 			BaseWindowWrapper<TeachWindow>.instance.StartTeach(curCommand);
 		}
 		// These command types keep the window open; every other type closes it.
-		if(curCommand.TeachCommand != TeachCommand.Announce 
+		if(curCommand.TeachCommand != TeachCommand.Talk 
 		   && curCommand.TeachCommand != TeachCommand.PointToClick 
 		   && curCommand.TeachCommand != TeachCommand.StopAttack 
 		   && curCommand.TeachCommand != TeachCommand.StartAttack 
@@ -69,7 +69,7 @@ public class TeachMgr : Singleton<TeachMgr>
 			Send.SendMsg(SendType.CloseTeachWindow);
 		}
 		// Manual steps end at once, which chains straight into the next trigger.
-		if(curCommand.EndType == EndType.Manual)
+		if(curCommand.EndType == EndType.None)
 		{
 			EndCurCommand();
 		}
@@ -86,7 +86,7 @@ public class TeachMgr : Singleton<TeachMgr>
 		Send.SendMsg(SendType.TeachCommandEnd, curCommand);
 		curCommand = null;
 		RefTeach nextCommand = teachList[0];
-		if(nextCommand.TriggerType == TriggerType.Immediate)
+		if(nextCommand.TriggerType == TriggerType.Auto)
 		{
 			ExecuteCommand();
 			return;

@@ -82,7 +82,7 @@ CREATE TABLE "RefPuzzlerankingprize" ("Ranking" INTEGER PRIMARY KEY, "MaxRanking
 CREATE TABLE "RefRandomCard" ("ID" INTEGER PRIMARY KEY, "OneCost" INTEGER, "TenCost" INTEGER, "FreeTimes" INTEGER, "CostItemID" INTEGER, "ExtraExpDust" INTEGER);
 CREATE TABLE "RefRandomLoadingTips" ("TipsID" TEXT PRIMARY KEY, "Tips" TEXT);
 CREATE TABLE "RefRankSystem" ("RankType" TEXT PRIMARY KEY, "GroupName" TEXT, "RankName" TEXT, "GroupIcon" TEXT, "UnlockType" TEXT);
-CREATE TABLE "RefRefreshMob" ("ID" INTEGER PRIMARY KEY, "DungeonID" INTEGER, "Group" INTEGER, "CreatWave" INTEGER, "MobID" TEXT, "Pos" TEXT, "Key" INTEGER, "Value" INTEGER);
+CREATE TABLE "RefRefreshMob" ("ID" INTEGER PRIMARY KEY, "DungeonID" INTEGER, "Group" INTEGER, "CreatWave" INTEGER, "MobID" TEXT, "Pos" TEXT, "Key" INTEGER, "Value" INTEGER, "CreatDelay" INTEGER);
 CREATE TABLE "RefReward" ("RewardID" INTEGER PRIMARY KEY, "ItemList" TEXT, "CountList" TEXT);
 CREATE TABLE "RefRichRiskBuff" ("BuffId" INTEGER PRIMARY KEY, "BuffType" TEXT, "Value" INTEGER, "BuffDesc" TEXT, "BuffName" TEXT, "IconId" TEXT, "Quality" INTEGER);
 CREATE TABLE "RefRichRiskChapter" ("Chapter" INTEGER PRIMARY KEY, "RewardId" TEXT, "ChapterTitle" TEXT, "ChapterDesc" TEXT);
