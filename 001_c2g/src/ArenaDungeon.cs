@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The arena: the player's team against another player's, both fought by their AI. The fight
-/// starts on BeginFight; the side that loses all its heroes loses.
+/// starts on BeginFight and ends when a side has lost all its heroes; the winner recorded is the
+/// one the server chose, which ArenaCombatMgr holds.
 /// </summary>
 public class ArenaDungeon : BaseArenaDungeon
 {
@@ -83,7 +84,6 @@ public class ArenaDungeon : BaseArenaDungeon
 	/// </summary>
 	protected override void VictoryHandle()
 	{
-		Singleton<ArenaCombatMgr>.Instance.winnerCid = (long)Singleton<PlayerInforMgr>.Instance.playerInfo.id;
 		DelSummon();
 		ShowWinTeam(Singleton<ObjectControlMgr>.Instance.attackObjList);
 		base.VictoryHandle();
@@ -93,7 +93,6 @@ public class ArenaDungeon : BaseArenaDungeon
 
 	protected override void FailHandle()
 	{
-		Singleton<ArenaCombatMgr>.Instance.winnerCid = 0;
 		DelSummon();
 		ShowWinTeam(Singleton<ObjectControlMgr>.Instance.defendObjList);
 		base.FailHandle();
@@ -140,16 +139,9 @@ public class ArenaDungeon : BaseArenaDungeon
 	protected override void EndDungeon()
 	{
 		Send.UnregisterMsg(SendType.BeginFight, OnBeginFight);
-		if (Singleton<ArenaCombatMgr>.Instance.winnerCid == (long)Singleton<PlayerInforMgr>.Instance.playerInfo.id)
-		{
-			Singleton<ArenaCombatMgr>.Instance.Winner = FightGroupType.Attacker;
-			Singleton<ArenaCombatMgr>.Instance.Send_CommitArenaFight(core.ProtoEnum.FightResult.FightResult_Win, checks);
-		}
-		else
-		{
-			Singleton<ArenaCombatMgr>.Instance.Winner = FightGroupType.Defender;
-			Singleton<ArenaCombatMgr>.Instance.Send_CommitArenaFight(core.ProtoEnum.FightResult.FightResult_Lose, checks);
-		}
+		// The server chose the winner when the fight began; the result window follows EndFight.
+		bool win = Singleton<ArenaCombatMgr>.Instance.winnerCid == (long)Singleton<PlayerInforMgr>.Instance.playerInfo.id;
+		Singleton<ArenaCombatMgr>.Instance.Winner = win ? FightGroupType.Attacker : FightGroupType.Defender;
 	}
 
 	public override void OnEnd()

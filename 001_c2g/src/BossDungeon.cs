@@ -111,14 +111,4 @@ public class BossDungeon : NormalDungeon
 			OrbitFollowCameraCtrl.inst.SetTraceTarget(Singleton<FocusActor>.Instance.Target.transform, true);
 		}
 	}
-
-	protected override void SendWinMsg()
-	{
-		Singleton<CombatMgr>.Instance.Send_CommitBossFight((int)core.ProtoEnum.FightResult.FightResult_Win, (int)battleTime, checks, bossType);
-	}
-
-	protected override void SendLostMsg()
-	{
-		Singleton<CombatMgr>.Instance.Send_CommitBossFight((int)core.ProtoEnum.FightResult.FightResult_Lose, (int)battleTime, checks, bossType);
-	}
 }
