@@ -290,17 +290,17 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 
 		// Every handler registered here is unregistered in OnPreClose with the same id pair. An
 		// unmatched registration would keep calling into this window after it closes.
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_INFO, S1210_GuildTDInfo);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_UPDATE_FIGHT_TIMES, S1211_GuildTD_UpdateFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_BUY_FIGHT_TIMES, S1212_GuildTD_BuyFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_MINE_GARRSION, S1215_GuildTD_MineGarrsion);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ACCEPT_MINE_PRIZE, S1218_GuildTD_AcceptMinePrize);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ADD_OR_UPDATE_MINE, S121a_GuildTD_AddOrUpdateMine);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_ATK_MINE, S1216_GuildTD_SearchAtkMine);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_OPEN_MINE, S1217_GuildTD_SearchOpenMine);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x10, S1210_GuildTDInfo);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x11, S1211_GuildTD_UpdateFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x12, S1212_GuildTD_BuyFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x15, S1215_GuildTD_MineGarrsion);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x18, S1218_GuildTD_AcceptMinePrize);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x1a, S121a_GuildTD_AddOrUpdateMine);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x16, S1216_GuildTD_SearchAtkMine);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x17, S1217_GuildTD_SearchOpenMine);
 
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_GETRECORDSLIST, OnGetRecordList);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)ProtolID.ID_S_PLAYER_MSG, (int)PlayerMsgCmd.PlayerMsgCommand_Currency, OnCurrencyChange);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(18, 0x23, OnGetRecordList);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3, OnCurrencyChange);
 
 		EventDelegate.Add(Launch.OnClickReturn, OnReturn);
 
@@ -318,16 +318,16 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	{
 		base.OnPreClose();
 
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_INFO, S1210_GuildTDInfo);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_UPDATE_FIGHT_TIMES, S1211_GuildTD_UpdateFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_BUY_FIGHT_TIMES, S1212_GuildTD_BuyFightTimes);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_MINE_GARRSION, S1215_GuildTD_MineGarrsion);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ACCEPT_MINE_PRIZE, S1218_GuildTD_AcceptMinePrize);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_ADD_OR_UPDATE_MINE, S121a_GuildTD_AddOrUpdateMine);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_ATK_MINE, S1216_GuildTD_SearchAtkMine);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_SEARCH_OPEN_MINE, S1217_GuildTD_SearchOpenMine);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_GUILD_TD, (int)GUILD_TD_PROTOCMD.TD_GETRECORDSLIST, OnGetRecordList);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)ProtolID.ID_S_PLAYER_MSG, (int)PlayerMsgCmd.PlayerMsgCommand_Currency, OnCurrencyChange);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x10, S1210_GuildTDInfo);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x11, S1211_GuildTD_UpdateFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x12, S1212_GuildTD_BuyFightTimes);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x15, S1215_GuildTD_MineGarrsion);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x18, S1218_GuildTD_AcceptMinePrize);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x1a, S121a_GuildTD_AddOrUpdateMine);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x16, S1216_GuildTD_SearchAtkMine);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x17, S1217_GuildTD_SearchOpenMine);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 0x23, OnGetRecordList);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3, OnCurrencyChange);
 
 		EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
 
@@ -667,7 +667,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 				RefIcon.SetSprite(sptRewardIcon, GeneralDefine.GetTDRewardIcon(mineInfo.refTDMine.Type));
 
 				// Any type other than gold gets the experience-dust effect.
-				string reward = mineInfo.refTDMine.Type == ResType.RES_GOLD ? MineReward_Gold : MineReward_ExpDust;
+				string reward = mineInfo.refTDMine.Type == MineType.MineType_Gold ? MineReward_Gold : MineReward_ExpDust;
 				UIWidgetEffect.BeginEffect(this, reward, btnGet.gameObject, true);
 			}
 			else
@@ -979,7 +979,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1210_GuildTDInfo(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTDInfo.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTDInfo.data>();
 		if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			RefreshWnd();
@@ -999,7 +999,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1212_GuildTD_BuyFightTimes(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_BuyFightTimes.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_BuyFightTimes.data>();
 		if (data.result != GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			GameMessage.ShowMessage(data.result.ToString());
@@ -1011,7 +1011,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1215_GuildTD_MineGarrsion(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_MineGarrsion.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_MineGarrsion.data>();
 		if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
 		{
 			RefreshWnd();
@@ -1023,7 +1023,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1218_GuildTD_AcceptMinePrize(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_AcceptMinePrize.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_AcceptMinePrize.data>();
 		btnGet.isEnabled = true;
 		if (data.result != GeneralErrorResult.GENERAL_SUCCESS)
 		{
@@ -1061,7 +1061,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S121a_GuildTD_AddOrUpdateMine(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_AddOrUpdateMine.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_AddOrUpdateMine.data>();
 
 		// Any update to a mine ends invite mode, so the next refresh shows the player's own mine
 		// list. A mine id unknown to the manager leaves the view unchanged.
@@ -1079,7 +1079,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1216_GuildTD_SearchAtkMine(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_SearchAtkMine.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_SearchAtkMine.data>();
 		btnSearch.isEnabled=true;
 		// The map opens only when the search found something (refid not -1) and the query flag is
 		// set.
@@ -1094,7 +1094,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	/// </summary>
 	private void S1217_GuildTD_SearchOpenMine(NetworkPacket _msg)
 	{
-		var data = _msg.GetPacketData<S_GuildTD_SearchOpenMine.data>();
+		var data = _msg.GetPacketData<c2g.S_GuildTD_SearchOpenMine.data>();
 		btnSearch.isEnabled=true;
 		if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
 		{
