@@ -51,6 +51,7 @@ CREATE TABLE "RefGuildDungeon" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "NeedLeve
 CREATE TABLE "RefGuildJobInfo" ("GuildJobID" INTEGER PRIMARY KEY, "GuildJob" TEXT, "JobName" TEXT, "ChangeIcon" INTEGER, "ChangeNotice" INTEGER, "DealRequest" INTEGER, "DissoveGuild" INTEGER, "UpgradeGuild" INTEGER, "OpenGuildDungeon" INTEGER, "SignGuildWar" INTEGER, "FirePointTeam" INTEGER, "SortPointTeam" INTEGER);
 CREATE TABLE "RefGuildLevel" ("Level" INTEGER PRIMARY KEY, "MaxMemberAmount" INTEGER);
 CREATE TABLE "RefGuildSingleRankPrize" ("ID" INTEGER PRIMARY KEY, "Ranking" INTEGER, "MaxRanking" INTEGER, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
+CREATE TABLE "RefGuildStrongHold" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Quality" TEXT, "EmptyLevelID" INTEGER, "PlunderLevelID" INTEGER);
 CREATE TABLE "RefGuildStrongHoldQuality" ("Quality" TEXT PRIMARY KEY, "Icon" TEXT, "Score" INTEGER, "RewardID" INTEGER, "DefenderCount" INTEGER, "SignupCount" INTEGER, "SignupCostDonate" INTEGER);
 CREATE TABLE "RefGuildWarRankPrize" ("ID" INTEGER PRIMARY KEY, "Ranking" INTEGER, "MaxRanking" INTEGER, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
 CREATE TABLE "RefHelpSystem" ("ID" INTEGER PRIMARY KEY, "Title" TEXT, "Content" TEXT, "isLable" TEXT);
@@ -221,3 +222,12 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('NoEnough_Activity', 'Not enough energy.'), ('NoEnough_TDActivity', 'Not enough mine energy.'),
  ('NoEnough_STDActivity', 'Not enough mine energy.'), ('NoEnough_EquipNum', 'The equipment bag is full.'),
  ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now');
+INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
+INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
+ ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
+ ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
+INSERT INTO "RefGuildStrongHold" ("ID", "Name", "Quality", "EmptyLevelID", "PlunderLevelID") VALUES
+ (1, 'StrongHold_1', 'Quality_Green', 0, 0), (2, 'StrongHold_2', 'Quality_Blue', 0, 0), (3, 'StrongHold_3', 'Quality_Orange', 0, 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES
+ ('StrongHold_1', 'West Gate'), ('StrongHold_2', 'Old Mill'), ('StrongHold_3', 'Dragon Keep'),
+ ('GuildJob_President', 'President'), ('GuildJob_Elder', 'Elder'), ('GuildJob_Member', 'Member');

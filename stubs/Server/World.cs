@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using System.IO;
 
-public class World
+public partial class World
 {
     public class Account
     {
@@ -89,6 +89,9 @@ public class World
                     break;
                 case "notice":
                     w.notices.Add(f[1]);
+                    break;
+                default:
+                    w.LoadGuild(f);
                     break;
                 case "version":
                     w.rev = int.Parse(f[1]);
