@@ -8,7 +8,7 @@ public partial class GeneralDefine
     /// </summary>
     public static string GetPropName(BuffType _type)
     {
-        return GameMessage.GetLang(_type.ToString());
+        return RefLanguage.GetLang(_type.ToString());
     }
 
     /// <summary>

@@ -63,6 +63,19 @@ public class RefReward : SQLDataBase<int, RefReward>
     }
 
     /// <summary>
+    /// The items a server message lists, each by its uniform item ID with its count.
+    /// </summary>
+    public static List<RewardStruct> GetRewardList(List<core.UniformItem.data> _items)
+    {
+        List<RewardStruct> list = new List<RewardStruct>();
+        foreach (core.UniformItem.data item in _items)
+        {
+            list.Add(new RewardStruct(RefUniformItem.GetRef(item.itemID), item.count));
+        }
+        return list;
+    }
+
+    /// <summary>
     /// The reward's items other than currencies.
     /// </summary>
     public static List<RewardStruct> GetItemRewardList(int _rewardId)

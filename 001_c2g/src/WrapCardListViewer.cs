@@ -63,7 +63,7 @@ public class WrapCardListViewer<T> where T : UIBaseCardGroup, new()
             wrapData = new List<CardInfo>(Singleton<CardListMgr>.Instance.cardList);
         }
         wrapData.RemoveAll(card => (campType != CampType.None && card.cardData.CampType != campType)
-            || (elementType != ElementType.None && card.cardData.ElementID != (int)elementType)
+            || (elementType != ElementType.None && card.cardData.ElementID != elementType)
             || (Predicate != null && Predicate(card)));
         if (Sort != null)
         {
