@@ -436,7 +436,7 @@ public class ActivityExchangeGift : ActivitySubWindow
 
     private void S0c81_ExchangeAward(CrystalNetClient.NetworkPacket _msg)
     {
-        var _data = _msg.GetPacketData<S_ExchangeAward.data>();
+        var _data = _msg.GetPacketData<c2g.S_ExchangeAward.data>();
         // On failure, redrawing brings back the exchange buttons that were disabled when the
         // request was sent.
         if (_data.ret != GeneralErrorResult.GENERAL_SUCCESS)

@@ -461,7 +461,7 @@ public class ActivityLimitTuan : ActivitySubWindow
     /// </summary>
     public void GroupBuyingPurchase(NetworkPacket _msg)
     {
-        var data = _msg.GetPacketData<S_GroupBuyingPurchase.data>();
+        var data = _msg.GetPacketData<c2g.S_GroupBuyingPurchase.data>();
         giftPackageInShow.sold += data.count;
         giftPackageInShow.purchase += data.count;
         Refresh();

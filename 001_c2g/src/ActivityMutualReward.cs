@@ -117,7 +117,7 @@ public class ActivityMutualReward : BaseWindowWrapper<ActivityMutualReward>
 
     void S1902_FetchCrossPromotionAchieve(NetworkPacket _msg)
     {
-        S_FetchCrossPromotionAchieve.data ret = _msg.GetPacketData<S_FetchCrossPromotionAchieve.data>();
+        c2g.S_FetchCrossPromotionAchieve.data ret = _msg.GetPacketData<c2g.S_FetchCrossPromotionAchieve.data>();
         GeneralErrorResult value = ret.result;
         switch (value)
         {
@@ -141,7 +141,7 @@ public class ActivityMutualReward : BaseWindowWrapper<ActivityMutualReward>
     // 忘领礼包
     void S1904_FetchCrossPromotionSendAchieve(NetworkPacket _msg)
     {
-        S_FetchCrossPromotionSendAchieve.data ret = _msg.GetPacketData<S_FetchCrossPromotionSendAchieve.data>();
+        c2g.S_FetchCrossPromotionSendAchieve.data ret = _msg.GetPacketData<c2g.S_FetchCrossPromotionSendAchieve.data>();
         GeneralErrorResult value = ret.result;
         switch (value)
         {

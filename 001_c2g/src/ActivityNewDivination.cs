@@ -233,7 +233,7 @@ public class ActivityNewDivination : ActivitySubWindow
 
     private void OnGetDrawCardResult(NetworkPacket _msg)
     {
-        S_DrawRandomCards.data packet = _msg.GetPacketData<S_DrawRandomCards.data>();
+        c2g.S_DrawRandomCards.data packet = _msg.GetPacketData<c2g.S_DrawRandomCards.data>();
         GeneralErrorResult errorCode = packet.res;
         // A failed draw opens no result window; nothing is shown to the player here.
         if (errorCode != GeneralErrorResult.GENERAL_SUCCESS)

@@ -254,7 +254,7 @@ public class ActivityRechargeGetCard : ActivitySubWindow
 
     private void S0c41_FetchAccumRechargeCardAward(NetworkPacket _msg)
     {
-        S_FetchAccumRechargeCardAward.data _data = _msg.GetPacketData<S_FetchAccumRechargeCardAward.data>();
+        c2g.S_FetchAccumRechargeCardAward.data _data = _msg.GetPacketData<c2g.S_FetchAccumRechargeCardAward.data>();
         if (_data.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             Refresh();

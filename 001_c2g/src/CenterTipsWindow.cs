@@ -26,6 +26,14 @@ public class CenterTipsWindow : BaseWindowWrapper<CenterTipsWindow>
         tipTemplate.gameObject.SetActive(false);
     }
 
+    /// <summary>
+    /// Shows the lines of text one under another.
+    /// </summary>
+    public void AddFadeTips(Color _color, string[] _texts)
+    {
+        AddFadeTips(_color, string.Join("\n", _texts));
+    }
+
     public void AddFadeTips(Color _color, string _text)
     {
         DoOpen();

@@ -676,7 +676,7 @@ public class DivinationResultWindow : BaseWindowWrapper<DivinationResultWindow>
 
 	private void OnGetDrawCardResult(CrystalNetClient.NetworkPacket _msg)
 	{
-		S_DrawRandomCards.data msg = _msg.GetPacketData<S_DrawRandomCards.data>();
+		c2g.S_DrawRandomCards.data msg = _msg.GetPacketData<c2g.S_DrawRandomCards.data>();
 		// A failed draw leaves the current results on screen untouched.
 		if (msg.res != GeneralErrorResult.GENERAL_SUCCESS)
         {

@@ -825,7 +825,7 @@ public class HappySevenWindow : BaseWindowWrapper<HappySevenWindow>
 
 	private void OnS024a_UpdateAchieve(NetworkPacket _msg)
 	{
-		S_UpdateAchieve.data packetData = _msg.GetPacketData<S_UpdateAchieve.data>();
+		c2g.S_UpdateAchieve.data packetData = _msg.GetPacketData<c2g.S_UpdateAchieve.data>();
 		AchievementInfo value = null;
 		// Only updates to the task on display trigger a rebuild. Other activity tasks change their
 		// tab red tags only when the prize list arrives.
@@ -844,7 +844,7 @@ public class HappySevenWindow : BaseWindowWrapper<HappySevenWindow>
 
 	private void OnS024c_PickUpAchievePrize(NetworkPacket _msg)
 	{
-		S_PickUpAchievePrize.data packetData = _msg.GetPacketData<S_PickUpAchievePrize.data>();
+		c2g.S_PickUpAchievePrize.data packetData = _msg.GetPacketData<c2g.S_PickUpAchievePrize.data>();
 		// A failed pickup changes nothing.
 		if (!packetData.success)
 		{

@@ -17,16 +17,6 @@ public partial class ItemMgr : Singleton<ItemMgr>
 
 	public Dictionary<int, int> itemChipList = new Dictionary<int, int>();
 
-	/// <summary>
-	/// The gems held, by their server id.
-	/// </summary>
-	public Dictionary<long, GemInfo> gemInfoList = new Dictionary<long, GemInfo>();
-
-	/// <summary>
-	/// How many gems the bag holds, as bought in the settings.
-	/// </summary>
-	public int limitGemNum;
-
 	// Items already looked at in the bag (by uniform id): their new-mark is off.
 	HashSet<int> checkedItems = new HashSet<int>();
 
@@ -42,7 +32,6 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		equipList.Clear();
 		equipChipList.Clear();
 		itemChipList.Clear();
-		gemInfoList.Clear();
 		checkedItems.Clear();
 	}
 
@@ -288,24 +277,6 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		return ToRewardList(counts, PrizeType.Gem);
 	}
 
-	public int GetAllUnEquipedCount()
-	{
-		return equipList.FindAll((EquipInfo item) => item.equipCardId == 0).Count;
-	}
-
-	public EquipInfo GetEquipInfo(long _sid)
-	{
-		return equipList.Find((EquipInfo item) => item.sId == _sid);
-	}
-
-	/// <summary>
-	/// The gems held against the bag's limit, as "count/limit".
-	/// </summary>
-	public string GemCountView()
-	{
-		return string.Format("{0}/{1}", gemInfoList.Count, limitGemNum);
-	}
-
 	/// <summary>
 	/// The bag's gem limit is raised in the settings.
 	/// </summary>
@@ -358,11 +329,6 @@ public partial class ItemMgr : Singleton<ItemMgr>
 	public void Send_SynthesisEquip(int _equipId, int _count)
 	{
 		Launch.session.Send(make_C0846_SynthesisEquip.Make(_equipId, _count));
-	}
-
-	public void Send_SynthesisRune(int _runeId, int _count)
-	{
-		Launch.session.Send(make_C0862_SynthesisRune.Make(_runeId, _count));
 	}
 
 	/// <summary>

@@ -160,7 +160,7 @@ public class OnlineTimeWindow : BaseWindowWrapper<OnlineTimeWindow>
 
     void OnFetchOnlineReward(NetworkPacket _msg)
     {
-        S_FetchOnlineAward.data msg = _msg.GetPacketData<S_FetchOnlineAward.data>();
+        c2g.S_FetchOnlineAward.data msg = _msg.GetPacketData<c2g.S_FetchOnlineAward.data>();
 
         // Only a successful reply opens the result window; failures leave this window open and
         // unchanged.
@@ -182,7 +182,7 @@ public class OnlineTimeWindow : BaseWindowWrapper<OnlineTimeWindow>
 
     void OnFetchDailyOnlineRward(NetworkPacket _msg)
     {
-        S_FetchDailyOnlineAward.data msg = _msg.GetPacketData<S_FetchDailyOnlineAward.data>();
+        c2g.S_FetchDailyOnlineAward.data msg = _msg.GetPacketData<c2g.S_FetchDailyOnlineAward.data>();
 
         if (msg.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {

@@ -100,7 +100,7 @@ public class RecyleBreakGroup : RecyleBaseGroup
         {
             // The break reply handler is registered only while this group is active and is removed
             // again on deactivation, so replies that arrive while it is hidden are ignored.
-            PluginSingleton<ProtolHandler>.Instance.RegisterHandler(protocolMsg.DC2GS_MSG, 31, new ProtolHandler.NetMessageHandler(S031f_EquipBreak), false);
+            PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 31, new ProtolHandler.NetMessageHandler(S031f_EquipBreak), false);
             this.itemListView.recyleType = Recyle_Type.Break;
             this.itemListView.ViewType = Recyle_ViewType.Equip;
             this.itemListView.ItemClickEvent = OnClickItem;
@@ -115,7 +115,7 @@ public class RecyleBreakGroup : RecyleBaseGroup
         }
         else
         {
-            PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(protocolMsg.DC2GS_MSG, 31, new ProtolHandler.NetMessageHandler(S031f_EquipBreak));
+            PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 31, new ProtolHandler.NetMessageHandler(S031f_EquipBreak));
             this.selectedItemsList.Clear();
             for (int i = 0; i < this.selectedGroupList.Count; i++)
             {
@@ -298,8 +298,8 @@ public class RecyleBreakGroup : RecyleBaseGroup
             this.ShowSelectedList();
             this.itemListView.RefreshListView();
 
-            BaseWindowWrapper<GetRewardMoreWindow>.Open();
-            BaseWindowWrapper<GetRewardMoreWindow>.instance.SetData(_sellRes.itemList);
+            BaseWindowWrapper<GetRewardWindow>.Open();
+            BaseWindowWrapper<GetRewardWindow>.instance.SetCombineData(_sellRes.itemList);
         });
     }
 

@@ -215,15 +215,15 @@ public class RecyleRecastGroup : RecyleBaseGroup
         if (_active == true)
         {
             PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-                (int)enProtoCmdType.C_CMD_CARD_MANAGER, (int)enProtoCmdType.SC_CARDREBIRTH_RETURN, S0319_CardRebirth);
+                3, 0x19, S0319_CardRebirth);
             PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-                (int)enProtoCmdType.C_CMD_CARD_MANAGER, (int)enProtoCmdType.SC_EQUIPREBIRTH_RETURN, S031e_EquipRebirth);
+                3, 0x1e, S031e_EquipRebirth);
             PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-                (int)enProtoCmdType.C_CMD_GUARDIAN, (int)enProtoCmdType.SC_GUARDIANREBIRTH_RETURN, S11b3_GuardianRebirth);
+                0x11, 0xb3, S11b3_GuardianRebirth);
 
             //刷新货币
             PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-                (int)enProtoCmdType.C_CMD_PLAYER_INFO, (int)enProtoCmdType.SC_PLAYER_UPDATE_CURRENCY_ONLY, OnCurrencyChange);
+                2, 3, OnCurrencyChange);
 
             // Each activation starts on the hero list with nothing selected. recastObj is cleared
             // directly, not through RecastObj, so no toggle logic runs before Refresh.
@@ -243,14 +243,14 @@ public class RecyleRecastGroup : RecyleBaseGroup
         else
         {
             PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-                (int)enProtoCmdType.C_CMD_CARD_MANAGER, (int)enProtoCmdType.SC_CARDREBIRTH_RETURN, S0319_CardRebirth);
+                3, 0x19, S0319_CardRebirth);
             PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-                (int)enProtoCmdType.C_CMD_CARD_MANAGER, (int)enProtoCmdType.SC_EQUIPREBIRTH_RETURN, S031e_EquipRebirth);
+                3, 0x1e, S031e_EquipRebirth);
             PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-                (int)enProtoCmdType.C_CMD_GUARDIAN, (int)enProtoCmdType.SC_GUARDIANREBIRTH_RETURN, S11b3_GuardianRebirth);
+                0x11, 0xb3, S11b3_GuardianRebirth);
             //刷新货币
             PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-                (int)enProtoCmdType.C_CMD_PLAYER_INFO, (int)enProtoCmdType.SC_PLAYER_UPDATE_CURRENCY_ONLY, OnCurrencyChange);
+                2, 3, OnCurrencyChange);
 
             // The highlighted list entry is cleared before the selection is dropped. Otherwise a
             // reused list cell would keep showing as selected when the tab is reopened.

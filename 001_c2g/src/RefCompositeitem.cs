@@ -30,8 +30,8 @@ public class RefCompositeitem : SQLDataBase<int, RefCompositeitem>
     /// <summary>
     /// The merge rule for _mergeType at _quality, or null.
     /// </summary>
-    public static RefCompositeitem GetRef(int _mergeType, int _quality)
+    public static RefCompositeitem GetRef(PrizeType _mergeType, CardQuality_Type _quality)
     {
-        return RefCompositeitem.GetAll().Find(x => x.MergeType == _mergeType && x.Quality == _quality);
+        return RefCompositeitem.GetAll().Find(x => x.MergeType == (int)_mergeType && x.Quality == (int)_quality);
     }
 }

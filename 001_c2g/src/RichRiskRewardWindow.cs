@@ -115,7 +115,7 @@ public class RichRiskRewardWindow : BaseWindowWrapper<RichRiskRewardWindow>
     /// </summary>
     void S1743_GetMoveInfo(NetworkPacket _msg)
     {
-        S_RichRiskPlayerInfo.data sPacket = _msg.GetPacketData<S_RichRiskPlayerInfo.data>();
+        c2g.S_RichRiskPlayerInfo.data sPacket = _msg.GetPacketData<c2g.S_RichRiskPlayerInfo.data>();
         if (sPacket.rslt == 0)
         {
             RefreshRewardList();
@@ -123,7 +123,7 @@ public class RichRiskRewardWindow : BaseWindowWrapper<RichRiskRewardWindow>
     }
     void S1748_OnReceiveResult(NetworkPacket _msg)
     {
-        S_ReceiveDailyReward.data sPacket = _msg.GetPacketData<S_ReceiveDailyReward.data>();
+        c2g.S_ReceiveDailyReward.data sPacket = _msg.GetPacketData<c2g.S_ReceiveDailyReward.data>();
         if (sPacket.rslt == 0)
         {
             //领取奖励

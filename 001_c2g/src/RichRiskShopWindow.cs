@@ -95,7 +95,7 @@ public class RichRiskShopWindow : BaseWindowWrapper<RichRiskShopWindow>
 
     void OnNodeChanged(NetworkPacket _msg)
     {
-        S_RichRiskNotifyNodeChanged.data sPacket = _msg.GetPacketData<S_RichRiskNotifyNodeChanged.data>();
+        c2g.S_RichRiskNotifyNodeChanged.data sPacket = _msg.GetPacketData<c2g.S_RichRiskNotifyNodeChanged.data>();
         // Refreshes only if the changed node is the one this shop is showing; the map is indexed
         // by row (y) first, then column (x).
         if (openingNode == PluginSingleton<RichRiskMgr>.Instance.mapInfo.nodeMap[sPacket.node.y][sPacket.node.x])

@@ -1230,7 +1230,7 @@ public class RichRiskWindow : BaseWindowWrapper<RichRiskWindow>
 
     void S1740_GetRichRiskMap(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RichRiskMap.data data = _msg.GetPacketData<S_RichRiskMap.data>();
+        c2g.S_RichRiskMap.data data = _msg.GetPacketData<c2g.S_RichRiskMap.data>();
         if (data.rslt == ESlotAttackerErrorCode.ERR_SUCCEED)
         {
             RefreshMapView();
@@ -1245,7 +1245,7 @@ public class RichRiskWindow : BaseWindowWrapper<RichRiskWindow>
 
     void S1741_RichRiskDiceResult(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RichRiskDice.data data = _msg.GetPacketData<S_RichRiskDice.data>();
+        c2g.S_RichRiskDice.data data = _msg.GetPacketData<c2g.S_RichRiskDice.data>();
         if (data.rslt == ESlotAttackerErrorCode.ERR_SUCCEED)
         {
             GameObject dice = Singleton<LocalAssetMgr>.Instance.Load_Mob("Race_SZ", true);
@@ -1289,7 +1289,7 @@ public class RichRiskWindow : BaseWindowWrapper<RichRiskWindow>
     List<RewardStruct> rewardList = new List<RewardStruct>();
     void S1742_RichRiskSelectNode(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RichRiskSelectDest.data data = _msg.GetPacketData<S_RichRiskSelectDest.data>();
+        c2g.S_RichRiskSelectDest.data data = _msg.GetPacketData<c2g.S_RichRiskSelectDest.data>();
         if (data.rslt == ESlotAttackerErrorCode.ERR_SUCCEED)
         {
             rewardList = RefReward.GetRewardList(data.prize);
@@ -1329,7 +1329,7 @@ public class RichRiskWindow : BaseWindowWrapper<RichRiskWindow>
 
     void S1743_GetMoveInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_RichRiskPlayerInfo.data data = _msg.GetPacketData<S_RichRiskPlayerInfo.data>();
+        c2g.S_RichRiskPlayerInfo.data data = _msg.GetPacketData<c2g.S_RichRiskPlayerInfo.data>();
         // Info is refreshed only when no move is pending, so the display does not change in the
         // middle of a roll or walk.
         if (data.rslt == ESlotAttackerErrorCode.ERR_SUCCEED && PluginSingleton<RichRiskMgr>.Instance.moveNumber <= 0)

@@ -39,8 +39,8 @@ public class SpecialDivinationElementWindow : BaseWindowWrapper<SpecialDivinatio
 
         // Handlers are registered here and removed in OnPreClose with the same channel 3 and
         // delegate, so both draw replies reach this window only while it is open.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, (int)CardPlayMessage.S2G_RandomDrawCardInfo, OnGetDrawCardInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, (int)CardPlayMessage.S2G_DrawRandomCardResult, OnGetDrawCardResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 32, OnGetDrawCardInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 34, OnGetDrawCardResult);
 
         WinMsg.RegisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
         OnTimeMsg.RegisterMsg(OnTimeMsgType.Second, UpdateBySecond);
@@ -60,8 +60,8 @@ public class SpecialDivinationElementWindow : BaseWindowWrapper<SpecialDivinatio
 
     protected override void OnPreClose()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, (int)CardPlayMessage.S2G_RandomDrawCardInfo, OnGetDrawCardInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, (int)CardPlayMessage.S2G_DrawRandomCardResult, OnGetDrawCardResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 32, OnGetDrawCardInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 34, OnGetDrawCardResult);
 
         WinMsg.UnregisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
         OnTimeMsg.UnregisterMsg(OnTimeMsgType.Second, UpdateBySecond);
@@ -190,7 +190,7 @@ public class SpecialDivinationElementWindow : BaseWindowWrapper<SpecialDivinatio
     /// <param name="_msg"></param>
     void OnGetDrawCardResult(NetworkPacket _msg)
     {
-        S_DrawRandomCards.data _lottery = _msg.GetPacketData<S_DrawRandomCards.data>();
+        c2g.S_DrawRandomCards.data _lottery = _msg.GetPacketData<c2g.S_DrawRandomCards.data>();
         GeneralErrorResult result = _lottery.res;
         // Only success opens the result window. Every other result code is ignored here.
         switch (result)

@@ -69,8 +69,8 @@ public class SpecialDivinationWindow : BaseWindowWrapper<SpecialDivinationWindow
     {
         base.OnPreOpen();
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, (int)CardPlayMessage.S2G_RandomDrawCardInfo, OnGetDrawCardInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, (int)CardPlayMessage.S2G_DrawRandomCardResult, OnGetDrawCardResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 32, OnGetDrawCardInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 34, OnGetDrawCardResult);
 
         WinMsg.RegisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
 
@@ -89,8 +89,8 @@ public class SpecialDivinationWindow : BaseWindowWrapper<SpecialDivinationWindow
 
     protected override void OnPreClose()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, (int)CardPlayMessage.S2G_RandomDrawCardInfo, OnGetDrawCardInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, (int)CardPlayMessage.S2G_DrawRandomCardResult, OnGetDrawCardResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 32, OnGetDrawCardInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 34, OnGetDrawCardResult);
 
         WinMsg.UnregisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
 
@@ -160,7 +160,7 @@ public class SpecialDivinationWindow : BaseWindowWrapper<SpecialDivinationWindow
     /// <param name="_msg"></param>
     void OnGetDrawCardResult(NetworkPacket _msg)
     {
-        S_DrawRandomCards.data _lottery = _msg.GetPacketData<S_DrawRandomCards.data>();
+        c2g.S_DrawRandomCards.data _lottery = _msg.GetPacketData<c2g.S_DrawRandomCards.data>();
         GeneralErrorResult result = _lottery.res;
         switch (result)
         {

@@ -890,7 +890,7 @@ public class ThreeMatchGemMgr : PluginSingleton<ThreeMatchGemMgr>
 
     private void S1760_Puzzle_ReqInfo(NetworkPacket _msg)
     {
-        S_Puzzle_ReqInfo.data data = _msg.GetPacketData<S_Puzzle_ReqInfo.data>();
+        c2g.S_Puzzle_ReqInfo.data data = _msg.GetPacketData<c2g.S_Puzzle_ReqInfo.data>();
         isOpen = data.result == GeneralErrorResult.GENERAL_SUCCESS ? true : false;
         // A fresh info reply marks the pool as needing setup again.
         isGameObjectPoolInit = false;
@@ -898,7 +898,7 @@ public class ThreeMatchGemMgr : PluginSingleton<ThreeMatchGemMgr>
 
     private void C1761_Puzzle_Link(NetworkPacket _msg)
     {
-        S_Puzzle_Link.data data = _msg.GetPacketData<S_Puzzle_Link.data>();
+        c2g.S_Puzzle_Link.data data = _msg.GetPacketData<c2g.S_Puzzle_Link.data>();
         if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
         {
             panelInfo.nowHitTimes = data.dropPuzzles.Count;
@@ -907,7 +907,7 @@ public class ThreeMatchGemMgr : PluginSingleton<ThreeMatchGemMgr>
 
     private void S1762_Puzzle_CrystalLink(NetworkPacket _msg)
     {
-        S_Puzzle_CrystalLink.data data = _msg.GetPacketData<S_Puzzle_CrystalLink.data>();
+        c2g.S_Puzzle_CrystalLink.data data = _msg.GetPacketData<c2g.S_Puzzle_CrystalLink.data>();
         if (data.result == GeneralErrorResult.GENERAL_SUCCESS)
         {
             panelInfo.nowHitTimes = data.dropPuzzles.Count;
@@ -916,13 +916,13 @@ public class ThreeMatchGemMgr : PluginSingleton<ThreeMatchGemMgr>
 
     private void S1764_Puzzle_GetRankList(NetworkPacket _msg)
     {
-        S_Puzzle_GetRankList.data data = _msg.GetPacketData<S_Puzzle_GetRankList.data>();
+        c2g.S_Puzzle_GetRankList.data data = _msg.GetPacketData<c2g.S_Puzzle_GetRankList.data>();
         panelInfo.SetRank(data.ranks);
     }
 
     private void C1765_Puzzle_GetPrizeLogList(NetworkPacket _msg)
     {
-        S_Puzzle_GetPrizeLogList.data data = _msg.GetPacketData<S_Puzzle_GetPrizeLogList.data>();
+        c2g.S_Puzzle_GetPrizeLogList.data data = _msg.GetPacketData<c2g.S_Puzzle_GetPrizeLogList.data>();
         panelInfo.getLinkLogPrize(data.prizes);
 
         panelInfo.nowHitTimes = data.lastLinkNum;
@@ -931,33 +931,33 @@ public class ThreeMatchGemMgr : PluginSingleton<ThreeMatchGemMgr>
 
     private void S1767_Puzzle_ClearPuzzles(NetworkPacket _msg)
     {
-        S_Puzzle_ClearPuzzles.data data = _msg.GetPacketData<S_Puzzle_ClearPuzzles.data>();
+        c2g.S_Puzzle_ClearPuzzles.data data = _msg.GetPacketData<c2g.S_Puzzle_ClearPuzzles.data>();
         // New puzzles replace any queued drops. They are consumed by the next AddRow passes.
         tempPuzzles = data.newPuzzles;
     }
 
     private void S1768_Puzzle_LinkTimesUpdate(NetworkPacket _msg)
     {
-        S_Puzzle_LinkTimesUpdate.data data = _msg.GetPacketData<S_Puzzle_LinkTimesUpdate.data>();
+        c2g.S_Puzzle_LinkTimesUpdate.data data = _msg.GetPacketData<c2g.S_Puzzle_LinkTimesUpdate.data>();
         panelInfo.times = data.times;
         panelInfo.boughtTimes = data.boughtTimes;
     }
 
     private void S1769_Puzzle_ScoreUpdate(NetworkPacket _msg)
     {
-        S_Puzzle_ScoreUpdate.data data = _msg.GetPacketData<S_Puzzle_ScoreUpdate.data>();
+        c2g.S_Puzzle_ScoreUpdate.data data = _msg.GetPacketData<c2g.S_Puzzle_ScoreUpdate.data>();
         panelInfo.SetScore(data.blue, data.red, data.purple);
     }
 
     private void S176a_Puzzle_TreasureBoxUpdate(NetworkPacket _msg)
     {
-        S_Puzzle_TreasureBoxUpdate.data data = _msg.GetPacketData<S_Puzzle_TreasureBoxUpdate.data>();
+        c2g.S_Puzzle_TreasureBoxUpdate.data data = _msg.GetPacketData<c2g.S_Puzzle_TreasureBoxUpdate.data>();
         panelInfo.boxList = data.boxes;
     }
 
     private void S176b_Puzzle_LinkPrizeUpdate(NetworkPacket _msg)
     {
-        S_Puzzle_LinkPrizeUpdate.data data = _msg.GetPacketData<S_Puzzle_LinkPrizeUpdate.data>();
+        c2g.S_Puzzle_LinkPrizeUpdate.data data = _msg.GetPacketData<c2g.S_Puzzle_LinkPrizeUpdate.data>();
         panelInfo.GetLinkPrzie(data.prize);
     }
     #endregion

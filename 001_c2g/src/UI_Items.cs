@@ -754,7 +754,7 @@ public class BagMergeWindow : BaseWindowWrapper<BagMergeWindow>
 
     void OnSynthesisCard(CrystalNetClient.NetworkPacket _msg)
     {
-        var msg = _msg.GetPacketData<S_SynthesisCard.data>();
+        var msg = _msg.GetPacketData<c2g.S_SynthesisCard.data>();
         GeneralErrorResult msg_res = msg.res;
         if (msg_res != GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -772,7 +772,7 @@ public class BagMergeWindow : BaseWindowWrapper<BagMergeWindow>
 
     void OnSynthesisItem(CrystalNetClient.NetworkPacket _msg)
     {
-        var msg = _msg.GetPacketData<S_SynthesisItem.data>();
+        var msg = _msg.GetPacketData<c2g.S_SynthesisItem.data>();
         GeneralErrorResult msg_res = msg.res;
         if (msg_res != GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -789,7 +789,7 @@ public class BagMergeWindow : BaseWindowWrapper<BagMergeWindow>
 
     void OnSynthesisEquip(CrystalNetClient.NetworkPacket _msg)
     {
-        var msg = _msg.GetPacketData<S_SynthesisEquip.data>();
+        var msg = _msg.GetPacketData<c2g.S_SynthesisEquip.data>();
         GeneralErrorResult msg_res = msg.res;
         if (msg_res != GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -801,7 +801,7 @@ public class BagMergeWindow : BaseWindowWrapper<BagMergeWindow>
 
     void OnSynthesisRune(CrystalNetClient.NetworkPacket _msg)
     {
-        var msg = _msg.GetPacketData<S_SynthesisRune.data>();
+        var msg = _msg.GetPacketData<c2g.S_SynthesisRune.data>();
         GeneralErrorResult msg_res = msg.res;
         if (msg_res != GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -810,7 +810,7 @@ public class BagMergeWindow : BaseWindowWrapper<BagMergeWindow>
             // numbers shown match local state.
             for (int i = 0; i < msg.currMaterial.Count; i++)
             {
-                UniformItem.data chipInfo = msg.currMaterial[i];
+                core.UniformItem.data chipInfo = msg.currMaterial[i];
                 if (chipInfo.itemID == selectItemInfo.ItemID)
                 {
                     // SetData sets selectItemInfo again, so the break is needed to stop after the

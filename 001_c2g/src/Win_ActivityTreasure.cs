@@ -182,7 +182,7 @@ public class ActivityTreasure : ActivitySubWindow
     // 选择卡牌返回
     void OnTreasureSelectCard(NetworkPacket _msg)
     {
-        S_TreasureSelectCard.data data = _msg.GetPacketData<S_TreasureSelectCard.data>();
+        c2g.S_TreasureSelectCard.data data = _msg.GetPacketData<c2g.S_TreasureSelectCard.data>();
         if (data.success)
         {
             SelectEffectOne();

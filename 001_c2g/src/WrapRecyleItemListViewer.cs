@@ -20,6 +20,11 @@ public class WrapRecyleItemListViewer<T> where T : RecyleItemBase, new()
     public List<T> wrapCardList = new List<T>();
     public Recyle_Type recyleType = Recyle_Type.None;
 
+    /// <summary>
+    /// Raised when a list of this kind is set to show another kind of thing.
+    /// </summary>
+    public static System.Action onViewTypeChanged;
+
     Recyle_ViewType viewType = Recyle_ViewType.None;
 
     public Recyle_ViewType ViewType
@@ -29,6 +34,10 @@ public class WrapRecyleItemListViewer<T> where T : RecyleItemBase, new()
         {
             viewType = value;
             RefreshListView();
+            if (onViewTypeChanged != null)
+            {
+                onViewTypeChanged();
+            }
         }
     }
 
