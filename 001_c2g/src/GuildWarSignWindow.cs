@@ -70,12 +70,12 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
         base.OnPreOpen();
         // Both subtypes 16 and 17 run the war-state check. Handlers are registered only while the
         // window is open and are removed in OnPreClose with the same arguments.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, 16, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, 17, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_UpdateStrongHold, S0a23_UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_PointSignupInfo, S0a36_PointSignupInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_SignupPoint, S0a37_SignupPoint);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_QueryFightRecord, S0a38_QueryFightRecord);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 16, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 17, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x23, S0a23_UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x36, S0a36_PointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x37, S0a37_SignupPoint);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x38, S0a38_QueryFightRecord);
 
     }
     protected override void OnOpen()
@@ -87,12 +87,12 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, 16, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, 17, RefreshWarState);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_UpdateStrongHold, S0a23_UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_PointSignupInfo, S0a36_PointSignupInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_SignupPoint, S0a37_SignupPoint);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)GameProtocol.typeST_GuildWar, (int)GameProtocol.subtypeS_QueryFightRecord, S0a38_QueryFightRecord);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 16, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 17, RefreshWarState);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x23, S0a23_UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x36, S0a36_PointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x37, S0a37_SignupPoint);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x38, S0a38_QueryFightRecord);
 
     }
     protected override void OnClose()
@@ -186,7 +186,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a23_UpdateStrongHold(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_UpdateStrongHoldInfo.data packet = _msg.GetPacketData<S_GuildWar_UpdateStrongHoldInfo.data>();
+        c2g.S_GuildWar_UpdateStrongHoldInfo.data packet = _msg.GetPacketData<c2g.S_GuildWar_UpdateStrongHoldInfo.data>();
         // An update for another stronghold is ignored. A change to this one re-queries the sign-up
         // info, and the view refreshes when the reply comes.
         if (packet.holdInfo.id == strongHoldInfo.strongHold.ID)
@@ -197,7 +197,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a36_PointSignupInfo(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_SignupInfo.data packet = _msg.GetPacketData<S_GuildWar_SignupInfo.data>();
+        c2g.S_GuildWar_SignupInfo.data packet = _msg.GetPacketData<c2g.S_GuildWar_SignupInfo.data>();
         if (packet.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             RefreshSignupView();
@@ -208,7 +208,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a37_SignupPoint(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_Signup.data packet = _msg.GetPacketData<S_GuildWar_Signup.data>();
+        c2g.S_GuildWar_Signup.data packet = _msg.GetPacketData<c2g.S_GuildWar_Signup.data>();
         if (packet.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             // A successful sign-up is not shown right away. The window re-queries the stronghold
@@ -221,7 +221,7 @@ public class GuildWarSignWindow : BaseWindowWrapper<GuildWarSignWindow>
 
     void S0a38_QueryFightRecord(CrystalNetClient.NetworkPacket _msg)
     {
-        S_GuildWar_QueryFightRecord.data packet = _msg.GetPacketData<S_GuildWar_QueryFightRecord.data>();
+        c2g.S_GuildWar_QueryFightRecord.data packet = _msg.GetPacketData<c2g.S_GuildWar_QueryFightRecord.data>();
         if (packet.ret == GeneralErrorResult.GENERAL_SUCCESS)
         {
             GuildWarPointLogWindow.Open();
