@@ -43,6 +43,18 @@ public class CardInfo
 	public List<core.EquipInfo.data> anniversaryEquips = new List<core.EquipInfo.data>();
 
 	/// <summary>
+	/// The level of the leader skill, as the server gives it; the active skill's level is not
+	/// in the card's message, so it is cast at the first level.
+	/// </summary>
+	public int leaderSkillLv = 1;
+	public int activeSkillLv = 1;
+
+	/// <summary>
+	/// The card's star lang: what it has lit, among them the combo (convergence) skill.
+	/// </summary>
+	public CardStarLang starLangInfo = new CardStarLang();
+
+	/// <summary>
 	/// The signet the card uses and the gems set in it.
 	/// </summary>
 	public CardSignetInfo cardSignet = new CardSignetInfo();
@@ -55,6 +67,33 @@ public class CardInfo
 		starLevel = _data.starLevel;
 		quality = _data.quality;
 		cardData = RefCard.GetCardData(_data.refId);
+		leaderSkillLv = System.Math.Max(1, _data.leaderSkillLv);
+	}
+
+	/// <summary>
+	/// The partner that wakes the card's combo skill among the teammates' cards: the first hero
+	/// of its ConvergenceHeroID that a teammate is, by its card id or, once awakened, by the card
+	/// it awakens from; 0 when none is. With _needLighten the combo skill must also be lit.
+	/// </summary>
+	public int CheckFireConvergenceSkill(List<int> _cardIds, bool _needLighten)
+	{
+		if (cardData == null || (_needLighten && starLangInfo.convergenceSkillID == 0))
+		{
+			return 0;
+		}
+		foreach (int heroId in cardData.ConvergenceHeroID)
+		{
+			foreach (int cardId in _cardIds)
+			{
+				RefCard refCard = RefCard.GetCardData(cardId);
+				int connectId = (refCard != null && refCard.IsAwaken) ? refCard.ConnectionID : cardId;
+				if (connectId == heroId)
+				{
+					return heroId;
+				}
+			}
+		}
+		return 0;
 	}
 
 	/// <summary>

@@ -154,6 +154,7 @@ INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "Searc
 
 INSERT INTO "RefSkillInfo" ("SkillId", "Name", "Desc", "IconId", "CastDistance", "SettleType", "RangeType", "Skillcd", "SkillcdUp",
  "IntoBattlecd", "ExtraDamagePer", "ExtraDamagePerUp", "PassiveAttribute", "PassiveValue", "PassiveValueUp", "PassiveProportion") VALUES
+ (1, 'Skill_1', 'Skill_1_Desc', 'Skill_1', 200, 'Damage', 'Single', 1000, 0, 0, 10000, 0, '', '', '', ''),
  (1001, 'Skill_1001', 'Skill_1001_Desc', 'Skill_1001', 200, 'Damage', 'Single', 5000, -100, 2000, 12000, 500, '', '', '', ''),
  (1002, 'Skill_1002', 'Skill_1002_Desc', 'Skill_1002', 600, 'Damage', 'Circle', 8000, -200, 4000, 8000, 400, '', '', '', ''),
  (1101, 'Skill_1001', 'Skill_1001_Desc', 'Skill_1001', 0, 'None', 'None', 0, 0, 0, 0, 0, 'Attack,MaxHp', '50,1000', '10,100', '0,1'),

@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The fight's screen: the battle time, a skill button for each hero of the team (it casts the
+/// hero's active skill, or the combo skill that replaces it), the leader toggle, the auto-battle
+/// toggle and the pause button.
+/// </summary>
+public class CombatWindow : BaseWindowWrapper<CombatWindow>
+{
+    private const int SkillButtonCount = 4;
+
+    public UIToggle selectLeadertoggle;
+    private UIToggle tgeAuto;
+    private UILabel lblTime;
+    private UIButton btnPause;
+    private UIButton[] btnSkill = new UIButton[SkillButtonCount];
+
+    /// <summary>
+    /// Opens the screen for a new fight and listens to it until it ends.
+    /// </summary>
+    public void InitCombatWindow()
+    {
+        lblTime.text = string.Empty;
+        tgeAuto.value = false;
+        selectLeadertoggle.value = true;
+        Send.RegisterMsg(SendType.ChangeBattleTime, OnChangeBattleTime);
+        Send.RegisterMsg(SendType.AutoBattle, OnAutoBattle);
+        Send.RegisterMsg(SendType.EndFight, OnEndFight);
+        DoOpen();
+    }
+
+    protected override void OnInitUIControlLogic()
+    {
+        base.OnInitUIControlLogic();
+        lblTime = uiPrefab.GetChildControl<UILabel>("Lbl_Time");
+        btnPause = uiPrefab.GetChildControl<UIButton>("Btn_Pause");
+        tgeAuto = uiPrefab.GetChildControl<UIToggle>("Tge_Auto");
+        selectLeadertoggle = uiPrefab.GetChildControl<UIToggle>("Tge_SelectLeader");
+        for (int i = 0; i < SkillButtonCount; i++)
+        {
+            int teamIndex = i;
+            btnSkill[i] = uiPrefab.GetChildControl<UIButton>("Container_Skill/Btn_Skill_" + (i + 1));
+            EventDelegate.Add(btnSkill[i].onClick, () => OnClickSkill(teamIndex));
+        }
+        EventDelegate.Add(btnPause.onClick, OnClickPause);
+        EventDelegate.Add(tgeAuto.onChange, OnChangeAuto);
+    }
+
+    protected override void OnPreClose()
+    {
+        base.OnPreClose();
+        Send.UnregisterMsg(SendType.ChangeBattleTime, OnChangeBattleTime);
+        Send.UnregisterMsg(SendType.AutoBattle, OnAutoBattle);
+        Send.UnregisterMsg(SendType.EndFight, OnEndFight);
+    }
+
+    /// <summary>
+    /// The hero at this place of the team casts its active skill.
+    /// </summary>
+    private void OnClickSkill(int _teamIndex)
+    {
+        int sid = Singleton<ObjectControlMgr>.Instance.GetTeamIndexSid(_teamIndex);
+        BaseFightObj obj = Singleton<ObjectControlMgr>.Instance.GetObject(sid);
+        if (obj == null || obj.activeSkillId == 0)
+        {
+            return;
+        }
+        Req.SendMsg(ReqType.ReqButtonCastSkill, sid, obj.activeSkillId);
+    }
+
+    private void OnClickPause()
+    {
+        PauseControl.PauseGame();
+    }
+
+    /// <summary>
+    /// In auto battle the heroes seek the enemies and cast their skills on their own.
+    /// </summary>
+    private void OnChangeAuto()
+    {
+        foreach (BaseFightObj obj in Singleton<ObjectControlMgr>.Instance.attackObjList.Values)
+        {
+            obj.ai.autoSelect = tgeAuto.value;
+            obj.ai.autoCastSkill = tgeAuto.value;
+        }
+    }
+
+    private void OnAutoBattle(object[] _objs)
+    {
+        tgeAuto.value = true;
+    }
+
+    private void OnChangeBattleTime(object[] _objs)
+    {
+        int seconds = Mathf.Max(0, (int)_objs[0]);
+        lblTime.text = string.Format("{0:D2}:{1:D2}", seconds / 60, seconds % 60);
+    }
+
+    private void OnEndFight(object[] _objs)
+    {
+        DoClose();
+    }
+}
