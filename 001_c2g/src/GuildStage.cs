@@ -69,9 +69,9 @@ public class GuildStage : Stage
             OnStartGuild();
         }
         // 监听踢人和自己退出帮会
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DelMember, OnDelMember);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.guild, (int)c2g.SubGuldType.LeaveGuild, OnLeaveGuild);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DissoveGuild, OnDissoveGuild);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 23, OnDelMember);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 35, OnLeaveGuild);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 36, OnDissoveGuild);
         return base.OnPreRun();
     }
 
@@ -83,14 +83,14 @@ public class GuildStage : Stage
     protected override void OnDestroy()
     {
         base.OnDestroy();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DelMember, OnDelMember);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.guild, (int)c2g.SubGuldType.LeaveGuild, OnLeaveGuild);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.guild, (int)c2g.SubGuldType.DissoveGuild, OnDissoveGuild);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 23, OnDelMember);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 35, OnLeaveGuild);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 36, OnDissoveGuild);
     }
 
     private void OnDelMember(NetworkPacket _msg)
     {
-        S_DelMember.data _data = _msg.GetPacketData<S_DelMember.data>();
+        c2g.S_DelMember.data _data = _msg.GetPacketData<c2g.S_DelMember.data>();
         if (_data.cid == Singleton<PlayerInforMgr>.Instance.playerInfo.id)
         {
             Send.SendMsg(SendType.ReturnCity, new object[] { new Action(DefaultOpen.OpenMainWindow) });
@@ -99,7 +99,7 @@ public class GuildStage : Stage
 
     private void OnLeaveGuild(NetworkPacket _msg)
     {
-        S_LeaveGuild.data _data = _msg.GetPacketData<S_LeaveGuild.data>();
+        c2g.S_LeaveGuild.data _data = _msg.GetPacketData<c2g.S_LeaveGuild.data>();
         if (_data.success)
         {
             Send.SendMsg(SendType.ReturnCity, new object[] { new Action(DefaultOpen.OpenMainWindow) });
@@ -108,7 +108,7 @@ public class GuildStage : Stage
 
     private void OnDissoveGuild(NetworkPacket _msg)
     {
-        S_DissoveGuild.data _data = _msg.GetPacketData<S_DissoveGuild.data>();
+        c2g.S_DissoveGuild.data _data = _msg.GetPacketData<c2g.S_DissoveGuild.data>();
         if (_data.success)
         {
             Send.SendMsg(SendType.ReturnCity, new object[] { new Action(DefaultOpen.OpenMainWindow) });

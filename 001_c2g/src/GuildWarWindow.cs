@@ -120,12 +120,12 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
         // SC_GUILD_WAR_INFO and SC_GUILD_WAR_UPDATE_INFO share one handler that redraws the whole
         // window.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_STRONG_HOLD_LIST, GetStrongHoldList);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_STRONG_HOLD_INFO, UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_ENTER_PLUNDER_PREPARE, EnterPlunderPrepare);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_SIGNUP_INFO, GetPointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x10, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x11, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x21, GetStrongHoldList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x23, UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x28, EnterPlunderPrepare);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(10, 0x36, GetPointSignupInfo);
         WinMsg.RegisterMsg(WinMsgType.GuildWarScale, ScaleWindowBg);
 
         PlayerResourceBarWindow.instance.SwitchWindow(ToggleWindow.GuildWar);
@@ -145,12 +145,12 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
         base.OnPreClose();
         WinMsg.UnregisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyRefreshEvent);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_INFO, UpdateGuildWarInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_STRONG_HOLD_LIST, GetStrongHoldList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_UPDATE_STRONG_HOLD_INFO, UpdateStrongHold);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_ENTER_PLUNDER_PREPARE, EnterPlunderPrepare);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((byte)GameServerProtocol.MESSAGE_SC, (byte)GameServerProtocol.SC_GUILD_WAR_SIGNUP_INFO, GetPointSignupInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x10, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x11, UpdateGuildWarInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x21, GetStrongHoldList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x23, UpdateStrongHold);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x28, EnterPlunderPrepare);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(10, 0x36, GetPointSignupInfo);
         WinMsg.UnregisterMsg(WinMsgType.GuildWarScale, ScaleWindowBg);
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
     }
@@ -236,7 +236,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
             }
 
             // Every stronghold falls into exactly one of free, own, or other.
-            if (strongHoldInfo.state == StrongHoldState.Free)
+            if (strongHoldInfo.state == StrongHoldState.Empty)
             {
                 emptyData.Add(strongHoldInfo);
             }
@@ -365,7 +365,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
     void UpdateStrongHold(NetworkPacket _msg)
     {
-        S_GuildWar_UpdateStrongHoldInfo.data data = _msg.GetPacketData<S_GuildWar_UpdateStrongHoldInfo.data>();
+        c2g.S_GuildWar_UpdateStrongHoldInfo.data data = _msg.GetPacketData<c2g.S_GuildWar_UpdateStrongHoldInfo.data>();
         for (int i = 0; i < strongHoldList.Count; i++)
         {
             // Only the matching item redraws, from data the manager already holds; the packet id
@@ -382,7 +382,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
     void EnterPlunderPrepare(NetworkPacket _msg)
     {
-        S_GuildWar_EnterPlunderPrepare.data data = _msg.GetPacketData<S_GuildWar_EnterPlunderPrepare.data>();
+        c2g.S_GuildWar_EnterPlunderPrepare.data data = _msg.GetPacketData<c2g.S_GuildWar_EnterPlunderPrepare.data>();
         // Any result other than success is ignored without a message.
         if (data.ret == GeneralErrorResult.GENERAL_SUCCESS)
             GuildPlunderPrepareWindow.instance.OpenPlunderPrepare(data.id);
@@ -390,7 +390,7 @@ public class GuildWarWindow : BaseWindowWrapper<GuildWarWindow>
 
     void GetPointSignupInfo(NetworkPacket _msg)
     {
-        S_GuildWar_SignupInfo.data data = _msg.GetPacketData<S_GuildWar_SignupInfo.data>();
+        c2g.S_GuildWar_SignupInfo.data data = _msg.GetPacketData<c2g.S_GuildWar_SignupInfo.data>();
         if (data.ret == GeneralErrorResult.GENERAL_SUCCESS)
             GuildWarSignWindow.instance.OpenSignupWindow(data.id);
     }

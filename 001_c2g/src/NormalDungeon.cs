@@ -709,7 +709,7 @@ public class NormalDungeon : BaseDungeon {
 	{
 		base.CheckDie(obj);
 		// Only Hero deaths affect counts, victory or defeat.
-		if (obj.roleType != RoleType.Hero)
+		if (obj.roleType != RoleType.Normal)
 		{
 			return;
 		}
@@ -739,7 +739,7 @@ public class NormalDungeon : BaseDungeon {
 		int aliveNum = 0;
 		foreach (BaseFightObj temp in Singleton<ObjectControlMgr>.Instance.attackObjList.Values)
 		{
-			if (temp.roleType == RoleType.Hero)
+			if (temp.roleType == RoleType.Normal)
 			{
 				aliveNum++;
 			}
@@ -814,7 +814,7 @@ public class NormalDungeon : BaseDungeon {
 
 	protected virtual void SendWinMsg()
 	{
-		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) FightResult.WIN, starValue, (int) battleTime,
+		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) core.ProtoEnum.FightResult.FightResult_Win, starValue, (int) battleTime,
 			Singleton<DungeonMgr>.Instance.CurDungeon.checks, hireBattleTeam, checkBossId, checkBossHp, null);
 
 	}
@@ -828,7 +828,7 @@ public class NormalDungeon : BaseDungeon {
 
 	protected virtual void SendLostMsg()
 	{
-		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) FightResult.LOST, starValue, (int) battleTime,
+		Singleton<CombatMgr>.Instance.Send_CommitLevelFight((int) core.ProtoEnum.FightResult.FightResult_Lose, starValue, (int) battleTime,
 			Singleton<DungeonMgr>.Instance.CurDungeon.checks, hireBattleTeam, checkBossId, checkBossHp, null);
 	}
 
