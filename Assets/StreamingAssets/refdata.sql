@@ -82,7 +82,7 @@ CREATE TABLE "RefPuzzlerankingprize" ("Ranking" INTEGER PRIMARY KEY, "MaxRanking
 CREATE TABLE "RefRandomCard" ("ID" INTEGER PRIMARY KEY, "OneCost" INTEGER, "TenCost" INTEGER, "FreeTimes" INTEGER, "CostItemID" INTEGER, "ExtraExpDust" INTEGER);
 CREATE TABLE "RefRandomLoadingTips" ("TipsID" TEXT PRIMARY KEY, "Tips" TEXT);
 CREATE TABLE "RefRankSystem" ("RankType" TEXT PRIMARY KEY, "GroupName" TEXT, "RankName" TEXT, "GroupIcon" TEXT, "UnlockType" TEXT);
-CREATE TABLE "RefRefreshMob" ("ID" INTEGER PRIMARY KEY, "DungeonID" INTEGER, "Group" INTEGER, "CreatWave" INTEGER, "MobID" TEXT, "Pos" TEXT, "Key" INTEGER, "Value" INTEGER);
+CREATE TABLE "RefRefreshMob" ("ID" INTEGER PRIMARY KEY, "DungeonID" INTEGER, "Group" INTEGER, "CreatWave" INTEGER, "MobID" TEXT, "Pos" TEXT, "Key" INTEGER, "Value" INTEGER, "CreatDelay" INTEGER);
 CREATE TABLE "RefReward" ("RewardID" INTEGER PRIMARY KEY, "ItemList" TEXT, "CountList" TEXT);
 CREATE TABLE "RefRichRiskBuff" ("BuffId" INTEGER PRIMARY KEY, "BuffType" TEXT, "Value" INTEGER, "BuffDesc" TEXT, "BuffName" TEXT, "IconId" TEXT, "Quality" INTEGER);
 CREATE TABLE "RefRichRiskChapter" ("Chapter" INTEGER PRIMARY KEY, "RewardId" TEXT, "ChapterTitle" TEXT, "ChapterDesc" TEXT);
@@ -154,6 +154,7 @@ INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "Searc
 
 INSERT INTO "RefSkillInfo" ("SkillId", "Name", "Desc", "IconId", "CastDistance", "SettleType", "RangeType", "Skillcd", "SkillcdUp",
  "IntoBattlecd", "ExtraDamagePer", "ExtraDamagePerUp", "PassiveAttribute", "PassiveValue", "PassiveValueUp", "PassiveProportion") VALUES
+ (1, 'Skill_1', 'Skill_1_Desc', 'Skill_1', 200, 'Damage', 'Single', 1000, 0, 0, 10000, 0, '', '', '', ''),
  (1001, 'Skill_1001', 'Skill_1001_Desc', 'Skill_1001', 200, 'Damage', 'Single', 5000, -100, 2000, 12000, 500, '', '', '', ''),
  (1002, 'Skill_1002', 'Skill_1002_Desc', 'Skill_1002', 600, 'Damage', 'Circle', 8000, -200, 4000, 8000, 400, '', '', '', ''),
  (1101, 'Skill_1001', 'Skill_1001_Desc', 'Skill_1001', 0, 'None', 'None', 0, 0, 0, 0, 0, 'Attack,MaxHp', '50,1000', '10,100', '0,1'),
