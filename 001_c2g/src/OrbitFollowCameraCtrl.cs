@@ -7,7 +7,24 @@ using UnityEngine;
 /// </summary>
 public class OrbitFollowCameraCtrl : MonoBehaviour
 {
-    public static OrbitFollowCameraCtrl inst;
+    private static OrbitFollowCameraCtrl instance;
+
+    /// <summary>
+    /// The controller on the main camera; one is put there (or on a camera object of its own when
+    /// there is no main camera) when the scene holds none.
+    /// </summary>
+    public static OrbitFollowCameraCtrl inst
+    {
+        get
+        {
+            if (instance == null)
+            {
+                GameObject go = Camera.main != null ? Camera.main.gameObject : new GameObject("FightCamera");
+                instance = go.GetComponent<OrbitFollowCameraCtrl>() ?? go.AddComponent<OrbitFollowCameraCtrlEx>();
+            }
+            return instance;
+        }
+    }
 
     public Transform traceTarget;
     public bool start = true;
@@ -28,7 +45,7 @@ public class OrbitFollowCameraCtrl : MonoBehaviour
 
     protected virtual void Awake()
     {
-        inst = this;
+        instance = this;
     }
 
     public void SetTraceTarget(Transform _target, bool _start)
