@@ -62,7 +62,10 @@ public class ArenaDamageStatisticsWindow : BaseWindowWrapper<ArenaDamageStatisti
 		DoOpen();
 	}
 
-	public void OpenRecoredInfo(core.FightReviewInfo.data _review)
+	/// <summary>
+	/// _replay: the record list it comes from can also replay the fight.
+	/// </summary>
+	public void OpenRecoredInfo(core.FightReviewInfo.data _review, bool _replay = false)
 	{
 		records = new List<DamageRecordInfo>();
 		review = _review;

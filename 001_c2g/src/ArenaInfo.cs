@@ -3,7 +3,7 @@
 /// </summary>
 public class ArenaInfo
 {
-	public long cid;
+	public int cid;
 
 	public string name = string.Empty;
 
@@ -25,7 +25,14 @@ public class ArenaInfo
 
 	public bool isSelf;
 
+	public int borderId;
+
 	public static int AscendingOrder(ArenaInfo _a, ArenaInfo _b)
+	{
+		return _a.score.CompareTo(_b.score);
+	}
+
+	public static int AscendingOrder(core.PlayerRankInfo.data _a, core.PlayerRankInfo.data _b)
 	{
 		return _a.score.CompareTo(_b.score);
 	}

@@ -671,7 +671,7 @@ public class ChampionshipReadyWindow : BaseWindowWrapper<ChampionshipReadyWindow
         }
         // Once the room is invalid or over, no button is shown. The earlier loops have already
         // hidden all of them.
-        if (room.round == JBSRoomRound.Round_Invalid || room.round == JBSRoomRound.Round_Over)
+        if (room.round == JBSRoomRound.None || room.round == JBSRoomRound.Round_Over)
         {
             return;
         }

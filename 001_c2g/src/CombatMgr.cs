@@ -58,7 +58,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		Send.SendMsg(SendType.CreatDungeon, level);
 	}
 
-	private static void Send(int _opcode, int _subcode, ProtoBuf.IExtensible _form)
+	private static void SendForm(int _opcode, int _subcode, ProtoBuf.IExtensible _form)
 	{
 		Launch.session.Send(NetworkPacket.Make(_opcode, _subcode, _form));
 	}
@@ -67,7 +67,7 @@ public class CombatMgr : Singleton<CombatMgr>
 	{
 		c2g.C_EnterLevel.data form = new c2g.C_EnterLevel.data();
 		form.levelId = _levelId;
-		Send(5, 1, form);
+		SendForm(5, 1, form);
 	}
 
 	public void Send_CommitLevelFight(int _result, int _star, int _time, List<core.FightCheck.data> _checks, List<int> _teamMembers, int _bossId, int _bossHp, EventDelegate.Callback _callback)
@@ -80,7 +80,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		form.teamMembers.AddRange(_teamMembers);
 		form.bossId = _bossId;
 		form.bossHp = _bossHp;
-		Send(5, 2, form);
+		SendForm(5, 2, form);
 	}
 
 	public void Send_EnterTrialLevel(TrialLevelType _type, int _difficulty)
@@ -88,7 +88,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		c2g.C_EnterTrialLevel.data form = new c2g.C_EnterTrialLevel.data();
 		form.type = (int)_type;
 		form.difficulty = _difficulty;
-		Send(5, 80, form);
+		SendForm(5, 80, form);
 	}
 
 	public void Send_CommitTrialFight(int _time, int _score, List<core.FightCheck.data> _checks)
@@ -97,17 +97,17 @@ public class CombatMgr : Singleton<CombatMgr>
 		form.time = _time;
 		form.score = _score;
 		form.checks.AddRange(_checks);
-		Send(5, 81, form);
+		SendForm(5, 81, form);
 	}
 
 	public void Send_EnterEndlesslevel()
 	{
-		Send(5, 65, new c2g.C_EnterEndless.data());
+		SendForm(5, 65, new c2g.C_EnterEndless.data());
 	}
 
 	public void Send_EnterTowerlevel()
 	{
-		Launch.session.Send(make_c0583_EnterLevelTower.Make());
+		Launch.session.Send(make_C0583_EnterLevelTower.Make());
 	}
 
 	public void Send_CommitEndlessFight(int _result, int _time, List<core.FightCheck.data> _checks, int _star, int _bossId, int _bossHp)
@@ -119,7 +119,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		form.star = _star;
 		form.bossId = _bossId;
 		form.bossHp = _bossHp;
-		Send(5, 66, form);
+		SendForm(5, 66, form);
 	}
 
 	public void Send_CommitTowerFight(int _result, int _time, List<core.FightCheck.data> _checks, int _star, int _bossId, int _bossHp)
@@ -131,14 +131,14 @@ public class CombatMgr : Singleton<CombatMgr>
 		form.star = _star;
 		form.bossId = _bossId;
 		form.bossHp = _bossHp;
-		Send(5, 132, form);
+		SendForm(5, 132, form);
 	}
 
 	public void SendEnterBossLevel(int _sid)
 	{
 		c2g.C_EnterBossLevel.data form = new c2g.C_EnterBossLevel.data();
 		form.sId = _sid;
-		Send(5, 32, form);
+		SendForm(5, 32, form);
 	}
 
 	public void Send_BeginFightGuildLevel(int _levelId, MercenaryCard _mercenary = null)
@@ -146,7 +146,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		c2g.C_BeginFightGuildLevel.data form = new c2g.C_BeginFightGuildLevel.data();
 		form.levelId = _levelId;
 		form.mercenarySid = _mercenary == null ? 0 : _mercenary.sId;
-		Send(16, 80, form);
+		SendForm(16, 80, form);
 	}
 
 	public void Send_SearchLevel_EnterLevel(int _palaceId, int _levelId)

@@ -1,10 +1,8 @@
 /// <summary>
 /// A player of the ladder arena: his place, score, grade progress and wins.
 /// </summary>
-public class LadderArenaInfo : ArenaInfo
+public class LadderArenaInfo : ArenaOpponentInfo
 {
-	public int ranking;
-
 	/// <summary>
 	/// Grade and progress in one: 10000 a grade.
 	/// </summary>
@@ -33,7 +31,7 @@ public class LadderArenaInfo : ArenaInfo
 		gradeProgress = _data.gradeProgress;
 		totalWin = _data.totalWin;
 		endTime = _data.endTime;
-		cid = _data.cid;
+		cid = (int)_data.cid;
 		name = _data.name;
 		icon = _data.icon;
 		teamLevel = _data.teamLevel;

@@ -115,9 +115,9 @@ public class LadderArenaMgr : PluginSingleton<LadderArenaMgr>
         );
         for (int i = 0; i < ladderTeamList.Length; i++)
         {
-            // Team types are consecutive from ARENA_ATK_STAGE. For example, slot 2 gets
-            // ARENA_ATK_STAGE + 2, and the three reset loops below rely on the same mapping.
-            ladderTeamList[i] = new CardTeamData((TeamType)TeamType.ARENA_ATK_STAGE + i);
+            // Team types are consecutive from Ladder_1. For example, slot 2 gets
+            // Ladder_1 + 2, and the three reset loops below rely on the same mapping.
+            ladderTeamList[i] = new CardTeamData((TeamType)TeamType.Ladder_1 + i);
         }
     }
 
@@ -558,7 +558,7 @@ public class LadderArenaMgr : PluginSingleton<LadderArenaMgr>
         // ends up empty instead of keeping stale cards.
         for (int i = 0; i < ladderTeamList.Length; i++)
         {
-            ladderTeamList[i] = new CardTeamData((TeamType)TeamType.ARENA_ATK_STAGE + i);
+            ladderTeamList[i] = new CardTeamData((TeamType)TeamType.Ladder_1 + i);
         }
         for (int i = 0; i < info.teamList.Count; i++)
         {
@@ -575,7 +575,7 @@ public class LadderArenaMgr : PluginSingleton<LadderArenaMgr>
         {
             for (int i = 0; i < ladderTeamList.Length; i++)
             {
-                ladderTeamList[i] = new CardTeamData((TeamType)TeamType.ARENA_ATK_STAGE + i);
+                ladderTeamList[i] = new CardTeamData((TeamType)TeamType.Ladder_1 + i);
             }
             for (int i = 0; i < info.teamList.Count; i++)
             {

@@ -27,6 +27,14 @@ namespace Championship
 			round = RoomInfo.ConvertTo(groupNo);
 		}
 
+		/// <summary>
+		/// The other player of the player's fight.
+		/// </summary>
+		public long GetDefenderCid()
+		{
+			return leftCid == Singleton<PlayerInforMgr>.Instance.playerInfo.id ? rightCid : leftCid;
+		}
+
 		public bool HasPlayer(long _cid)
 		{
 			return _cid != 0 && (leftCid == _cid || rightCid == _cid);

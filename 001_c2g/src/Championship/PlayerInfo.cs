@@ -13,7 +13,7 @@ namespace Championship
 
 		public long roomNo;
 
-		public int groupNo;
+		public JBSGroupNo groupNo;
 
 		public void SetData(core.JinBiaoSai.playerInfo _data)
 		{
@@ -21,7 +21,7 @@ namespace Championship
 			applyStatus = _data.applyStatus != 0;
 			rewardStatus = _data.rewardStatus != 0;
 			roomNo = _data.roomNo;
-			groupNo = _data.groupNo;
+			groupNo = (JBSGroupNo)_data.groupNo;
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace Championship
 
 		public List<core.JinBiaoSai.roomEvent> eventList = new List<core.JinBiaoSai.roomEvent>();
 
-		public List<core.JinBiaoSai.rewardItem> rewards = new List<core.JinBiaoSai.rewardItem>();
+		public List<RewardItem> rewards = new List<RewardItem>();
 
 		public void SetData(core.JinBiaoSai.roomInfo _data)
 		{
@@ -30,7 +30,7 @@ namespace Championship
 			foreach (core.JinBiaoSai.contestantInfo c in _data.playerList)
 			{
 				ArenaInfo info = new ArenaInfo();
-				info.cid = c.cid;
+				info.cid = (int)c.cid;
 				info.name = c.name;
 				info.icon = c.icon;
 				info.teamLevel = c.teamLv;
@@ -48,7 +48,11 @@ namespace Championship
 				groups.Add(info);
 			}
 			eventList = new List<core.JinBiaoSai.roomEvent>(_data.eventList);
-			rewards = new List<core.JinBiaoSai.rewardItem>(_data.rewardList);
+			rewards.Clear();
+			foreach (core.JinBiaoSai.rewardItem item in _data.rewardList)
+			{
+				rewards.Add(new RewardItem(item));
+			}
 		}
 
 		/// <summary>

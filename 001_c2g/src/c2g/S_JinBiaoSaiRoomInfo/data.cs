@@ -16,6 +16,14 @@ namespace c2g.S_JinBiaoSaiRoomInfo
 			get { return _result; }
 			set { _result = value; }
 		}
+		
+		private core.JinBiaoSai.roomInfo _roomInfo = null;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"roomInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public core.JinBiaoSai.roomInfo roomInfo
+		{
+			get { return _roomInfo; }
+			set { _roomInfo = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -18,10 +18,10 @@ namespace core.LadderArenaTeam
 			set { _type = value; }
 		}
 		
-		private long _cardSid = default(long);
-		[global::System.ComponentModel.DefaultValue(default(long))]
+		private int _cardSid = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"cardSid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public long cardSid
+		public int cardSid
 		{
 			get { return _cardSid; }
 			set { _cardSid = value; }
