@@ -152,6 +152,7 @@ public class CombatMgr : Singleton<CombatMgr>
 	public void Send_SearchLevel_EnterLevel(int _palaceId, int _levelId)
 	{
 		isSearchLevel = true;
+		PluginSingleton<MazeMgr>.Instance.curLevelID = _levelId;
 		Launch.session.Send(make_C2127_SearchLevel_EnterLevel.Make(_palaceId, _levelId));
 	}
 

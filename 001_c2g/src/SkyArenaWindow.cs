@@ -167,15 +167,15 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
     {
         base.OnPreOpen();
         #region Add Listener
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.CS, (int)SC.S_UPDATE_TEAM_MEMBERINFO, OnUpdateTeamMemberInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.TJArena, (int)SC.s_TJArenaInfo, OnRefreshSkyArenaPanel);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.TJArena, (int)SC.s_SkyArenaFightResult, OnRefreshSkyArenaPanel);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.TJArena, (int)SC.s_ChangeTeam, OnRefreshSkyArenaPanel);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.TJArena, (int)SC.S_TJArenaRevive, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 9, OnUpdateTeamMemberInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(13, 1, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(13, 2, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(13, 3, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(13, 4, OnRefreshSkyArenaPanel);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.TJArena, (int)SC.S_TJArenaGiveUp, OnGiveUpTJArenaFight);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(13, 5, OnGiveUpTJArenaFight);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(Protocal.TJArena, (int)SC.S_TJArenaSweep, OnTJArenaSweep);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(13, 6, OnTJArenaSweep);
         
 
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
@@ -243,7 +243,7 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
         // When the second-to-last loss marker is already lit and the last fight was a loss, three
         // losses are shown instead of data.lose. SetFailNum then animates the final marker, and
         // that marker's animation is what starts the chest reward.
-        if (loseToggle[loseToggle.Length - 2].value && Singleton<SkyArenaMgr>.Instance.result == TJArenaFightResult.TJARENA_FIGHT_LOSE)
+        if (loseToggle[loseToggle.Length - 2].value && Singleton<SkyArenaMgr>.Instance.result == core.ProtoEnum.TJArenaFightResult.TJARENA_FIGHT_LOSE)
             SetFailNum(3);
         else
             SetFailNum((data.lose));
@@ -455,7 +455,7 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
         // reset. A zero after anything else just clears the bar.
         if (_num == 0)
         {
-            if (Singleton<SkyArenaMgr>.Instance.result == TJArenaFightResult.TJARENA_FIGHT_WIN)
+            if (Singleton<SkyArenaMgr>.Instance.result == core.ProtoEnum.TJArenaFightResult.TJARENA_FIGHT_WIN)
             {
                 progressBarWinNum = maxWinNum;
                 // The bar fills over about 45 frames, one step per yield. If the bar is already
@@ -602,8 +602,8 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
         }
         // The loss result is consumed here. Later refreshes then use data.lose and do not force
         // the loss count up to three again.
-        if(Singleton<SkyArenaMgr>.Instance.result == TJArenaFightResult.TJARENA_FIGHT_LOSE)
-            Singleton<SkyArenaMgr>.Instance.result = TJArenaFightResult.TJARENA_FIGHT_NONE;
+        if(Singleton<SkyArenaMgr>.Instance.result == core.ProtoEnum.TJArenaFightResult.TJARENA_FIGHT_LOSE)
+            Singleton<SkyArenaMgr>.Instance.result = core.ProtoEnum.TJArenaFightResult.TJARENA_FIGHT_NONE;
     }
 
     bool initLoseNum = false;
@@ -660,14 +660,14 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
         base.OnPreClose();
         #region Remove Listener
         // Each registration from OnPreOpen is removed here, so a closed window gets no packets.
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.CS, (int)SC.S_UPDATE_TEAM_MEMBERINFO, OnUpdateTeamMemberInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.TJArena, (int)SC.s_TJArenaInfo, OnRefreshSkyArenaPanel);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.TJArena, (int)SC.s_SkyArenaFightResult, OnRefreshSkyArenaPanel);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.TJArena, (int)SC.s_ChangeTeam, OnRefreshSkyArenaPanel);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.TJArena, (int)SC.S_TJArenaRevive, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 9, OnUpdateTeamMemberInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(13, 1, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(13, 2, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(13, 3, OnRefreshSkyArenaPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(13, 4, OnRefreshSkyArenaPanel);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.TJArena, (int)SC.S_TJArenaGiveUp, OnGiveUpTJArenaFight);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(Protocal.TJArena, (int)SC.S_TJArenaSweep, OnTJArenaSweep);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(13, 5, OnGiveUpTJArenaFight);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(13, 6, OnTJArenaSweep);
         
 
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
@@ -734,7 +734,7 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
         // SetWinNumber(0) runs with the result already cleared, so ChangeProgressBar takes the
         // non-win branch and empties the bar. This happens only if the shown count was not already
         // zero.
-        Singleton<SkyArenaMgr>.Instance.result = TJArenaFightResult.TJARENA_FIGHT_NONE;
+        Singleton<SkyArenaMgr>.Instance.result = core.ProtoEnum.TJArenaFightResult.TJARENA_FIGHT_NONE;
         SetWinNumber(0);
     }
 

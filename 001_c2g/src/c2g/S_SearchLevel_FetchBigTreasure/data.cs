@@ -16,6 +16,15 @@ namespace c2g.S_SearchLevel_FetchBigTreasure
 			get { return _result; }
 			set { _result = value; }
 		}
+		
+		private int _rewardId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rewardId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int rewardId
+		{
+			get { return _rewardId; }
+			set { _rewardId = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

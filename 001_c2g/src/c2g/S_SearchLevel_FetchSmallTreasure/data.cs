@@ -25,6 +25,15 @@ namespace c2g.S_SearchLevel_FetchSmallTreasure
 			get { return _pos; }
 			set { _pos = value; }
 		}
+		
+		private int _rewardId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"rewardId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int rewardId
+		{
+			get { return _rewardId; }
+			set { _rewardId = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -53,6 +53,29 @@ namespace core.SearchLevelInfo
 			get { return _lastRefID; }
 			set { _lastRefID = value; }
 		}
+		
+		private bool _isFlash = default(bool);
+		[global::System.ComponentModel.DefaultValue(default(bool))]
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"isFlash", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool isFlash
+		{
+			get { return _isFlash; }
+			set { _isFlash = value; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<int> _rewardIDs = new global::System.Collections.Generic.List<int>();
+		[global::ProtoBuf.ProtoMember(7, Name=@"rewardIDs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> rewardIDs
+		{
+			get { return _rewardIDs; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<int> _rewardPos = new global::System.Collections.Generic.List<int>();
+		[global::ProtoBuf.ProtoMember(8, Name=@"rewardPos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> rewardPos
+		{
+			get { return _rewardPos; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

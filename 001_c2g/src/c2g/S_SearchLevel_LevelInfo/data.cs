@@ -1,0 +1,23 @@
+namespace c2g.S_SearchLevel_LevelInfo
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private readonly global::System.Collections.Generic.List<core.SearchLevelInfo.levelInfo> _levels = new global::System.Collections.Generic.List<core.SearchLevelInfo.levelInfo>();
+		[global::ProtoBuf.ProtoMember(1, Name=@"levels", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.SearchLevelInfo.levelInfo> levels
+		{
+			get { return _levels; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}
