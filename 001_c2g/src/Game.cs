@@ -37,6 +37,12 @@ public class Game : Singleton<Game>
         Singleton<CostArenaMgr>.Instance.Init();
         Singleton<HonorArenaMgr>.Instance.Init();
         PluginSingleton<LadderArenaMgr>.Instance.Init();
+        Singleton<ArenaMgr>.Instance.Init();
+        Singleton<ArenaCombatMgr>.Instance.Init();
+        Singleton<SkyArenaMgr>.Instance.Init();
+        Singleton<OtherPlayerMgr>.Instance.Init();
+        Singleton<CombatMgr>.Instance.Init();
+        PluginSingleton<MazeMgr>.Instance.Init();
         PluginSingleton<RankDataMgr>.Instance.Init();
         Singleton<GuildMgr>.Instance.Init();
         Singleton<WorldBossMgr>.Instance.Init();
@@ -80,6 +86,12 @@ public class Game : Singleton<Game>
         Singleton<CostArenaMgr>.Instance.Clear();
         Singleton<HonorArenaMgr>.Instance.Clear();
         PluginSingleton<LadderArenaMgr>.Instance.Clear();
+        Singleton<ArenaMgr>.Instance.Clear();
+        Singleton<ArenaCombatMgr>.Instance.Clear();
+        Singleton<SkyArenaMgr>.Instance.Clear();
+        Singleton<OtherPlayerMgr>.Instance.Clear();
+        Singleton<CombatMgr>.Instance.Clear();
+        PluginSingleton<MazeMgr>.Instance.Clear();
         PluginSingleton<RankDataMgr>.Instance.Clear();
         Singleton<GuildMgr>.Instance.Clear();
         Singleton<WorldBossMgr>.Instance.Clear();
