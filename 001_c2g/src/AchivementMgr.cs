@@ -17,11 +17,13 @@ public class AchivementMgr : PluginSingleton<AchivementMgr>
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 74, OnS024a_UpdateAchieve, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 76, OnS024c_PickUpAchievePrize, true);
 	}
 
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 74, OnS024a_UpdateAchieve);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 76, OnS024c_PickUpAchievePrize);
 		achieves.Clear();
 		achievePrizes.Clear();
 	}
@@ -31,6 +33,41 @@ public class AchivementMgr : PluginSingleton<AchivementMgr>
 		c2g.S_UpdateAchieve.data packetData = _msg.GetPacketData<c2g.S_UpdateAchieve.data>();
 		UpdateAchieve(packetData.achieveInfo);
 		WinMsg.SendMsg(WinMsgType.UpdateTaskCount);
+	}
+
+	/// <summary>
+	/// A prize picked up is no longer waiting.
+	/// </summary>
+	private void OnS024c_PickUpAchievePrize(NetworkPacket _msg)
+	{
+		c2g.S_PickUpAchievePrize.data packetData = _msg.GetPacketData<c2g.S_PickUpAchievePrize.data>();
+		if (packetData.success)
+		{
+			achievePrizes.Remove(packetData.prizeSId);
+			WinMsg.SendMsg(WinMsgType.UpdateTaskCount);
+		}
+	}
+
+	public void C024c_PickUpAchievePrize(long _prizeSid)
+	{
+		Launch.session.Send(make_C024c_PickUpAchievePrize.Make(_prizeSid));
+	}
+
+	/// <summary>
+	/// The achievements of the given kind, in ID order.
+	/// </summary>
+	public List<AchievementInfo> GetAchievements(TaskType _type)
+	{
+		List<AchievementInfo> list = new List<AchievementInfo>();
+		foreach (AchievementInfo value in achieves.Values)
+		{
+			if (value.refData.TaskType == _type)
+			{
+				list.Add(value);
+			}
+		}
+		list.Sort((AchievementInfo _a, AchievementInfo _b) => _a.refData.ID.CompareTo(_b.refData.ID));
+		return list;
 	}
 
 	/// <summary>

@@ -19,6 +19,9 @@ public class ActivityMgr : PluginSingleton<ActivityMgr>
 	/// </summary>
 	public Dictionary<int, core.ProtoEnum.IconShowType> iconShowList = new Dictionary<int, core.ProtoEnum.IconShowType>();
 
+	// The reward tiers of the chest divination event, by rank.
+	public List<ChestDivinationInfo> chestDivinationAwards = new List<ChestDivinationInfo>();
+
 	public StageRewardInfo versionUpdateRwdInfo = new StageRewardInfo();
 
 	/// <summary>

@@ -3,7 +3,7 @@
 /// </summary>
 public class ArenaInfo
 {
-	public long cid;
+	public int cid;
 
 	public string name = string.Empty;
 

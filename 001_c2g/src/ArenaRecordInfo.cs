@@ -36,7 +36,7 @@ public class ArenaRecordInfo
 		sideInfo = new ArenaInfo();
 		if (_data.sideInfo != null)
 		{
-			sideInfo.cid = _data.sideInfo.cid;
+			sideInfo.cid = (int)_data.sideInfo.cid;
 			sideInfo.icon = _data.sideInfo.icon;
 			sideInfo.name = _data.sideInfo.name;
 			sideInfo.teamLevel = _data.sideInfo.teamLevel;
@@ -44,7 +44,7 @@ public class ArenaRecordInfo
 		}
 		PlayerInfo self = Singleton<PlayerInforMgr>.Instance.playerInfo;
 		ourInfo = new ArenaInfo();
-		ourInfo.cid = self.id;
+		ourInfo.cid = (int)self.id;
 		ourInfo.name = self.name;
 		ourInfo.teamLevel = self.teamLevel;
 		ourInfo.icon = self.iconId;

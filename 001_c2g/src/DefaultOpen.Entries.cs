@@ -24,4 +24,8 @@ public static partial class DefaultOpen
     public static void OpenMarketShopWindow(MarketTab _tab) { ShopMarketWindow.instance.OpenShopMarket(_tab); }
 
     public static void OpenHappySevenWindow() { HappySevenWindow.instance.OpenWindow(); }
+
+    public static void OnGameFriendWindow() { FriendWindow.instance.OpenWindow(FriendWindow.Page.Friends); }
+
+    public static void OpenAddFriendWindow() { FriendWindow.instance.OpenWindow(FriendWindow.Page.AddFriends); }
 }

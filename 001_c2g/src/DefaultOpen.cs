@@ -36,8 +36,6 @@ public static partial class DefaultOpen
 
     public static void OpenTaskWindow() { Open("TaskWindow"); }
 
-    public static void OpenAddFriendWindow() { Open("AddFriendWindow"); }
-
     public static void OpenRecyleWindow() { Open("RecyleWindow"); }
 
     public static void OpenGuildWindow() { Open("GuildWindow"); }
@@ -89,8 +87,6 @@ public static partial class DefaultOpen
     public static void OpenRichRiskWindow() { Open("RichRiskWindow"); }
 
     public static void OpenMazeRewardWindow() { Open("SearchLevelRewardWindow"); }
-
-    public static void OnGameFriendWindow() { Open("FriendWindow"); }
 
     public static void OnOpenActivities() { Open("ActivityWindow"); }
 }

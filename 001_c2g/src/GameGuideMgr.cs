@@ -613,7 +613,7 @@ public class GameGuideMgr : Singleton<GameGuideMgr> {
     }
 
 	//==指引结束
-	public void FinishGuideGroup(int _groupID,bool _finish){
+	public void FinishGuideGroup(int _groupID,bool _finish = true){
         // Group 0 means "no group" and is never recorded.
         if (_groupID == 0) {
             return;

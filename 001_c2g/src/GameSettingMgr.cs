@@ -39,11 +39,11 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 2, OnChangePlayerIcon, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 3, OnChangePlayerName, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_SettingList, OnSettingList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 4, OnSettingList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 40, OnClientData, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 41, OnUpdateClientData, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_PlayerIconList, OnPlayerIconList, true);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_AddPlayerIcon, OnAddPlayerIcon, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 5, OnPlayerIconList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 7, OnAddPlayerIcon, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 6, OnBuyGridLimit, true);
     }
 
@@ -51,11 +51,11 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 2, OnChangePlayerIcon);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 3, OnChangePlayerName);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_SettingList, OnSettingList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 4, OnSettingList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 40, OnClientData);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 41, OnUpdateClientData);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_PlayerIconList, OnPlayerIconList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)MAINTYPE.LOBBY_SERVER, (ushort)c2g.CONSIGNAL2.S_AddPlayerIcon, OnAddPlayerIcon);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 5, OnPlayerIconList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 7, OnAddPlayerIcon);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 6, OnBuyGridLimit);
     }
 
@@ -131,7 +131,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
     private void OnChangePlayerIcon(NetworkPacket _packet)
     {
         c2g.S_ChangePlayerIcon.data tData = _packet.GetPacketData<c2g.S_ChangePlayerIcon.data>();
-        if (tData.ret != core.ProtoEnum.SettingResult.SUCCESS)
+        if (tData.ret != core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING)
         {
             return;
         }
@@ -147,7 +147,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
     private void OnChangePlayerName(NetworkPacket _packet)
     {
         c2g.S_RenamePlayer.data tData = _packet.GetPacketData<c2g.S_RenamePlayer.data>();
-        if (tData.ret != core.ProtoEnum.SettingResult.SUCCESS)
+        if (tData.ret != core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING)
         {
             // Only a duplicate name is shown to the player; other failures return silently.
             if (tData.ret == core.ProtoEnum.SettingResult.ERR_NAME_EXIST)
@@ -162,7 +162,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
             Debug.Log("GameSettingMgr -> OnChangePlayerName sync data err");
             return;
         }
-        if (tData.ret == core.ProtoEnum.SettingResult.SUCCESS)
+        if (tData.ret == core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING)
         {
             changeNameNum = tData.newSetting.value;
 
@@ -176,7 +176,7 @@ public class GameSettingMgr : Singleton<GameSettingMgr>
     private void OnBuyGridLimit(NetworkPacket _packet)
     {
         c2g.S_BuyGridLimit.data tData = _packet.GetPacketData<c2g.S_BuyGridLimit.data>();
-        if (tData.ret != core.ProtoEnum.SettingResult.SUCCESS) {
+        if (tData.ret != core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING) {
             GameMessage.ShowMessage(tData.ret.ToString());
             return;
         }

@@ -13,6 +13,9 @@ public class ItemMgr : Singleton<ItemMgr>
 
 	public List<EquipInfo> equipList = new List<EquipInfo>();
 
+	// The gem bag's size, as the server's BUY_GEM_COUNT setting gives it.
+	public int limitGemNum;
+
 	public void Init()
 	{
 	}

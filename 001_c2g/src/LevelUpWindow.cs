@@ -91,7 +91,7 @@ public class LevelUpWindow : BaseWindowWrapper<LevelUpWindow>
     /// DoOpen comes before the close callback is added and the tween is reset, so these apply to
     /// this opening.
     /// </summary>
-    public void OpenLevelChangeWindow(EventDelegate.Callback _closeCall)
+    public void OpenLevelChangeWindow(EventDelegate.Callback _closeCall = null)
     {
         var data = Singleton<PlayerInforMgr>.Instance.upgradeData;
         DoOpen();

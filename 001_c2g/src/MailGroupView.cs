@@ -81,12 +81,12 @@ public class MailGroupView : UIGroup
         continueTime = !isPickUp ? mailInfo.pickUpTimeLimit : mailInfo.readRemainTime;
         // Hours become milliseconds; e.g. a limit of 72 adds 72 * ONE_HOUR_MILLISECOND to the
         // start time.
-        continueTime *= TimeMng.ONE_HOUR_MILLISECOND;
+        continueTime *= TimeUtil.ONE_HOUR_MILLISECOND;
 
         //创建时间+持续时间=结束时间
         createTime += continueTime;
 
-        lblCountDown.SetExpiredTime(createTime.FromUTC());
+        lblCountDown.SetExpiredTime(TimeUtil.FromUTC(createTime));
     }
 
     void OnRevceive()

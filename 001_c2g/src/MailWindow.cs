@@ -179,7 +179,7 @@ public class MailWindow : BaseWindowWrapper<MailWindow>
         c2g.S_GuildInviteAgree.data data = packet.GetPacketData<c2g.S_GuildInviteAgree.data>();
         // Guild invite acceptance is handled the same way as a mail pick-up, keyed by the mail's
         // sId.
-        if (data.result != S_GuildInviteAgree.GUILDINVITEAGREE_RESULT.GUILDINVITAGREE_OK)
+        if (data.result != core.ProtoEnum.GuildJoinResult.GuildJoin_Success)
         {
             return;
         }

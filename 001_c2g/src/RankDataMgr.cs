@@ -20,8 +20,8 @@ public class RankDataMgr : PluginSingleton<RankDataMgr>
 
     public void Init()
 	{
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(message_pb.MessageModuleServerID.GateServer, (ushort)c2g.Protocol.S_GetRankSystemInfo, GetRankSystemInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(message_pb.MessageModuleServerID.GateServer, (ushort)c2g.Protocol.S_GetRankStateList, GetRankStateList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 117, GetRankSystemInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 118, GetRankStateList);
     }
  
     /// <summary>
@@ -30,8 +30,8 @@ public class RankDataMgr : PluginSingleton<RankDataMgr>
     /// </summary>
     public void Clear()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(message_pb.MessageModuleServerID.GateServer, (ushort)c2g.Protocol.S_GetRankSystemInfo, GetRankSystemInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(message_pb.MessageModuleServerID.GateServer, (ushort)c2g.Protocol.S_GetRankStateList, GetRankStateList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 117, GetRankSystemInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 118, GetRankStateList);
     }
 
     /// <summary>

@@ -13,4 +13,12 @@ public static class RefIcon
         }
         _sprite.spriteName = _spriteName;
     }
+
+    /// <summary>
+    /// A player's head icon: the icon of the card model whose card ID the player chose.
+    /// </summary>
+    public static void SetSprite(this UISprite _sprite, int _refCardId)
+    {
+        SetSprite(_sprite, RefModel.GetModel(RefCard.GetCardData(_refCardId).ModelID).GetIconID());
+    }
 }

@@ -6,6 +6,8 @@ using System;
 /// </summary>
 public class TimeUtil
 {
+    public const long ONE_HOUR_MILLISECOND = 3600000L;
+
     private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
     /// <summary>

@@ -10,7 +10,7 @@ using System.Threading;
 using CrystalNetClient;
 using ProtoBuf;
 
-public class StandInServer
+public partial class StandInServer
 {
     private class Connection
     {
@@ -352,6 +352,10 @@ public class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
+                if (AnswerSocial(conn, request))
+                {
+                    break;
+                }
                 Log("game: no answer to " + request.Opcode + "/" + request.Subcode);
                 break;
         }

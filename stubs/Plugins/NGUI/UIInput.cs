@@ -1,5 +1,6 @@
 // Stand-in for NGUI's UIInput: typed text sets value (shown on its label), which runs onChange;
-// a submit runs onSubmit. UIInput.current is set while either runs.
+// a submit runs onSubmit. UIInput.current is set while either runs. With no label set, as with a
+// blank placeholder prefab, the label is the first UILabel below the input, as prefabs wire it.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -26,6 +27,7 @@ public class UIInput : MonoBehaviour
             if (value == null) value = "";
             if (mValue == value) return;
             mValue = value;
+            if (label == null) label = GetComponentInChildren<UILabel>();
             if (label != null) label.text = value;
             Run(onChange);
         }

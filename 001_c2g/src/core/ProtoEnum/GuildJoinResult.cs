@@ -29,7 +29,10 @@ namespace core.ProtoEnum
 		GuildJoin_Error = 5,
 		
 		[ProtoEnum(Name = @"GuildCoolDown", Value = 6)]
-		GuildCoolDown = 6
+		GuildCoolDown = 6,
+
+		[ProtoEnum(Name = @"GuildJoin_RejectSuccess", Value = 7)]
+		GuildJoin_RejectSuccess = 7
 	}
 	
 }

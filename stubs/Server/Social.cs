@@ -1,0 +1,377 @@
+// Part of the server stand-in: the social part's replies (mail, friends, rank lists), answered
+// from the request and the social world in social.txt, which holds the other players, friendships,
+// friend requests, blacklists, today's energy gifts, mails and rank scores.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using CrystalNetClient;
+
+public partial class StandInServer
+{
+    public class SocialWorld
+    {
+        public class Mail
+        {
+            public core.MailInfo.data data;
+            public long owner;
+        }
+
+        public Dictionary<long, core.FriendInfo.data> players = new Dictionary<long, core.FriendInfo.data>();
+        public HashSet<(long, long)> friends = new HashSet<(long, long)>();
+        public HashSet<(long, long)> requests = new HashSet<(long, long)>();
+        public HashSet<(long, long)> blacks = new HashSet<(long, long)>();
+        // (giver, receiver) of today's energy gifts, and those the receiver has taken.
+        public HashSet<(long, long)> gifts = new HashSet<(long, long)>();
+        public HashSet<(long, long)> taken = new HashSet<(long, long)>();
+        public List<Mail> mails = new List<Mail>();
+        public Dictionary<(int, long), long> rankScores = new Dictionary<(int, long), long>();
+        public int friendLimit = 50, giftEnergy = 2;
+
+        public static SocialWorld Load(string path)
+        {
+            SocialWorld w = new SocialWorld();
+            foreach (string raw in File.ReadAllLines(path))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                string[] f = line.Split('|');
+                switch (f[0])
+                {
+                    case "player":
+                        w.players[long.Parse(f[1])] = new core.FriendInfo.data
+                        {
+                            cid = long.Parse(f[1]), icon = int.Parse(f[2]), name = f[3], teamLevel = int.Parse(f[4]), vipLv = int.Parse(f[5]), guildName = "",
+                        };
+                        break;
+                    case "friend":
+                        w.friends.Add((long.Parse(f[1]), long.Parse(f[2])));
+                        w.friends.Add((long.Parse(f[2]), long.Parse(f[1])));
+                        break;
+                    case "request":
+                        w.requests.Add((long.Parse(f[1]), long.Parse(f[2])));
+                        break;
+                    case "black":
+                        w.blacks.Add((long.Parse(f[1]), long.Parse(f[2])));
+                        break;
+                    case "gift":
+                        w.gifts.Add((long.Parse(f[1]), long.Parse(f[2])));
+                        break;
+                    case "limits":
+                        w.friendLimit = int.Parse(f[1]);
+                        w.giftEnergy = int.Parse(f[2]);
+                        break;
+                    case "mail":
+                        core.MailInfo.data m = new core.MailInfo.data
+                        {
+                            sId = long.Parse(f[2]), mailType = f[3], title = f[4], messageContent = f[5], senderName = f[6],
+                            pickUpTimeLimit = 72, readRemainTime = 24, sendTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+                        };
+                        if (f[7].Length > 0)
+                        {
+                            m.itemIdList.AddRange(f[7].Split(',').Select(int.Parse));
+                            m.itemCountList.AddRange(f[8].Split(',').Select(int.Parse));
+                        }
+                        w.mails.Add(new Mail { owner = long.Parse(f[1]), data = m });
+                        break;
+                    case "rank":
+                        w.rankScores[(int.Parse(f[1]), long.Parse(f[2]))] = long.Parse(f[3]);
+                        break;
+                }
+            }
+            return w;
+        }
+    }
+
+    public SocialWorld social;
+
+    private SocialWorld Social
+    {
+        get
+        {
+            if (social == null)
+            {
+                social = SocialWorld.Load(Path.Combine(AppContext.BaseDirectory, "social.txt"));
+            }
+            return social;
+        }
+    }
+
+    /// <summary>
+    /// The player of the connection, as the other players see him.
+    /// </summary>
+    private core.FriendInfo.data Me(Connection conn)
+    {
+        World.Role role = world.roles[conn.uid];
+        long cid = role.id;
+        core.FriendInfo.data me;
+        if (!Social.players.TryGetValue(cid, out me))
+        {
+            me = new core.FriendInfo.data { cid = cid, guildName = "" };
+            Social.players[cid] = me;
+        }
+        me.name = role.name;
+        me.teamLevel = role.teamLevel;
+        me.vipLv = role.vipLevel;
+        return me;
+    }
+
+    /// <summary>
+    /// Another player as _self's friend lists show him: whether _self may give him energy today,
+    /// and whether he gave _self energy that is not taken yet.
+    /// </summary>
+    private core.FriendInfo.data Seen(long _self, long _cid)
+    {
+        core.FriendInfo.data p = Social.players[_cid];
+        return new core.FriendInfo.data
+        {
+            cid = p.cid, icon = p.icon, name = p.name, guildName = p.guildName, teamLevel = p.teamLevel, vipLv = p.vipLv,
+            isBlack = Social.blacks.Contains((_self, _cid)),
+            sendEnable = !Social.gifts.Contains((_self, _cid)),
+            recvEnable = Social.gifts.Contains((_cid, _self)) && !Social.taken.Contains((_cid, _self)),
+        };
+    }
+
+    private core.FriendInfo.data FindByName(string _name)
+    {
+        return Social.players.Values.FirstOrDefault(p => p.name == _name);
+    }
+
+    private void SendGiftInfo(Connection conn, long _self)
+    {
+        c2g.S_UpdateFriendSendGiftInfo.data r = new c2g.S_UpdateFriendSendGiftInfo.data();
+        r.todayTotalSend = Social.gifts.Count(g => g.Item1 == _self);
+        r.receiveActivity = Social.taken.Count(g => g.Item2 == _self) * Social.giftEnergy;
+        Reply(conn, 4, 0x17, r);
+    }
+
+    private bool AnswerSocial(Connection conn, NetworkPacket request)
+    {
+        if (conn.uid == 0 || !world.roles.ContainsKey(conn.uid))
+        {
+            return false;
+        }
+        long self = Me(conn).cid;
+        switch ((request.Opcode << 16) | request.Subcode)
+        {
+            case (2 << 16) | 0x30:
+            {
+                c2g.S_LoadMailList.data r = new c2g.S_LoadMailList.data();
+                r.mailList.AddRange(Social.mails.Where(m => m.owner == self).Select(m => m.data));
+                r.success = true;
+                Reply(conn, 2, 0x30, r);
+                return true;
+            }
+            case (2 << 16) | 0x32:
+            {
+                long sId = request.GetPacketData<c2g.C_PickUpMail.data>().sId;
+                SocialWorld.Mail mail = Social.mails.FirstOrDefault(m => m.owner == self && m.data.sId == sId);
+                c2g.S_PickUpMail.data r = new c2g.S_PickUpMail.data();
+                r.sId = sId;
+                r.success = mail != null && mail.data.pickUpTime == 0;
+                if (r.success)
+                {
+                    mail.data.pickUpTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+                    r.pickUpTime = mail.data.pickUpTime;
+                }
+                Reply(conn, 2, 0x32, r);
+                return true;
+            }
+            case (2 << 16) | 0x34:
+            {
+                // Every unclaimed mail with rewards is claimed and leaves the mailbox.
+                List<SocialWorld.Mail> claimed = Social.mails.Where(m => m.owner == self && m.data.pickUpTime == 0 && m.data.itemIdList.Count > 0).ToList();
+                c2g.S_PickUpAllMail.data r = new c2g.S_PickUpAllMail.data();
+                r.sIds.AddRange(claimed.Select(m => m.data.sId));
+                r.success = claimed.Count > 0;
+                Social.mails.RemoveAll(claimed.Contains);
+                Reply(conn, 2, 0x34, r);
+                return true;
+            }
+            case (4 << 16) | 0x01:
+            {
+                c2g.S_FriendList.data r = new c2g.S_FriendList.data();
+                r.friendlist.AddRange(Social.friends.Where(f => f.Item1 == self).Select(f => Seen(self, f.Item2)));
+                Reply(conn, 4, 0x01, r);
+                foreach ((long, long) b in Social.blacks.Where(b => b.Item1 == self))
+                {
+                    c2g.S_AddBlackFriendInfo.data a = new c2g.S_AddBlackFriendInfo.data();
+                    a.info = Seen(self, b.Item2);
+                    Reply(conn, 4, 0x15, a);
+                }
+                SendGiftInfo(conn, self);
+                return true;
+            }
+            case (4 << 16) | 0x02:
+            {
+                c2g.S_FriendRequestList.data r = new c2g.S_FriendRequestList.data();
+                r.friendlist.AddRange(Social.requests.Where(q => q.Item1 == self).Select(q => Seen(self, q.Item2)));
+                Reply(conn, 4, 0x02, r);
+                return true;
+            }
+            case (4 << 16) | 0x03:
+            {
+                // Up to five players who are none of friends, requests either way, blacklisted, or self.
+                c2g.S_RefreshRecommendedFriends.data r = new c2g.S_RefreshRecommendedFriends.data();
+                r.friendlist.AddRange(Social.players.Keys.Where(c => c != self && !Social.friends.Contains((self, c))
+                    && !Social.requests.Contains((self, c)) && !Social.requests.Contains((c, self)) && !Social.blacks.Contains((self, c)))
+                    .Take(5).Select(c => Seen(self, c)));
+                Reply(conn, 4, 0x03, r);
+                return true;
+            }
+            case (4 << 16) | 0x04:
+            {
+                string name = request.GetPacketData<c2g.C_RequestAddFriend.data>().name;
+                core.FriendInfo.data to = FindByName(name);
+                c2g.S_RequestAddFriend.data r = new c2g.S_RequestAddFriend.data();
+                r.name = name;
+                if (to == null || to.cid == self)
+                {
+                    r.res = core.ProtoEnum.FriendResult.PLAYER_NOT_EXISTS;
+                }
+                else if (Social.blacks.Contains((to.cid, self)) || Social.blacks.Contains((self, to.cid)))
+                {
+                    r.res = core.ProtoEnum.FriendResult.PLAYER_IN_BLACKLIST;
+                }
+                else if (Social.friends.Contains((self, to.cid)))
+                {
+                    r.res = core.ProtoEnum.FriendResult.PLAYER_ALREADY_FRIEND;
+                }
+                else if (Social.friends.Count(f => f.Item1 == self) >= Social.friendLimit)
+                {
+                    r.res = core.ProtoEnum.FriendResult.SELF_FRIENDS_FULL;
+                }
+                else if (Social.friends.Count(f => f.Item1 == to.cid) >= Social.friendLimit)
+                {
+                    r.res = core.ProtoEnum.FriendResult.PLAYER_FRIENDS_FULL;
+                }
+                else
+                {
+                    Social.requests.Add((to.cid, self));
+                    r.res = core.ProtoEnum.FriendResult.FRIENDRESULT_SUCCESS;
+                }
+                Reply(conn, 4, 0x04, r);
+                return true;
+            }
+            case (4 << 16) | 0x05:
+            {
+                c2g.C_ResponseAddFriend.data a = request.GetPacketData<c2g.C_ResponseAddFriend.data>();
+                if (Social.requests.Remove((self, a.cid)))
+                {
+                    Reply(conn, 4, 0x13, new c2g.S_DelFriendRequestInfo.data { cid = a.cid });
+                    if (a.type == 0 && Social.friends.Count(f => f.Item1 == self) < Social.friendLimit)
+                    {
+                        Social.friends.Add((self, a.cid));
+                        Social.friends.Add((a.cid, self));
+                        Reply(conn, 4, 0x10, new c2g.S_AddFriendInfo.data { info = Seen(self, a.cid) });
+                    }
+                }
+                return true;
+            }
+            case (4 << 16) | 0x06:
+            {
+                int cid = request.GetPacketData<c2g.C_DelFriend.data>().cid;
+                if (Social.friends.Remove((self, cid)))
+                {
+                    Social.friends.Remove((cid, self));
+                    Reply(conn, 4, 0x11, new c2g.S_DelFriendInfo.data { cid = cid });
+                }
+                return true;
+            }
+            case (4 << 16) | 0x07:
+            {
+                int cid = request.GetPacketData<c2g.C_DelFriendRequest.data>().cid;
+                if (Social.requests.Remove((self, cid)))
+                {
+                    Reply(conn, 4, 0x13, new c2g.S_DelFriendRequestInfo.data { cid = cid });
+                }
+                return true;
+            }
+            case (4 << 16) | 0x08:
+            {
+                string name = request.GetPacketData<c2g.C_AddToBlacklist.data>().name;
+                core.FriendInfo.data p = FindByName(name);
+                c2g.S_AddToBlacklist.data r = new c2g.S_AddToBlacklist.data();
+                r.name = name;
+                r.res = p == null || p.cid == self ? core.ProtoEnum.FriendResult.PLAYER_NOT_EXISTS : core.ProtoEnum.FriendResult.FRIENDRESULT_SUCCESS;
+                if (p != null && p.cid != self)
+                {
+                    if (Social.friends.Remove((self, p.cid)))
+                    {
+                        Social.friends.Remove((p.cid, self));
+                        Reply(conn, 4, 0x11, new c2g.S_DelFriendInfo.data { cid = (int)p.cid });
+                    }
+                    if (Social.requests.Remove((self, p.cid)))
+                    {
+                        Reply(conn, 4, 0x13, new c2g.S_DelFriendRequestInfo.data { cid = (int)p.cid });
+                    }
+                    Social.blacks.Add((self, p.cid));
+                    Reply(conn, 4, 0x15, new c2g.S_AddBlackFriendInfo.data { info = Seen(self, p.cid) });
+                }
+                Reply(conn, 4, 0x08, r);
+                return true;
+            }
+            case (4 << 16) | 0x09:
+            {
+                int cid = request.GetPacketData<c2g.C_DelFromBlacklist.data>().cid;
+                if (Social.blacks.Remove((self, cid)))
+                {
+                    Reply(conn, 4, 0x16, new c2g.S_DelBlackFriendInfo.data { cid = cid });
+                }
+                return true;
+            }
+            case (4 << 16) | 0x0a:
+            {
+                foreach (int cid in request.GetPacketData<c2g.C_GiveFriendshipTo.data>().cids)
+                {
+                    if (Social.friends.Contains((self, cid)) && Social.gifts.Add((self, cid)))
+                    {
+                        Reply(conn, 4, 0x14, new c2g.S_UpdateFriendInfo.data { info = Seen(self, cid) });
+                    }
+                }
+                SendGiftInfo(conn, self);
+                return true;
+            }
+            case (4 << 16) | 0x0b:
+            case (4 << 16) | 0x0c:
+            {
+                List<long> from = request.Subcode == 0x0b
+                    ? new List<long> { request.GetPacketData<c2g.C_ReceiveFriendGift.data>().cid }
+                    : Social.gifts.Where(g => g.Item2 == self).Select(g => g.Item1).ToList();
+                foreach (long cid in from)
+                {
+                    if (Social.friends.Contains((self, cid)) && Social.gifts.Contains((cid, self)) && Social.taken.Add((cid, self)))
+                    {
+                        world.roles[conn.uid].activity += Social.giftEnergy;
+                        Reply(conn, 4, 0x14, new c2g.S_UpdateFriendInfo.data { info = Seen(self, cid) });
+                    }
+                }
+                SendGiftInfo(conn, self);
+                return true;
+            }
+            case (0x10 << 16) | 0x75:
+            {
+                // A player list ranked by the scores the world holds for that list, highest first.
+                core.ProtoEnum.RankSystemType type = request.GetPacketData<c2g.C_GetRankSystemInfo.data>().type;
+                c2g.S_GetRankSystemInfo.data r = new c2g.S_GetRankSystemInfo.data();
+                r.type = type;
+                int rank = 0;
+                foreach (KeyValuePair<(int, long), long> s in Social.rankScores.Where(s => s.Key.Item1 == (int)type).OrderByDescending(s => s.Value))
+                {
+                    core.FriendInfo.data p = s.Key.Item2 == self ? Me(conn) : Social.players[s.Key.Item2];
+                    r.playerList.Add(new core.PlayerRankInfo.data
+                    {
+                        cid = (int)p.cid, icon = p.icon, name = p.name, guildName = p.guildName, score = s.Value,
+                        teamLevel = p.teamLevel, rank = ++rank, vipLv = p.vipLv,
+                    });
+                }
+                Reply(conn, 0x10, 0x75, r);
+                return true;
+            }
+        }
+        return false;
+    }
+}
