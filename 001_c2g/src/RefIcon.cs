@@ -15,10 +15,14 @@ public static class RefIcon
     }
 
     /// <summary>
-    /// A player's head icon: the icon of the card model whose card ID the player chose.
+    /// The icon of a card, by the card's id.
     /// </summary>
-    public static void SetSprite(this UISprite _sprite, int _refCardId)
+    public static void SetSprite(this UISprite _sprite, int _cardId)
     {
-        SetSprite(_sprite, RefModel.GetModel(RefCard.GetCardData(_refCardId).ModelID).GetIconID());
+        RefCard refCard = RefCard.GetCardData(_cardId);
+        if (refCard != null)
+        {
+            SetSprite(_sprite, refCard.Icon);
+        }
     }
 }
