@@ -107,13 +107,13 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     protected override void OnPreOpen()
     {
         //注册列表的一些信息返回接口
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_CardInfo, OnGetCardInfoResult);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_DelCard, OnDeleteCardResult);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_AddCard, OnAddCard);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 3, OnDeleteCardResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 4, OnAddCard);
         // Guild and activity modes each have their own reply; both handlers stay registered while
         // the window is open.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)SystemIDDefine.GUILDTD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1227_GuildTD_BeginObtainMine, S1227_GuildTD_BeginObtainMine);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)SystemIDDefine.STD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1247_STD_BeginObtainMine, S1247_STD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x27, S1227_GuildTD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x47, S1247_STD_BeginObtainMine);
         // The platform back key closes the window the same way as the close button, including the
         // local save.
         EventDelegate.Add(Launch.OnClickReturn, CloseHandle);
@@ -125,11 +125,11 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
         base.OnPreClose();
         // Every registration in OnPreOpen must be undone here, or a closed window would still
         // receive replies.
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_CardInfo, OnGetCardInfoResult);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_AddCard, OnAddCard);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(G2CTag.GroupID, (ushort)G2CTag.Message_ID.ID_S_DelCard, OnDeleteCardResult);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)SystemIDDefine.GUILDTD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1227_GuildTD_BeginObtainMine, S1227_GuildTD_BeginObtainMine);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)SystemIDDefine.STD_SYSTEM, (ushort)GT2ConTag.Message_ID.ID_S1247_STD_BeginObtainMine, S1247_STD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 4, OnAddCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 3, OnDeleteCardResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x27, S1227_GuildTD_BeginObtainMine);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x47, S1247_STD_BeginObtainMine);
         EventDelegate.Remove(Launch.OnClickReturn, CloseHandle);
     }
 
@@ -419,7 +419,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     /// <param name="_msg"></param>
     private void OnDeleteCardResult(NetworkPacket _msg)
     {
-        S_DelCard.data data = _msg.GetPacketData<S_DelCard.data>();
+        c2g.S_DelCard.data data = _msg.GetPacketData<c2g.S_DelCard.data>();
         if (data.success)
         {
             cardListView.RefreshListView();            
@@ -437,7 +437,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     /// <param name="_msg"></param>
     private void OnGetCardInfoResult(NetworkPacket _msg)
     {
-        S_CardInfo.data data = _msg.GetPacketData<S_CardInfo.data>();
+        c2g.S_CardInfo.data data = _msg.GetPacketData<c2g.S_CardInfo.data>();
         int sid = data.card.sId;
         CardInfo cardInfo = Singleton<CardListMgr>.Instance.GetPlayerCardInfo(sid);
         cardListView.RefreshCardView(cardInfo);
@@ -452,7 +452,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     {
         // Re-enabled on any reply, so a failure lets the player try again.
         btnFight.isEnabled = true;
-        S_GuildTD_BeginObtainMine.data data = _msg.GetPacketData<S_GuildTD_BeginObtainMine.data>();
+        c2g.S_GuildTD_BeginObtainMine.data data = _msg.GetPacketData<c2g.S_GuildTD_BeginObtainMine.data>();
         core.ProtoEnum.GeneralErrorResult result = data.result;
         if (result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
@@ -466,7 +466,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
     private void S1247_STD_BeginObtainMine(NetworkPacket _msg)
     {
         btnFight.isEnabled = true;
-        S_STD_BeginObtainMine.data data = _msg.GetPacketData<S_STD_BeginObtainMine.data>();
+        c2g.S_STD_BeginObtainMine.data data = _msg.GetPacketData<c2g.S_STD_BeginObtainMine.data>();
         core.ProtoEnum.GeneralErrorResult result = data.result;
         if (result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
