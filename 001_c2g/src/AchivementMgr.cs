@@ -5,7 +5,7 @@ using CrystalNetClient;
 /// <summary>
 /// Achievements (main tasks, achievements, activity tasks) and the prizes waiting to be picked up.
 /// </summary>
-public class AchivementMgr : PluginSingleton<AchivementMgr>
+public partial class AchivementMgr : PluginSingleton<AchivementMgr>
 {
 	public Dictionary<int, AchievementInfo> achieves = new Dictionary<int, AchievementInfo>();
 
@@ -46,11 +46,6 @@ public class AchivementMgr : PluginSingleton<AchivementMgr>
 			achievePrizes.Remove(packetData.prizeSId);
 			WinMsg.SendMsg(WinMsgType.UpdateTaskCount);
 		}
-	}
-
-	public void C024c_PickUpAchievePrize(long _prizeSid)
-	{
-		Launch.session.Send(make_C024c_PickUpAchievePrize.Make(_prizeSid));
 	}
 
 	/// <summary>

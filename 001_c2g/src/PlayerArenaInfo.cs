@@ -45,7 +45,7 @@ public class PlayerArenaInfo : ArenaInfo
 	/// </summary>
 	private void SetData(long _cid, int _icon, string _guildName, int _score, int _ranking, int _rowWin, int _totalWin, long _cdtime, int _season, int _todayFightCount, int _todayResetFightCountTimes, int _resetCDTimes, int _remainRecoverTime, string _name, int _teamLevel, int _vipLevel)
 	{
-		cid = _cid;
+		cid = (int)_cid;
 		icon = _icon;
 		guildName = _guildName;
 		score = _score;
