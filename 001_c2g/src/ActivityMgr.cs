@@ -7,7 +7,7 @@ using CrystalNetClient;
 /// Activities: how each one's icon shows (hidden, silent, flashing) as the server sends it, and
 /// the reward for updating the client.
 /// </summary>
-public class ActivityMgr : PluginSingleton<ActivityMgr>
+public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 {
 	/// <summary>
 	/// Raised when the client-update reward icon shows or hides.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The endless tower: the player's progress and sweep.
 /// </summary>
-public class EndlessLevelMgr : Singleton<EndlessLevelMgr>
+public partial class EndlessLevelMgr : Singleton<EndlessLevelMgr>
 {
 	public EndlessLevelInfo progressInfo = new EndlessLevelInfo();
 
