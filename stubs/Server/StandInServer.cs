@@ -352,10 +352,11 @@ public partial class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
-                if (!Guild(conn, request))
+                if (AnswerSocial(conn, request) || Guild(conn, request))
                 {
-                    Log("game: no answer to " + request.Opcode + "/" + request.Subcode);
+                    break;
                 }
+                Log("game: no answer to " + request.Opcode + "/" + request.Subcode);
                 break;
         }
     }
