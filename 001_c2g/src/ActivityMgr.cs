@@ -28,6 +28,51 @@ public class ActivityMgr : PluginSingleton<ActivityMgr>
 
 	public RankActivityInfo levelRankInfo = new RankActivityInfo();
 
+	/// <summary>
+	/// The double-experience rates of normal and elite levels, in percent (0 when off).
+	/// </summary>
+	public int DobleNormalExp;
+
+	public int DobleDifficultExp;
+
+	/// <summary>
+	/// The treasure hunt activity: its free draws, end time and rank rewards.
+	/// </summary>
+	public core.TreasureHuntActivity.info treasurePanelInfo = new core.TreasureHuntActivity.info();
+
+	/// <summary>
+	/// Which double-drop events are open (1): element levels, sky arena.
+	/// </summary>
+	public DoubleDropData doubleDropData = new DoubleDropData();
+
+	public class DoubleDropData
+	{
+		public int elementLvOpen;
+
+		public int tjarenaOpen;
+	}
+
+	/// <summary>
+	/// The skills of each activity's multiple-reward card, as its activity panel sends them.
+	/// </summary>
+	public Dictionary<ActivityType, List<int>> multipleSkillDic = new Dictionary<ActivityType, List<int>>();
+
+	public List<int> GetMultipleSkillIDs(ActivityType _type)
+	{
+		List<int> ids;
+		return multipleSkillDic.TryGetValue(_type, out ids) ? ids : new List<int>();
+	}
+
+	/// <summary>
+	/// One draw (1) or ten (10) of the treasure hunt; the reply is 12/0x97.
+	/// </summary>
+	public void Send_C0c97_SubmitTreasureHunt(int _opType)
+	{
+		c2g.C_TreasureHuntSubmit.data form = new c2g.C_TreasureHuntSubmit.data();
+		form.opType = _opType;
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x97, form));
+	}
+
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);

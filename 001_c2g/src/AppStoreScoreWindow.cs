@@ -34,14 +34,14 @@ public class AppStoreScoreWindow : BaseWindowWrapper<AppStoreScoreWindow>
 
     protected override void OnPreOpen()
     {
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)(Protol.extends), (int)SubExtendsType.Star, CloseWnd);//提交评分
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x10, 0x50, CloseWnd);//提交评分
         EventDelegate.Add(Launch.OnClickReturn, DoClose);
         base.OnPreOpen();
     }
 
     protected override void OnPreClose()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)(Protol.extends), (int)SubExtendsType.Star, CloseWnd);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x10, 0x50, CloseWnd);
         EventDelegate.Remove(Launch.OnClickReturn, DoClose);
         base.OnPreClose();
     }

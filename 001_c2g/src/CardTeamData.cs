@@ -299,7 +299,7 @@ public class CardTeamData
     /// <summary>
     /// 保存战斗队伍
     /// </summary>
-    public virtual void SaveTeamMembers(EventDelegate.Callback _successCall, bool _showWaring)
+    public virtual void SaveTeamMembers(EventDelegate.Callback _successCall, bool _showWaring = false)
     {
         // With no change nothing is sent to the server and the callback runs straight away.
         if (!CheckTeamChanged())

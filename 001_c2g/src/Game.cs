@@ -47,6 +47,7 @@ public class Game : Singleton<Game>
         Singleton<ThirdAnniversaryMgr>.Instance.Init();
         PluginSingleton<ThreeMatchGemMgr>.Instance.Init();
         Singleton<DungeonCreatMgr>.Instance.Init();
+        PluginSingleton<NoahPassAuditionMgr>.Instance.Init();
     }
 
     public void Clear()
@@ -69,6 +70,7 @@ public class Game : Singleton<Game>
         Singleton<GameGuideMgr>.Instance.Clear();
         PluginSingleton<ActivityMgr>.Instance.Clear();
         Singleton<ActivityTDMgr>.Instance.Clear();
+        PluginSingleton<NoahPassAuditionMgr>.Instance.Clear();
         Singleton<OnlineRewardMgr>.Instance.Clear();
         Singleton<LevelMgr>.Instance.Clear();
         Singleton<BossLevelMgr>.Instance.Clear();

@@ -44,6 +44,16 @@ public class ItemToolTips : Singleton<ItemToolTips>
     }
 
     /// <summary>
+    /// The tip of a reward: its icon, name, count and quality.
+    /// </summary>
+    public void ShowItemTips(GameObject _parent, UIWidget.Pivot _pivot, RewardStruct _reward)
+    {
+        string icon = _reward.uniformData == null ? string.Empty : _reward.uniformData.IconID;
+        ShowItemTips(_parent, _pivot, icon, _reward.itemName, "x" + _reward.count, string.Empty);
+        SetQuality(_reward.quality);
+    }
+
+    /// <summary>
     /// Puts a tip beside the widget, a widget's size away on the side of the pivot (Left: on its
     /// left).
     /// </summary>
@@ -60,7 +70,7 @@ public class ItemToolTips : Singleton<ItemToolTips>
         RefIcon.SetSprite(sptQuality, PluginSingleton<GeneralDefine>.Instance.GetQualityIcon(_quality));
     }
 
-    public void SetElement(int _element)
+    public void SetElement(ElementType _element)
     {
         sptElement.gameObject.SetActive(true);
         RefIcon.SetSprite(sptElement, PluginSingleton<GeneralDefine>.Instance.GetElementIcon(_element));

@@ -17,6 +17,67 @@ public class LevelMgr : Singleton<LevelMgr>
 	}
 
 	/// <summary>
+	/// Sweeps made today, the free sweeps a day (bought ones added), and sweeping without limit.
+	/// </summary>
+	public int SweepAmount;
+
+	public int FreeSweepAmount;
+
+	public bool UnlimitedSweep;
+
+	/// <summary>
+	/// The map a level is on: the boss levels make the elite map.
+	/// </summary>
+	public AdventureType GetLevelType(RefLevel _level)
+	{
+		return _level != null && _level.LevelType == LevelType.BOSS ? AdventureType.Elite : AdventureType.Normal;
+	}
+
+	/// <summary>
+	/// The next level of the same kind, or 0 after the last.
+	/// </summary>
+	public int GetNextLevelId(int _levelId, LevelType _type)
+	{
+		int next = 0;
+		foreach (RefLevel level in SQLDataBase<int, RefLevel>.GetAll())
+		{
+			if (level.LevelType == _type && level.LevelID > _levelId && (next == 0 || level.LevelID < next))
+			{
+				next = level.LevelID;
+			}
+		}
+		return next;
+	}
+
+	/// <summary>
+	/// Sweeps a level the given number of times (once by default); the reply is 5/18, S_CleanSweeping.
+	/// </summary>
+	public void Send_CleanSweeping(int _levelId, int _times = 1)
+	{
+		c2g.C_CleanSweeping.data form = new c2g.C_CleanSweeping.data();
+		form.levelID = _levelId;
+		form.times = _times;
+		Launch.session.Send(LoginMgr.MakePacket(5, 0x12, form));
+	}
+
+	public void Send_BuySweepTimes(int _times)
+	{
+		c2g.C_BuySweepTimes.data form = new c2g.C_BuySweepTimes.data();
+		form.times = _times;
+		Launch.session.Send(LoginMgr.MakePacket(5, 0x15, form));
+	}
+
+	/// <summary>
+	/// Buys back today's fights of an elite level; the reply is 5/22.
+	/// </summary>
+	public void ResetLevelChallengeCount(int _levelId)
+	{
+		c2g.C_ResetLevelChallengeCount.data form = new c2g.C_ResetLevelChallengeCount.data();
+		form.levelID = _levelId;
+		Launch.session.Send(LoginMgr.MakePacket(5, 0x16, form));
+	}
+
+	/// <summary>
 	/// Null for a level never fought.
 	/// </summary>
 	public LevelProgressInfo GetLevelProgress(int _levelId)

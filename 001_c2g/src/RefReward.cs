@@ -52,6 +52,19 @@ public class RefReward : SQLDataBase<int, RefReward>
     /// <summary>
     /// The items of several rewards, in order.
     /// </summary>
+    /// <summary>
+    /// The prizes of a fight, as rewards.
+    /// </summary>
+    public static List<RewardStruct> GetRewardList(List<core.FightPrize.data> _prizes)
+    {
+        List<RewardStruct> list = new List<RewardStruct>();
+        foreach (core.FightPrize.data prize in _prizes)
+        {
+            list.Add(new RewardStruct((PrizeType)prize.prizeType, prize.prizeID, prize.amount));
+        }
+        return list;
+    }
+
     public static List<RewardStruct> GetRewardList(List<int> _rewardIds)
     {
         List<RewardStruct> list = new List<RewardStruct>();

@@ -1,15 +1,54 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// The anniversary event: its team is set on the server with the full cards, equipment and
 /// guardians.
 /// </summary>
 public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 {
+	/// <summary>
+	/// The group and difficulty chosen, and the RefAnniversaryLevel row being fought.
+	/// </summary>
+	public int groupIndex;
+
+	public int difficult;
+
+	public int levelID;
+
+	/// <summary>
+	/// The prize (a RefReward id) of each anniversary level, by level ID.
+	/// </summary>
+	public Dictionary<int, int> levelPrizeDic = new Dictionary<int, int>();
+
+	/// <summary>
+	/// The highest level passed in each group and difficulty (group * 100 + difficulty).
+	/// </summary>
+	public Dictionary<int, int> passedLevel = new Dictionary<int, int>();
+
 	public void Init()
 	{
 	}
 
 	public void Clear()
 	{
+		levelPrizeDic.Clear();
+		passedLevel.Clear();
+	}
+
+	/// <summary>
+	/// The level to fight next in a group and difficulty: the one after the highest passed, or
+	/// int.MaxValue when that one does not exist.
+	/// </summary>
+	public int GetChallengeLevel(int _group, int _difficult)
+	{
+		int passed;
+		passedLevel.TryGetValue(_group * 100 + _difficult, out passed);
+		return RefAnniversaryLevel.GetRef(RefAnniversaryLevel.GetRefID(_group, _difficult, passed + 1)) != null ? passed + 1 : int.MaxValue;
+	}
+
+	public void QueryThirdAnniversaryReset()
+	{
+		Launch.session.Send(make_C2305_ThirdAnniversaryReset.Make());
 	}
 
 	public void QueryThirdAnniversarySettingTeam(core.ThirdAnniversary.team _team)

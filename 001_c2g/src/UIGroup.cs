@@ -58,16 +58,16 @@ public class UIGroup
 
     /// <summary>
     /// A click on the row runs _call in place of the earlier ones; unless told otherwise the
-    /// press and release handlers (e.g. a tooltip) are dropped too.
+    /// press and release handlers (a tooltip that follows the pressed row) are dropped too.
     /// </summary>
-    public void SetOnClickCall(EventDelegate.Callback _call, bool _clearPress = true)
+    public void SetOnClickCall(EventDelegate.Callback _call, bool set_position_follow_when_hovering = true)
     {
         if (groupButton == null)
         {
             groupButton = parent.AddMissingComponent<UIEventTrigger>();
         }
         EventDelegate.Set(groupButton.onClick, _call);
-        if (_clearPress)
+        if (set_position_follow_when_hovering)
         {
             groupButton.onPress.Clear();
             groupButton.onRelease.Clear();

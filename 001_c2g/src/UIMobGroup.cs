@@ -60,7 +60,7 @@ public class UIMobGroup : UIGroup
         RefModel model = RefModel.GetModel(card.ModelID);
         Singleton<ItemToolTips>.Instance.ShowItemTips(parent, UIWidget.Pivot.Right, model == null ? card.GetIconId() : model.GetIconID(),
             card.GetName() + (isBoss ? RefLanguage.GetLang("TopLeader") : string.Empty), RefLanguage.GetLang("Level") + card.CardLevel, card.GetDescription());
-        Singleton<ItemToolTips>.Instance.SetElement((int)card.ElementID);
+        Singleton<ItemToolTips>.Instance.SetElement(card.ElementID);
     }
 
     protected override void ClearGroup()
