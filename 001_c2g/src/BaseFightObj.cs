@@ -107,9 +107,23 @@ public class BaseFightObj
         get { return maxHP; }
     }
 
+    /// <summary>
+    /// Setting it (a unit that keeps its HP from an earlier fight) sets the max HP from it.
+    /// </summary>
     public float BaseMaxHp
     {
         get { return baseMaxHP; }
+        set
+        {
+            baseMaxHP = value;
+            maxHP = baseMaxHP * (1 + maxHpPer);
+            curHP = Mathf.Min(curHP, maxHP);
+        }
+    }
+
+    public Vector3 eulerAngles
+    {
+        get { return rotation.eulerAngles; }
     }
 
     public float CurEnergy

@@ -52,6 +52,11 @@ public static class SkillUtility
         return best;
     }
 
+    public static BaseFightObj GetNearestObj(BaseFightObj _obj, Dictionary<int, BaseFightObj> _list, float _range)
+    {
+        return GetNearestObj(_obj.position, _list, _range);
+    }
+
     public static BaseFightObj GetFurthestObj(Vector3 _pos, Dictionary<int, BaseFightObj> _list, float _range)
     {
         BaseFightObj best = null;
