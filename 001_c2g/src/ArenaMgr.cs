@@ -112,7 +112,7 @@ public class ArenaMgr : Singleton<ArenaMgr>
 		PlayerInfo playerInfo = Singleton<PlayerInforMgr>.Instance.playerInfo;
 		if (data.cId == playerInfo.id)
 		{
-			playerArenaInfo.SetData(data, playerInfo.name, playerInfo.teamLevel, playerInfo.vipLevel);
+			playerArenaInfo.SetData(data, playerInfo.name, playerInfo.teamLevel, playerInfo.vipLevel.VIPLevel);
 		}
 	}
 

@@ -127,7 +127,7 @@ public class HonorPrepareRankProxy : UIGroup
             int curBuyTime = HonorArenaMgr.Instance.arenaPlayerInfo.buyFightTimes;//购买次数
             // Price tier is picked by the purchase count so far.
             int price = RefCrystalPrice.GetRefCrystalPrice(curBuyTime).BuyGloryArenaFight;
-            Session.ShowTooltip1(string.Format(RefLanguage.GetLang("HonorFightTimeBuyTip"), price, PluginSingleton<GeneralDefine>.Instance.GloryArena_BuyFightTimes), () =>
+            BaseWindowWrapper<SystemPromptWindow>.instance.OpenAndShowTooltip(string.Format(RefLanguage.GetLang("HonorFightTimeBuyTip"), price, PluginSingleton<GeneralDefine>.Instance.GloryArena_BuyFightTimes), () =>
             {
                 if (ItemMgr.CheckItemCount(PrizeType.Crystal, price))
                 {

@@ -11,7 +11,8 @@ public class PlayerInfo
     public string name = string.Empty;
     public int teamLevel;
     public int exp;
-    public int vipLevel;
+    // The row of the player's VIP level.
+    public RefVIP vipLevel;
     public int money;
     public int crystal;
     public int activity;
@@ -187,7 +188,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     /// </summary>
     public bool CheckConsumeVipLimit(int _vipLevel, bool _showTip)
     {
-        if (playerInfo.vipLevel >= _vipLevel)
+        if (playerInfo.vipLevel != null && playerInfo.vipLevel.VIPLevel >= _vipLevel)
         {
             return true;
         }
@@ -250,7 +251,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
 
     public RefVIP GetVipInfo()
     {
-        return SQLDataBase<int, RefVIP>.GetDataByKey(playerInfo.vipLevel);
+        return playerInfo.vipLevel;
     }
 
     /// <summary>
@@ -291,7 +292,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         playerInfo.name = role.name;
         playerInfo.teamLevel = role.teamLevel;
         playerInfo.exp = role.exp;
-        playerInfo.vipLevel = role.vipLevel;
+        playerInfo.vipLevel = SQLDataBase<int, RefVIP>.GetDataByKey(role.vipLevel);
         playerInfo.money = role.money;
         playerInfo.crystal = role.crystal;
         playerInfo.activity = role.activity;

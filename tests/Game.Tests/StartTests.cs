@@ -1,0 +1,41 @@
+using System.Collections;
+using System.Collections.Generic;
+using Xunit;
+
+// The start's part, with what was left of the data, UI and framework issues.
+public class StartTests
+{
+    public StartTests()
+    {
+        IEnumerator load = PluginSingleton<SQLDataMgr>.Instance.LoadDatabase("");
+        while (load.MoveNext())
+        {
+        }
+    }
+
+    [Fact]
+    public void AGemsAttributesComeFromItsElementsListsByTheSlotsArea()
+    {
+        SQLDataBase<int, RefGem>.ReloadAll(true);
+        RefGem gem = RefGem.GetRef(2);
+        Assert.Equal(new List<ElementType> { ElementType.Wind, ElementType.Fire }, gem.Type);
+        Assert.Equal(4, gem.attributesList.Count);
+
+        // Slot 5 is in the second area: the second entry of each element's list.
+        List<AttrInfo> attrs = gem.GetAttrs(5);
+        Assert.Equal(2, attrs.Count);
+        Assert.Equal(BuffType.Defend, attrs[0].buffType);
+        Assert.Equal(10, attrs[0].AttrValue);
+        Assert.Equal(BuffType.DefensePer, attrs[1].buffType);
+        Assert.Equal("+0.5%", attrs[1].GetValue(attrs[1].AttrValue));
+        Assert.Equal("+10", attrs[0].GetValue(attrs[0].AttrValue));
+
+        // Both elements give MaxHp in the third area; their values add up.
+        Assert.Equal(500, gem.GetGemAddition(BuffType.MaxHp, 9));
+        Assert.Empty(gem.GetAttrs(10));
+
+        // A reload builds the lists again rather than adding a second set.
+        SQLDataBase<int, RefGem>.ReloadAll(true);
+        Assert.Equal(4, RefGem.GetRef(2).attributesList.Count);
+    }
+}
