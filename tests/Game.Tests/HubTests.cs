@@ -51,4 +51,24 @@ public class HubTests
             mgr.Clear();
         }
     }
+
+    [Fact]
+    public void APickedUpPrizeStopsWaitingAndAFailedPickUpKeepsIt()
+    {
+        AchivementMgr mgr = PluginSingleton<AchivementMgr>.Instance;
+        mgr.Init();
+        try
+        {
+            mgr.achievePrizes[5] = new core.AchievementPrize.data { sId = 5, achieveId = 201, achieveCount = 1 };
+            mgr.achievePrizes[6] = new core.AchievementPrize.data { sId = 6, achieveId = 201, achieveCount = 2 };
+            Reply(2, 76, new c2g.S_PickUpAchievePrize.data { prizeSId = 6, success = false });
+            Reply(2, 76, new c2g.S_PickUpAchievePrize.data { prizeSId = 5, success = true });
+
+            Assert.Equal(new[] { 6L }, mgr.achievePrizes.Keys);
+        }
+        finally
+        {
+            mgr.Clear();
+        }
+    }
 }
