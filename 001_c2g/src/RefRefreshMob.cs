@@ -29,7 +29,7 @@ public class RefRefreshMob : SQLDataBase<int, RefRefreshMob>
         Group = GetInt("Group");
         CreatWave = GetInt("CreatWave");
         MobID = GetList<int>("MobID", typeof(int));
-        Pos = GetList<string>("Pos", typeof(string));
+        Pos = GetList<string>(GetString("Pos"), typeof(string), ';');
         CreatDelay = GetInt("CreatDelay");
         Key = GetInt("Key");
         Value = GetInt("Value");
