@@ -221,3 +221,23 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('NoEnough_Activity', 'Not enough energy.'), ('NoEnough_TDActivity', 'Not enough mine energy.'),
  ('NoEnough_STDActivity', 'Not enough mine energy.'), ('NoEnough_EquipNum', 'The equipment bag is full.'),
  ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now');
+
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (101, 101, 'Level_101', 'Level_101_Intro', 'Level01', '0,0,8', '0,0,-6', 20001, '20002,20001', 6, 1001, 'Wind', 'NORMAL', 0),
+ (102, 102, 'Level_102', 'Level_102_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'BOSS', 0);
+
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (10101, 101, 1, 0, '20002', '-2,0,4;2,0,4', 0, 0, 0),
+ (10102, 101, 1, 0, '20002', '0,0,5', 0, 0, 500),
+ (10103, 101, 1, 1, '20001', '0,0,6', 0, 0, 0),
+ (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0);
+
+INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
+ "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
+ "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
+ (20001, 'Mob_20001', 'Mob_20001', 'Mob_20001', '1,1', 'Quality_Blue', 0, 11, 0, '', 0, 0, '', 0, 0, 'Wind', 'Eastern', 'Male', 'Boss', 1, 30, 60, 0, 20, 0, 900, 0, 800),
+ (20002, 'Mob_20002', 'Mob_20002', 'Mob_20002', '1,1', 'Quality_Blue', 0, 12, 0, '', 0, 0, '', 0, 0, 'Wind', 'Eastern', 'Male', 'None', 1, 10, 30, 0, 10, 0, 300, 0, 800),
+ (20003, 'Mob_20003', 'Mob_20003', 'Mob_20003', '1,1', 'Quality_Red', 0, 13, 0, '', 0, 0, '', 0, 0, 'Fire', 'Western', 'Male', 'Boss', 1, 50, 5000, 0, 500, 0, 500000, 0, 800);
+
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1001, '1', '300');
