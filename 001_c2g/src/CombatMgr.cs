@@ -32,11 +32,13 @@ public class CombatMgr : Singleton<CombatMgr>
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 1, OnEnterLevel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 2, OnCommitFight, true);
 	}
 
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 1, OnEnterLevel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 2, OnCommitFight);
 		currentLevelID = 0;
 		isSearchLevel = false;
 	}
@@ -56,6 +58,30 @@ public class CombatMgr : Singleton<CombatMgr>
 		currentLevelID = data.levelId;
 		dungeonType = DungeonType.Normal;
 		Send.SendMsg(SendType.CreatDungeon, level);
+	}
+
+	/// <summary>
+	/// The server took the level fight's result: a win shows its prizes, then the city; a loss opens
+	/// LoseWindow.
+	/// </summary>
+	private void OnCommitFight(NetworkPacket _msg)
+	{
+		c2g.S_CommitFight.data data = _msg.GetPacketData<c2g.S_CommitFight.data>();
+		if (!data.sucess)
+		{
+			return;
+		}
+		if (data.res == (int)core.ProtoEnum.FightResult.FightResult_Win)
+		{
+			BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(data.prizeList, () =>
+			{
+				Send.SendMsg(SendType.ReturnCity, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<CombatWindow>));
+			});
+		}
+		else
+		{
+			BaseWindowWrapper<LoseWindow>.instance.OpenLoseWindow();
+		}
 	}
 
 	private static void Send(int _opcode, int _subcode, ProtoBuf.IExtensible _form)

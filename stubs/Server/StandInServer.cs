@@ -18,6 +18,7 @@ public class StandInServer
         public World.GameServer server;
         public int uid;
         public string dynamicKey = "";
+        public int levelId;
     }
 
     public World world;
@@ -349,6 +350,62 @@ public class StandInServer
                     Reply(conn, 1, 0x0b, r);
                 }
                 break;
+            case (5 << 16) | 1:
+            {
+                c2g.C_EnterLevel.data a = request.GetPacketData<c2g.C_EnterLevel.data>();
+                c2g.S_EnterLevel.data r = new c2g.S_EnterLevel.data();
+                World.Level level;
+                World.Role role;
+                if (!world.levels.TryGetValue(a.levelId, out level) || !world.roles.TryGetValue(conn.uid, out role))
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.NOT_FOUND_SCENELEVEL_DATA;
+                }
+                else if (role.activity < level.energy)
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                else
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.levelId = a.levelId;
+                    conn.levelId = a.levelId;
+                }
+                Reply(conn, 5, 1, r);
+                break;
+            }
+            case (5 << 16) | 2:
+            {
+                // The level entered last is the one fought; a win costs its energy and gives its gold
+                // and experience, with the stars the client counted (1 to 3).
+                c2g.C_CommitFight.data a = request.GetPacketData<c2g.C_CommitFight.data>();
+                c2g.S_CommitFight.data r = new c2g.S_CommitFight.data();
+                World.Level level;
+                World.Role role = null;
+                r.sucess = world.levels.TryGetValue(conn.levelId, out level) && world.roles.TryGetValue(conn.uid, out role);
+                if (r.sucess)
+                {
+                    r.levelID = conn.levelId;
+                    r.res = a.result;
+                    r.useTime = a.time;
+                    if (a.result == (int)core.ProtoEnum.FightResult.FightResult_Win)
+                    {
+                        r.star = Math.Max(1, Math.Min(3, a.star));
+                        role.activity -= level.energy;
+                        role.money += level.gold;
+                        role.exp += level.exp;
+                        r.addExp = level.exp;
+                        core.FightPrize.data gold = new core.FightPrize.data();
+                        gold.prizeType = (int)PrizeType.Gold;
+                        gold.amount = level.gold;
+                        r.prizeList.Add(gold);
+                    }
+                    r.activity = role.activity;
+                }
+                Log("commit level " + conn.levelId + ": result " + a.result + ", star " + r.star);
+                conn.levelId = 0;
+                Reply(conn, 5, 2, r);
+                break;
+            }
             case (0xff << 16) | 0xfe:
                 break;
             default:

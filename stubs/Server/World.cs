@@ -18,6 +18,11 @@ public class World
         public int teamLevel, vipLevel, exp, money, crystal, activity;
     }
 
+    public class Level
+    {
+        public int energy, gold, exp;
+    }
+
     public class GameServer
     {
         public int id;
@@ -39,6 +44,7 @@ public class World
     public Dictionary<int, Role> roles = new Dictionary<int, Role>();
     public SortedDictionary<int, string> dbConsts = new SortedDictionary<int, string>();
     public List<string> notices = new List<string>();
+    public Dictionary<int, Level> levels = new Dictionary<int, Level>();
 
     public static World Load(string path)
     {
@@ -89,6 +95,9 @@ public class World
                     break;
                 case "notice":
                     w.notices.Add(f[1]);
+                    break;
+                case "level":
+                    w.levels[int.Parse(f[1])] = new Level { energy = int.Parse(f[2]), gold = int.Parse(f[3]), exp = int.Parse(f[4]) };
                     break;
                 case "version":
                     w.rev = int.Parse(f[1]);
