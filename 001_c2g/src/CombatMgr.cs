@@ -57,7 +57,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		RefLevel level = RefLevel.GetRefLevel(data.levelId);
 		currentLevelID = data.levelId;
 		dungeonType = DungeonType.Normal;
-		Send.SendMsg(SendType.CreatDungeon, level);
+		global::Send.SendMsg(SendType.CreatDungeon, level);
 	}
 
 	/// <summary>
@@ -75,7 +75,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		{
 			BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(data.prizeList, () =>
 			{
-				Send.SendMsg(SendType.ReturnCity, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<CombatWindow>));
+				global::Send.SendMsg(SendType.ReturnCity, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<CombatWindow>));
 			});
 		}
 		else
