@@ -7,7 +7,7 @@ using CrystalNetClient;
 /// Activities: how each one's icon shows (hidden, silent, flashing) as the server sends it, and
 /// the reward for updating the client.
 /// </summary>
-public class ActivityMgr : PluginSingleton<ActivityMgr>
+public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 {
 	/// <summary>
 	/// Raised when the client-update reward icon shows or hides.
@@ -18,6 +18,9 @@ public class ActivityMgr : PluginSingleton<ActivityMgr>
 	/// Icon state by activity ID; an activity not sent is hidden.
 	/// </summary>
 	public Dictionary<int, core.ProtoEnum.IconShowType> iconShowList = new Dictionary<int, core.ProtoEnum.IconShowType>();
+
+	// The reward tiers of the chest divination event, by rank.
+	public List<ChestDivinationInfo> chestDivinationAwards = new List<ChestDivinationInfo>();
 
 	public StageRewardInfo versionUpdateRwdInfo = new StageRewardInfo();
 
