@@ -1,6 +1,7 @@
-// Part of the server stand-in: the social part's replies (mail, friends, rank lists), answered
-// from the request and the social world in social.txt, which holds the other players, friendships,
-// friend requests, blacklists, today's energy gifts, mails and rank scores.
+// Part of the server stand-in: the social part's replies (mail, friends, chat, tasks, guides, rank
+// lists), answered from the request and the social world in social.txt, which holds the other
+// players, friendships, friend requests, blacklists, today's energy gifts, mails, chat lines, daily
+// tasks and rank scores.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +27,12 @@ public partial class StandInServer
         public HashSet<(long, long)> taken = new HashSet<(long, long)>();
         public List<Mail> mails = new List<Mail>();
         public Dictionary<(int, long), long> rankScores = new Dictionary<(int, long), long>();
-        public int friendLimit = 50, giftEnergy = 2;
+        // Chat lines with the player a private line went to (0 for the others).
+        public List<(long, core.ChatInfo.data)> chats = new List<(long, core.ChatInfo.data)>();
+        public Dictionary<long, int> worldChatsToday = new Dictionary<long, int>();
+        public List<(long, core.TaskInfo.data)> tasks = new List<(long, core.TaskInfo.data)>();
+        public Dictionary<long, c2g.C_SaveClientGuide.data> guides = new Dictionary<long, c2g.C_SaveClientGuide.data>();
+        public int friendLimit = 50, giftEnergy = 2, worldChatFree = 10;
 
         public static SocialWorld Load(string path)
         {
@@ -63,6 +69,13 @@ public partial class StandInServer
                     case "limits":
                         w.friendLimit = int.Parse(f[1]);
                         w.giftEnergy = int.Parse(f[2]);
+                        w.worldChatFree = int.Parse(f[3]);
+                        break;
+                    case "chat":
+                        w.chats.Add((0, new core.ChatInfo.data { chatType = int.Parse(f[1]), senderCId = long.Parse(f[2]), message = f[3], channel = 1 }));
+                        break;
+                    case "task":
+                        w.tasks.Add((long.Parse(f[1]), new core.TaskInfo.data { taskId = int.Parse(f[2]), completeCount = int.Parse(f[3]), isCompleted = int.Parse(f[4]) }));
                         break;
                     case "mail":
                         core.MailInfo.data m = new core.MailInfo.data
@@ -148,6 +161,27 @@ public partial class StandInServer
         Reply(conn, 4, 0x17, r);
     }
 
+    /// <summary>
+    /// A chat line as the players see it: the sender's name, level, VIP level and head as they are now.
+    /// </summary>
+    private core.ChatInfo.data Line(core.ChatInfo.data _chat)
+    {
+        core.FriendInfo.data p = Social.players[_chat.senderCId];
+        _chat.senderName = p.name;
+        _chat.senderGuildName = p.guildName;
+        _chat.senderLvl = p.teamLevel;
+        _chat.senderVipLvl = p.vipLv;
+        _chat.senderIcon = p.icon;
+        return _chat;
+    }
+
+    private int WorldChatsLeft(long _self)
+    {
+        int used;
+        Social.worldChatsToday.TryGetValue(_self, out used);
+        return Math.Max(0, Social.worldChatFree - used);
+    }
+
     private bool AnswerSocial(Connection conn, NetworkPacket request)
     {
         if (conn.uid == 0 || !world.roles.ContainsKey(conn.uid))
@@ -189,6 +223,85 @@ public partial class StandInServer
                 r.success = claimed.Count > 0;
                 Social.mails.RemoveAll(claimed.Contains);
                 Reply(conn, 2, 0x34, r);
+                return true;
+            }
+            case (2 << 16) | 0x14:
+                Reply(conn, 2, 0x14, new c2g.S_QueryRemainWorldChatFreeTimes.data { times = WorldChatsLeft(self) });
+                return true;
+            case (2 << 16) | 0x15:
+            {
+                // A world line uses one of the day's free lines; a private one needs a player by that
+                // name who has not blacklisted the sender. The sender sees his own line come back.
+                c2g.C_Chat.data a = request.GetPacketData<c2g.C_Chat.data>();
+                core.FriendInfo.data to = FindByName(a.toPlayerName);
+                bool world = a.chatType == core.ProtoEnum.ChatType.CHATTYPE_WORLD;
+                bool company = a.chatType == core.ProtoEnum.ChatType.CHATTYPE_COMPANY;
+                bool ok = !string.IsNullOrEmpty(a.content) && (!world || WorldChatsLeft(self) > 0)
+                    && (!company || (to != null && to.cid != self && !Social.blacks.Contains((to.cid, self))));
+                if (ok)
+                {
+                    core.ChatInfo.data chat = Line(new core.ChatInfo.data
+                    {
+                        chatType = (int)a.chatType, senderCId = self, message = a.content, channel = a.channel,
+                        sendTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+                    });
+                    Social.chats.Add((company ? to.cid : 0, chat));
+                    if (world)
+                    {
+                        Social.worldChatsToday[self] = Social.worldChatFree - WorldChatsLeft(self) + 1;
+                        Reply(conn, 2, 0x14, new c2g.S_QueryRemainWorldChatFreeTimes.data { times = WorldChatsLeft(self) });
+                    }
+                    Reply(conn, 2, 0x16, new c2g.S_ChatNotify.data { chatInfo = chat });
+                }
+                Reply(conn, 2, 0x15, new c2g.S_Chat.data { success = ok });
+                return true;
+            }
+            case (2 << 16) | 0x17:
+            {
+                // The lines of one kind; private ones only those the player sent or was sent.
+                int type = (int)request.GetPacketData<c2g.C_ChatListNotify.data>().chatType;
+                c2g.S_ChatListNotify.data r = new c2g.S_ChatListNotify.data();
+                r.chatInfo.AddRange(Social.chats.Where(c => c.Item2.chatType == type
+                    && (type != (int)core.ProtoEnum.ChatType.CHATTYPE_COMPANY || c.Item1 == self || c.Item2.senderCId == self)).Select(c => Line(c.Item2)));
+                Reply(conn, 2, 0x17, r);
+                return true;
+            }
+            case (2 << 16) | 0x19:
+            {
+                c2g.C_SaveClientGuide.data saved;
+                c2g.S_LoadClientGuide.data r = new c2g.S_LoadClientGuide.data();
+                if (Social.guides.TryGetValue(self, out saved))
+                {
+                    r.groupId = saved.groupId;
+                    r.finishList = saved.finishList;
+                    r.triggerList = saved.triggerList;
+                }
+                Reply(conn, 2, 0x19, r);
+                return true;
+            }
+            case (2 << 16) | 0x1a:
+                Social.guides[self] = request.GetPacketData<c2g.C_SaveClientGuide.data>();
+                return true;
+            case (2 << 16) | 0x46:
+            {
+                c2g.S_LoadTaskList.data r = new c2g.S_LoadTaskList.data();
+                r.taskList.AddRange(Social.tasks.Where(k => k.Item1 == self).Select(k => k.Item2));
+                Reply(conn, 2, 0x46, r);
+                return true;
+            }
+            case (2 << 16) | 0x48:
+            {
+                // Only a reached task is collected.
+                int id = request.GetPacketData<c2g.C_PickUpTaskPrize.data>().taskId;
+                core.TaskInfo.data task = Social.tasks.Where(k => k.Item1 == self && k.Item2.taskId == id).Select(k => k.Item2).FirstOrDefault();
+                c2g.S_UpdateTaskInfo.data r = new c2g.S_UpdateTaskInfo.data();
+                r.success = task != null && task.isCompleted == (int)core.TaskInfo.TaskCompletedType.Completed;
+                if (r.success)
+                {
+                    task.isCompleted = (int)core.TaskInfo.TaskCompletedType.Done;
+                }
+                r.taskInfo = task ?? new core.TaskInfo.data { taskId = id };
+                Reply(conn, 2, 0x47, r);
                 return true;
             }
             case (4 << 16) | 0x01:
