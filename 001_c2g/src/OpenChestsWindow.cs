@@ -240,7 +240,7 @@ public class OpenChestsWindow : BaseWindowWrapper<OpenChestsWindow>
 		}
 	}
 
-	public void GetChests(List<core.FightPrize.data> _prizeList, EventDelegate.Callback _closeCall, bool _useOpenAgain = false)
+	public void GetChests(List<core.FightPrize.data> _prizeList, EventDelegate.Callback _closeCall = null, bool _useOpenAgain = false)
 	{
 		List<RewardStruct> list = RefReward.GetRewardList(_prizeList);
 		useOpenAgain = _useOpenAgain;

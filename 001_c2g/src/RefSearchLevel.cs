@@ -31,6 +31,11 @@ public class RefSearchLevel : SQLDataBase<int, RefSearchLevel>
     /// BOSS奖励要求提示(string)
     /// </summary>
     public string BossRewradTip;
+    /// <summary>
+    /// The floor's boss card (int) and its description key (string)
+    /// </summary>
+    public int BossID;
+    public string Intro;
     public RefSearchLevel()
         : base()
     {
@@ -59,6 +64,8 @@ public class RefSearchLevel : SQLDataBase<int, RefSearchLevel>
         // The column is read as "BossRewardTip" although the field is spelled BossRewradTip; keep
         // the column name in step with the table, not the field.
         this.BossRewradTip = this.GetString("BossRewardTip");
+        this.BossID = this.GetInt("BossID");
+        this.Intro = this.GetString("Intro");
     }
 
     /// <summary>
@@ -81,5 +88,10 @@ public class RefSearchLevel : SQLDataBase<int, RefSearchLevel>
     {
         // Name holds a language key, not display text.
         return RefLanguage.GetLang(Name);
+    }
+
+    public string GetIntro()
+    {
+        return RefLanguage.GetLang(Intro);
     }
 }

@@ -689,7 +689,7 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
     void OnTJArenaSweep(CrystalNetClient.NetworkPacket _msg)
     {
         c2g.S_TJArenaSweep.data data = _msg.GetPacketData<c2g.S_TJArenaSweep.data>();
-        if (data.ret == GeneralErrorResult.GENERAL_SUCCESS)
+        if (data.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             // The flag is set only on a successful sweep. It is not cleared in the shown code, so
             // later chest rewards skip the chest window.

@@ -91,7 +91,7 @@ CREATE TABLE "RefRichRiskReward" ("ID" INTEGER PRIMARY KEY, "RewardId" TEXT, "Le
 CREATE TABLE "RefRichRiskScoreReward" ("ID" INTEGER PRIMARY KEY, "Score" INTEGER, "ItemList" TEXT, "ItemCountList" TEXT);
 CREATE TABLE "RefRoleName" ("ID" INTEGER PRIMARY KEY, "FirstName" TEXT, "LastName" TEXT);
 CREATE TABLE "RefRune" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Quality" TEXT, "StarLevel" INTEGER, "NeedLevel" INTEGER, "AttributeType" TEXT, "AttributeValue" TEXT, "CostMaterialList" TEXT, "CostCountList" TEXT, "CostGold" INTEGER, "ChipToRune" INTEGER, "MergeNeedCount" INTEGER);
-CREATE TABLE "RefSearchLevel" ("ID" INTEGER PRIMARY KEY, "NextID" INTEGER, "Name" TEXT, "OpenLv" INTEGER, "LevelRewardTip" TEXT, "BossRewardTip" TEXT);
+CREATE TABLE "RefSearchLevel" ("ID" INTEGER PRIMARY KEY, "NextID" INTEGER, "Name" TEXT, "OpenLv" INTEGER, "LevelRewardTip" TEXT, "BossRewardTip" TEXT, "BossID" INTEGER, "Intro" TEXT);
 CREATE TABLE "RefSearchLevelReward" ("ID" INTEGER PRIMARY KEY, "RewardType" TEXT, "RewardTypeSS" INTEGER, "RewardTypeSSTip" TEXT);
 CREATE TABLE "RefSignInInfo" ("Month" INTEGER PRIMARY KEY, "VIPRewardCountList" TEXT);
 CREATE TABLE "RefSignet" ("ID" INTEGER PRIMARY KEY, "Icon" TEXT, "Name" TEXT, "Quality" TEXT, "ActivationUniItem" INTEGER, "ActivationCondition" TEXT, "ActivationAttribute" TEXT, "ActivationValue" TEXT, "Description" TEXT, "IsDisplay" TEXT, "IsUnlock" TEXT);

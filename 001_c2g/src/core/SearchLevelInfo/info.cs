@@ -18,19 +18,19 @@ namespace core.SearchLevelInfo
 			set { _levelPos = value; }
 		}
 		
-		private float _curEnergy = default(float);
-		[global::System.ComponentModel.DefaultValue(default(float))]
-		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"curEnergy", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-		public float curEnergy
+		private int _curEnergy = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"curEnergy", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int curEnergy
 		{
 			get { return _curEnergy; }
 			set { _curEnergy = value; }
 		}
 		
-		private float _sumEnergy = default(float);
-		[global::System.ComponentModel.DefaultValue(default(float))]
-		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sumEnergy", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-		public float sumEnergy
+		private int _sumEnergy = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sumEnergy", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int sumEnergy
 		{
 			get { return _sumEnergy; }
 			set { _sumEnergy = value; }
@@ -70,11 +70,13 @@ namespace core.SearchLevelInfo
 			get { return _rewardIDs; }
 		}
 		
-		private readonly global::System.Collections.Generic.List<int> _rewardPos = new global::System.Collections.Generic.List<int>();
-		[global::ProtoBuf.ProtoMember(8, Name=@"rewardPos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public global::System.Collections.Generic.List<int> rewardPos
+		private int _rewardPos = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"rewardPos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int rewardPos
 		{
 			get { return _rewardPos; }
+			set { _rewardPos = value; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
