@@ -109,7 +109,7 @@ public class RareCardViewWindow : BaseWindowWrapper<RareCardViewWindow>
         for (int i = 0; i < rewardStructList.Count; i++)
         {
             RewardStruct rewardStruct = rewardStructList[i];
-            if (rewardStruct.ItemType == core.ProtoEnum.PrizeType.Card)
+            if (rewardStruct.ItemType == PrizeType.Card)
             {
                 RefCard refCard = RefCard.GetCardData(rewardStruct.ItemID);
                 // Cards without a second star value or below the threshold are skipped.
