@@ -108,6 +108,47 @@ public static class UnityEngineExtends
         _com.gameObject.ResetTween(_children);
     }
 
+    /// <summary>
+    /// A child of the object made from a prefab, as NGUITools.AddChild makes it.
+    /// </summary>
+    public static GameObject AddChild(this GameObject _parent, GameObject _prefab)
+    {
+        return NGUITools.AddChild(_parent, _prefab);
+    }
+
+    /// <summary>
+    /// The child at a path under another object of the same window.
+    /// </summary>
+    public static T GetChildControl<T>(this GameObject _go, GameObject _parent, string _path) where T : Component
+    {
+        return _parent.GetChildControl<T>(_path);
+    }
+
+    /// <summary>
+    /// Runs the action once every tween on the object (and its children) has finished; at once when
+    /// there is none.
+    /// </summary>
+    public static void TweenFinishAction(this GameObject _go, bool _children, EventDelegate.Callback _action)
+    {
+        UITweener[] tweens = Tweens(_go, _children);
+        if (tweens.Length == 0)
+        {
+            _action();
+            return;
+        }
+        int left = tweens.Length;
+        foreach (UITweener tween in tweens)
+        {
+            EventDelegate.Add(tween.onFinished, () =>
+            {
+                if (--left == 0)
+                {
+                    _action();
+                }
+            }, true);
+        }
+    }
+
     static UITweener[] Tweens(GameObject _go, bool _children)
     {
         return _children ? _go.GetComponentsInChildren<UITweener>(true) : _go.GetComponents<UITweener>();
