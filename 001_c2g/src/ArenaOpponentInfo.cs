@@ -5,21 +5,6 @@ public class ArenaOpponentInfo : ArenaInfo
 {
 	public int ranking;
 
-	public void SetData(core.PlayerRankInfo.data _data)
-	{
-		cid = _data.cid;
-		name = _data.name;
-		teamLevel = _data.teamLevel;
-		icon = _data.icon;
-		vipLevel = _data.vipLv;
-		guildName = _data.guildName;
-		isPresident = _data.isPresident;
-		serverID = _data.serverID;
-		fightPower = _data.fightPower;
-		score = (int)_data.score;
-		ranking = _data.rank;
-	}
-
 	/// <summary>
 	/// The player's bet in the honour arena is on this player.
 	/// </summary>
