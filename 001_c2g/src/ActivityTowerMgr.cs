@@ -6,5 +6,5 @@ public class ActivityTowerMgr : Singleton<ActivityTowerMgr>
 {
     public TowerLevelInfo progressInfo = new TowerLevelInfo();
 
-    public core.TDCActivityInfo.data towerInfo = new core.TDCActivityInfo.data();
+    public core.TDCActivityInfo.info towerInfo = new core.TDCActivityInfo.info();
 }

@@ -143,6 +143,15 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		BaseWindowWrapper<TeamArenaRivalWindow>.instance.DoOpen();
 	}
 
+	/// <summary>
+	/// Commits a guild war fight against another guild's team; the server keeps the defenders' HP
+	/// itself, so the list is not sent.
+	/// </summary>
+	public void Send_CommitGuildWarFight(core.ProtoEnum.FightResult _result, List<core.FightCheck.data> _checks, List<TDMineInfo.tdCardInfo> _enemyHpList)
+	{
+		Launch.session.Send(make_C0a2b_GuildWar_CommitFight.Make(_result, _checks));
+	}
+
 	public void Send_BeginArenaFight(long _defenderCid)
 	{
 		c2g.C_BeginArenaFight.data form = new c2g.C_BeginArenaFight.data();

@@ -22,6 +22,37 @@ public class ChallengeMgr : Singleton<ChallengeMgr>
 
 	public core.TrialHeroInfo.data trialHeroInfo = new core.TrialHeroInfo.data();
 
+	/// <summary>
+	/// Each trial mode the server has sent.
+	/// </summary>
+	public Dictionary<TrialLevelType, TrialInfo> trialInfos = new Dictionary<TrialLevelType, TrialInfo>();
+
+	/// <summary>
+	/// Null for a mode the server has not sent.
+	/// </summary>
+	public TrialInfo GetTrialLevelType(TrialLevelType _type)
+	{
+		TrialInfo info;
+		trialInfos.TryGetValue(_type, out info);
+		return info;
+	}
+
+	/// <summary>
+	/// The skill a hero of the week brings (0 for another hero): the one of the world boss row
+	/// that lists him.
+	/// </summary>
+	public int GetWeeklySkillId(int _heroId)
+	{
+		RefWorldBoss row = SQLDataBase<int, RefWorldBoss>.GetAll().Find(x => x.WeeklyHeroList.Contains(_heroId));
+		return row == null ? 0 : row.WeeklyHeroSkill;
+	}
+
+	public int GetDailySkillId(int _heroId)
+	{
+		RefWorldBoss row = SQLDataBase<int, RefWorldBoss>.GetAll().Find(x => x.DailyHeroList.Contains(_heroId));
+		return row == null ? 0 : row.DailyHeroSkill;
+	}
+
 	public void Init()
 	{
 	}
@@ -29,6 +60,7 @@ public class ChallengeMgr : Singleton<ChallengeMgr>
 	public void Clear()
 	{
 		trialHeroInfo = new core.TrialHeroInfo.data();
+		trialInfos.Clear();
 	}
 
 	/// <summary>

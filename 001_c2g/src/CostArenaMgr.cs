@@ -63,7 +63,7 @@ public class CostArenaMgr : Singleton<CostArenaMgr>
         // to an empty PlayerArenaInfo.
         if (data.cId == playerInfo.id)
         {
-            playerArenaInfo.SetData(data, playerInfo.name, playerInfo.teamLevel, playerInfo.vipLevel);
+            playerArenaInfo.SetData(data, playerInfo.name, playerInfo.teamLevel, playerInfo.vipLevel.VIPLevel);
         }
         else if (data.cId == 0)
         {

@@ -254,7 +254,7 @@ public class HonorArenaMgr : Singleton<HonorArenaMgr>
         playerHonorInfo.name = player.name;
         playerHonorInfo.teamLevel = player.teamLevel;
         playerHonorInfo.guildName = Singleton<GuildMgr>.Instance.guildInfo.name;
-        playerHonorInfo.vipLevel = player.vipLevel;
+        playerHonorInfo.vipLevel = player.vipLevel.VIPLevel;
         playerHonorInfo.serverID = Singleton<LoginMgr>.Instance.serverID;
         playerHonorInfo.borderId = Singleton<PlayerInforMgr>.Instance.playerInfo.borderId;
         playerHonorInfo.isSelf = true;

@@ -49,7 +49,7 @@ public class OtherPlayerTeamData
 			for (int i = 0; i < data.campList.Count; i++)
 			{
 				CampType key = data.campList[i];
-				RefCampSkill campSkill = RefCampSkill.GetRef(key);
+				RefCampSkill campSkill = RefCampSkill.GetRef((int)key);
 				campSkills[campSkill.Camp].SetData(campSkill);
 			}
 			List<CardInfo> battleCards = new List<CardInfo>();

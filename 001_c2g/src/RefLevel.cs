@@ -20,6 +20,10 @@ public class RefLevel : SQLDataBase<int, RefLevel>
     public ElementType ElementType;
     public LevelType LevelType;
     public int DayRepeat;
+    /// <summary>
+    /// The camp a guild level lets fight (None: any).
+    /// </summary>
+    public CampType UseCampType;
 
     public override string GetFirstKeyName()
     {
@@ -42,6 +46,7 @@ public class RefLevel : SQLDataBase<int, RefLevel>
         Reward = GetInt("Reward");
         ElementType = (ElementType)GetEnum("ElementType", typeof(ElementType));
         LevelType = (LevelType)GetEnum("LevelType", typeof(LevelType));
+        UseCampType = (CampType)GetEnum("UseCampType", typeof(CampType));
         DayRepeat = GetInt("DayRepeat");
     }
 

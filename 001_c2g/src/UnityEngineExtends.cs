@@ -6,6 +6,17 @@ using UnityEngine;
 /// </summary>
 public static class UnityEngineExtends
 {
+    /// <summary>
+    /// Sets the speed of every animator under the object.
+    /// </summary>
+    public static void ChangeObjectAnimSpeed(this GameObject _go, float _speed)
+    {
+        foreach (Animator animator in _go.GetComponentsInChildren<Animator>(true))
+        {
+            animator.speed = _speed;
+        }
+    }
+
     public static void DoNothing() { }
 
     /// <summary>

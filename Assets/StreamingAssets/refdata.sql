@@ -63,7 +63,7 @@ CREATE TABLE "RefLadderGrade" ("ID" INTEGER PRIMARY KEY, "LadderLevel" INTEGER, 
 CREATE TABLE "RefLadderLevelLimit" ("Type" TEXT PRIMARY KEY, "LevelLowerLimit" INTEGER, "LevelUpperLimit" INTEGER);
 CREATE TABLE "RefLadderSeasonPrize" ("ID" INTEGER PRIMARY KEY, "Season" INTEGER, "Type" TEXT, "RewardName" TEXT, "MailID" INTEGER);
 CREATE TABLE "RefLanguage" ("Key" TEXT PRIMARY KEY, "Text" TEXT);
-CREATE TABLE "RefLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "Name" TEXT, "Intro" TEXT, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BossID" INTEGER, "Monsters" TEXT, "Energy" INTEGER, "Reward" INTEGER, "ElementType" TEXT, "LevelType" TEXT, "DayRepeat" INTEGER);
+CREATE TABLE "RefLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "Name" TEXT, "Intro" TEXT, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BossID" INTEGER, "Monsters" TEXT, "Energy" INTEGER, "Reward" INTEGER, "ElementType" TEXT, "LevelType" TEXT, "DayRepeat" INTEGER, "UseCampType" TEXT);
 CREATE TABLE "RefLevelCondition" ("ID" INTEGER PRIMARY KEY, "Condition" TEXT, "ArgumentList" TEXT, "Comment" TEXT, "FailCondition" TEXT, "GiveStar" TEXT, "TeamLevel" INTEGER, "VipLevel" INTEGER);
 CREATE TABLE "RefLevelTower" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "ConditionIDList" TEXT, "BuffList" TEXT, "Group" INTEGER, "IsBoss" TEXT, "ActivityCount" INTEGER, "Reward" INTEGER, "ShowLevel" INTEGER, "MonsterLevel" INTEGER);
 CREATE TABLE "RefLoadingTips" ("TipsID" TEXT PRIMARY KEY, "BGName" TEXT, "Tips" TEXT);

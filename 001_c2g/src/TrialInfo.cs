@@ -1,0 +1,7 @@
+/// <summary>
+/// A trial mode as the server sends it: the reward row it shows.
+/// </summary>
+public class TrialInfo
+{
+	public RefReward refInfo;
+}
