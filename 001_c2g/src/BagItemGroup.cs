@@ -29,6 +29,22 @@ public class BagItemGroup : UIGroup
         SetGroupValue(_item, _showCount);
     }
 
+    /// <summary>
+    /// One of that item, its count hidden.
+    /// </summary>
+    public void SetData(PrizeType _type, int _id)
+    {
+        SetGroupValue(new RewardStruct(_type, _id), false);
+    }
+
+    public void SetName(string _name)
+    {
+        if (itemName != null)
+        {
+            itemName.text = _name;
+        }
+    }
+
     public virtual void SetGroupValue(RewardStruct _item, bool _showCount = true)
     {
         itemData = _item;

@@ -15,6 +15,22 @@ public class CardBreakInfo
 
 	public CardQuality_Type proQuality;
 
+	public CardBreakInfo()
+	{
+	}
+
+	/// <summary>
+	/// The trait as the server gives it; its name and text are language keys.
+	/// </summary>
+	public CardBreakInfo(core.CardBreakInfo.data _data)
+	{
+		bId = _data.bId;
+		cardSid = _data.cardSid;
+		proName = RefLanguage.GetLang(_data.proName);
+		proDetail = RefLanguage.GetLang(_data.proDetail);
+		proQuality = (CardQuality_Type)_data.proQuality;
+	}
+
 	public string GetBreakProName()
 	{
 		return proName;

@@ -1,3 +1,4 @@
+using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
@@ -19,9 +20,48 @@ public class CardInfo
 	public int quality;
 
 	/// <summary>
+	/// Experience into the current level.
+	/// </summary>
+	public int exp;
+
+	public int leaderSkillLv;
+
+	/// <summary>
+	/// The owner's name, for a card another player lends.
+	/// </summary>
+	public string playerName = string.Empty;
+
+	/// <summary>
+	/// True for a card chip drawn in place of a card.
+	/// </summary>
+	public bool isChipData;
+
+	public CardStarLang starLangInfo = new CardStarLang();
+
+	public int activeSkillLv = 1;
+
+	/// <summary>
+	/// The teams the card stands in when it is another player's (or a guide's) card.
+	/// </summary>
+	public CardTeamData normalTeam;
+
+	public CardTeamData arenaTeam;
+
+	public CardTeamData endlessTeam;
+
+	public CardTeamData guildTeam;
+
+	public CardTeamData team;
+
+	/// <summary>
+	/// Another player's card wears this equipment, not what the bag holds; null for the player's own.
+	/// </summary>
+	public List<EquipInfo> extraEquips;
+
+	/// <summary>
 	/// The card's HP in the anniversary event; 0 outside it.
 	/// </summary>
-	public int anniversaryHp;
+	public float anniversaryHp;
 
 	/// <summary>
 	/// The next break-through: its order (0 none shown, -1 all done) and condition row.
@@ -54,7 +94,197 @@ public class CardInfo
 		level = _data.level;
 		starLevel = _data.starLevel;
 		quality = _data.quality;
+		exp = _data.exp;
+		leaderSkillLv = _data.leaderSkillLv;
 		cardData = RefCard.GetCardData(_data.refId);
+	}
+
+	/// <summary>
+	/// A card built from its configuration row alone, at that level (a guide's or a teaching
+	/// level's card).
+	/// </summary>
+	public void SetRefData(int _refId, int _level)
+	{
+		cardData = RefCard.GetCardData(_refId);
+		data.refId = _refId;
+		data.level = _level;
+		level = _level;
+		if (cardData != null && cardData.StarLevel.Count > 0)
+		{
+			starLevel = cardData.StarLevel[0];
+			quality = (int)cardData.Quality;
+		}
+	}
+
+	public void RefreshExtraEquips(List<EquipInfo> _equips)
+	{
+		extraEquips = _equips;
+	}
+
+	/// <summary>
+	/// The guardian of the list that the card wears.
+	/// </summary>
+	public void SetEquipPet(List<core.GuardianInfo.data> _pets, int _teamLevel)
+	{
+		core.GuardianInfo.data pet = _pets.Find(x => x.cardId == sId);
+		if (pet != null)
+		{
+			eqipGuardian = new GuardianInfo();
+			eqipGuardian.SetData(pet, _teamLevel);
+		}
+	}
+
+	/// <summary>
+	/// The convergence partner among the cards given: the first of the card's convergence heroes
+	/// that stands among them; 0 when none does.
+	/// </summary>
+	public int CheckFireConvergenceSkill(List<int> _cardIds, bool _showTip)
+	{
+		foreach (int id in cardData.ConvergenceHeroID)
+		{
+			if (_cardIds.Contains(id))
+			{
+				return id;
+			}
+		}
+		return 0;
+	}
+
+	/// <summary>
+	/// Stronger cards first.
+	/// </summary>
+	public static int ComparePower(CardInfo _a, CardInfo _b)
+	{
+		return _b.GetCardPower(TeamType.Normal).CompareTo(_a.GetCardPower(TeamType.Normal));
+	}
+
+	public CardInfo Clone()
+	{
+		CardInfo card = (CardInfo)MemberwiseClone();
+		card.data = ProtoBuf.Serializer.DeepClone(data);
+		return card;
+	}
+
+	/// <summary>
+	/// The order of the card lists: higher star, quality and level first, then by card.
+	/// </summary>
+	public static int CompareCard(CardInfo _a, CardInfo _b)
+	{
+		if (_a.starLevel != _b.starLevel)
+		{
+			return _b.starLevel.CompareTo(_a.starLevel);
+		}
+		if (_a.quality != _b.quality)
+		{
+			return _b.quality.CompareTo(_a.quality);
+		}
+		if (_a.level != _b.level)
+		{
+			return _b.level.CompareTo(_a.level);
+		}
+		return _a.cardData.ID.CompareTo(_b.cardData.ID);
+	}
+
+	/// <summary>
+	/// All the experience the card holds, from level 1.
+	/// </summary>
+	public int GetTotalExp()
+	{
+		return RefCardExp.GetTotalExp(level) + exp;
+	}
+
+	/// <summary>
+	/// What the card gives when spent to upgrade another: its own worth and what it was fed.
+	/// </summary>
+	public int GetSpendExp()
+	{
+		return cardData.CardExp + GetTotalExp();
+	}
+
+	/// <summary>
+	/// A card grows no further than the player's team level and the last level of the table.
+	/// </summary>
+	public bool CheckUpgradeMax()
+	{
+		return level >= Mathf.Min(Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel, RefCardExp.Count());
+	}
+
+	public float GetCardHp(TeamType _team)
+	{
+		return (GetBasicHp() + GetFixedAdditionHP(_team)) * (1f + GetPercentAdditionHP(_team));
+	}
+
+	public float GetCardAtk(TeamType _team)
+	{
+		return (GetBasicAtk() + GetFixedAdditionATK(_team)) * (1f + GetPercentAdditionATK(_team));
+	}
+
+	public float GetCardDef(TeamType _team)
+	{
+		return (GetBasicDef() + GetFixedAdditionDEF(_team)) * (1f + GetPercentAdditionDEF(_team));
+	}
+
+	public List<EquipInfo> GetEquipedList()
+	{
+		return extraEquips ?? Singleton<ItemMgr>.Instance.GetHeroEquip(sId);
+	}
+
+	/// <summary>
+	/// Equipment opens with its unlock; the player is told when it is still shut.
+	/// </summary>
+	public bool IsCanWearEquipment()
+	{
+		return Singleton<PlayerInforMgr>.Instance.IsReadyOrUnlock(UnlockType.Equip, true);
+	}
+
+	/// <summary>
+	/// Cards show in the equipment window while equipment is open to them.
+	/// </summary>
+	public bool IsShowInEquipWnd()
+	{
+		return cardData != null && Singleton<PlayerInforMgr>.Instance.IsReadyOrUnlock(UnlockType.Equip, false);
+	}
+
+	/// <summary>
+	/// True when the card wears a piece of that equipment ID.
+	/// </summary>
+	public bool IsEquiped(int _equipRefId)
+	{
+		return GetWearedSuitEquipId(_equipRefId) != 0;
+	}
+
+	/// <summary>
+	/// The sid of the worn piece of that equipment ID; 0 when none is worn.
+	/// </summary>
+	public int GetWearedSuitEquipId(int _equipRefId)
+	{
+		EquipInfo equip = GetEquipedList().Find(x => x.refId == _equipRefId);
+		return equip == null ? 0 : (int)equip.sId;
+	}
+
+	/// <summary>
+	/// How many different pieces of the suit the card wears.
+	/// </summary>
+	public int GetSuitEquipedCount(int _suitId)
+	{
+		List<int> pieces = new List<int>();
+		foreach (EquipInfo equip in GetEquipedList())
+		{
+			if (equip.refEquip != null && equip.refEquip.SuitID == _suitId && !pieces.Contains(equip.refId))
+			{
+				pieces.Add(equip.refId);
+			}
+		}
+		return pieces.Count;
+	}
+
+	/// <summary>
+	/// The suit counts as worn once every piece of it is on the card.
+	/// </summary>
+	public bool IsEnoughSuit(int _suitId)
+	{
+		RefEquipSuit suit = RefEquipSuit.GetRefEquipSuit(_suitId);
+		return suit != null && suit.EquipList.Count > 0 && GetSuitEquipedCount(_suitId) >= suit.EquipList.Count;
 	}
 
 	/// <summary>
@@ -129,7 +359,7 @@ public class CardInfo
 	private float GetFixedAddition(BuffType _type)
 	{
 		float num = 0f;
-		foreach (EquipInfo equip in Singleton<ItemMgr>.Instance.GetHeroEquip(sId))
+		foreach (EquipInfo equip in GetEquipedList())
 		{
 			RefEquipInfo refEquip = RefEquipInfo.GetRefEquip(equip.refId);
 			if (refEquip == null)
@@ -219,7 +449,7 @@ public class CardInfo
 		core.CardInfo.data result = ProtoBuf.Serializer.DeepClone(data);
 		if (_team == TeamType.ThirdAnniversary && anniversaryHp != 0)
 		{
-			result.Hp = anniversaryHp;
+			result.Hp = (int)anniversaryHp;
 		}
 		return result;
 	}

@@ -370,4 +370,58 @@ public class CardListMgr : Singleton<CardListMgr>
     {
         Launch.session.Send(make_C0337_CardBreak.Make(_sid, _cardIDs, _equipIDs));
     }
+
+    /// <summary>
+    /// Feeds the cards of _sIdList and _expDust experience dust to the card.
+    /// </summary>
+    public void Send_CardRankUp(int _sId, List<int> _sIdList, int _expDust)
+    {
+        c2g.C_CardRankUp.data data = new c2g.C_CardRankUp.data();
+        data.sId = _sId;
+        data.sIdList.AddRange(_sIdList);
+        data.expDust = _expDust;
+        Launch.session.Send(LoginMgr.MakePacket(3, 0x11, data));
+    }
+
+    /// <summary>
+    /// Keeps the result of a re-break.
+    /// </summary>
+    public void Send_C0339_CardReBreakComplete(int _cardSid, int _bId)
+    {
+        c2g.C_CardReBreakComplete.data data = new c2g.C_CardReBreakComplete.data();
+        data.cardSid = _cardSid;
+        data.bId = _bId;
+        Launch.session.Send(LoginMgr.MakePacket(3, 0x39, data));
+    }
+
+    /// <summary>
+    /// Re-breaks a break-through in the way _type names (CardRebreakType).
+    /// </summary>
+    public void Send_C033a_CardReBreakEx(int _cardSid, int _bId, int _type)
+    {
+        c2g.C_CardReBreakEx.data data = new c2g.C_CardReBreakEx.data();
+        data.cardSid = _cardSid;
+        data.bId = _bId;
+        data.type = _type;
+        Launch.session.Send(LoginMgr.MakePacket(3, 0x3a, data));
+    }
+
+    /// <summary>
+    /// "cards held/card bag size".
+    /// </summary>
+    public string CardCountView()
+    {
+        return string.Format("{0}/{1}", cardList.Count, Singleton<GameSettingMgr>.Instance.limitCardNum);
+    }
+
+    /// <summary>
+    /// A card's portrait clicked anywhere opens the card's access window.
+    /// </summary>
+    public void PortraitClick(RefCard _card)
+    {
+        if (_card != null)
+        {
+            BaseWindowWrapper<CardManualAccessWindow>.instance.OpenTheWindow(_card);
+        }
+    }
 }

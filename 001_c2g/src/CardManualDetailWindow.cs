@@ -250,9 +250,9 @@ public class CardManualDetailWindow : BaseWindowWrapper<CardManualDetailWindow>
         base.OnPreOpen();
         // Handlers are registered only while the window is open and removed in OnPreClose, so
         // updates cannot redraw a closed window.
-        ProtolHandler.Instance.RegisterHandler((ushort)PacketProtocol.CrystalServer, (ushort)ClientProtocol.S_UnlockCard, OnUnlockCard, false);
-        ProtolHandler.Instance.RegisterHandler((ushort) PacketProtocol.ItemServer,(ushort) ClientProtocol.S_AddCardchip,OnAddCardchip, false);
-        ProtolHandler.Instance.RegisterHandler((ushort)PacketProtocol.ItemServer, (ushort)ClientProtocol.S_DelCardchip, OnDelCardchip, false);
+        ProtolHandler.Instance.RegisterHandler(3, 0x40, OnUnlockCard, false);
+        ProtolHandler.Instance.RegisterHandler(8, 0x35,OnAddCardchip, false);
+        ProtolHandler.Instance.RegisterHandler(8, 0x36, OnDelCardchip, false);
 
         // The return key closes this window while it is open. Removing the handler in OnPreClose
         // stops a closed window from reacting.
@@ -261,9 +261,9 @@ public class CardManualDetailWindow : BaseWindowWrapper<CardManualDetailWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        ProtolHandler.Instance.UnregisterHandler((ushort)PacketProtocol.CrystalServer, (ushort)ClientProtocol.S_UnlockCard, OnUnlockCard);
-        ProtolHandler.Instance.UnregisterHandler((ushort)PacketProtocol.ItemServer, (ushort)ClientProtocol.S_AddCardchip, OnAddCardchip);
-        ProtolHandler.Instance.UnregisterHandler((ushort)PacketProtocol.ItemServer, (ushort)ClientProtocol.S_DelCardchip, OnDelCardchip);
+        ProtolHandler.Instance.UnregisterHandler(3, 0x40, OnUnlockCard);
+        ProtolHandler.Instance.UnregisterHandler(8, 0x35, OnAddCardchip);
+        ProtolHandler.Instance.UnregisterHandler(8, 0x36, OnDelCardchip);
 
         Launch.OnClickReturn.Remove(DoClose);
 

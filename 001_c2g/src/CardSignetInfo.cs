@@ -20,6 +20,23 @@ public class CardSignetInfo
     public List<GemSlotInfo> slotInfoList = new List<GemSlotInfo>();
 
     /// <summary>
+    /// The signet and slots the server holds for the card.
+    /// </summary>
+    public void SetData(core.CardSignetInfo.data _data)
+    {
+        useSignetRefId = _data.useSignetRefId;
+        slotInfoList.Clear();
+        foreach (core.SignetIndexInfo.data slot in _data.slots)
+        {
+            GemSlotInfo info = new GemSlotInfo();
+            info.index = slot.index;
+            info.gemSid = slot.gemSID;
+            info.gemRefId = slot.gemRefID;
+            slotInfoList.Add(info);
+        }
+    }
+
+    /// <summary>
     /// How many set gems carry _element; a gem of several elements counts for each.
     /// </summary>
     public int GetElementGemCount(ElementType _element)

@@ -26,6 +26,17 @@ public class CenterTipsWindow : BaseWindowWrapper<CenterTipsWindow>
         tipTemplate.gameObject.SetActive(false);
     }
 
+    /// <summary>
+    /// One tip a text.
+    /// </summary>
+    public void AddFadeTips(Color _color, string[] _texts)
+    {
+        foreach (string text in _texts)
+        {
+            AddFadeTips(_color, text);
+        }
+    }
+
     public void AddFadeTips(Color _color, string _text)
     {
         DoOpen();

@@ -8,8 +8,6 @@ public class FriendMercenaryCard : CardInfo
 
 	public string friendName = string.Empty;
 
-	public int leaderSkillLv;
-
 	public int price;
 
 	public int givePer;

@@ -5,7 +5,15 @@ using System.Collections.Generic;
 /// </summary>
 public class GuardianMgr : PluginSingleton<GuardianMgr>
 {
-	public List<GuardianInfo> guardianList = new List<GuardianInfo>();
+	/// <summary>
+	/// The player's guardians.
+	/// </summary>
+	public GuardianSysterm guardianSystem = new GuardianSysterm();
+
+	public List<GuardianInfo> guardianList
+	{
+		get { return guardianSystem.guardianList; }
+	}
 
 	public List<GuardianChip> guardianChipList = new List<GuardianChip>();
 
@@ -43,9 +51,109 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 		return null;
 	}
 
-	public List<GuardianChip> GetGuardianChipList()
+	/// <summary>
+	/// A guardian for each guardian whose fragments the player holds, as the fragment tab shows them.
+	/// </summary>
+	public List<GuardianInfo> GetGuardianChipList()
 	{
-		return guardianChipList;
+		List<GuardianInfo> list = new List<GuardianInfo>();
+		foreach (GuardianChip chip in guardianChipList)
+		{
+			GuardianInfo info = new GuardianInfo();
+			info.SetJuniorData(chip, Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel);
+			list.Add(info);
+		}
+		return list;
+	}
+
+	public GuardianInfo GetGuardianInfoBySid(long _sid)
+	{
+		return guardianList.Find(x => x.data != null && x.data.sid == _sid);
+	}
+
+	/// <summary>
+	/// Trains the guardian: _type 1 with gold, 2 with crystals.
+	/// </summary>
+	public void Send_UpgradeGuardian(long _sid, int _type)
+	{
+		c2g.C_UpgradeGuardian.data data = new c2g.C_UpgradeGuardian.data();
+		data.petID = _sid;
+		data.type = _type;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa2, data));
+	}
+
+	public void Send_ChangeGuardianName(long _sid, string _name)
+	{
+		c2g.C_RenameGuardian.data data = new c2g.C_RenameGuardian.data();
+		data.sId = _sid;
+		data.name = _name;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa3, data));
+	}
+
+	/// <summary>
+	/// Compounds the guardian of that ID from its fragments.
+	/// </summary>
+	public void Send_C11a4_SynthesisPet(int _guardianId)
+	{
+		c2g.C_SynthesisPet.data data = new c2g.C_SynthesisPet.data();
+		data.guardianId = _guardianId;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa4, data));
+	}
+
+	public void Send_C11a5_GuardianGrowUp(long _sid)
+	{
+		c2g.C_GuardianGrowUp.data data = new c2g.C_GuardianGrowUp.data();
+		data.sId = _sid;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa5, data));
+	}
+
+	public void Send_C11a6_GuardianTame(long _sid)
+	{
+		c2g.C_GuardianTame.data data = new c2g.C_GuardianTame.data();
+		data.sId = _sid;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa6, data));
+	}
+
+	/// <summary>
+	/// Makes the guardian the one that fights with the team.
+	/// </summary>
+	public void Send_C11a7_IntoBattle(long _sid)
+	{
+		c2g.C_IntoBattle.data data = new c2g.C_IntoBattle.data();
+		data.sId = _sid;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa7, data));
+	}
+
+	public void Send_C11a8_OutBattle(long _sid)
+	{
+		c2g.C_OutBattle.data data = new c2g.C_OutBattle.data();
+		data.sId = _sid;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa8, data));
+	}
+
+	/// <summary>
+	/// Gives the guardian to the card to wear.
+	/// </summary>
+	public void Send_C11a9_PutOnPet(long _sid, long _cardSid)
+	{
+		c2g.C_PutOnPet.data data = new c2g.C_PutOnPet.data();
+		data.sId = _sid;
+		data.cardSid = _cardSid;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa9, data));
+	}
+
+	public void Send_C11aa_UninstallPet(long _sid)
+	{
+		c2g.C_UninstallPet.data data = new c2g.C_UninstallPet.data();
+		data.sId = _sid;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xaa, data));
+	}
+
+	public void Send_C11b3_GuardianRebirth(long _sid)
+	{
+		c2g.C_GuardianRebirth.data data = new c2g.C_GuardianRebirth.data();
+		data.sId = _sid;
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xb3, data));
 	}
 
 	/// <summary>

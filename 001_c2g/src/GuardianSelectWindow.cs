@@ -51,19 +51,19 @@ public class GuardianSelectWindow : BaseWindowWrapper<GuardianSelectWindow>
 
 		// Handlers live only while the window is open and are removed in OnPreClose, so each
 		// successful reply rebuilds the list.
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_INTO_BATTLE), S11a7_IntoBattle, true);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_OUT_BATTLE), S11a8_OutBattle, true);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_PUT_ON_PET), S11a9_PutOnPet, true);
-		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_UNINSTALL_PET), S11aa_UninstallPet, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xa7, S11a7_IntoBattle, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xa8, S11a8_OutBattle, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xa9, S11a9_PutOnPet, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xaa, S11aa_UninstallPet, true);
 	}
 
 	protected override void OnPreClose()
 	{
 		base.OnPreClose();
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_INTO_BATTLE), S11a7_IntoBattle);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_OUT_BATTLE), S11a8_OutBattle);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_PUT_ON_PET), S11a9_PutOnPet);
-		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, (int)(CG_CMD.S_UNINSTALL_PET), S11aa_UninstallPet);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xa7, S11a7_IntoBattle);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xa8, S11a8_OutBattle);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xa9, S11a9_PutOnPet);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)CrystalNetClient.NetworkPacket.eProtoClass.EGateGame, 0xaa, S11aa_UninstallPet);
 	}
 
 	protected override void OnClose()

@@ -154,10 +154,10 @@ public class GuardianWindow : BaseWindowWrapper<GuardianWindow>
 		// Handlers are registered here and removed in OnPreClose as matching pairs; adding one
 		// without the other leaves callbacks running on a closed window.
 		WinMsg.RegisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyRefreshEvent);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.upgrade_guardian, OnUpgradeGuardian);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.rename_guardian, OnChangeGuardianName);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.guardian_chip_compose, S11a4_SynthesisPet);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)PACKAGETYPE.ACTIVITY_TYPE, (int)ActivityAction.icon_change_notify, OnUpdateActivity);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x11, 0xa2, OnUpgradeGuardian);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x11, 0xa3, OnChangeGuardianName);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x11, 0xa4, S11a4_SynthesisPet);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivity);
         WinMsg.RegisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
         WinMsg.RegisterMsg(WinMsgType.UpdataGuardianInfo, RefreshGuardianInfo);
     }
@@ -183,10 +183,10 @@ public class GuardianWindow : BaseWindowWrapper<GuardianWindow>
     {
         base.OnPreClose();
 		WinMsg.UnregisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyRefreshEvent);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.upgrade_guardian, OnUpgradeGuardian);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.rename_guardian, OnChangeGuardianName);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.guardian_chip_compose, S11a4_SynthesisPet);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)PACKAGETYPE.ACTIVITY_TYPE, (int)ActivityAction.icon_change_notify, OnUpdateActivity);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x11, 0xa2, OnUpgradeGuardian);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x11, 0xa3, OnChangeGuardianName);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x11, 0xa4, S11a4_SynthesisPet);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivity);
         WinMsg.UnregisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
         WinMsg.UnregisterMsg(WinMsgType.UpdataGuardianInfo, RefreshGuardianInfo);
     }

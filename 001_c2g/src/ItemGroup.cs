@@ -28,12 +28,13 @@ public class ItemGroup : BagItemGroup
         SetGroupValue(new RewardStruct(_type, _id, _count), _showCount);
     }
 
-    public void SetName(string _name)
+    /// <summary>
+    /// Filled with its count shown; subclasses that override the two-argument form are filled the
+    /// same way.
+    /// </summary>
+    public void SetGroupValue(RewardStruct _item)
     {
-        if (itemName != null)
-        {
-            itemName.text = _name;
-        }
+        SetGroupValue(_item, true);
     }
 
     /// <summary>

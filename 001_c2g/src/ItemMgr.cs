@@ -15,6 +15,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 
 	public void Init()
 	{
+		InitCards();
 	}
 
 	public void Clear()
@@ -23,6 +24,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		cardChipList.Clear();
 		runeList.Clear();
 		equipList.Clear();
+		ClearCards();
 	}
 
 	private static int GetCount(Dictionary<int, int> _list, int _id)

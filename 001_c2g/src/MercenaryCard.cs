@@ -4,8 +4,6 @@
 /// </summary>
 public class MercenaryCard : CardInfo
 {
-	public string playerName = string.Empty;
-
 	public int price;
 
 	public int hired;

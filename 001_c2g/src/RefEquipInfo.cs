@@ -14,7 +14,7 @@ public class RefEquipInfo : SQLDataBase<int, RefEquipInfo>
     public CardQuality_Type Quality;
     public List<BuffType> AttributeType;
     public List<int> BaseValue;
-    public List<int> UpValue;
+    public List<float> UpValue;
     public int SuitID;
     public int ConnectionID;
     public int DecompositionID;
@@ -37,7 +37,7 @@ public class RefEquipInfo : SQLDataBase<int, RefEquipInfo>
         Quality = (CardQuality_Type)GetEnum("Quality", typeof(CardQuality_Type));
         AttributeType = GetList<BuffType>("AttributeType", typeof(BuffType));
         BaseValue = GetList<int>("BaseValue", typeof(int));
-        UpValue = GetList<int>("UpValue", typeof(int));
+        UpValue = GetList<float>("UpValue", typeof(float));
         SuitID = GetInt("SuitID");
         ConnectionID = GetInt("ConnectionID");
         DecompositionID = GetInt("DecompositionID");

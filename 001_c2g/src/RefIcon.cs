@@ -13,4 +13,13 @@ public static class RefIcon
         }
         _sprite.spriteName = _spriteName;
     }
+
+    /// <summary>
+    /// The portrait of the card of that ID.
+    /// </summary>
+    public static void SetSprite(this UISprite _sprite, int _cardId)
+    {
+        RefCard card = RefCard.GetCardData(_cardId);
+        SetSprite(_sprite, card == null ? string.Empty : card.GetIconId());
+    }
 }

@@ -91,7 +91,7 @@ public class RefSkillInfo : SQLDataBase<int, RefSkillInfo>
         return RefLanguage.GetLang(Desc, GetExtraDamagePer(_level));
     }
 
-    public string GetSkillIntroduce(int _level)
+    public string GetSkillIntroduce(int _level = 1)
     {
         return RefLanguage.GetLang(Introduce, GetExtraDamagePer(_level));
     }

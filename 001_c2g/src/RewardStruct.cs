@@ -2,7 +2,7 @@
 /// One reward, cost or bag entry: an item of a kind (ItemType), its ID in that kind's table, and
 /// how many.
 /// </summary>
-public class RewardStruct
+public partial class RewardStruct
 {
     public PrizeType ItemType;
     public int ItemID;

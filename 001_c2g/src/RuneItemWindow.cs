@@ -63,9 +63,9 @@ public class RuneItemWindow : BaseWindowWrapper<RuneItemWindow>
     protected override void OnOpen()
     {
         base.OnOpen();
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)NetMessageType.ITEM, (int)ITEM_INFO_PROTO.ITEM_INFO_SYNTHESIS_RUNE, OnSynthesisRune);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)NetMessageType.ITEM, (int)ITEM_INFO_PROTO.ITEM_INFO_PUTON_RUNE, OnPutonRune);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)NetMessageType.ALLIANCE, (int)ALLIANCE_ROLE_PROTO.ALLIANCE_ROLE_MONEY_CHANGE, OnPlayerMoneyChange);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(8, 98, OnSynthesisRune);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(8, 99, OnPutonRune);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3, OnPlayerMoneyChange);
         WinMsg.RegisterMsg(WinMsgType.UpdateRuneCount, OnUpdateRuneCount);
     }
 
@@ -77,9 +77,9 @@ public class RuneItemWindow : BaseWindowWrapper<RuneItemWindow>
         // is next filled.
         lastTopSelectRuneIdList = new List<int>(getWayProxy.topSelectRuneIdList);
         WinMsg.UnregisterMsg(WinMsgType.UpdateRuneCount, OnUpdateRuneCount);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)NetMessageType.ALLIANCE, (int)ALLIANCE_ROLE_PROTO.ALLIANCE_ROLE_MONEY_CHANGE, OnPlayerMoneyChange);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)NetMessageType.ITEM, (int)ITEM_INFO_PROTO.ITEM_INFO_SYNTHESIS_RUNE, OnSynthesisRune);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)NetMessageType.ITEM, (int)ITEM_INFO_PROTO.ITEM_INFO_PUTON_RUNE, OnPutonRune);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3, OnPlayerMoneyChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(8, 98, OnSynthesisRune);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(8, 99, OnPutonRune);
     }
 
     protected override void OnInitUIControlLogic()

@@ -8,7 +8,7 @@ public class UIEffectControl : Singleton<UIEffectControl>
 {
     bool shade = false;
 
-    public void ShadeNGUI(bool _shade)
+    public void ShadeNGUI(bool _shade = true)
     {
         shade = _shade;
     }

@@ -379,7 +379,7 @@ public class UnderstandWindow : BaseWindowWrapper<UnderstandWindow>
     private void S0338_CardReBreak(CrystalNetClient.NetworkPacket _msg)
     {
         var data = _msg.GetPacketData<c2g.S_CardReBreak.data>();
-        if (data.res == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        if (data.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             tempBreakInfo = new CardBreakInfo(data.cardBreakInfo);
         }
@@ -389,7 +389,7 @@ public class UnderstandWindow : BaseWindowWrapper<UnderstandWindow>
     private void S0339_CardReBreakComplete(CrystalNetClient.NetworkPacket _msg)
     {
         var data = _msg.GetPacketData<c2g.S_CardReBreakComplete.data>();
-        if (data.res == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        if (data.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             tempBreakInfo = null;            
             curBreakInfo = new CardBreakInfo(data.cardBreakInfo);
@@ -413,7 +413,7 @@ public class UnderstandWindow : BaseWindowWrapper<UnderstandWindow>
     private void S033a_CardReBreakEx(CrystalNetClient.NetworkPacket _msg)
     {
         var data = _msg.GetPacketData<c2g.S_CardReBreakEx.data>();
-        if (data.res == ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        if (data.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             tempBreakInfo = new CardBreakInfo(data.cardBreakInfo);
         }
@@ -468,7 +468,7 @@ public class UnderstandWindow : BaseWindowWrapper<UnderstandWindow>
             // higher whatever the current one is; Cancel rolls anyway and OK saves the pending
             // trait instead.
             bool hasBetter = (int)tempBreakInfo.proQuality > (int)curBreakInfo.proQuality;
-            hasBetter = hasBetter || (int)tempBreakInfo.proQuality >= (int)QualityType.ePurple;
+            hasBetter = hasBetter || (int)tempBreakInfo.proQuality >= (int)CardQuality_Type.Quality_Purple;
             if (hasBetter)
             {
                 SystemPromptWindow.instance.OpenAndShowTooltip(GameMessage.GetLang("HasBetterBreakInfo", tempBreakInfo.GetBreakProName(), tempBreakInfo.GetBreakProDetail()),

@@ -6,6 +6,24 @@ using UnityEngine;
 /// </summary>
 public static class UnityEngineExtends
 {
+    /// <summary>
+    /// A list of handlers set, added to or taken from as EventDelegate does it.
+    /// </summary>
+    public static void Set(this System.Collections.Generic.List<EventDelegate> _list, EventDelegate.Callback _call)
+    {
+        EventDelegate.Set(_list, _call);
+    }
+
+    public static void Add(this System.Collections.Generic.List<EventDelegate> _list, EventDelegate.Callback _call)
+    {
+        EventDelegate.Add(_list, _call);
+    }
+
+    public static void Remove(this System.Collections.Generic.List<EventDelegate> _list, EventDelegate.Callback _call)
+    {
+        EventDelegate.Remove(_list, _call);
+    }
+
     public static void DoNothing() { }
 
     /// <summary>
@@ -68,19 +86,24 @@ public static class UnityEngineExtends
     }
 
     /// <summary>
-    /// Plays the tweens on the object (and its children), forward or back.
+    /// Plays the tweens on the object (and its children), forward or back; with isDual each runs
+    /// the whole way, from the end opposite to where it goes.
     /// </summary>
-    public static void BeginTween(this GameObject _go, bool _forward = true, bool _children = true)
+    public static void BeginTween(this GameObject _go, bool _forward = true, bool _children = true, bool isDual = false)
     {
         foreach (UITweener tween in Tweens(_go, _children))
         {
+            if (isDual)
+            {
+                tween.tweenFactor = _forward ? 0f : 1f;
+            }
             tween.Play(_forward);
         }
     }
 
-    public static void BeginTween(this Component _com, bool _forward = true, bool _children = true)
+    public static void BeginTween(this Component _com, bool _forward = true, bool _children = true, bool isDual = false)
     {
-        _com.gameObject.BeginTween(_forward, _children);
+        _com.gameObject.BeginTween(_forward, _children, isDual);
     }
 
     /// <summary>

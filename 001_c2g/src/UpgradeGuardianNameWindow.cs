@@ -38,7 +38,7 @@ public class UpgradeGuardianNameWindow : BaseWindowWrapper<UpgradeGuardianNameWi
     {
         base.OnPreOpen();
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.rename_guardian, OnChangeGuardianName);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x11, 0xa3, OnChangeGuardianName);
         // Cleared on each open so an earlier attempt does not carry over.
         iptNewName.value = string.Empty;
     }
@@ -46,7 +46,7 @@ public class UpgradeGuardianNameWindow : BaseWindowWrapper<UpgradeGuardianNameWi
     {
         base.OnPreClose();
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)PACKAGETYPE.GUARDIAN_TYPE, (int)GuardianAction.rename_guardian, OnChangeGuardianName);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x11, 0xa3, OnChangeGuardianName);
 
         // Closing the dialog, by confirm or by cancel, finishes the guardian guide the first time.
         if(!Singleton<GameGuideMgr>.Instance.AlreadyGuide((int)GuideGroupType.GUARDIAN))

@@ -75,6 +75,22 @@ namespace core.EquipInfo
 			get { return _rebirthTimes; }
 			set { _rebirthTimes = value; }
 		}
+		
+		private int _refineId = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"refineId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int refineId
+		{
+			get { return _refineId; }
+			set { _refineId = value; }
+		}
+		
+		private readonly global::System.Collections.Generic.List<core.EquipWashAttr.data> _washAttrs = new global::System.Collections.Generic.List<core.EquipWashAttr.data>();
+		[global::ProtoBuf.ProtoMember(10, Name=@"washAttrs", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.EquipWashAttr.data> washAttrs
+		{
+			get { return _washAttrs; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -1,0 +1,34 @@
+namespace c2g.C_EnhanceEquip
+{
+	
+	/// <summary>
+	/// Fields as the client code fills and reads them.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"data")]
+	public class data : global::ProtoBuf.IExtensible
+	{
+		public data() {}
+		
+		private long _sId = default(long);
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"sId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long sId
+		{
+			get { return _sId; }
+			set { _sId = value; }
+		}
+		
+		private int _enhanceTimes = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"enhanceTimes", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int enhanceTimes
+		{
+			get { return _enhanceTimes; }
+			set { _enhanceTimes = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}
