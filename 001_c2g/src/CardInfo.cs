@@ -41,6 +41,11 @@ public class CardInfo
 	public int activeSkillLv = 1;
 
 	/// <summary>
+	/// The camp skills of the team the card fights in.
+	/// </summary>
+	public Dictionary<CampType, CampSkillInfo> campSkillList = new Dictionary<CampType, CampSkillInfo>();
+
+	/// <summary>
 	/// The teams the card stands in when it is another player's (or a guide's) card.
 	/// </summary>
 	public CardTeamData normalTeam;
@@ -156,6 +161,54 @@ public class CardInfo
 	public static int ComparePower(CardInfo _a, CardInfo _b)
 	{
 		return _b.GetCardPower(TeamType.Normal).CompareTo(_a.GetCardPower(TeamType.Normal));
+	}
+
+	/// <summary>
+	/// The runes the card wears.
+	/// </summary>
+	public List<int> GetRuneCost()
+	{
+		List<int> runes = new List<int>();
+		foreach (int rune in new int[] { data.rune_1, data.rune_2, data.rune_3, data.rune_4, data.rune_5 })
+		{
+			if (rune != 0)
+			{
+				runes.Add(rune);
+			}
+		}
+		return runes;
+	}
+
+	/// <summary>
+	/// What the break-throughs the card has made cost: those before breakOrder, or every one of
+	/// its rows once it has made them all (-1).
+	/// </summary>
+	public List<RewardStruct> GetAllBreakCostItems()
+	{
+		List<RewardStruct> items = new List<RewardStruct>();
+		for (int bId = 1; breakOrder == -1 || bId < breakOrder; bId++)
+		{
+			RefCardBreakCondition condition = RefCardBreakCondition.GetRef(cardData.ConnectionID * 100 + bId);
+			if (condition == null)
+			{
+				break;
+			}
+			items.AddRange(condition.GetBreakCostItems());
+		}
+		return items;
+	}
+
+	public int GetBreakInfoCost(PrizeType _type)
+	{
+		int count = 0;
+		foreach (RewardStruct item in GetAllBreakCostItems())
+		{
+			if (item.ItemType == _type)
+			{
+				count += item.count;
+			}
+		}
+		return count;
 	}
 
 	public CardInfo Clone()

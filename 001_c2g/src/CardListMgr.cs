@@ -300,13 +300,74 @@ public class CardListMgr : Singleton<CardListMgr>
 
     public void Init()
     {
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnS0103_RoleList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 1, OnS0301_CardList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnS0302_CardInfo, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 3, OnS0303_DelCard, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 4, OnS0304_AddCard, true);
     }
 
     public void Clear()
     {
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnS0103_RoleList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 1, OnS0301_CardList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnS0302_CardInfo);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 3, OnS0303_DelCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 4, OnS0304_AddCard);
         cardList.Clear();
+    }
+
+    /// <summary>
+    /// Once the player's role is known, the cards, the gems and signets and the normal team are
+    /// asked for.
+    /// </summary>
+    private void OnS0103_RoleList(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_RoleList.data data = _msg.GetPacketData<c2g.S_RoleList.data>();
+        if (!data.success || data.roles.Count == 0)
+        {
+            return;
+        }
+        Launch.session.Send(LoginMgr.MakePacket(3, 1, new c2g.C_CardList.data()));
+        Singleton<ItemMgr>.Instance.Send_C1602_GetGemInfo();
+        Singleton<CardTeamMgr>.Instance.Send_GetCardTeam(TeamType.Normal);
+    }
+
+    private void OnS0301_CardList(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_CardList.data data = _msg.GetPacketData<c2g.S_CardList.data>();
+        cardList.Clear();
+        foreach (core.CardInfo.data card in data.cards)
+        {
+            AddCard(cardList, card);
+        }
+    }
+
+    /// <summary>
+    /// A card changed (level, star, quality...): its record is replaced.
+    /// </summary>
+    private void OnS0302_CardInfo(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_CardInfo.data data = _msg.GetPacketData<c2g.S_CardInfo.data>();
+        CardInfo card = GetPlayerCardInfo(data.card.sId);
+        if (card == null)
+        {
+            AddCard(cardList, data.card);
+        }
+        else
+        {
+            card.SetData(data.card);
+        }
+    }
+
+    private void OnS0304_AddCard(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_AddCard.data data = _msg.GetPacketData<c2g.S_AddCard.data>();
+        if (GetPlayerCardInfo(data.card.sId) == null)
+        {
+            AddCard(cardList, data.card);
+            Singleton<CardManualMgr>.Instance.AddNewCardRecord(data.card.refId);
+        }
     }
 
     private void OnS0303_DelCard(CrystalNetClient.NetworkPacket _msg)

@@ -8,19 +8,10 @@ using CrystalNetClient;
 public partial class ItemMgr
 {
 	/// <summary>
-	/// The player's gems by sid.
-	/// </summary>
-	public Dictionary<long, GemInfo> gemInfoList = new Dictionary<long, GemInfo>();
-
-	/// <summary>
 	/// Every signet, unlocked or not.
 	/// </summary>
 	public List<SignetInfo> signetList = new List<SignetInfo>();
 
-	/// <summary>
-	/// How many gems the bag takes (the settings give it).
-	/// </summary>
-	public int limitGemNum;
 
 	public void InitCards()
 	{
@@ -69,11 +60,6 @@ public partial class ItemMgr
 		}
 	}
 
-	public EquipInfo GetEquipInfo(long _sid)
-	{
-		return equipList.Find(x => x.sId == _sid);
-	}
-
 	/// <summary>
 	/// What the card wears in that place; null when it is empty.
 	/// </summary>
@@ -88,14 +74,6 @@ public partial class ItemMgr
 	public List<EquipInfo> GetAllEquipsByType(EquipType _type)
 	{
 		return equipList.FindAll(x => x.refEquip != null && x.refEquip.Index == (int)_type);
-	}
-
-	/// <summary>
-	/// The pieces in the bag, worn by no card.
-	/// </summary>
-	public int GetAllUnEquipedCount()
-	{
-		return equipList.FindAll(x => x.equipCardId == 0).Count;
 	}
 
 	/// <summary>
@@ -128,7 +106,7 @@ public partial class ItemMgr
 		{
 			if (chip.EquipID == _equipRefId)
 			{
-				return GetItemCount(chip.ID);
+				return GetCount(equipChipList, chip.ID);
 			}
 		}
 		return 0;
@@ -347,14 +325,6 @@ public partial class ItemMgr
 		return gem;
 	}
 
-	/// <summary>
-	/// "gems held/gem bag size".
-	/// </summary>
-	public string GemCountView()
-	{
-		return string.Format("{0}/{1}", gemInfoList.Count, limitGemNum);
-	}
-
 	public SignetInfo GetSignetInfo(int _refId)
 	{
 		return signetList.Find(x => x.refId == _refId);
@@ -476,14 +446,6 @@ public partial class ItemMgr
 			}
 		}
 		return GetItemCount(PrizeType.Gold, 0) >= rune.CostGold * lack;
-	}
-
-	public void Send_SynthesisRune(int _runeId, int _count)
-	{
-		c2g.C_SynthesisRune.data data = new c2g.C_SynthesisRune.data();
-		data.runeId = _runeId;
-		data.count = _count;
-		Launch.session.Send(LoginMgr.MakePacket(8, 98, data));
 	}
 
 	/// <summary>

@@ -15,11 +15,14 @@ public static class RefIcon
     }
 
     /// <summary>
-    /// The portrait of the card of that ID.
+    /// The icon of a card, by the card's id.
     /// </summary>
     public static void SetSprite(this UISprite _sprite, int _cardId)
     {
-        RefCard card = RefCard.GetCardData(_cardId);
-        SetSprite(_sprite, card == null ? string.Empty : card.GetIconId());
+        RefCard refCard = RefCard.GetCardData(_cardId);
+        if (refCard != null)
+        {
+            SetSprite(_sprite, refCard.Icon);
+        }
     }
 }

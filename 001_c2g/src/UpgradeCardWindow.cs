@@ -1187,7 +1187,7 @@ public class UpgradeCardWindow : BaseWindowWrapper<UpgradeCardWindow>
         }
 
         // 弹框逻辑
-		BaseWindowWrapper<SystemPromptWindow>.instance.OpenAndShowTooltip(data.result.ToString(), null, null);
+		BaseWindowWrapper<SystemPromptWindow>.instance.OpenAndShowTooltip(data.result.ToString(), (EventDelegate.Callback)null, null);
     }
 
     void OnPlayerCurrencyChange(NetworkPacket _packet)

@@ -110,7 +110,7 @@ CREATE TABLE "RefTreasureCount" ("ID" INTEGER PRIMARY KEY, "Group" INTEGER, "Dig
 CREATE TABLE "RefTreasureHunt" ("ID" INTEGER PRIMARY KEY, "ItemIDList" TEXT, "ItemCountList" TEXT, "ShowItemID" INTEGER, "Title" TEXT, "UseClick" TEXT);
 CREATE TABLE "RefTrialScoreRankPrize" ("ID" INTEGER PRIMARY KEY, "ExpScore" INTEGER, "Exp" INTEGER, "GoldScore" INTEGER, "Gold" INTEGER);
 CREATE TABLE "RefTrialStarAddition" ("Star" INTEGER PRIMARY KEY, "Addition" INTEGER);
-CREATE TABLE "RefUniformItem" ("ID" INTEGER PRIMARY KEY, "ItemType" TEXT, "ItemID" INTEGER, "IconID" TEXT, "Name" TEXT, "Quality" INTEGER, "Sell" INTEGER, "ProduceIdList" TEXT);
+CREATE TABLE "RefUniformItem" ("ID" INTEGER PRIMARY KEY, "ItemType" TEXT, "ItemID" INTEGER, "IconID" TEXT, "Name" TEXT, "Quality" INTEGER, "Sell" INTEGER, "ProduceIdList" TEXT, "ConvertGuildDonate" INTEGER);
 CREATE TABLE "RefUnlockFunction" ("UnlockType" TEXT PRIMARY KEY, "UnlockLevel" INTEGER, "NeedFunction" TEXT, "UnlockName" TEXT, "UnlockIcon" TEXT);
 CREATE TABLE "RefVIP" ("VIPLevel" INTEGER PRIMARY KEY, "Exp" INTEGER, "OpenMine_LimitNum" INTEGER, "SearchLevelFetchTreasureCount" INTEGER, "SearchLevelFetchRewardCount" INTEGER, "DailyFrequencyBuyEnergy" INTEGER, "DailyFrequencyBuyMoney" INTEGER, "DailyFrequencyBuySkillPoint" INTEGER, "DailyReceiveActivityLimit" INTEGER, "EndlessRefreshCount" INTEGER, "ImmediateEndlessCleanSweep" TEXT, "DailyTrialLevelRepeatLimit" INTEGER, "DailySecretStoreMaxRefresh" INTEGER, "DailyGoldStoreMaxRefresh" INTEGER, "DailyEliteLevelRepeatLimit" INTEGER, "DailyEliteLevelResetRepeatLimit" INTEGER, "FateDrawCardNumAdd" INTEGER, "PrivilegePhysicalDan" INTEGER, "PrivilegeSliverChests" INTEGER, "PrivilegeGoldChests" INTEGER, "DailyFreeWorldChatCount" INTEGER, "WorldBossEnableAutoRevive" TEXT, "WorldBossEnableAutoFight" TEXT, "DailyFreeLevelSweep" INTEGER, "ElementLevelCount" INTEGER, "DailyTJArenaChallengeCount" INTEGER, "TJArenaGoldRewardRate" INTEGER, "GarrisonCardNum" INTEGER, "DailyNormalTrainCount" INTEGER, "DailySpecialTrainCount" INTEGER, "CritUpLevelList" TEXT, "CanCleanSweep" TEXT, "CanEndlessCleanSweep" TEXT, "DailyArenaFightCount" INTEGER, "DailyArenaFightCanBuy" INTEGER, "DailyGiveGiftTimesLimit" INTEGER, "DailyRichRiskBuyDiceLimit" INTEGER, "BuyPuzzleLinkTimes" INTEGER);
 CREATE TABLE "RefVersionFeatures" ("Id" TEXT PRIMARY KEY, "CN" INTEGER, "JP" INTEGER, "KR" INTEGER, "EN" INTEGER, "TW" INTEGER, "RU" INTEGER);
@@ -178,6 +178,10 @@ INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Qualit
  (10002, 'Card_10002', 'Card_10002', 'Hero_10002', '2,4', 'Quality_Purple', 0, 2, 0, '', 0, 1002, '', 0, 0, 'Fire', 'Western', 'Female', 'None', 1, 140, 14, 40, 4, 800, 80, 600),
  (10003, 'Card_10003', 'Card_10003', 'Hero_10003', '2,4', 'Quality_Blue', 0, 3, 0, '', 0, 0, '1102', 0, 0, 'Water', 'Eastern', 'Female', 'None', 1, 80, 8, 50, 5, 900, 90, 500),
  (10004, 'Card_10004', 'Card_10004', 'Hero_10004', '4,6', 'Quality_Red', 10001, 1, 1, '', 1101, 1001, '1101,1102', 1002, 1, 'Wind', 'Eastern', 'Male', 'None', 1, 200, 20, 100, 10, 2000, 200, 300);
+
+INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES
+ (1, 'Hero_10001', 'Hero_10001', '0', 1.2, 1.0, '', '', '', '', '', '', 'victory_10001'),
+ (2, 'Hero_10002', 'Hero_10002', '0', 0.8, 1.0, '', '', '', '', '', '', '');
 
 INSERT INTO "RefWorldBoss" ("ID", "SceneName", "StaticPos", "BirthPos", "BOSSID", "BossBirthPos", "RankingRange", "RankingRewards", "KillRewards",
  "WeeklyHeroList_1", "WeeklyHeroList_2", "WeeklyHeroList_3", "WeeklyHeroList_4", "WeeklyHeroSkillList", "DailyHeroList", "DailyHeroSkillList") VALUES

@@ -1,0 +1,370 @@
+// Part of the server stand-in: the player's cards, teams, equipment, gems and friends' leaders
+// (the world in cards.txt), and the replies of the card screens, worked out from each request.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CrystalNetClient;
+
+public partial class StandInServer
+{
+    public class CardWorld
+    {
+        public Dictionary<int, List<core.CardInfo.data>> cards = new Dictionary<int, List<core.CardInfo.data>>();
+        public Dictionary<int, List<core.EquipInfo.data>> equips = new Dictionary<int, List<core.EquipInfo.data>>();
+        public Dictionary<int, List<core.GemInfo.data>> gems = new Dictionary<int, List<core.GemInfo.data>>();
+        public Dictionary<int, List<core.CardSignetInfo.data>> signets = new Dictionary<int, List<core.CardSignetInfo.data>>();
+        public Dictionary<string, c2g.S_GetCardTeam.data> teams = new Dictionary<string, c2g.S_GetCardTeam.data>();
+        public Dictionary<int, List<core.MercenaryInfo.data>> leaders = new Dictionary<int, List<core.MercenaryInfo.data>>();
+        public Dictionary<int, int> enhanceGold = new Dictionary<int, int>();
+        public Dictionary<int, int> levelExp = new Dictionary<int, int>();
+        public Dictionary<int, int> cardExp = new Dictionary<int, int>();
+        public int nextSid = 1;
+
+        static List<T> Of<T>(Dictionary<int, List<T>> _map, int _uid)
+        {
+            List<T> list;
+            if (!_map.TryGetValue(_uid, out list))
+            {
+                list = new List<T>();
+                _map[_uid] = list;
+            }
+            return list;
+        }
+
+        public List<core.CardInfo.data> Cards(int _uid) { return Of(cards, _uid); }
+        public List<core.EquipInfo.data> Equips(int _uid) { return Of(equips, _uid); }
+        public List<core.GemInfo.data> Gems(int _uid) { return Of(gems, _uid); }
+
+        public c2g.S_GetCardTeam.data Team(int _uid, int _type)
+        {
+            c2g.S_GetCardTeam.data team;
+            if (!teams.TryGetValue(_uid + "|" + _type, out team))
+            {
+                team = new c2g.S_GetCardTeam.data();
+                team.teamType = _type;
+                teams[_uid + "|" + _type] = team;
+            }
+            return team;
+        }
+
+        static List<int> Ints(string _text)
+        {
+            List<int> list = new List<int>();
+            foreach (string s in _text.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                list.Add(int.Parse(s));
+            }
+            return list;
+        }
+
+        public static CardWorld Load(string _path)
+        {
+            CardWorld w = new CardWorld();
+            if (!File.Exists(_path))
+            {
+                return w;
+            }
+            foreach (string raw in File.ReadAllLines(_path))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                string[] f = line.Split('|');
+                int uid = f.Length > 1 ? int.Parse(f[1]) : 0;
+                switch (f[0])
+                {
+                    case "card":
+                        w.Cards(uid).Add(new core.CardInfo.data { sId = int.Parse(f[2]), refId = int.Parse(f[3]), level = int.Parse(f[4]), starLevel = int.Parse(f[5]), quality = int.Parse(f[6]), exp = int.Parse(f[7]) });
+                        w.nextSid = Math.Max(w.nextSid, int.Parse(f[2]) + 1);
+                        break;
+                    case "equip":
+                        w.Equips(uid).Add(new core.EquipInfo.data { sId = long.Parse(f[2]), refId = int.Parse(f[3]), equipCardId = long.Parse(f[4]), cellIndex = int.Parse(f[5]), enhanceLevel = int.Parse(f[6]) });
+                        break;
+                    case "gem":
+                        w.Gems(uid).Add(new core.GemInfo.data { gemSid = long.Parse(f[2]), gemRefID = int.Parse(f[3]), cardSid = long.Parse(f[4]), equipIndex = int.Parse(f[5]), exp = int.Parse(f[6]) });
+                        break;
+                    case "signet":
+                        Of(w.signets, uid).Add(new core.CardSignetInfo.data { cardSid = int.Parse(f[2]), useSignetRefId = int.Parse(f[3]) });
+                        break;
+                    case "team":
+                    {
+                        c2g.S_GetCardTeam.data team = w.Team(uid, int.Parse(f[2]));
+                        team.battleCards.AddRange(Ints(f[3]));
+                        team.reserveCards.AddRange(Ints(f[4]));
+                        break;
+                    }
+                    case "leader":
+                        Of(w.leaders, uid).Add(new core.MercenaryInfo.data { cid = int.Parse(f[2]), playerName = f[3], cardInfo = new core.CardInfo.data { sId = int.Parse(f[4]), refId = int.Parse(f[5]), level = int.Parse(f[6]), starLevel = int.Parse(f[7]) }, price = int.Parse(f[8]), commissionPercent = int.Parse(f[9]) });
+                        break;
+                    case "equipup":
+                        w.enhanceGold[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                    case "levelexp":
+                        w.levelExp[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                    case "cardexp":
+                        w.cardExp[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                }
+            }
+            return w;
+        }
+    }
+
+    public CardWorld cardWorld = new CardWorld();
+
+    private World.Role RoleOf(Connection conn)
+    {
+        World.Role role;
+        world.roles.TryGetValue(conn.uid, out role);
+        return role;
+    }
+
+    /// <summary>
+    /// True when the request is one of the card screens'.
+    /// </summary>
+    private bool Cards(Connection conn, NetworkPacket request)
+    {
+        int uid = conn.uid;
+        switch ((request.Opcode << 16) | request.Subcode)
+        {
+            case (3 << 16) | 1:
+            {
+                c2g.S_CardList.data r = new c2g.S_CardList.data();
+                r.cards.AddRange(cardWorld.Cards(uid));
+                Reply(conn, 3, 1, r);
+                return true;
+            }
+            case (3 << 16) | 8:
+            {
+                c2g.C_GetCardTeam.data a = request.GetPacketData<c2g.C_GetCardTeam.data>();
+                c2g.S_GetCardTeam.data r = cardWorld.Team(uid, a.teamType);
+                r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                Reply(conn, 3, 8, r);
+                return true;
+            }
+            case (3 << 16) | 9:
+                SetCardTeam(conn, request.GetPacketData<c2g.C_SetCardTeam.data>());
+                return true;
+            case (3 << 16) | 0x11:
+                CardRankUp(conn, request.GetPacketData<c2g.C_CardRankUp.data>());
+                return true;
+            case (3 << 16) | 0x31:
+            {
+                c2g.S_QueryMercenaryCards.data r = new c2g.S_QueryMercenaryCards.data();
+                List<core.MercenaryInfo.data> leaders;
+                if (cardWorld.leaders.TryGetValue(uid, out leaders))
+                {
+                    r.friendCards.AddRange(leaders);
+                }
+                Reply(conn, 3, 0x31, r);
+                return true;
+            }
+            case (3 << 16) | 0x32:
+            {
+                c2g.C_HireMercenary.data a = request.GetPacketData<c2g.C_HireMercenary.data>();
+                c2g.S_HireMercenary.data r = new c2g.S_HireMercenary.data();
+                List<core.MercenaryInfo.data> leaders;
+                core.MercenaryInfo.data leader = cardWorld.leaders.TryGetValue(uid, out leaders) ? leaders.Find(x => x.cid == a.cid) : null;
+                World.Role role = RoleOf(conn);
+                r.success = leader != null && role != null && role.money >= leader.price;
+                if (r.success)
+                {
+                    role.money -= leader.price;
+                }
+                Reply(conn, 3, 0x32, r);
+                return true;
+            }
+            case (8 << 16) | 72:
+            {
+                c2g.C_TakedownEquip.data a = request.GetPacketData<c2g.C_TakedownEquip.data>();
+                core.EquipInfo.data equip = cardWorld.Equips(uid).Find(x => x.sId == a.sId);
+                c2g.S_TakedownEquip.data r = new c2g.S_TakedownEquip.data();
+                r.sId = a.sId;
+                r.success = equip != null && equip.equipCardId != 0;
+                if (r.success)
+                {
+                    equip.equipCardId = 0;
+                    equip.cellIndex = 0;
+                }
+                Reply(conn, 8, 72, r);
+                return true;
+            }
+            case (8 << 16) | 73:
+                EnhanceEquip(conn, request.GetPacketData<c2g.C_EnhanceEquip.data>());
+                return true;
+            case (8 << 16) | 80:
+                PutonEquip(conn, request.GetPacketData<c2g.C_PutonEquipSpecial.data>());
+                return true;
+            case (22 << 16) | 2:
+            {
+                c2g.S_GetGemInfo.data r = new c2g.S_GetGemInfo.data();
+                r.gems.AddRange(cardWorld.Gems(uid));
+                List<core.CardSignetInfo.data> signets;
+                if (cardWorld.signets.TryGetValue(uid, out signets))
+                {
+                    foreach (core.CardSignetInfo.data s in signets)
+                    {
+                        core.CardSignetInfo.data signet = new core.CardSignetInfo.data { cardSid = s.cardSid, useSignetRefId = s.useSignetRefId };
+                        foreach (core.GemInfo.data gem in cardWorld.Gems(uid).FindAll(x => x.cardSid == s.cardSid))
+                        {
+                            signet.slots.Add(new core.SignetIndexInfo.data { index = gem.equipIndex, gemSID = (int)gem.gemSid, gemRefID = gem.gemRefID });
+                        }
+                        r.cardSignets.Add(signet);
+                    }
+                }
+                Reply(conn, 22, 2, r);
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// A team takes only the player's own cards, each once.
+    /// </summary>
+    private void SetCardTeam(Connection conn, c2g.C_SetCardTeam.data a)
+    {
+        List<int> all = new List<int>(a.battleCards);
+        all.AddRange(a.reserveCards);
+        all.RemoveAll(x => x == 0);
+        bool valid = all.TrueForAll(sid => cardWorld.Cards(conn.uid).Exists(c => c.sId == sid)) && new HashSet<int>(all).Count == all.Count;
+        c2g.S_SetCardTeam.data r = new c2g.S_SetCardTeam.data();
+        r.teamType = a.teamType;
+        r.ret = valid ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        c2g.S_GetCardTeam.data team = cardWorld.Team(conn.uid, a.teamType);
+        if (valid)
+        {
+            team.battleCards.Clear();
+            team.battleCards.AddRange(a.battleCards);
+            team.reserveCards.Clear();
+            team.reserveCards.AddRange(a.reserveCards);
+            team.cheerCards.Clear();
+            team.cheerCards.AddRange(a.cheerCards);
+        }
+        r.battleCards.AddRange(team.battleCards);
+        r.reserveCards.AddRange(team.reserveCards);
+        r.cheerCards.AddRange(team.cheerCards);
+        Reply(conn, 3, 9, r);
+    }
+
+    /// <summary>
+    /// The spent cards (the player's, not the card itself nor one in the normal team) and the dust
+    /// become experience; the card levels up while the experience reaches the next level, up to
+    /// the player's team level.
+    /// </summary>
+    private void CardRankUp(Connection conn, c2g.C_CardRankUp.data a)
+    {
+        List<core.CardInfo.data> cards = cardWorld.Cards(conn.uid);
+        core.CardInfo.data card = cards.Find(x => x.sId == a.sId);
+        World.Role role = RoleOf(conn);
+        c2g.S_CardRankUp.data r = new c2g.S_CardRankUp.data();
+        r.sId = a.sId;
+        List<int> team = cardWorld.Team(conn.uid, (int)TeamType.Normal).battleCards;
+        List<core.CardInfo.data> spent = a.sIdList.ConvertAll(sid => cards.Find(x => x.sId == sid));
+        if (card == null || role == null || spent.Exists(x => x == null || x.sId == a.sId || team.Contains(x.sId)))
+        {
+            r.result = core.ProtoEnum.RankUpResult.RANK_UP_FAILED;
+        }
+        else if (card.level >= role.teamLevel)
+        {
+            r.result = core.ProtoEnum.RankUpResult.RANK_UP_MORE_THAN_TEAMLEVEL;
+        }
+        else
+        {
+            int exp = a.expDust;
+            foreach (core.CardInfo.data s in spent)
+            {
+                int worth;
+                cardWorld.cardExp.TryGetValue(s.refId, out worth);
+                exp += worth + s.exp;
+                for (int level = 1; level < s.level; level++)
+                {
+                    exp += cardWorld.levelExp.ContainsKey(level) ? cardWorld.levelExp[level] : 0;
+                }
+                cards.Remove(s);
+                Reply(conn, 3, 3, new c2g.S_DelCard.data { success = true, sId = s.sId });
+            }
+            card.exp += exp;
+            int need;
+            while (card.level < role.teamLevel && cardWorld.levelExp.TryGetValue(card.level, out need) && card.exp >= need)
+            {
+                card.exp -= need;
+                card.level++;
+            }
+            r.result = core.ProtoEnum.RankUpResult.RANK_UP_SUCCESS;
+            Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
+        }
+        Reply(conn, 3, 0x11, r);
+    }
+
+    /// <summary>
+    /// A piece goes on a card of the player in one of its six places; what the card wore there
+    /// goes back to the bag.
+    /// </summary>
+    private void PutonEquip(Connection conn, c2g.C_PutonEquipSpecial.data a)
+    {
+        core.EquipInfo.data equip = cardWorld.Equips(conn.uid).Find(x => x.sId == a.sId);
+        bool card = cardWorld.Cards(conn.uid).Exists(x => x.sId == a.cardSid);
+        c2g.S_PutonEquipSpecial.data r = new c2g.S_PutonEquipSpecial.data();
+        r.sId = a.sId;
+        r.cardSid = a.cardSid;
+        r.cellIndex = a.cellIndex;
+        r.success = equip != null && card && a.cellIndex >= 1 && a.cellIndex <= 6;
+        if (r.success)
+        {
+            foreach (core.EquipInfo.data worn in cardWorld.Equips(conn.uid).FindAll(x => x.equipCardId == a.cardSid && x.cellIndex == a.cellIndex))
+            {
+                worn.equipCardId = 0;
+                worn.cellIndex = 0;
+            }
+            equip.equipCardId = a.cardSid;
+            equip.cellIndex = a.cellIndex;
+        }
+        Reply(conn, 8, 80, r);
+    }
+
+    /// <summary>
+    /// Each level costs the gold of the level it reaches; no piece goes past the player's team
+    /// level.
+    /// </summary>
+    private void EnhanceEquip(Connection conn, c2g.C_EnhanceEquip.data a)
+    {
+        core.EquipInfo.data equip = cardWorld.Equips(conn.uid).Find(x => x.sId == a.sId);
+        World.Role role = RoleOf(conn);
+        c2g.S_EnhanceEquip.data r = new c2g.S_EnhanceEquip.data();
+        r.sId = a.sId;
+        int times = Math.Max(a.enhanceTimes, 1);
+        int cost = 0;
+        if (equip != null)
+        {
+            for (int level = equip.enhanceLevel + 1; level <= equip.enhanceLevel + times; level++)
+            {
+                cost += cardWorld.enhanceGold.ContainsKey(level) ? cardWorld.enhanceGold[level] : 0;
+            }
+        }
+        if (equip == null || role == null)
+        {
+            r.res = core.ProtoEnum.EnhanceEquipResult.ENHANCE_EQUIP_NOTLOGIN;
+        }
+        else if (equip.enhanceLevel + times > role.teamLevel)
+        {
+            r.res = core.ProtoEnum.EnhanceEquipResult.ENHANCE_EQUIP_TEAMLEVEL_LIMIT;
+        }
+        else if (role.money < cost)
+        {
+            r.res = core.ProtoEnum.EnhanceEquipResult.ENHANCE_EQUIP_NOT_ENOUGH_GOLD;
+        }
+        else
+        {
+            role.money -= cost;
+            equip.enhanceLevel += times;
+            equip.enhanceCost += cost;
+            r.enhanceTimes = times;
+            r.res = core.ProtoEnum.EnhanceEquipResult.ENHANCE_EQUIP_SUCCESS;
+        }
+        Reply(conn, 8, 73, r);
+    }
+}
