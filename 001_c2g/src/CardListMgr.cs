@@ -318,7 +318,7 @@ public class CardListMgr : Singleton<CardListMgr>
     }
 
     /// <summary>
-    /// Once the player's role is known, the cards, the gems and signets and the normal team are
+    /// Once the player's role is known, the cards, the gems and signets, the normal team and the guardians are
     /// asked for.
     /// </summary>
     private void OnS0103_RoleList(CrystalNetClient.NetworkPacket _msg)
@@ -331,6 +331,7 @@ public class CardListMgr : Singleton<CardListMgr>
         Launch.session.Send(LoginMgr.MakePacket(3, 1, new c2g.C_CardList.data()));
         Singleton<ItemMgr>.Instance.Send_C1602_GetGemInfo();
         Singleton<CardTeamMgr>.Instance.Send_GetCardTeam(TeamType.Normal);
+        PluginSingleton<GuardianMgr>.Instance.Send_C11a1_GuardianList();
     }
 
     private void OnS0301_CardList(CrystalNetClient.NetworkPacket _msg)

@@ -27,14 +27,11 @@ public class CenterTipsWindow : BaseWindowWrapper<CenterTipsWindow>
     }
 
     /// <summary>
-    /// One tip a text.
+    /// Shows the lines of text one under another.
     /// </summary>
     public void AddFadeTips(Color _color, string[] _texts)
     {
-        foreach (string text in _texts)
-        {
-            AddFadeTips(_color, text);
-        }
+        AddFadeTips(_color, string.Join("\n", _texts));
     }
 
     public void AddFadeTips(Color _color, string _text)

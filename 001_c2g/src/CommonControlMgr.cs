@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The prefabs that many windows instantiate: an item slot, a card shown large, a card chip shown
-/// large, a guild war card. Each is loaded once, when first asked for.
+/// The shared templates that lists copy their cells from: an item slot, a card view, a card chip
+/// view and a guild-war card, each loaded once.
 /// </summary>
 public class CommonControlMgr : Singleton<CommonControlMgr>
 {
@@ -11,32 +11,20 @@ public class CommonControlMgr : Singleton<CommonControlMgr>
     GameObject viewCardchip;
     GameObject guildWarCard;
 
+    public GameObject PrefabItem { get { return Load(ref prefabItem, "Prefab_Item"); } }
+
+    public GameObject ViewCard { get { return Load(ref viewCard, "Prefab_ViewCard"); } }
+
+    public GameObject ViewCardchip { get { return Load(ref viewCardchip, "Prefab_ViewCardchip"); } }
+
+    public GameObject GuildWarCard { get { return Load(ref guildWarCard, "Prefab_GuildWarCard"); } }
+
     static GameObject Load(ref GameObject _prefab, string _name)
     {
         if (_prefab == null)
         {
-            _prefab = Singleton<LocalAssetMgr>.Instance.Load_UIAsset<GameObject>(_name);
+            _prefab = Singleton<LocalAssetMgr>.Instance.Load_UI(_name);
         }
         return _prefab;
-    }
-
-    public GameObject PrefabItem
-    {
-        get { return Load(ref prefabItem, "Prefab_Item.prefab"); }
-    }
-
-    public GameObject ViewCard
-    {
-        get { return Load(ref viewCard, "ViewCard.prefab"); }
-    }
-
-    public GameObject ViewCardchip
-    {
-        get { return Load(ref viewCardchip, "ViewCardchip.prefab"); }
-    }
-
-    public GameObject GuildWarCard
-    {
-        get { return Load(ref guildWarCard, "GuildWarCard.prefab"); }
     }
 }

@@ -24,16 +24,139 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 
 	public GuardianInfo battleGuardianInfo;
 
+	/// <summary>
+	/// The request waiting for its reply: the guardian, and the card or name it asked for.
+	/// </summary>
+	long pendingSid;
+	long pendingCardSid;
+	string pendingName;
+
 	public void Init()
 	{
+		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
+		handler.RegisterHandler(0x11, 0xa1, S11a1_GuardianList, true);
+		handler.RegisterHandler(0x11, 0xa3, S11a3_RenameGuardian, true);
+		handler.RegisterHandler(0x11, 0xa7, S11a7_IntoBattle, true);
+		handler.RegisterHandler(0x11, 0xa8, S11a8_OutBattle, true);
+		handler.RegisterHandler(0x11, 0xa9, S11a9_PutOnPet, true);
+		handler.RegisterHandler(0x11, 0xaa, S11aa_UninstallPet, true);
 	}
 
 	public void Clear()
 	{
+		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
+		handler.UnregisterHandler(0x11, 0xa1, S11a1_GuardianList);
+		handler.UnregisterHandler(0x11, 0xa3, S11a3_RenameGuardian);
+		handler.UnregisterHandler(0x11, 0xa7, S11a7_IntoBattle);
+		handler.UnregisterHandler(0x11, 0xa8, S11a8_OutBattle);
+		handler.UnregisterHandler(0x11, 0xa9, S11a9_PutOnPet);
+		handler.UnregisterHandler(0x11, 0xaa, S11aa_UninstallPet);
 		guardianList.Clear();
 		guardianChipList.Clear();
 		curGuardianInfo = null;
 		battleGuardianInfo = null;
+	}
+
+	public void Send_C11a1_GuardianList()
+	{
+		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa1, new c2g.C_GuardianList.data()));
+	}
+
+	/// <summary>
+	/// The guardians and the fragments held (fragment IDs and counts side by side).
+	/// </summary>
+	private void S11a1_GuardianList(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_GuardianList.data data = _msg.GetPacketData<c2g.S_GuardianList.data>();
+		guardianList.Clear();
+		curGuardianInfo = null;
+		battleGuardianInfo = null;
+		guardianSystem.SetData(data.guardians, Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel);
+		guardianChipList.Clear();
+		for (int i = 0; i < data.chipIds.Count && i < data.chipCounts.Count; i++)
+		{
+			GuardianChip chip = new GuardianChip();
+			chip.SetData(data.chipIds[i], data.chipCounts[i], RefUniformItem.GetRef(PrizeType.GuardianChip, data.chipIds[i]));
+			guardianChipList.Add(chip);
+		}
+	}
+
+	private void S11a3_RenameGuardian(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_RenameGuardian.data data = _msg.GetPacketData<c2g.S_RenameGuardian.data>();
+		GuardianInfo guardian = GetGuardianInfoBySid(pendingSid);
+		if (data.result == (int)core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && guardian != null)
+		{
+			guardian.name = pendingName;
+			guardian.data.name = pendingName;
+		}
+	}
+
+	private void S11a7_IntoBattle(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_IntoBattle.data data = _msg.GetPacketData<c2g.S_IntoBattle.data>();
+		GuardianInfo guardian = GetGuardianInfoBySid(pendingSid);
+		if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && guardian != null)
+		{
+			if (battleGuardianInfo != null)
+			{
+				battleGuardianInfo.data.status = 0;
+			}
+			guardian.data.status = 1;
+			battleGuardianInfo = guardian;
+		}
+	}
+
+	private void S11a8_OutBattle(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_OutBattle.data data = _msg.GetPacketData<c2g.S_OutBattle.data>();
+		if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && battleGuardianInfo != null)
+		{
+			battleGuardianInfo.data.status = 0;
+			battleGuardianInfo = null;
+		}
+	}
+
+	/// <summary>
+	/// The guardian leaves the card that wore it and goes on the new one.
+	/// </summary>
+	private void S11a9_PutOnPet(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_PutOnPet.data data = _msg.GetPacketData<c2g.S_PutOnPet.data>();
+		GuardianInfo guardian = GetGuardianInfoBySid(pendingSid);
+		if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && guardian != null)
+		{
+			SetWearer(guardian, pendingCardSid);
+		}
+	}
+
+	private void S11aa_UninstallPet(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_UninstallPet.data data = _msg.GetPacketData<c2g.S_UninstallPet.data>();
+		GuardianInfo guardian = GetGuardianInfoBySid(pendingSid);
+		if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && guardian != null)
+		{
+			SetWearer(guardian, 0);
+		}
+	}
+
+	private void SetWearer(GuardianInfo _guardian, long _cardSid)
+	{
+		CardInfo old = Singleton<CardListMgr>.Instance.GetPlayerCardInfo((int)_guardian.data.cardId);
+		if (old != null)
+		{
+			old.eqipGuardian = null;
+		}
+		_guardian.data.cardId = _cardSid;
+		CardInfo card = Singleton<CardListMgr>.Instance.GetPlayerCardInfo((int)_cardSid);
+		if (card != null)
+		{
+			if (card.eqipGuardian != null)
+			{
+				card.eqipGuardian.data.cardId = 0;
+			}
+			card.eqipGuardian = _guardian;
+		}
 	}
 
 	/// <summary>
@@ -84,6 +207,8 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 
 	public void Send_ChangeGuardianName(long _sid, string _name)
 	{
+		pendingSid = _sid;
+		pendingName = _name;
 		c2g.C_RenameGuardian.data data = new c2g.C_RenameGuardian.data();
 		data.sId = _sid;
 		data.name = _name;
@@ -119,6 +244,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 	/// </summary>
 	public void Send_C11a7_IntoBattle(long _sid)
 	{
+		pendingSid = _sid;
 		c2g.C_IntoBattle.data data = new c2g.C_IntoBattle.data();
 		data.sId = _sid;
 		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xa7, data));
@@ -136,6 +262,8 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 	/// </summary>
 	public void Send_C11a9_PutOnPet(long _sid, long _cardSid)
 	{
+		pendingSid = _sid;
+		pendingCardSid = _cardSid;
 		c2g.C_PutOnPet.data data = new c2g.C_PutOnPet.data();
 		data.sId = _sid;
 		data.cardSid = _cardSid;
@@ -144,6 +272,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 
 	public void Send_C11aa_UninstallPet(long _sid)
 	{
+		pendingSid = _sid;
 		c2g.C_UninstallPet.data data = new c2g.C_UninstallPet.data();
 		data.sId = _sid;
 		Launch.session.Send(LoginMgr.MakePacket(0x11, 0xaa, data));

@@ -2,5 +2,6 @@ public enum GuideGroupType
 {
 	None,
 	Newbie,
-	Trigger
+	Trigger,
+	GUARDIAN
 }

@@ -311,6 +311,24 @@ public partial class ItemMgr
 		}
 	}
 
+	/// <summary>
+	/// How much of a cost the player holds, leaving out the piece of equipment _exceptSid (the one
+	/// being refined, say).
+	/// </summary>
+	public static int GetConsumeCount(PrizeType _type, int _id, long _exceptSid)
+	{
+		if (_type == PrizeType.Equip)
+		{
+			return Singleton<ItemMgr>.Instance.GetConsumeEquips(_id).FindAll(x => x.sId != _exceptSid).Count;
+		}
+		return GetConsumeCount(_type, _id);
+	}
+
+	public static int GetConsumeCount(RewardStruct _item, long _exceptSid = 0)
+	{
+		return GetConsumeCount(_item.ItemType, _item.ItemID, _exceptSid);
+	}
+
 	#endregion
 
 	#region gems and signets

@@ -15,6 +15,10 @@ public partial class StandInServer
         public Dictionary<int, List<core.CardSignetInfo.data>> signets = new Dictionary<int, List<core.CardSignetInfo.data>>();
         public Dictionary<string, c2g.S_GetCardTeam.data> teams = new Dictionary<string, c2g.S_GetCardTeam.data>();
         public Dictionary<int, List<core.MercenaryInfo.data>> leaders = new Dictionary<int, List<core.MercenaryInfo.data>>();
+        public Dictionary<int, List<core.GuardianInfo.data>> guardians = new Dictionary<int, List<core.GuardianInfo.data>>();
+        public Dictionary<int, Dictionary<int, int>> guardianChips = new Dictionary<int, Dictionary<int, int>>();
+        public Dictionary<int, List<int>> activeSignets = new Dictionary<int, List<int>>();
+        public Dictionary<int, KeyValuePair<int, int>> gemNext = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, int> enhanceGold = new Dictionary<int, int>();
         public Dictionary<int, int> levelExp = new Dictionary<int, int>();
         public Dictionary<int, int> cardExp = new Dictionary<int, int>();
@@ -34,6 +38,8 @@ public partial class StandInServer
         public List<core.CardInfo.data> Cards(int _uid) { return Of(cards, _uid); }
         public List<core.EquipInfo.data> Equips(int _uid) { return Of(equips, _uid); }
         public List<core.GemInfo.data> Gems(int _uid) { return Of(gems, _uid); }
+        public List<core.GuardianInfo.data> Guardians(int _uid) { return Of(guardians, _uid); }
+        public List<int> ActiveSignets(int _uid) { return Of(activeSignets, _uid); }
 
         public c2g.S_GetCardTeam.data Team(int _uid, int _type)
         {
@@ -97,6 +103,22 @@ public partial class StandInServer
                     }
                     case "leader":
                         Of(w.leaders, uid).Add(new core.MercenaryInfo.data { cid = int.Parse(f[2]), playerName = f[3], cardInfo = new core.CardInfo.data { sId = int.Parse(f[4]), refId = int.Parse(f[5]), level = int.Parse(f[6]), starLevel = int.Parse(f[7]) }, price = int.Parse(f[8]), commissionPercent = int.Parse(f[9]) });
+                        break;
+                    case "guardian":
+                        w.Guardians(uid).Add(new core.GuardianInfo.data { sid = long.Parse(f[2]), guardianId = int.Parse(f[3]), level = int.Parse(f[4]), name = f[5], cardId = long.Parse(f[6]), status = int.Parse(f[7]) });
+                        break;
+                    case "guardianchip":
+                        if (!w.guardianChips.ContainsKey(uid))
+                        {
+                            w.guardianChips[uid] = new Dictionary<int, int>();
+                        }
+                        w.guardianChips[uid][int.Parse(f[2])] = int.Parse(f[3]);
+                        break;
+                    case "signetactive":
+                        w.ActiveSignets(uid).Add(int.Parse(f[2]));
+                        break;
+                    case "gemnext":
+                        w.gemNext[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
                         break;
                     case "equipup":
                         w.enhanceGold[int.Parse(f[1])] = int.Parse(f[2]);
@@ -199,27 +221,210 @@ public partial class StandInServer
                 PutonEquip(conn, request.GetPacketData<c2g.C_PutonEquipSpecial.data>());
                 return true;
             case (22 << 16) | 2:
+                GemInfo(conn);
+                return true;
+            case (22 << 16) | 3:
+                SettingGemToSignet(conn, request.GetPacketData<c2g.C_SettingGemToSignet.data>());
+                return true;
+            case (22 << 16) | 5:
             {
-                c2g.S_GetGemInfo.data r = new c2g.S_GetGemInfo.data();
-                r.gems.AddRange(cardWorld.Gems(uid));
-                List<core.CardSignetInfo.data> signets;
-                if (cardWorld.signets.TryGetValue(uid, out signets))
+                int signet = request.GetPacketData<c2g.C_ActiveSignet.data>().signetRefid;
+                bool ok = signet != 0 && !cardWorld.ActiveSignets(uid).Contains(signet);
+                if (ok)
                 {
-                    foreach (core.CardSignetInfo.data s in signets)
-                    {
-                        core.CardSignetInfo.data signet = new core.CardSignetInfo.data { cardSid = s.cardSid, useSignetRefId = s.useSignetRefId };
-                        foreach (core.GemInfo.data gem in cardWorld.Gems(uid).FindAll(x => x.cardSid == s.cardSid))
-                        {
-                            signet.slots.Add(new core.SignetIndexInfo.data { index = gem.equipIndex, gemSID = (int)gem.gemSid, gemRefID = gem.gemRefID });
-                        }
-                        r.cardSignets.Add(signet);
-                    }
+                    cardWorld.ActiveSignets(uid).Add(signet);
+                    GemInfo(conn);
                 }
-                Reply(conn, 22, 2, r);
+                Reply(conn, 22, 5, new c2g.S_ActiveSignet.data { result = Result(ok) });
+                return true;
+            }
+            case (22 << 16) | 6:
+                UpgradeGem(conn, request.GetPacketData<c2g.C_UpgradeGem.data>());
+                return true;
+            case (22 << 16) | 7:
+            {
+                c2g.C_EquipSignet.data a = request.GetPacketData<c2g.C_EquipSignet.data>();
+                List<core.CardSignetInfo.data> signets = SignetsOf(uid);
+                core.CardSignetInfo.data signet = signets.Find(x => x.cardSid == a.cardSid);
+                c2g.S_EquipSignet.data r = new c2g.S_EquipSignet.data();
+                r.signetRefid = a.signetRefid;
+                bool ok = cardWorld.Cards(uid).Exists(x => x.sId == a.cardSid) && cardWorld.ActiveSignets(uid).Contains(a.signetRefid);
+                r.result = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                if (ok)
+                {
+                    if (signet == null)
+                    {
+                        signet = new core.CardSignetInfo.data { cardSid = a.cardSid };
+                        signets.Add(signet);
+                    }
+                    signet.useSignetRefId = a.signetRefid;
+                }
+                Reply(conn, 22, 7, r);
+                return true;
+            }
+            case (0x11 << 16) | 0xa1:
+            {
+                c2g.S_GuardianList.data r = new c2g.S_GuardianList.data();
+                r.guardians.AddRange(cardWorld.Guardians(uid));
+                Dictionary<int, int> chips;
+                if (cardWorld.guardianChips.TryGetValue(uid, out chips))
+                {
+                    r.chipIds.AddRange(chips.Keys);
+                    r.chipCounts.AddRange(chips.Values);
+                }
+                Reply(conn, 0x11, 0xa1, r);
+                return true;
+            }
+            case (0x11 << 16) | 0xa3:
+            {
+                c2g.C_RenameGuardian.data a = request.GetPacketData<c2g.C_RenameGuardian.data>();
+                core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.sid == a.sId);
+                bool ok = guardian != null && !string.IsNullOrEmpty(a.name) && a.name.Length <= 7;
+                if (ok)
+                {
+                    guardian.name = a.name;
+                }
+                Reply(conn, 0x11, 0xa3, new c2g.S_RenameGuardian.data { result = (int)(ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED) });
+                return true;
+            }
+            case (0x11 << 16) | 0xa7:
+            {
+                core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.sid == request.GetPacketData<c2g.C_IntoBattle.data>().sId);
+                if (guardian != null)
+                {
+                    cardWorld.Guardians(uid).ForEach(x => x.status = 0);
+                    guardian.status = 1;
+                }
+                Reply(conn, 0x11, 0xa7, new c2g.S_IntoBattle.data { result = Result(guardian != null) });
+                return true;
+            }
+            case (0x11 << 16) | 0xa8:
+            {
+                core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.status == 1);
+                if (guardian != null)
+                {
+                    guardian.status = 0;
+                }
+                Reply(conn, 0x11, 0xa8, new c2g.S_OutBattle.data { result = Result(guardian != null) });
+                return true;
+            }
+            case (0x11 << 16) | 0xa9:
+            {
+                c2g.C_PutOnPet.data a = request.GetPacketData<c2g.C_PutOnPet.data>();
+                core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.sid == a.sId);
+                bool ok = guardian != null && cardWorld.Cards(uid).Exists(x => x.sId == a.cardSid);
+                if (ok)
+                {
+                    cardWorld.Guardians(uid).FindAll(x => x.cardId == a.cardSid).ForEach(x => x.cardId = 0);
+                    guardian.cardId = a.cardSid;
+                }
+                Reply(conn, 0x11, 0xa9, new c2g.S_PutOnPet.data { result = Result(ok) });
+                return true;
+            }
+            case (0x11 << 16) | 0xaa:
+            {
+                core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.sid == request.GetPacketData<c2g.C_UninstallPet.data>().sId && x.cardId != 0);
+                if (guardian != null)
+                {
+                    guardian.cardId = 0;
+                }
+                Reply(conn, 0x11, 0xaa, new c2g.S_UninstallPet.data { result = Result(guardian != null) });
                 return true;
             }
         }
         return false;
+    }
+
+    private static core.ProtoEnum.GeneralErrorResult Result(bool _ok)
+    {
+        return _ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+    }
+
+    private List<core.CardSignetInfo.data> SignetsOf(int _uid)
+    {
+        List<core.CardSignetInfo.data> signets;
+        if (!cardWorld.signets.TryGetValue(_uid, out signets))
+        {
+            signets = new List<core.CardSignetInfo.data>();
+            cardWorld.signets[_uid] = signets;
+        }
+        return signets;
+    }
+
+    /// <summary>
+    /// The gems, the unlocked signets and each card's signet with the gems set in it.
+    /// </summary>
+    private void GemInfo(Connection conn)
+    {
+        c2g.S_GetGemInfo.data r = new c2g.S_GetGemInfo.data();
+        r.activeSignets.AddRange(cardWorld.ActiveSignets(conn.uid));
+        r.gems.AddRange(cardWorld.Gems(conn.uid));
+        List<core.CardSignetInfo.data> signets;
+        if (cardWorld.signets.TryGetValue(conn.uid, out signets))
+        {
+            foreach (core.CardSignetInfo.data s in signets)
+            {
+                core.CardSignetInfo.data signet = new core.CardSignetInfo.data { cardSid = s.cardSid, useSignetRefId = s.useSignetRefId };
+                foreach (core.GemInfo.data gem in cardWorld.Gems(conn.uid).FindAll(x => x.cardSid == s.cardSid))
+                {
+                    signet.slots.Add(new core.SignetIndexInfo.data { index = gem.equipIndex, gemSID = (int)gem.gemSid, gemRefID = gem.gemRefID });
+                }
+                r.cardSignets.Add(signet);
+            }
+        }
+        Reply(conn, 22, 2, r);
+    }
+
+    /// <summary>
+    /// The gems of the list go in the card's signet slot by slot (0 leaves a slot empty); a gem
+    /// another card held leaves it.
+    /// </summary>
+    private void SettingGemToSignet(Connection conn, c2g.C_SettingGemToSignet.data a)
+    {
+        if (!cardWorld.Cards(conn.uid).Exists(x => x.sId == a.cardSid))
+        {
+            return;
+        }
+        List<core.GemInfo.data> gems = cardWorld.Gems(conn.uid);
+        gems.FindAll(x => x.cardSid == a.cardSid).ForEach(x => { x.cardSid = 0; x.equipIndex = 0; });
+        for (int i = 0; i < a.gemSids.Count; i++)
+        {
+            core.GemInfo.data gem = gems.Find(x => x.gemSid == a.gemSids[i]);
+            if (gem != null)
+            {
+                gem.cardSid = a.cardSid;
+                gem.equipIndex = i + 1;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The gems spent (the player's, neither the gem itself nor one set in a signet) become its
+    /// experience; it becomes the next gem of its line while the experience reaches the step.
+    /// </summary>
+    private void UpgradeGem(Connection conn, c2g.C_UpgradeGem.data a)
+    {
+        List<core.GemInfo.data> gems = cardWorld.Gems(conn.uid);
+        core.GemInfo.data gem = gems.Find(x => x.gemSid == a.goadJewelSid);
+        List<core.GemInfo.data> spent = a.stuffSidList.ConvertAll(sid => gems.Find(x => x.gemSid == sid));
+        bool ok = gem != null && spent.Count > 0 && !spent.Exists(x => x == null || x == gem || x.cardSid != 0);
+        if (ok)
+        {
+            foreach (core.GemInfo.data s in spent)
+            {
+                KeyValuePair<int, int> worth;
+                gem.exp += s.exp + (cardWorld.gemNext.TryGetValue(s.gemRefID, out worth) ? worth.Value / 2 : 0);
+                gems.Remove(s);
+            }
+            KeyValuePair<int, int> next;
+            while (cardWorld.gemNext.TryGetValue(gem.gemRefID, out next) && gem.exp >= next.Value)
+            {
+                gem.exp -= next.Value;
+                gem.gemRefID = next.Key;
+            }
+            GemInfo(conn);
+        }
+        Reply(conn, 22, 6, new c2g.S_UpgradeGem.data { result = Result(ok) });
     }
 
     /// <summary>

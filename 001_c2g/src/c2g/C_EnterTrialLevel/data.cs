@@ -1,5 +1,6 @@
-namespace c2g.C_SynthesisRune
+namespace c2g.C_EnterTrialLevel
 {
+	
 	/// <summary>
 	/// Fields as the client code fills and reads them.
 	/// </summary>
@@ -7,27 +8,27 @@ namespace c2g.C_SynthesisRune
 	public class data : global::ProtoBuf.IExtensible
 	{
 		public data() {}
-
-		private int _runeId = default(int);
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"runeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		
+		private int _type = default(int);
 		[global::System.ComponentModel.DefaultValue(default(int))]
-		public int runeId
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int type
 		{
-			get { return _runeId; }
-			set { _runeId = value; }
+			get { return _type; }
+			set { _type = value; }
 		}
-
-		private int _count = default(int);
-		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		
+		private int _difficulty = default(int);
 		[global::System.ComponentModel.DefaultValue(default(int))]
-		public int count
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"difficulty", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int difficulty
 		{
-			get { return _count; }
-			set { _count = value; }
+			get { return _difficulty; }
+			set { _difficulty = value; }
 		}
-
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
+	
 }
