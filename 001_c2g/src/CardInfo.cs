@@ -24,8 +24,6 @@ public class CardInfo
 	/// </summary>
 	public int exp;
 
-	public int leaderSkillLv;
-
 	/// <summary>
 	/// The owner's name, for a card another player lends.
 	/// </summary>
@@ -35,10 +33,6 @@ public class CardInfo
 	/// True for a card chip drawn in place of a card.
 	/// </summary>
 	public bool isChipData;
-
-	public CardStarLang starLangInfo = new CardStarLang();
-
-	public int activeSkillLv = 1;
 
 	/// <summary>
 	/// The camp skills of the team the card fights in.
@@ -112,7 +106,6 @@ public class CardInfo
 		starLevel = _data.starLevel;
 		quality = _data.quality;
 		exp = _data.exp;
-		leaderSkillLv = _data.leaderSkillLv;
 		cardData = RefCard.GetCardData(_data.refId);
 		leaderSkillLv = System.Math.Max(1, _data.leaderSkillLv);
 	}
@@ -176,22 +169,6 @@ public class CardInfo
 			eqipGuardian = new GuardianInfo();
 			eqipGuardian.SetData(pet, _teamLevel);
 		}
-	}
-
-	/// <summary>
-	/// The convergence partner among the cards given: the first of the card's convergence heroes
-	/// that stands among them; 0 when none does.
-	/// </summary>
-	public int CheckFireConvergenceSkill(List<int> _cardIds, bool _showTip)
-	{
-		foreach (int id in cardData.ConvergenceHeroID)
-		{
-			if (_cardIds.Contains(id))
-			{
-				return id;
-			}
-		}
-		return 0;
 	}
 
 	/// <summary>

@@ -12,6 +12,13 @@ public partial class ItemMgr
 	/// </summary>
 	public List<SignetInfo> signetList = new List<SignetInfo>();
 
+	/// <summary>
+	/// The player's gems by sid, and how many the bag takes (the settings give it).
+	/// </summary>
+	public Dictionary<long, GemInfo> gemInfoList = new Dictionary<long, GemInfo>();
+
+	public int limitGemNum;
+
 
 	public void InitCards()
 	{
@@ -58,6 +65,19 @@ public partial class ItemMgr
 		default:
 			return EquipType.None;
 		}
+	}
+
+	public EquipInfo GetEquipInfo(long _sid)
+	{
+		return equipList.Find(x => x.sId == _sid);
+	}
+
+	/// <summary>
+	/// The pieces in the bag, worn by no card.
+	/// </summary>
+	public int GetAllUnEquipedCount()
+	{
+		return equipList.FindAll(x => x.equipCardId == 0).Count;
 	}
 
 	/// <summary>
@@ -343,6 +363,14 @@ public partial class ItemMgr
 		return gem;
 	}
 
+	/// <summary>
+	/// "gems held/gem bag size".
+	/// </summary>
+	public string GemCountView()
+	{
+		return string.Format("{0}/{1}", gemInfoList.Count, limitGemNum);
+	}
+
 	public SignetInfo GetSignetInfo(int _refId)
 	{
 		return signetList.Find(x => x.refId == _refId);
@@ -464,6 +492,14 @@ public partial class ItemMgr
 			}
 		}
 		return GetItemCount(PrizeType.Gold, 0) >= rune.CostGold * lack;
+	}
+
+	public void Send_SynthesisRune(int _runeId, int _count)
+	{
+		c2g.C_SynthesisRune.data data = new c2g.C_SynthesisRune.data();
+		data.runeId = _runeId;
+		data.count = _count;
+		Launch.session.Send(LoginMgr.MakePacket(8, 98, data));
 	}
 
 	/// <summary>
