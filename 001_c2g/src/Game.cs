@@ -37,6 +37,12 @@ public class Game : Singleton<Game>
         Singleton<CostArenaMgr>.Instance.Init();
         Singleton<HonorArenaMgr>.Instance.Init();
         PluginSingleton<LadderArenaMgr>.Instance.Init();
+        Singleton<ArenaMgr>.Instance.Init();
+        Singleton<ArenaCombatMgr>.Instance.Init();
+        Singleton<SkyArenaMgr>.Instance.Init();
+        Singleton<OtherPlayerMgr>.Instance.Init();
+        Singleton<CombatMgr>.Instance.Init();
+        PluginSingleton<MazeMgr>.Instance.Init();
         PluginSingleton<RankDataMgr>.Instance.Init();
         Singleton<GuildMgr>.Instance.Init();
         Singleton<WorldBossMgr>.Instance.Init();
@@ -47,6 +53,7 @@ public class Game : Singleton<Game>
         Singleton<ThirdAnniversaryMgr>.Instance.Init();
         PluginSingleton<ThreeMatchGemMgr>.Instance.Init();
         Singleton<DungeonCreatMgr>.Instance.Init();
+        PluginSingleton<NoahPassAuditionMgr>.Instance.Init();
     }
 
     public void Clear()
@@ -69,6 +76,7 @@ public class Game : Singleton<Game>
         Singleton<GameGuideMgr>.Instance.Clear();
         PluginSingleton<ActivityMgr>.Instance.Clear();
         Singleton<ActivityTDMgr>.Instance.Clear();
+        PluginSingleton<NoahPassAuditionMgr>.Instance.Clear();
         Singleton<OnlineRewardMgr>.Instance.Clear();
         Singleton<LevelMgr>.Instance.Clear();
         Singleton<BossLevelMgr>.Instance.Clear();
@@ -80,6 +88,12 @@ public class Game : Singleton<Game>
         Singleton<CostArenaMgr>.Instance.Clear();
         Singleton<HonorArenaMgr>.Instance.Clear();
         PluginSingleton<LadderArenaMgr>.Instance.Clear();
+        Singleton<ArenaMgr>.Instance.Clear();
+        Singleton<ArenaCombatMgr>.Instance.Clear();
+        Singleton<SkyArenaMgr>.Instance.Clear();
+        Singleton<OtherPlayerMgr>.Instance.Clear();
+        Singleton<CombatMgr>.Instance.Clear();
+        PluginSingleton<MazeMgr>.Instance.Clear();
         PluginSingleton<RankDataMgr>.Instance.Clear();
         Singleton<GuildMgr>.Instance.Clear();
         Singleton<WorldBossMgr>.Instance.Clear();
