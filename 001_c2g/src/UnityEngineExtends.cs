@@ -24,6 +24,17 @@ public static class UnityEngineExtends
         EventDelegate.Remove(_list, _call);
     }
 
+    /// <summary>
+    /// Sets the speed of every animator under the object.
+    /// </summary>
+    public static void ChangeObjectAnimSpeed(this GameObject _go, float _speed)
+    {
+        foreach (Animator animator in _go.GetComponentsInChildren<Animator>(true))
+        {
+            animator.speed = _speed;
+        }
+    }
+
     public static void DoNothing() { }
 
     /// <summary>
@@ -129,6 +140,47 @@ public static class UnityEngineExtends
     public static void ResetTween(this Component _com, bool _children = true)
     {
         _com.gameObject.ResetTween(_children);
+    }
+
+    /// <summary>
+    /// A child of the object made from a prefab, as NGUITools.AddChild makes it.
+    /// </summary>
+    public static GameObject AddChild(this GameObject _parent, GameObject _prefab)
+    {
+        return NGUITools.AddChild(_parent, _prefab);
+    }
+
+    /// <summary>
+    /// The child at a path under another object of the same window.
+    /// </summary>
+    public static T GetChildControl<T>(this GameObject _go, GameObject _parent, string _path) where T : Component
+    {
+        return _parent.GetChildControl<T>(_path);
+    }
+
+    /// <summary>
+    /// Runs the action once every tween on the object (and its children) has finished; at once when
+    /// there is none.
+    /// </summary>
+    public static void TweenFinishAction(this GameObject _go, bool _children, EventDelegate.Callback _action)
+    {
+        UITweener[] tweens = Tweens(_go, _children);
+        if (tweens.Length == 0)
+        {
+            _action();
+            return;
+        }
+        int left = tweens.Length;
+        foreach (UITweener tween in tweens)
+        {
+            EventDelegate.Add(tween.onFinished, () =>
+            {
+                if (--left == 0)
+                {
+                    _action();
+                }
+            }, true);
+        }
     }
 
     static UITweener[] Tweens(GameObject _go, bool _children)

@@ -63,7 +63,7 @@ CREATE TABLE "RefLadderGrade" ("ID" INTEGER PRIMARY KEY, "LadderLevel" INTEGER, 
 CREATE TABLE "RefLadderLevelLimit" ("Type" TEXT PRIMARY KEY, "LevelLowerLimit" INTEGER, "LevelUpperLimit" INTEGER);
 CREATE TABLE "RefLadderSeasonPrize" ("ID" INTEGER PRIMARY KEY, "Season" INTEGER, "Type" TEXT, "RewardName" TEXT, "MailID" INTEGER);
 CREATE TABLE "RefLanguage" ("Key" TEXT PRIMARY KEY, "Text" TEXT);
-CREATE TABLE "RefLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "Name" TEXT, "Intro" TEXT, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BossID" INTEGER, "Monsters" TEXT, "Energy" INTEGER, "Reward" INTEGER, "ElementType" TEXT, "LevelType" TEXT, "DayRepeat" INTEGER);
+CREATE TABLE "RefLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "Name" TEXT, "Intro" TEXT, "SceneName" TEXT, "StaticPos" TEXT, "BirthPos" TEXT, "BossID" INTEGER, "Monsters" TEXT, "Energy" INTEGER, "Reward" INTEGER, "ElementType" TEXT, "LevelType" TEXT, "DayRepeat" INTEGER, "UseCampType" TEXT);
 CREATE TABLE "RefLevelCondition" ("ID" INTEGER PRIMARY KEY, "Condition" TEXT, "ArgumentList" TEXT, "Comment" TEXT, "FailCondition" TEXT, "GiveStar" TEXT, "TeamLevel" INTEGER, "VipLevel" INTEGER);
 CREATE TABLE "RefLevelTower" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "ConditionIDList" TEXT, "BuffList" TEXT, "Group" INTEGER, "IsBoss" TEXT, "ActivityCount" INTEGER, "Reward" INTEGER, "ShowLevel" INTEGER, "MonsterLevel" INTEGER);
 CREATE TABLE "RefLoadingTips" ("TipsID" TEXT PRIMARY KEY, "BGName" TEXT, "Tips" TEXT);
@@ -91,7 +91,7 @@ CREATE TABLE "RefRichRiskReward" ("ID" INTEGER PRIMARY KEY, "RewardId" TEXT, "Le
 CREATE TABLE "RefRichRiskScoreReward" ("ID" INTEGER PRIMARY KEY, "Score" INTEGER, "ItemList" TEXT, "ItemCountList" TEXT);
 CREATE TABLE "RefRoleName" ("ID" INTEGER PRIMARY KEY, "FirstName" TEXT, "LastName" TEXT);
 CREATE TABLE "RefRune" ("ID" INTEGER PRIMARY KEY, "Name" TEXT, "Quality" TEXT, "StarLevel" INTEGER, "NeedLevel" INTEGER, "AttributeType" TEXT, "AttributeValue" TEXT, "CostMaterialList" TEXT, "CostCountList" TEXT, "CostGold" INTEGER, "ChipToRune" INTEGER, "MergeNeedCount" INTEGER);
-CREATE TABLE "RefSearchLevel" ("ID" INTEGER PRIMARY KEY, "NextID" INTEGER, "Name" TEXT, "OpenLv" INTEGER, "LevelRewardTip" TEXT, "BossRewardTip" TEXT);
+CREATE TABLE "RefSearchLevel" ("ID" INTEGER PRIMARY KEY, "NextID" INTEGER, "Name" TEXT, "OpenLv" INTEGER, "LevelRewardTip" TEXT, "BossRewardTip" TEXT, "BossID" INTEGER, "Intro" TEXT);
 CREATE TABLE "RefSearchLevelReward" ("ID" INTEGER PRIMARY KEY, "RewardType" TEXT, "RewardTypeSS" INTEGER, "RewardTypeSSTip" TEXT);
 CREATE TABLE "RefSignInInfo" ("Month" INTEGER PRIMARY KEY, "VIPRewardCountList" TEXT);
 CREATE TABLE "RefSignet" ("ID" INTEGER PRIMARY KEY, "Icon" TEXT, "Name" TEXT, "Quality" TEXT, "ActivationUniItem" INTEGER, "ActivationCondition" TEXT, "ActivationAttribute" TEXT, "ActivationValue" TEXT, "Description" TEXT, "IsDisplay" TEXT, "IsUnlock" TEXT);
