@@ -11,7 +11,6 @@ using UnityEngine;
 /// </summary>
 public class GuildTDMgr : Singleton<GuildTDMgr>
 {
-    public static Action<TDMineInfo> onMineDone;
     public int useTdTimes;
     public List<TDMineInfo> tdMineInfos = new List<TDMineInfo>();
     public int lastRefMineId = 0;
@@ -38,7 +37,6 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         {
             teamDatas_Temp[i] = new CardTeamData((TeamType)(9 + i));
         }
-        EventDelegate.Add(WindowManager.Instance.onUpdate, OnRefreshTime);
     }
 
     public void Clear()
@@ -50,7 +48,6 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x23, S1223_QueryDefenceRecordList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x24, S1224_QueryDefenceRecordDetail);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x26, S1226_GuildTD_ObtainMine);
-        EventDelegate.Remove(WindowManager.Instance.onUpdate, OnRefreshTime);
         tdMineInfos.Clear();
         recordList.Clear();
         currentCollect = new TDMineInfo();
@@ -94,11 +91,11 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
     }
 
     /// <summary>
-    /// The card defends one of the player's mines.
+    /// True when the card garrisons one of the player's mines.
     /// </summary>
-    public bool IsExistTDDefenceTeamBySid(int _cardSid)
+    public bool IsExistTDDefenceTeamBySid(int _sid)
     {
-        return tdMineInfos.Exists(mine => mine.GetSelfGarrisonCards().Contains(_cardSid));
+        return tdMineInfos.Exists(mine => mine.GetSelfGarrisonCards().Contains(_sid));
     }
 
     public bool IsExistTDTeamBySid(int _sid)
@@ -138,24 +135,6 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         int addPrice = RefFactor.GetRefFactor("TD_SearchMineCost_Adv").Value;
         int limitPrice = RefFactor.GetRefFactor("TD_SearchMineCost_UpLim").Value;
         return Mathf.Min(basePrice + addPrice * useTdTimes, limitPrice);
-    }
-
-    /// <summary>
-    /// A collecting mine whose time is over is done, once.
-    /// </summary>
-    private void OnRefreshTime()
-    {
-        foreach (TDMineInfo mineInfo in tdMineInfos)
-        {
-            if (mineInfo.mineId > 0 && mineInfo.status == TDMineStatus.Collecting && DateTime.Now > mineInfo.endTime)
-            {
-                mineInfo.status = TDMineStatus.Done;
-                if (onMineDone != null)
-                {
-                    onMineDone(mineInfo);
-                }
-            }
-        }
     }
 
     private void RefreshMineInfo(core.TDMineInfo.data _data)

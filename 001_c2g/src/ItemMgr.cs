@@ -22,6 +22,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 
 	public void Init()
 	{
+		InitCards();
 	}
 
 	public void Clear()
@@ -33,6 +34,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		equipChipList.Clear();
 		itemChipList.Clear();
 		checkedItems.Clear();
+		ClearCards();
 	}
 
 	private static int GetCount(Dictionary<int, int> _list, int _id)
