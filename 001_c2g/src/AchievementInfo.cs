@@ -6,4 +6,27 @@ public class AchievementInfo
 	public RefAchievement refData;
 
 	public core.AchieveInfo.data data;
+
+	/// <summary>
+	/// The achievement's name, in the player's language.
+	/// </summary>
+	public string title
+	{
+		get { return GameMessage.GetLang(refData.AchieveName.ToString()); }
+	}
+
+	/// <summary>
+	/// True when a prize of this achievement waits to be picked up.
+	/// </summary>
+	public bool CheckHasPrize()
+	{
+		foreach (core.AchievementPrize.data prize in PluginSingleton<AchivementMgr>.Instance.achievePrizes.Values)
+		{
+			if (prize.achieveId == refData.ID)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
 }

@@ -5,7 +5,7 @@ using CrystalNetClient;
 /// <summary>
 /// Achievements (main tasks, achievements, activity tasks) and the prizes waiting to be picked up.
 /// </summary>
-public class AchivementMgr : PluginSingleton<AchivementMgr>
+public partial class AchivementMgr : PluginSingleton<AchivementMgr>
 {
 	public Dictionary<int, AchievementInfo> achieves = new Dictionary<int, AchievementInfo>();
 

@@ -7,7 +7,7 @@ using CrystalNetClient;
 /// Activities: how each one's icon shows (hidden, silent, flashing) as the server sends it, and
 /// the reward for updating the client.
 /// </summary>
-public class ActivityMgr : PluginSingleton<ActivityMgr>
+public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 {
 	/// <summary>
 	/// Raised when the client-update reward icon shows or hides.
@@ -27,6 +27,62 @@ public class ActivityMgr : PluginSingleton<ActivityMgr>
 	public RankActivityInfo powerRankInfo = new RankActivityInfo();
 
 	public RankActivityInfo levelRankInfo = new RankActivityInfo();
+
+	/// <summary>
+	/// The happy-seven (first seven days) activity: its dates and the day it is on.
+	/// </summary>
+	public OpenServer7DayInfo sevenDayInfo = new OpenServer7DayInfo();
+
+	/// <summary>
+	/// The board game's score rewards.
+	/// </summary>
+	public List<StageRewardInfo> richriskScoreRewards = new List<StageRewardInfo>();
+
+	/// <summary>
+	/// The treasure hunt's panel.
+	/// </summary>
+	public TreasureInfo treasurePanelInfo = new TreasureInfo();
+
+	/// <summary>
+	/// The rewards of the group-buy package being bought, shown when the purchase is done.
+	/// </summary>
+	public List<RewardStruct> limitGroupBuyRewardList = new List<RewardStruct>();
+
+	/// <summary>
+	/// The divination discount while its activity runs.
+	/// </summary>
+	public core.YYBDCActivityInfo.data divinationRebate = new core.YYBDCActivityInfo.data();
+
+	/// <summary>
+	/// The step of the step-up draw, and each step's price.
+	/// </summary>
+	public int divinationStep;
+
+	public List<StepUpDivinationAward> divinationStepList = new List<StepUpDivinationAward>();
+
+	/// <summary>
+	/// The VIP gift's rewards.
+	/// </summary>
+	public List<core.VipActivityAward.data> vaAward = new List<core.VipActivityAward.data>();
+
+	/// <summary>
+	/// The double-experience rates of normal and difficult levels, in percent (0: off).
+	/// </summary>
+	public int DobleNormalExp;
+
+	public int DobleDifficultExp;
+
+	/// <summary>
+	/// The card that scores more in the mine defence, and the one that deals more damage to bosses.
+	/// </summary>
+	public int scoreCardId;
+
+	public int mulDamageCardId;
+
+	/// <summary>
+	/// The mine-defence activity points the player may use.
+	/// </summary>
+	public int stdActivity;
 
 	public void Init()
 	{
@@ -84,6 +140,49 @@ public class ActivityMgr : PluginSingleton<ActivityMgr>
 			}
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// True while the activity of that kind shows its icon flashing: something waits to be done.
+	/// </summary>
+	public bool CheckHasActivityTODO(eActivityType _type)
+	{
+		switch (_type)
+		{
+		case eActivityType.eAT_HappySevenDay:
+			return GetIconShowType(ActivityType.OpenServer7Days) == core.ProtoEnum.IconShowType.FALSH;
+		case eActivityType.eAT_TreasureHunt:
+			return GetIconShowType(ActivityType.SearchLevelActivity) == core.ProtoEnum.IconShowType.FALSH;
+		default:
+			return false;
+		}
+	}
+
+	public void Send_OpenActivityPanel(int _activityId)
+	{
+		Launch.session.Send(make_C0c10_OpenActivityPanel.Make(_activityId));
+	}
+
+	public void Send_C0ca1_GroupBuyingPurchase(int _gid, int _count)
+	{
+		Launch.session.Send(make_C0ca1_GroupBuyingPurchase.Make(_gid, _count));
+	}
+
+	public void Send_C0c97_SubmitTreasureHunt(int _opType)
+	{
+		Launch.session.Send(make_C0c97_TreasureHuntSubmit.Make(_opType));
+	}
+
+	/// <summary>
+	/// The step-up draw's step (its price); the last step past the end.
+	/// </summary>
+	public StepUpDivinationAward GetStepUpData(int _step)
+	{
+		if (divinationStepList.Count == 0)
+		{
+			return new StepUpDivinationAward();
+		}
+		return divinationStepList[Math.Min(Math.Max(_step, 0), divinationStepList.Count - 1)];
 	}
 
 	/// <summary>

@@ -39,6 +39,14 @@ public class GetRewardWindow : BaseWindowWrapper<GetRewardWindow>
         rewardGrid.repositionNow = true;
     }
 
+    /// <summary>
+    /// The rewards of a reward row.
+    /// </summary>
+    public void SetData(int _rewardId)
+    {
+        SetData(RefReward.GetRewardList(_rewardId));
+    }
+
     public void SetCombineData(IList<RewardStruct> _rewards)
     {
         List<RewardStruct> combined = new List<RewardStruct>();

@@ -16,6 +16,16 @@ public class RankRewardInfo
 		SetData(_rewards, _rank, _rank);
 	}
 
+	public void SetData(List<core.UniformItem.data> _items, int _rank)
+	{
+		SetData(RefReward.GetRewardList(_items), _rank, _rank);
+	}
+
+	public void SetData(List<core.UniformItem.data> _items, int _minRank, int _maxRank)
+	{
+		SetData(RefReward.GetRewardList(_items), _minRank, _maxRank);
+	}
+
 	public void SetData(List<RewardStruct> _rewards, int _minRank, int _maxRank)
 	{
 		rewardList = _rewards;

@@ -131,6 +131,11 @@ public class RefReward : SQLDataBase<int, RefReward>
         return Unstack(GetRewardList(_rewardIds));
     }
 
+    public static List<RewardStruct> GetRewardList_Unstacked(List<core.UniformItem.data> _items)
+    {
+        return Unstack(GetRewardList(_items));
+    }
+
     /// <summary>
     /// How much of _type the reward gives in all.
     /// </summary>
