@@ -2,47 +2,58 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Choosing the player's head picture: the pictures of the cards the player owns; a click makes
-/// it the player's picture.
+/// Picks the player's head from the icons he owns (default, hero and awakened heads); a click
+/// asks the server to change it.
 /// </summary>
 public class PlayerChangeHeadPicWindow : BaseWindowWrapper<PlayerChangeHeadPicWindow>
 {
-    UIGrid iconGrid;
-    List<BagItemGroup> icons = new List<BagItemGroup>();
+    UIGrid grid;
+    GameObject iconTemp;
+    List<GameObject> icons = new List<GameObject>();
 
     protected override void OnInitUIControlLogic()
     {
         base.OnInitUIControlLogic();
-        iconGrid = uiPrefab.GetChildControl<UIGrid>("UISv_Icon/Panel/Grid");
-        EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Out").onClick, DoClose);
+        grid = uiPrefab.GetChildControl<UIGrid>("UISv_Icon/Panel/UIGrid");
+        iconTemp = uiPrefab.GetChildControl<Transform>("UISv_Icon/Prefab_Icon").gameObject;
+        iconTemp.SetActive(false);
+        EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, DoClose);
     }
 
     protected override void OnPreOpen()
     {
         base.OnPreOpen();
-        List<RefPlayerHeaderIcon> list = RefPlayerHeaderIcon.GetAll().FindAll(
-            icon => Singleton<CardListMgr>.Instance.cardList.Exists(card => card.cardData != null && card.cardData.ID == icon.CardId));
-        for (int i = 0; i < list.Count; i++)
+        EventDelegate.Add(Launch.OnClickReturn, DoClose);
+        foreach (GameObject icon in icons)
         {
-            if (i >= icons.Count)
+            UnityEngineExtends.Destroy(icon);
+        }
+        icons.Clear();
+        for (byte type = (byte)PlayerIconType.Default; type <= (byte)PlayerIconType.Awaken; type++)
+        {
+            foreach (int rid in Singleton<GameSettingMgr>.Instance.GetHeaderIconList(type))
             {
-                BagItemGroup group = new BagItemGroup();
-                group.InitGroup(NGUITools.AddChild(iconGrid.gameObject, Singleton<CommonControlMgr>.Instance.PrefabItem));
-                icons.Add(group);
+                GameObject icon = NGUITools.AddChild(grid.gameObject, iconTemp);
+                icon.SetActive(true);
+                icon.name = "Icon_" + rid;
+                RefIcon.SetSprite(icon.GetChildControl<UISprite>("Spt_Icon"), rid);
+                int id = rid;
+                EventDelegate.Set(icon.GetChildControl<UIButton>("Btn_Select").onClick, () => OnSelect(id));
+                icons.Add(icon);
             }
-            int cardId = list[i].CardId;
-            icons[i].parent.SetActive(true);
-            icons[i].SetData(new RewardStruct(PrizeType.Card, cardId), false);
-            icons[i].SetOnClickCall(() =>
-            {
-                Singleton<GameSettingMgr>.Instance.SendChangePlayerIcon(cardId);
-                DoClose();
-            });
         }
-        for (int i = list.Count; i < icons.Count; i++)
-        {
-            icons[i].parent.SetActive(false);
-        }
-        iconGrid.repositionNow = true;
+        grid.repositionNow = true;
+    }
+
+    protected override void OnPreClose()
+    {
+        base.OnPreClose();
+        EventDelegate.Remove(Launch.OnClickReturn, DoClose);
+    }
+
+    void OnSelect(int _rid)
+    {
+        Singleton<GameSettingMgr>.Instance.SendChangePlayerIcon(_rid);
+        DoClose();
     }
 }
