@@ -53,6 +53,7 @@ public class Game : Singleton<Game>
         Singleton<ThirdAnniversaryMgr>.Instance.Init();
         PluginSingleton<ThreeMatchGemMgr>.Instance.Init();
         Singleton<DungeonCreatMgr>.Instance.Init();
+        PluginSingleton<NoahPassAuditionMgr>.Instance.Init();
     }
 
     public void Clear()
@@ -75,6 +76,7 @@ public class Game : Singleton<Game>
         Singleton<GameGuideMgr>.Instance.Clear();
         PluginSingleton<ActivityMgr>.Instance.Clear();
         Singleton<ActivityTDMgr>.Instance.Clear();
+        PluginSingleton<NoahPassAuditionMgr>.Instance.Clear();
         Singleton<OnlineRewardMgr>.Instance.Clear();
         Singleton<LevelMgr>.Instance.Clear();
         Singleton<BossLevelMgr>.Instance.Clear();

@@ -44,4 +44,9 @@ public class RankRewardInfo
 		}
 		return _a.minRank.CompareTo(_b.minRank);
 	}
+
+	public static int SortRankReward(RankRewardInfo _a, RankRewardInfo _b)
+	{
+		return SortDivinationReward(_a, _b);
+	}
 }
