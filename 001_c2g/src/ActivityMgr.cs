@@ -32,7 +32,6 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public RankActivityInfo levelRankInfo = new RankActivityInfo();
 
 	/// <summary>
-<<<<<<< HEAD
 	/// The happy-seven (first seven days) activity: its dates and the day it is on.
 	/// </summary>
 	public OpenServer7DayInfo sevenDayInfo = new OpenServer7DayInfo();
@@ -41,11 +40,6 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	/// The board game's score rewards.
 	/// </summary>
 	public List<StageRewardInfo> richriskScoreRewards = new List<StageRewardInfo>();
-
-	/// <summary>
-	/// The treasure hunt's panel.
-	/// </summary>
-	public TreasureInfo treasurePanelInfo = new TreasureInfo();
 
 	/// <summary>
 	/// The rewards of the group-buy package being bought, shown when the purchase is done.
@@ -70,17 +64,13 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public List<core.VipActivityAward.data> vaAward = new List<core.VipActivityAward.data>();
 
 	/// <summary>
-	/// The double-experience rates of normal and difficult levels, in percent (0: off).
-=======
 	/// The double-experience rates of normal and elite levels, in percent (0 when off).
->>>>>>> main
 	/// </summary>
 	public int DobleNormalExp;
 
 	public int DobleDifficultExp;
 
 	/// <summary>
-<<<<<<< HEAD
 	/// The card that scores more in the mine defence, and the one that deals more damage to bosses.
 	/// </summary>
 	public int scoreCardId;
@@ -91,7 +81,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	/// The mine-defence activity points the player may use.
 	/// </summary>
 	public int stdActivity;
-=======
+
+	/// <summary>
 	/// The treasure hunt activity: its free draws, end time and rank rewards.
 	/// </summary>
 	public core.TreasureHuntActivity.info treasurePanelInfo = new core.TreasureHuntActivity.info();
@@ -128,7 +119,6 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		form.opType = _opType;
 		Launch.session.Send(LoginMgr.MakePacket(12, 0x97, form));
 	}
->>>>>>> main
 
 	public void Init()
 	{
@@ -212,11 +202,6 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public void Send_C0ca1_GroupBuyingPurchase(int _gid, int _count)
 	{
 		Launch.session.Send(make_C0ca1_GroupBuyingPurchase.Make(_gid, _count));
-	}
-
-	public void Send_C0c97_SubmitTreasureHunt(int _opType)
-	{
-		Launch.session.Send(make_C0c97_TreasureHuntSubmit.Make(_opType));
 	}
 
 	/// <summary>
