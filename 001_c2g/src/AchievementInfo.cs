@@ -12,7 +12,7 @@ public class AchievementInfo
 	/// </summary>
 	public string title
 	{
-		get { return GameMessage.GetLang(refData.AchieveName.ToString()); }
+		get { return RefLanguage.GetLang(refData.AchieveName.ToString()); }
 	}
 
 	/// <summary>
