@@ -300,13 +300,75 @@ public class CardListMgr : Singleton<CardListMgr>
 
     public void Init()
     {
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnS0103_RoleList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 1, OnS0301_CardList, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnS0302_CardInfo, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 3, OnS0303_DelCard, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 4, OnS0304_AddCard, true);
     }
 
     public void Clear()
     {
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnS0103_RoleList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 1, OnS0301_CardList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnS0302_CardInfo);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 3, OnS0303_DelCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 4, OnS0304_AddCard);
         cardList.Clear();
+    }
+
+    /// <summary>
+    /// Once the player's role is known, the cards, the gems and signets, the normal team and the guardians are
+    /// asked for.
+    /// </summary>
+    private void OnS0103_RoleList(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_RoleList.data data = _msg.GetPacketData<c2g.S_RoleList.data>();
+        if (!data.success || data.roles.Count == 0)
+        {
+            return;
+        }
+        Launch.session.Send(LoginMgr.MakePacket(3, 1, new c2g.C_CardList.data()));
+        Singleton<ItemMgr>.Instance.Send_C1602_GetGemInfo();
+        Singleton<CardTeamMgr>.Instance.Send_GetCardTeam(TeamType.Normal);
+        PluginSingleton<GuardianMgr>.Instance.Send_C11a1_GuardianList();
+    }
+
+    private void OnS0301_CardList(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_CardList.data data = _msg.GetPacketData<c2g.S_CardList.data>();
+        cardList.Clear();
+        foreach (core.CardInfo.data card in data.cards)
+        {
+            AddCard(cardList, card);
+        }
+    }
+
+    /// <summary>
+    /// A card changed (level, star, quality...): its record is replaced.
+    /// </summary>
+    private void OnS0302_CardInfo(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_CardInfo.data data = _msg.GetPacketData<c2g.S_CardInfo.data>();
+        CardInfo card = GetPlayerCardInfo(data.card.sId);
+        if (card == null)
+        {
+            AddCard(cardList, data.card);
+        }
+        else
+        {
+            card.SetData(data.card);
+        }
+    }
+
+    private void OnS0304_AddCard(CrystalNetClient.NetworkPacket _msg)
+    {
+        c2g.S_AddCard.data data = _msg.GetPacketData<c2g.S_AddCard.data>();
+        if (GetPlayerCardInfo(data.card.sId) == null)
+        {
+            AddCard(cardList, data.card);
+            Singleton<CardManualMgr>.Instance.AddNewCardRecord(data.card.refId);
+        }
     }
 
     private void OnS0303_DelCard(CrystalNetClient.NetworkPacket _msg)
@@ -369,5 +431,59 @@ public class CardListMgr : Singleton<CardListMgr>
     public void Send_C0337_CardBreak(int _sid, List<int> _cardIDs, List<int> _equipIDs)
     {
         Launch.session.Send(make_C0337_CardBreak.Make(_sid, _cardIDs, _equipIDs));
+    }
+
+    /// <summary>
+    /// Feeds the cards of _sIdList and _expDust experience dust to the card.
+    /// </summary>
+    public void Send_CardRankUp(int _sId, List<int> _sIdList, int _expDust)
+    {
+        c2g.C_CardRankUp.data data = new c2g.C_CardRankUp.data();
+        data.sId = _sId;
+        data.sIdList.AddRange(_sIdList);
+        data.expDust = _expDust;
+        Launch.session.Send(LoginMgr.MakePacket(3, 0x11, data));
+    }
+
+    /// <summary>
+    /// Keeps the result of a re-break.
+    /// </summary>
+    public void Send_C0339_CardReBreakComplete(int _cardSid, int _bId)
+    {
+        c2g.C_CardReBreakComplete.data data = new c2g.C_CardReBreakComplete.data();
+        data.cardSid = _cardSid;
+        data.bId = _bId;
+        Launch.session.Send(LoginMgr.MakePacket(3, 0x39, data));
+    }
+
+    /// <summary>
+    /// Re-breaks a break-through in the way _type names (CardRebreakType).
+    /// </summary>
+    public void Send_C033a_CardReBreakEx(int _cardSid, int _bId, int _type)
+    {
+        c2g.C_CardReBreakEx.data data = new c2g.C_CardReBreakEx.data();
+        data.cardSid = _cardSid;
+        data.bId = _bId;
+        data.type = _type;
+        Launch.session.Send(LoginMgr.MakePacket(3, 0x3a, data));
+    }
+
+    /// <summary>
+    /// "cards held/card bag size".
+    /// </summary>
+    public string CardCountView()
+    {
+        return string.Format("{0}/{1}", cardList.Count, Singleton<GameSettingMgr>.Instance.limitCardNum);
+    }
+
+    /// <summary>
+    /// A card's portrait clicked anywhere opens the card's access window.
+    /// </summary>
+    public void PortraitClick(RefCard _card)
+    {
+        if (_card != null)
+        {
+            BaseWindowWrapper<CardManualAccessWindow>.instance.OpenTheWindow(_card);
+        }
     }
 }

@@ -90,6 +90,14 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         return list;
     }
 
+    /// <summary>
+    /// True when the card garrisons one of the player's mines.
+    /// </summary>
+    public bool IsExistTDDefenceTeamBySid(int _sid)
+    {
+        return tdMineInfos.Exists(mine => mine.GetSelfGarrisonCards().Contains(_sid));
+    }
+
     public bool IsExistTDTeamBySid(int _sid)
     {
         return Array.Exists(teamDatas_Temp, team => team.IsExistTeamBySid(_sid));

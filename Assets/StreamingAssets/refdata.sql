@@ -180,6 +180,20 @@ INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Qualit
  (10003, 'Card_10003', 'Card_10003', 'Hero_10003', '2,4', 'Quality_Blue', 0, 3, 0, '', 0, 0, '1102', 0, 0, 'Water', 'Eastern', 'Female', 'None', 1, 80, 8, 50, 5, 900, 90, 500),
  (10004, 'Card_10004', 'Card_10004', 'Hero_10004', '4,6', 'Quality_Red', 10001, 1, 1, '', 1101, 1001, '1101,1102', 1002, 1, 'Wind', 'Eastern', 'Male', 'None', 1, 200, 20, 100, 10, 2000, 200, 300);
 
+INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES
+ (1, 'Hero_10001', 'Hero_10001', '0', 1.2, 1.0, '', '', '', '', '', '', 'victory_10001'),
+ (2, 'Hero_10002', 'Hero_10002', '0', 0.8, 1.0, '', '', '', '', '', '', '');
+
+INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300), (4, 400), (5, 500), (6, 600), (7, 700), (8, 800),
+ (9, 900), (10, 1000), (11, 1100), (12, 1200);
+
+INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
+ "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
+ (20001, 'Equip_20001', 'Equip_20001', 'Equip_20001', 1, 'Quality_Blue', 'Attack', '50', '5', 0, 0, 0, 0, ''),
+ (20002, 'Equip_20002', 'Equip_20002', 'Equip_20002', 2, 'Quality_Blue', 'MaxHp', '200', '20', 0, 0, 0, 0, '');
+
+INSERT INTO "RefEquipUp" ("IndexID", "CostGold") VALUES (1, 100), (2, 200), (3, 300);
+
 INSERT INTO "RefWorldBoss" ("ID", "SceneName", "StaticPos", "BirthPos", "BOSSID", "BossBirthPos", "RankingRange", "RankingRewards", "KillRewards",
  "WeeklyHeroList_1", "WeeklyHeroList_2", "WeeklyHeroList_3", "WeeklyHeroList_4", "WeeklyHeroSkillList", "DailyHeroList", "DailyHeroSkillList") VALUES
  (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10001', '10002', '', '', 1101, '10003', 1102),

@@ -10,6 +10,7 @@ public static class Program
     {
         string path = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "world.txt");
         StandInServer server = new StandInServer(World.Load(path));
+        server.cardWorld = StandInServer.CardWorld.Load(Path.Combine(Path.GetDirectoryName(path), "cards.txt"));
         server.Start();
         Console.WriteLine("[Server] center on 127.0.0.1:" + server.world.centerPort);
         foreach (World.GameServer s in server.world.servers)
