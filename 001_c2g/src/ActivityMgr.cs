@@ -68,6 +68,23 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	/// </summary>
 	public int DobleNormalExp;
 
+	/// <summary>
+	/// The board-game ranking, the five-star draw and the mine-defence activity (its rob rate in
+	/// ten-thousandths), as their panels send them.
+	/// </summary>
+	public core.TDCActivityInfo.data richriskActInfo = new core.TDCActivityInfo.data();
+
+	public core.TDCActivityInfo.info fiveStarInfo = new core.TDCActivityInfo.info();
+
+	public STDActivityInfo stdInfo = new STDActivityInfo();
+
+	public class STDActivityInfo
+	{
+		public int endTime;
+
+		public int robRate;
+	}
+
 	public int DobleDifficultExp;
 
 	/// <summary>

@@ -152,6 +152,41 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		Launch.session.Send(make_C0a2b_GuildWar_CommitFight.Make(_result, _checks));
 	}
 
+	/// <summary>
+	/// Starts the plunder of the mine being attacked, the guild's or (JP) the event's. The
+	/// messages carry the mine only, so the mercenary chosen is not sent.
+	/// </summary>
+	public void Send_BeginTDPlunderFight(int _mercenarySid)
+	{
+		Launch.session.Send(make_C1227_GuildTD_BeginObtainMine.Make(Singleton<GuildTDMgr>.Instance.GetChallengeMine(TDMapViewType.Plunder).mineId));
+	}
+
+	public void Send_BeginJPTDPlunderFight(int _mercenarySid)
+	{
+		Launch.session.Send(make_C1247_STD_BeginObtainMine.Make(Singleton<ActivityTDMgr>.Instance.GetChallengeMine(TDMapViewType.Plunder).mineId));
+	}
+
+	/// <summary>
+	/// A won plunder takes the mine (with the attackers' cards for the event's); a lost one sends
+	/// nothing and the mine stays its owner's.
+	/// </summary>
+	public void Send_CommitTDPlunderFightResult(core.ProtoEnum.FightResult _result, List<core.FightCheck.data> _checks, List<TDMineInfo.tdCardInfo> _hpList, TDEntranceType _entranceType)
+	{
+		if (_result != core.ProtoEnum.FightResult.FightResult_Win)
+		{
+			return;
+		}
+		if (_entranceType == TDEntranceType.Normal)
+		{
+			Launch.session.Send(make_C1226_GuildTD_ObtainMine.Make(Singleton<GuildTDMgr>.Instance.GetChallengeMine(TDMapViewType.Plunder).mineId));
+		}
+		else
+		{
+			List<int> cardIds = _hpList.ConvertAll(x => x.sid);
+			Launch.session.Send(make_C1246_STD_ObtainMine.Make(Singleton<ActivityTDMgr>.Instance.GetChallengeMine(TDMapViewType.Plunder).mineId, cardIds));
+		}
+	}
+
 	public void Send_BeginArenaFight(long _defenderCid)
 	{
 		c2g.C_BeginArenaFight.data form = new c2g.C_BeginArenaFight.data();

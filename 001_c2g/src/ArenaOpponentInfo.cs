@@ -20,6 +20,35 @@ public class ArenaOpponentInfo : ArenaInfo
 
 	public int lastFightResult;
 
+	/// <summary>
+	/// A row of the team-level or fight-power competition.
+	/// </summary>
+	public void SetData(core.PlayerTeamRank.data _data)
+	{
+		cid = (int)_data.cid;
+		icon = _data.icon;
+		name = _data.name;
+		teamLevel = _data.teamLevel;
+		vipLevel = _data.vipLv;
+		guildName = _data.guildName;
+		serverID = _data.serverID;
+		fightPower = _data.fightPower;
+		ranking = _data.rank;
+	}
+
+	public void SetData(core.PlayerPowerRank.data _data)
+	{
+		cid = (int)_data.cid;
+		icon = _data.icon;
+		name = _data.name;
+		teamLevel = _data.teamLv;
+		vipLevel = _data.vipLv;
+		guildName = _data.guildName;
+		serverID = _data.serverID;
+		fightPower = _data.fightPower;
+		ranking = _data.rank;
+	}
+
 	public void SetData(core.PlayerRankInfo.data _data)
 	{
 		if (_data == null)

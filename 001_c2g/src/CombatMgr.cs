@@ -175,6 +175,24 @@ public class CombatMgr : Singleton<CombatMgr>
 		SendForm(16, 80, form);
 	}
 
+	/// <summary>
+	/// Commits a guild level fight: each monster's HP as the fight left it.
+	/// </summary>
+	public void Send_CommitGuildDungeonFight(List<BaseFightObj> _mobs, List<core.FightCheck.data> _checks)
+	{
+		c2g.C_CommitGuildLevelFight.data form = new c2g.C_CommitGuildLevelFight.data();
+		foreach (BaseFightObj mob in _mobs)
+		{
+			core.GuildLevelMob.data info = new core.GuildLevelMob.data();
+			info.refreshId = mob.RefreshId;
+			info.curHp = (int)mob.curHP;
+			info.maxHp = (int)mob.maxHP;
+			form.mobs.Add(info);
+		}
+		form.checks.AddRange(_checks);
+		SendForm(16, 81, form);
+	}
+
 	public void Send_SearchLevel_EnterLevel(int _palaceId, int _levelId)
 	{
 		isSearchLevel = true;

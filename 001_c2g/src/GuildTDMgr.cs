@@ -11,6 +11,11 @@ using UnityEngine;
 /// </summary>
 public class GuildTDMgr : Singleton<GuildTDMgr>
 {
+    /// <summary>
+    /// Raised once when one of the player's collecting mines reaches its end time.
+    /// </summary>
+    public static Action<TDMineInfo> onMineDone;
+
     public int useTdTimes;
     public List<TDMineInfo> tdMineInfos = new List<TDMineInfo>();
     public int lastRefMineId = 0;
@@ -22,6 +27,21 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
     private TDMineInfo currentCollect = new TDMineInfo();
     private TDMineInfo currentPlunder = new TDMineInfo();
 
+    private void OnRefreshTime()
+    {
+        foreach (TDMineInfo mineInfo in tdMineInfos)
+        {
+            if (mineInfo.mineId > 0 && mineInfo.status == TDMineStatus.Collecting && DateTime.Now > mineInfo.endTime)
+            {
+                mineInfo.status = TDMineStatus.Done;
+                if (onMineDone != null)
+                {
+                    onMineDone(mineInfo);
+                }
+            }
+        }
+    }
+
     public void Init()
     {
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x10, S1210_GuildTDInfo, true);
@@ -31,6 +51,7 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x23, S1223_QueryDefenceRecordList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x24, S1224_QueryDefenceRecordDetail, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(0x12, 0x26, S1226_GuildTD_ObtainMine, true);
+        EventDelegate.Add(WindowManager.Instance.onUpdate, OnRefreshTime);
         currentCollect.isSearch = true;
         // The three collecting teams use team types 9, 10 and 11, as the event's do.
         for (int i = 0; i < teamDatas_Temp.Length; i++)
@@ -41,6 +62,7 @@ public class GuildTDMgr : Singleton<GuildTDMgr>
 
     public void Clear()
     {
+        EventDelegate.Remove(WindowManager.Instance.onUpdate, OnRefreshTime);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x10, S1210_GuildTDInfo);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x16, S1216_GuildTD_SearchAtkMine);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(0x12, 0x17, S1217_GuildTD_SearchOpenMine);

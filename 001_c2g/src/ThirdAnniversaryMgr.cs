@@ -25,6 +25,18 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 	/// </summary>
 	public Dictionary<int, int> passedLevel = new Dictionary<int, int>();
 
+	/// <summary>
+	/// The HP each anniversary level's core boss has left, by RefAnniversaryLevel row (none: 0).
+	/// </summary>
+	public Dictionary<int, int> coreBossHp = new Dictionary<int, int>();
+
+	public int GetCoreBossHp(int _levelId)
+	{
+		int hp;
+		coreBossHp.TryGetValue(_levelId, out hp);
+		return hp;
+	}
+
 	public void Init()
 	{
 	}
@@ -33,6 +45,7 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 	{
 		levelPrizeDic.Clear();
 		passedLevel.Clear();
+		coreBossHp.Clear();
 	}
 
 	/// <summary>

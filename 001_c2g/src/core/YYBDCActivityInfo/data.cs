@@ -9,10 +9,10 @@ namespace core.YYBDCActivityInfo
 	{
 		public data() {}
 		
-		private float _discount = default(float);
-		[global::System.ComponentModel.DefaultValue(default(float))]
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"discount", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-		public float discount
+		private int _discount = default(int);
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"discount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int discount
 		{
 			get { return _discount; }
 			set { _discount = value; }
