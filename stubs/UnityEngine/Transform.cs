@@ -20,7 +20,12 @@ namespace UnityEngine
         public Transform parent { get { return parentField; } set { SetParent(value, true); } }
         public Transform root { get { Transform t = this; while (t.parentField != null) t = t.parentField; return t; } }
         public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
+        // GetChild: on a placeholder, the missing children up to the index are made empty, as Find does.
+        public Transform GetChild(int index)
+        {
+            while (gameObject.placeholder && index >= children.Count) new GameObject("Child" + children.Count, gameObject.isAsset) { placeholder = true }.transform.SetParent(this, false);
+            return children[index];
+        }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
