@@ -59,7 +59,6 @@ public class Game : Singleton<Game>
         Singleton<ThirdAnniversaryMgr>.Instance.Init();
         PluginSingleton<ThreeMatchGemMgr>.Instance.Init();
         Singleton<DungeonCreatMgr>.Instance.Init();
-        PluginSingleton<NoahPassAuditionMgr>.Instance.Init();
     }
 
     public void Clear()
@@ -82,7 +81,6 @@ public class Game : Singleton<Game>
         Singleton<GameGuideMgr>.Instance.Clear();
         PluginSingleton<ActivityMgr>.Instance.Clear();
         Singleton<ActivityTDMgr>.Instance.Clear();
-        PluginSingleton<NoahPassAuditionMgr>.Instance.Clear();
         Singleton<OnlineRewardMgr>.Instance.Clear();
         Singleton<LevelMgr>.Instance.Clear();
         Singleton<BossLevelMgr>.Instance.Clear();

@@ -3,11 +3,8 @@
 /// </summary>
 public class NoahPassWindow : BaseWindowWrapper<NoahPassWindow>
 {
-    private AuditionTaskType zone;
-
     public void OpenAndShowReward(AuditionTaskType _zone)
     {
-        zone = _zone;
         DoOpen();
     }
 }
