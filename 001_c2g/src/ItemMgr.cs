@@ -20,9 +20,18 @@ public partial class ItemMgr : Singleton<ItemMgr>
 	// Items already looked at in the bag (by uniform id): their new-mark is off.
 	HashSet<int> checkedItems = new HashSet<int>();
 
+	// Message numbers 8/1 (item list), 8/2 (item added) and 8/4 (item taken) are guessed beside the
+	// given 8/3 (sell) and 8/5 (use).
 	public void Init()
 	{
 		InitCards();
+		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
+		handler.RegisterHandler(1, 3, OnRoleList, true);
+		handler.RegisterHandler(8, 1, OnItemList, true);
+		handler.RegisterHandler(8, 2, OnAddItem, true);
+		handler.RegisterHandler(8, 4, OnDelItem, true);
+		handler.RegisterHandler(8, 3, OnSellItem, true);
+		handler.RegisterHandler(8, 5, OnUseItem, true);
 	}
 
 	public void Clear()
@@ -35,6 +44,85 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		itemChipList.Clear();
 		checkedItems.Clear();
 		ClearCards();
+		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
+		handler.UnregisterHandler(1, 3, OnRoleList);
+		handler.UnregisterHandler(8, 1, OnItemList);
+		handler.UnregisterHandler(8, 2, OnAddItem);
+		handler.UnregisterHandler(8, 4, OnDelItem);
+		handler.UnregisterHandler(8, 3, OnSellItem);
+		handler.UnregisterHandler(8, 5, OnUseItem);
+	}
+
+	/// <summary>
+	/// Once the role is known, the bag's items are asked for.
+	/// </summary>
+	private void OnRoleList(CrystalNetClient.NetworkPacket _msg)
+	{
+		if (_msg.GetPacketData<c2g.S_RoleList.data>().success)
+		{
+			Launch.session.Send(LoginMgr.MakePacket(8, 1, new c2g.C_ItemList.data()));
+		}
+	}
+
+	private void OnItemList(CrystalNetClient.NetworkPacket _msg)
+	{
+		itemList.Clear();
+		foreach (core.ItemInfo.data item in _msg.GetPacketData<c2g.S_ItemList.data>().list)
+		{
+			itemList[item.itemId] = item.count;
+		}
+	}
+
+	private void OnAddItem(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_AddItem.data data = _msg.GetPacketData<c2g.S_AddItem.data>();
+		ChangeItem(data.itemId, GetItemCount(data.itemId) + data.count);
+	}
+
+	private void OnDelItem(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_DelItem.data data = _msg.GetPacketData<c2g.S_DelItem.data>();
+		ChangeItem(data.itemId, GetItemCount(data.itemId) - data.count);
+	}
+
+	/// <summary>
+	/// The item's new count, and the windows that show the bag told of it.
+	/// </summary>
+	private void ChangeItem(int _itemId, int _count)
+	{
+		itemList[_itemId] = System.Math.Max(0, _count);
+		WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.Item, _itemId);
+	}
+
+	/// <summary>
+	/// A sale names the uniform item sold and how many; the gold comes with the player's money.
+	/// </summary>
+	private void OnSellItem(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_SellItem.data data = _msg.GetPacketData<c2g.S_SellItem.data>();
+		RefUniformItem item = RefUniformItem.GetRef(data.itemId);
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS || item == null)
+		{
+			return;
+		}
+		if (item.ItemType == PrizeType.Item)
+		{
+			ChangeItem(item.ItemID, GetItemCount(item.ItemID) - data.count);
+		}
+	}
+
+	/// <summary>
+	/// What using the item gave is shown; the bag and the money change by their own messages.
+	/// </summary>
+	private void OnUseItem(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_UseItem.data data = _msg.GetPacketData<c2g.S_UseItem.data>();
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			return;
+		}
+		BaseWindowWrapper<GetRewardWindow>.Open();
+		BaseWindowWrapper<GetRewardWindow>.instance.SetData(RefReward.GetRewardList(data.prizeList));
 	}
 
 	private static int GetCount(Dictionary<int, int> _list, int _id)

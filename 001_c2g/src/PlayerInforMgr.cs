@@ -56,12 +56,15 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 37, OnTeamLevelChange, true);
+        // 2/0x21 is a guess: no given code names the money push's number.
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 0x21, OnMoneyChange, true);
     }
 
     public void Clear()
     {
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 37, OnTeamLevelChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 0x21, OnMoneyChange);
         playerInfo = new PlayerInfo();
         upgradeData = new c2g.S_TeamLevelChange.data();
         levelChange = false;
@@ -277,6 +280,18 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         c2g.C_RoleList.data data = new c2g.C_RoleList.data();
         data.username = Singleton<LoginMgr>.Instance.userName;
         Launch.session.Send(LoginMgr.MakePacket(1, 3, data));
+    }
+
+    /// <summary>
+    /// The player's gold and crystal as the server now holds them; the windows showing them are told.
+    /// </summary>
+    private void OnMoneyChange(NetworkPacket _msg)
+    {
+        c2g.S_PlayerMoneyChange.data data = _msg.GetPacketData<c2g.S_PlayerMoneyChange.data>();
+        playerInfo.money = data.gold;
+        playerInfo.crystal = data.crystal;
+        WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.Gold);
+        WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.Crystal);
     }
 
     private void OnRoleList(NetworkPacket _msg)

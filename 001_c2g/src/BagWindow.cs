@@ -1,0 +1,65 @@
+/// <summary>
+/// The bag: the held items by kind (BagItemProxy's tabs and list), the selected item's detail
+/// panel with its use, sell and merge actions. It opens on the full list and follows the changes
+/// of the bag while open.
+/// </summary>
+public class BagWindow : BaseWindowWrapper<BagWindow>
+{
+    BagItemProxy bagItemProxy;
+
+    protected override void OnInitUIControlLogic()
+    {
+        base.OnInitUIControlLogic();
+        bagItemProxy = new BagItemProxy(uiPrefab);
+    }
+
+    protected override void OnPreOpen()
+    {
+        base.OnPreOpen();
+        BaseWindowWrapper<PlayerResourceBarWindow>.instance.SwitchWindow(ToggleWindow.Bag);
+        EventDelegate.Add(Launch.OnClickReturn, OnReturn);
+        WinMsg.RegisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
+    }
+
+    protected override void OnOpen()
+    {
+        base.OnOpen();
+        if (bagItemProxy.tgeAll.value)
+        {
+            bagItemProxy.RefreshBag();
+        }
+        else
+        {
+            bagItemProxy.tgeAll.value = true;
+        }
+    }
+
+    protected override void OnPreClose()
+    {
+        base.OnPreClose();
+        EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
+        WinMsg.UnregisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
+    }
+
+    /// <summary>
+    /// An item's count changed: its entry shows the new count, or leaves the list at none.
+    /// </summary>
+    void OnUpdateItem(params object[] _objs)
+    {
+        PrizeType type = (PrizeType)(int)_objs[0];
+        if (type != PrizeType.Item || _objs.Length < 2)
+        {
+            return;
+        }
+        int itemId = (int)_objs[1];
+        int count = Singleton<ItemMgr>.Instance.GetItemCount(itemId);
+        if (count > 0)
+        {
+            bagItemProxy.TryAddItem(new RewardStruct(type, itemId, count));
+        }
+        else
+        {
+            bagItemProxy.TryDelItem(type, itemId);
+        }
+    }
+}

@@ -1,0 +1,228 @@
+// Part of the server stand-in: the players' bags, what selling and using an item gives, and the
+// gift codes (the world in items.txt); the replies of the bag and gift-code screens, worked out
+// from each request.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CrystalNetClient;
+
+public partial class StandInServer
+{
+    public class ItemWorld
+    {
+        public class Prize
+        {
+            public PrizeType type;
+            public int id, amount;
+        }
+
+        // Per uid: item id -> count.
+        public Dictionary<int, Dictionary<int, int>> bags = new Dictionary<int, Dictionary<int, int>>();
+        // Uniform item id -> (item id, gold for one).
+        public Dictionary<int, KeyValuePair<int, int>> sells = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, Prize> uses = new Dictionary<int, Prize>();
+        public Dictionary<string, Prize> giftCodes = new Dictionary<string, Prize>();
+        public HashSet<string> usedCodes = new HashSet<string>();
+
+        public Dictionary<int, int> Bag(int _uid)
+        {
+            Dictionary<int, int> bag;
+            if (!bags.TryGetValue(_uid, out bag))
+            {
+                bag = new Dictionary<int, int>();
+                bags[_uid] = bag;
+            }
+            return bag;
+        }
+
+        static Prize ReadPrize(string[] f, int i)
+        {
+            return new Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[i]), id = int.Parse(f[i + 1]), amount = int.Parse(f[i + 2]) };
+        }
+
+        public static ItemWorld Load(string _path)
+        {
+            ItemWorld w = new ItemWorld();
+            foreach (string raw in File.Exists(_path) ? File.ReadAllLines(_path) : new string[0])
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                string[] f = line.Split('|');
+                switch (f[0])
+                {
+                    case "item":
+                        w.Bag(int.Parse(f[1]))[int.Parse(f[2])] = int.Parse(f[3]);
+                        break;
+                    case "sell":
+                        w.sells[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
+                        break;
+                    case "use":
+                        w.uses[int.Parse(f[1])] = ReadPrize(f, 2);
+                        break;
+                    case "giftcode":
+                        w.giftCodes[f[1]] = ReadPrize(f, 2);
+                        break;
+                }
+            }
+            return w;
+        }
+    }
+
+    public ItemWorld itemWorld;
+
+    private ItemWorld Items
+    {
+        get
+        {
+            if (itemWorld == null)
+            {
+                itemWorld = ItemWorld.Load(Path.Combine(AppContext.BaseDirectory, "items.txt"));
+            }
+            return itemWorld;
+        }
+    }
+
+    /// <summary>
+    /// The player's gold and crystal as they are now (2/0x21, a guessed number).
+    /// </summary>
+    private void SendMoney(Connection conn, World.Role role)
+    {
+        c2g.S_PlayerMoneyChange.data r = new c2g.S_PlayerMoneyChange.data();
+        r.gold = role.money;
+        r.crystal = role.crystal;
+        Reply(conn, 2, 0x21, r);
+    }
+
+    /// <summary>
+    /// Gives a prize: gold and crystal to the role, items to the bag (8/2, a guessed number).
+    /// </summary>
+    private void Give(Connection conn, ItemWorld.Prize prize, int times)
+    {
+        World.Role role = RoleOf(conn);
+        int amount = prize.amount * times;
+        switch (prize.type)
+        {
+            case PrizeType.Gold:
+                role.money += amount;
+                SendMoney(conn, role);
+                break;
+            case PrizeType.Crystal:
+                role.crystal += amount;
+                SendMoney(conn, role);
+                break;
+            case PrizeType.Item:
+            {
+                Dictionary<int, int> bag = Items.Bag(conn.uid);
+                int count;
+                bag.TryGetValue(prize.id, out count);
+                bag[prize.id] = count + amount;
+                c2g.S_AddItem.data r = new c2g.S_AddItem.data();
+                r.itemId = prize.id;
+                r.count = amount;
+                Reply(conn, 8, 2, r);
+                break;
+            }
+        }
+    }
+
+    /// <summary>
+    /// True when the request is one of the bag's or the gift code's.
+    /// </summary>
+    private bool AnswerItems(Connection conn, NetworkPacket request)
+    {
+        World.Role role = RoleOf(conn);
+        if (role == null)
+        {
+            return false;
+        }
+        Dictionary<int, int> bag = Items.Bag(conn.uid);
+        switch ((request.Opcode << 16) | request.Subcode)
+        {
+            case (8 << 16) | 1:
+            {
+                c2g.S_ItemList.data r = new c2g.S_ItemList.data();
+                foreach (KeyValuePair<int, int> item in bag)
+                {
+                    r.list.Add(new core.ItemInfo.data { itemId = item.Key, count = item.Value });
+                }
+                Reply(conn, 8, 1, r);
+                return true;
+            }
+            case (8 << 16) | 3:
+            {
+                // The client names the uniform item; what it is and its price are the world's.
+                c2g.C_SellItem.data a = request.GetPacketData<c2g.C_SellItem.data>();
+                c2g.S_SellItem.data r = new c2g.S_SellItem.data();
+                KeyValuePair<int, int> sell;
+                int count = 0;
+                if (a.count > 0 && Items.sells.TryGetValue(a.itemId, out sell) && bag.TryGetValue(sell.Key, out count) && count >= a.count)
+                {
+                    bag[sell.Key] = count - a.count;
+                    role.money += sell.Value * a.count;
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.itemId = a.itemId;
+                    r.count = a.count;
+                    SendMoney(conn, role);
+                }
+                else
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                Reply(conn, 8, 3, r);
+                return true;
+            }
+            case (8 << 16) | 5:
+            {
+                c2g.C_UseItem.data a = request.GetPacketData<c2g.C_UseItem.data>();
+                c2g.S_UseItem.data r = new c2g.S_UseItem.data();
+                ItemWorld.Prize prize;
+                int count;
+                if (a.count > 0 && Items.uses.TryGetValue(a.itemId, out prize) && bag.TryGetValue(a.itemId, out count) && count >= a.count)
+                {
+                    bag[a.itemId] = count - a.count;
+                    c2g.S_DelItem.data del = new c2g.S_DelItem.data();
+                    del.itemId = a.itemId;
+                    del.count = a.count;
+                    Reply(conn, 8, 4, del);
+                    Give(conn, prize, a.count);
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.itemId = a.itemId;
+                    r.prizeList.Add(new core.FightPrize.data { prizeType = (int)prize.type, prizeID = prize.id, amount = prize.amount * a.count });
+                }
+                else
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                Reply(conn, 8, 5, r);
+                return true;
+            }
+            case (11 << 16) | 1:
+            {
+                c2g.C_GiftExchange.data a = request.GetPacketData<c2g.C_GiftExchange.data>();
+                c2g.S_GiftExchange.data r = new c2g.S_GiftExchange.data();
+                ItemWorld.Prize prize;
+                string used = conn.uid + "|" + a.serialNum;
+                r.serialNum = a.serialNum;
+                if (a.serialNum == null || !Items.giftCodes.TryGetValue(a.serialNum, out prize))
+                {
+                    r.ret = core.ProtoEnum.SettingResult.ERR_SERIALNUMBER_WRONG;
+                }
+                else if (!Items.usedCodes.Add(used))
+                {
+                    r.ret = core.ProtoEnum.SettingResult.ERR_EXCHANGEGIFT_FETCHED;
+                }
+                else
+                {
+                    Give(conn, prize, 1);
+                    r.ret = core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING;
+                }
+                Reply(conn, 11, 1, r);
+                return true;
+            }
+        }
+        return false;
+    }
+}
