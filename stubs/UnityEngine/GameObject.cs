@@ -98,8 +98,13 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             foreach (Component c in components) if (Live(c) && type.IsInstanceOfType(c)) return c;
-            if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) return AddComponent(type);
-            return null;
+            Type kind = placeholder && typeof(Component).IsAssignableFrom(type) ? (type.IsAbstract ? BlankKind(type) : type) : null;
+            return kind == null ? null : AddComponent(kind);
+        }
+        // An abstract kind asked of a placeholder (a tween, a widget): the first of its concrete kinds by name stands for it.
+        static Type BlankKind(Type type)
+        {
+            return type.Assembly.GetTypes().Where(t => type.IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null).OrderBy(t => t.Name).FirstOrDefault();
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(string type)

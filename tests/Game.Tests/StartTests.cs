@@ -39,3 +39,18 @@ public class StartTests
         Assert.Equal(4, RefGem.GetRef(2).attributesList.Count);
     }
 }
+
+public class LoginTests
+{
+    // The game starts as the player starts it, logs in with the saved account against the server
+    // stand-in, and the login button takes it through the game server into the city.
+    [Fact]
+    public void LoginThroughLoginMgrAndSessionReachesTheCity()
+    {
+        Play.LoginToCity();
+        List<string> errors = Play.TakeErrors();
+        Assert.True(errors.Count == 0, string.Join("\n", errors));
+        Assert.Equal("Demo", Singleton<PlayerInforMgr>.Instance.playerInfo.name);
+        Assert.Equal(12, Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel);
+    }
+}
