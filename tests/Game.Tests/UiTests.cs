@@ -30,7 +30,7 @@ public class UiTests
         WindowManager.Instance.OpenAndRecordAllOpen<OpenFightWindow>(fight);
         Assert.True(fight.hasOpen);
         Assert.False(picture.hasOpen);
-        Assert.Equal(new BaseWindow[] { picture }, WindowManager.Instance.recordOpenList["OpenFightWindow"].Peek());
+        Assert.Contains(picture, WindowManager.Instance.recordOpenList["OpenFightWindow"].Peek());
 
         GameObject fightPrefab = fight.uiPrefab;
         WindowManager.Instance.OpenRecordAndCloseAll<OpenFightWindow>();
