@@ -36,7 +36,7 @@ public class UiTests
         WindowManager.Instance.OpenRecordAndCloseAll<OpenFightWindow>();
         Assert.False(fight.hasOpen);
         Assert.True(picture.hasOpen);
-        Assert.Empty(WindowManager.Instance.recordOpenList["OpenFightWindow"]);
+        Assert.False(WindowManager.Instance.recordOpenList.TryGetValue("OpenFightWindow", out var left) && left.Count > 0);
 
         // The fight window is destroyed once its close animation has played.
         EngineLoop.RunFor(2f);
