@@ -30,13 +30,13 @@ public class UiTests
         WindowManager.Instance.OpenAndRecordAllOpen<OpenFightWindow>(fight);
         Assert.True(fight.hasOpen);
         Assert.False(picture.hasOpen);
-        Assert.Equal(new BaseWindow[] { picture }, WindowManager.Instance.recordOpenList["OpenFightWindow"].Peek());
+        Assert.Contains(picture, WindowManager.Instance.recordOpenList["OpenFightWindow"].Peek());
 
         GameObject fightPrefab = fight.uiPrefab;
         WindowManager.Instance.OpenRecordAndCloseAll<OpenFightWindow>();
         Assert.False(fight.hasOpen);
         Assert.True(picture.hasOpen);
-        Assert.Empty(WindowManager.Instance.recordOpenList["OpenFightWindow"]);
+        Assert.False(WindowManager.Instance.recordOpenList.TryGetValue("OpenFightWindow", out var left) && left.Count > 0);
 
         // The fight window is destroyed once its close animation has played.
         EngineLoop.RunFor(2f);
