@@ -318,8 +318,8 @@ public class CardListMgr : Singleton<CardListMgr>
     }
 
     /// <summary>
-    /// Once the player's role is known, the cards, the gems and signets, the normal team and the guardians are
-    /// asked for.
+    /// Once the player's role is known, the cards, the equipment, the gems and signets, the normal team and the
+    /// guardians are asked for.
     /// </summary>
     private void OnS0103_RoleList(CrystalNetClient.NetworkPacket _msg)
     {
@@ -329,6 +329,7 @@ public class CardListMgr : Singleton<CardListMgr>
             return;
         }
         Launch.session.Send(LoginMgr.MakePacket(3, 1, new c2g.C_CardList.data()));
+        Singleton<ItemMgr>.Instance.Send_EquipList();
         Singleton<ItemMgr>.Instance.Send_C1602_GetGemInfo();
         Singleton<CardTeamMgr>.Instance.Send_GetCardTeam(TeamType.Normal);
         PluginSingleton<GuardianMgr>.Instance.Send_C11a1_GuardianList();

@@ -20,9 +20,11 @@ public partial class ItemMgr
 	public int limitGemNum;
 
 
+	// 8/0x40 (the equipment list) is a guessed number.
 	public void InitCards()
 	{
 		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
+		handler.RegisterHandler(8, 0x40, OnEquipList, true);
 		handler.RegisterHandler(8, 71, OnPutonEquip, true);
 		handler.RegisterHandler(8, 72, OnTakedownEquip, true);
 		handler.RegisterHandler(8, 73, OnEnhanceEquip, true);
@@ -33,6 +35,7 @@ public partial class ItemMgr
 	public void ClearCards()
 	{
 		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
+		handler.UnregisterHandler(8, 0x40, OnEquipList);
 		handler.UnregisterHandler(8, 71, OnPutonEquip);
 		handler.UnregisterHandler(8, 72, OnTakedownEquip);
 		handler.UnregisterHandler(8, 73, OnEnhanceEquip);
@@ -275,6 +278,22 @@ public partial class ItemMgr
 		c2g.C_RedEquip.data data = new c2g.C_RedEquip.data();
 		data.sid = _sid;
 		Launch.session.Send(LoginMgr.MakePacket(17, 20, data));
+	}
+
+	public void Send_EquipList()
+	{
+		Launch.session.Send(LoginMgr.MakePacket(8, 0x40, new c2g.C_EquipList.data()));
+	}
+
+	private void OnEquipList(NetworkPacket _msg)
+	{
+		equipList.Clear();
+		foreach (core.EquipInfo.data item in _msg.GetPacketData<c2g.S_EquipList.data>().lst)
+		{
+			EquipInfo equip = new EquipInfo();
+			equip.SetData(item);
+			equipList.Add(equip);
+		}
 	}
 
 	private void OnPutonEquip(NetworkPacket _msg)

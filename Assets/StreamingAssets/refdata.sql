@@ -208,6 +208,10 @@ INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name"
 INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "ActivationCondition", "ActivationAttribute", "ActivationValue", "IsDisplay", "IsUnlock") VALUES
  (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
 
+INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip", "CostCrystal") VALUES
+ (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 100), (4, 5, 30, 0, 0);
+INSERT INTO "RefCheerStarBuff" ("StarAmount", "SkillID", "NextAmount") VALUES (0, 0, 5), (5, 1101, 10), (10, 1102, 0);
+
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5');
 
 INSERT INTO "RefWorldChannel" ("ID", "ChannelName") VALUES (1, 'WorldChannel_1');
@@ -221,7 +225,8 @@ INSERT INTO "RefGuildJobInfo" ("GuildJobID", "GuildJob", "JobName", "ChangeIcon"
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES
  ('OpenBattle3', 1, 0), ('Task', 2, 1), ('Shop', 2, 0), ('Equip', 3, 1), ('OpenBattle4', 3, 1), ('Challenge', 4, 0), ('Trial', 4, 1),
  ('OpenReserve1', 4, 1), ('PVP', 5, 1), ('Endless', 5, 1), ('Recycle', 6, 0), ('Rebirth', 6, 0), ('Merge', 6, 0), ('Element', 6, 1),
- ('WorldBoss', 7, 1), ('Guild', 8, 1), ('TD', 8, 1), ('Guardian', 9, 1), ('SkyArena', 9, 1), ('Maze', 10, 1), ('HonorArena', 10, 1);
+ ('WorldBoss', 7, 1), ('Guild', 8, 1), ('TD', 8, 1), ('Guardian', 9, 1), ('SkyArena', 9, 1), ('Maze', 10, 1), ('HonorArena', 10, 1),
+ ('Cheer', 5, 1), ('SignetSet', 5, 1), ('GemSet', 5, 1), ('EquipWash', 6, 1), ('EquipRefine', 8, 1);
 
 INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
 

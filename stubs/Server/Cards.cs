@@ -199,6 +199,13 @@ public partial class StandInServer
                 Reply(conn, 3, 0x32, r);
                 return true;
             }
+            case (8 << 16) | 0x40:
+            {
+                c2g.S_EquipList.data r = new c2g.S_EquipList.data();
+                r.lst.AddRange(cardWorld.Equips(uid));
+                Reply(conn, 8, 0x40, r);
+                return true;
+            }
             case (8 << 16) | 72:
             {
                 c2g.C_TakedownEquip.data a = request.GetPacketData<c2g.C_TakedownEquip.data>();
