@@ -130,12 +130,14 @@ public class Session
     {
         lock (sendLock)
         {
-            if (client != null)
-            {
-                client.Close();
-            }
+            // Cleared before the close, so the reading thread takes the close for a logout.
+            TcpClient closed = client;
             client = null;
             stream = null;
+            if (closed != null)
+            {
+                closed.Close();
+            }
         }
         lock (received)
         {

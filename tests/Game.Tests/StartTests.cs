@@ -1,5 +1,10 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
+using CrystalNetClient;
+using ProtoBuf;
+using UnityEngine;
 using Xunit;
 
 // The start's part, with what was left of the data, UI and framework issues.
@@ -11,6 +16,65 @@ public class StartTests
         while (load.MoveNext())
         {
         }
+    }
+
+    // 23:59:59 on the server clock: the next second tick also sends Minute, Hour and Day, in that
+    // order; a handler taken off the bus hears no more ticks.
+    [Fact]
+    public void ClockTicksRollOverLikeAClock()
+    {
+        GameObject go = new GameObject("Clock");
+        go.SetActive(false);
+        Launch launch = go.AddComponent<Launch>();
+        PluginSingleton<VersionMgr>.Instance.serverTime = new DateTimeOffset(2026, 12, 31, 23, 59, 59, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        launch.InitUpdateTimer();
+
+        List<OnTimeMsgType> ticks = new List<OnTimeMsgType>();
+        BroadcastCallBack record = objs => ticks.Add((OnTimeMsgType)objs[0]);
+        OnTimeMsgType[] types = { OnTimeMsgType.Second, OnTimeMsgType.Minute, OnTimeMsgType.Hour, OnTimeMsgType.Day };
+        foreach (OnTimeMsgType type in types)
+        {
+            OnTimeMsg.RegisterMsg(type, record);
+        }
+        MethodInfo tick = typeof(Launch).GetMethod("UpdateTimerInSecond", BindingFlags.Instance | BindingFlags.NonPublic);
+        tick.Invoke(launch, null);
+        Assert.Equal(types, ticks);
+        ticks.Clear();
+        tick.Invoke(launch, null);
+        Assert.Equal(new[] { OnTimeMsgType.Second }, ticks);
+
+        foreach (OnTimeMsgType type in types)
+        {
+            OnTimeMsg.UnregisterMsg(type, record);
+        }
+        tick.Invoke(launch, null);
+        Assert.Single(ticks);
+    }
+
+    private static bool ClientVersionAccepted(string serverVersion)
+    {
+        c2a.R_ClientVersion.data data = new c2a.R_ClientVersion.data();
+        data.clientVer = serverVersion;
+        NetworkPacket packet = new NetworkPacket();
+        packet.Opcode = 241;
+        packet.Subcode = 3;
+        Serializer.Serialize(packet.RawDataStream, data);
+        Singleton<ClientVersionMgr>.Instance.OnGetClientVersion(packet);
+        return Singleton<ClientVersionMgr>.Instance.versionSuccess;
+    }
+
+    // The server's client version must match the game's own in its first three parts; later
+    // parts and an empty version pass.
+    [Fact]
+    public void ClientVersionMatchesOnTheFirstThreeParts()
+    {
+        string[] local = Config.GetConfig("Config").version.Split('.');
+        string three = local[0] + "." + local[1] + "." + local[2];
+
+        Assert.True(ClientVersionAccepted(three + ".99"));
+        Assert.True(ClientVersionAccepted(string.Empty));
+        Assert.False(ClientVersionAccepted(local[0] + "." + local[1] + "." + (int.Parse(local[2]) + 1)));
+        Assert.False(ClientVersionAccepted((int.Parse(local[0]) + 1) + "." + local[1] + "." + local[2]));
     }
 
     [Fact]
