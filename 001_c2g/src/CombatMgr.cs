@@ -33,14 +33,25 @@ public class CombatMgr : Singleton<CombatMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 1, OnEnterLevel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 2, OnCommitFight, true);
+		WinMsg.RegisterMsg(WinMsgType.EndPlotGuide, OnEndPlotGuide);
 	}
 
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 1, OnEnterLevel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 2, OnCommitFight);
+		WinMsg.UnregisterMsg(WinMsgType.EndPlotGuide, OnEndPlotGuide);
 		currentLevelID = 0;
 		isSearchLevel = false;
+	}
+
+	/// <summary>
+	/// A won level's closing story (level ID, then what follows it): this program holds no story for
+	/// a level, so the fight goes straight on to its commit.
+	/// </summary>
+	private void OnEndPlotGuide(object[] _objs)
+	{
+		((EventDelegate.Callback)_objs[1])();
 	}
 
 	/// <summary>
@@ -71,6 +82,16 @@ public class CombatMgr : Singleton<CombatMgr>
 		{
 			return;
 		}
+		// The level's stars keep the best won; its fights today are the server's count.
+		LevelProgressInfo progress = LevelMgr.Instance.GetLevelProgress(data.levelID);
+		if (progress == null)
+		{
+			progress = new LevelProgressInfo();
+			progress.levelId = data.levelID;
+			LevelMgr.Instance.levelProgress[data.levelID] = progress;
+		}
+		progress.evaluate = System.Math.Max(progress.evaluate, data.star);
+		progress.attempts = data.attempts;
 		if (data.res == (int)core.ProtoEnum.FightResult.FightResult_Win)
 		{
 			BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(data.prizeList, () =>

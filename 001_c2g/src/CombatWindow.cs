@@ -17,7 +17,8 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
     private UIButton[] btnSkill = new UIButton[SkillButtonCount];
 
     /// <summary>
-    /// Opens the screen for a new fight and listens to it until it ends.
+    /// Opens the screen for a new fight over a record of the windows open before it (the return to
+    /// the city opens them again) and listens to the fight until it ends.
     /// </summary>
     public void InitCombatWindow()
     {
@@ -27,7 +28,7 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
         Send.RegisterMsg(SendType.ChangeBattleTime, OnChangeBattleTime);
         Send.RegisterMsg(SendType.AutoBattle, OnAutoBattle);
         Send.RegisterMsg(SendType.EndFight, OnEndFight);
-        DoOpen();
+        WindowManager.Instance.OpenAndRecordAllOpen<CombatWindow>(this);
     }
 
     protected override void OnInitUIControlLogic()

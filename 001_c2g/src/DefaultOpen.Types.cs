@@ -1,10 +1,10 @@
 /// <summary>
-/// The openers that take a type of their own; the windows they open are not in this program, so
-/// the type is not passed on.
+/// The openers that take a type of their own: the activity window's type is not passed on; the
+/// level map opens on the map of that type.
 /// </summary>
 public static partial class DefaultOpen
 {
     public static void OpenActivityWindow(ActivityType _type) { Open("ActivityWindow"); }
 
-    public static void OpenRiskLevelWindow(AdventureType _type) { Open("RiskLevelWindow"); }
+    public static void OpenRiskLevelWindow(AdventureType _type) { RiskLevelWindow.instance.OpenRiskLevelWindow(_type); }
 }

@@ -38,6 +38,12 @@ public class StageMgr : Singleton<StageMgr>
             Debug.LogError("No stage for " + _stage);
             yield break;
         }
+        // The scene's file is art that is not here: the blank scene holds the main camera every scene
+        // holds, and it goes with the stage.
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        camera.transform.parent = go.transform;
         curStage = go.AddComponent(type) as Stage;
     }
 

@@ -257,6 +257,7 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
  (10102, 101, 1, 0, '20002', '0,0,5', 0, 0, 500),
  (10103, 101, 1, 1, '20001', '0,0,6', 0, 0, 0),
  (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_lose', 'ui_fight_lose', 0);
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",

@@ -301,6 +301,13 @@ public partial class StandInServer
                 }
                 Log("enter game uid " + a.uid + ": " + r.result);
                 Reply(conn, 1, 1, r);
+                List<core.SettingEntry.data> settings;
+                if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))
+                {
+                    c2g.S_SettingList.data list = new c2g.S_SettingList.data();
+                    list.lst.AddRange(settings);
+                    Reply(conn, 11, 4, list);
+                }
                 break;
             }
             case (1 << 16) | 2:

@@ -45,6 +45,7 @@ public partial class World
     public SortedDictionary<int, string> dbConsts = new SortedDictionary<int, string>();
     public List<string> notices = new List<string>();
     public Dictionary<int, Level> levels = new Dictionary<int, Level>();
+    public Dictionary<int, List<core.SettingEntry.data>> settings = new Dictionary<int, List<core.SettingEntry.data>>();
 
     public static World Load(string path)
     {
@@ -98,6 +99,13 @@ public partial class World
                     break;
                 case "level":
                     w.levels[int.Parse(f[1])] = new Level { energy = int.Parse(f[2]), gold = int.Parse(f[3]), exp = int.Parse(f[4]) };
+                    break;
+                case "setting":
+                    if (!w.settings.ContainsKey(int.Parse(f[1])))
+                    {
+                        w.settings[int.Parse(f[1])] = new List<core.SettingEntry.data>();
+                    }
+                    w.settings[int.Parse(f[1])].Add(new core.SettingEntry.data { type = int.Parse(f[2]), value = int.Parse(f[3]), extend = int.Parse(f[4]) });
                     break;
                 default:
                     w.LoadGuild(f);

@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The battle as the player fights it: from the city's level map through the level's screen into
+/// the fight, run frame by frame to its result and committed to the server stand-in.
+/// </summary>
+public class FightTests
+{
+    static World.Role Demo { get { return Play.Server.world.roles[1001]; } }
+
+    static bool Open(string window)
+    {
+        GameObject go = Play.Find(window);
+        return go != null && go.activeInHierarchy;
+    }
+
+    // Frames as fast as they run (the fight's clock is the frames'), until done.
+    static bool Fight(Func<bool> done)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 20)
+        {
+            EngineLoop.RunFrame();
+        }
+        return done();
+    }
+
+    // Opens the level from the map (Btn_Normal or Btn_Elite) and its screen, and starts its fight.
+    static void EnterLevel(string map, int levelId)
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Btn_GuanQia");
+        Play.Click("RiskLevelWindow/" + map);
+        Play.Click("RiskLevelWindow/LevelList/Grid/Btn_Level_" + levelId);
+        Play.Click("LevelInfoWindow/Btn/Btn_Fight");
+        // The fight's screen replaces the level's.
+        Assert.True(Play.RunUntil(() => Open("CombatWindow") && !Open("LevelInfoWindow") && Singleton<DungeonMgr>.Instance.CurDungeon.started));
+    }
+
+    // Auto battle to the win, its prize confirmed, then back through the level's screen and the map.
+    static void WinAndLeave()
+    {
+        Play.Click("CombatWindow/Tge_Auto");
+        Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+        Play.Click("OpenChestsWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("LevelInfoWindow")));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+    }
+
+    [Fact]
+    public void AWinnableLevelIsWonWithItsStarsAndItsPrize()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        int money = Demo.money, activity = Demo.activity;
+        EnterLevel("Btn_Normal", 101);
+        Play.Click("CombatWindow/Tge_Auto");
+        Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+
+        // No hero died: three stars; the win cost the level's energy and gave its gold.
+        Assert.Equal(3, LevelMgr.Instance.GetLevelProgress(101).evaluate);
+        Assert.Equal(money + 300, Demo.money);
+        Assert.Equal(activity - 6, Demo.activity);
+        Play.Click("OpenChestsWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("LevelInfoWindow")));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
+    [Fact]
+    public void ALevelTooStrongEndsInLoseWindow()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        int money = Demo.money, activity = Demo.activity;
+        EnterLevel("Btn_Elite", 102);
+        Play.Click("CombatWindow/Tge_Auto");
+        Assert.True(Fight(() => Open("LoseWindow")));
+        Assert.Equal(money, Demo.money);
+        Assert.Equal(activity, Demo.activity);
+        Play.Click("LoseWindow/Container_Btn/Btn_Return");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow")));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
+    [Fact]
+    public void ASkillButtonSendsTheHeroToCastItsActiveSkill()
+    {
+        EnterLevel("Btn_Normal", 101);
+        BaseFightObj hero = Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+        Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
+        // Too far and not ready yet: the hero runs to the nearest enemy and fights there; once the
+        // skill is ready, the button casts it.
+        Assert.IsAssignableFrom<Command.Move>(hero.commandMng.current);
+        Assert.True(Fight(() => hero.skillInfoMng.CanCast(hero.activeSkillId)));
+        Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
+        Assert.True(Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
+        WinAndLeave();
+    }
+}
