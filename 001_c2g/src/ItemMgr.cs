@@ -20,16 +20,16 @@ public partial class ItemMgr : Singleton<ItemMgr>
 	// Items already looked at in the bag (by uniform id): their new-mark is off.
 	HashSet<int> checkedItems = new HashSet<int>();
 
-	// Message numbers 8/1 (item list), 8/2 (item added) and 8/4 (item taken) are guessed beside the
-	// given 8/3 (sell) and 8/5 (use).
+	// 8/1 (item list) is a guessed number; the shop window gives 8/0x20 and 8/0x21 for an item added
+	// and taken.
 	public void Init()
 	{
 		InitCards();
 		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
 		handler.RegisterHandler(1, 3, OnRoleList, true);
 		handler.RegisterHandler(8, 1, OnItemList, true);
-		handler.RegisterHandler(8, 2, OnAddItem, true);
-		handler.RegisterHandler(8, 4, OnDelItem, true);
+		handler.RegisterHandler(8, 0x20, OnAddItem, true);
+		handler.RegisterHandler(8, 0x21, OnDelItem, true);
 		handler.RegisterHandler(8, 3, OnSellItem, true);
 		handler.RegisterHandler(8, 5, OnUseItem, true);
 	}
@@ -47,8 +47,8 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
 		handler.UnregisterHandler(1, 3, OnRoleList);
 		handler.UnregisterHandler(8, 1, OnItemList);
-		handler.UnregisterHandler(8, 2, OnAddItem);
-		handler.UnregisterHandler(8, 4, OnDelItem);
+		handler.UnregisterHandler(8, 0x20, OnAddItem);
+		handler.UnregisterHandler(8, 0x21, OnDelItem);
 		handler.UnregisterHandler(8, 3, OnSellItem);
 		handler.UnregisterHandler(8, 5, OnUseItem);
 	}

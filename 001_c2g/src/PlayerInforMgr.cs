@@ -56,15 +56,14 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 37, OnTeamLevelChange, true);
-        // 2/0x21 is a guess: no given code names the money push's number.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 0x21, OnMoneyChange, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3, OnMoneyChange, true);
     }
 
     public void Clear()
     {
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 37, OnTeamLevelChange);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 0x21, OnMoneyChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3, OnMoneyChange);
         playerInfo = new PlayerInfo();
         upgradeData = new c2g.S_TeamLevelChange.data();
         levelChange = false;

@@ -86,18 +86,18 @@ public partial class StandInServer
     }
 
     /// <summary>
-    /// The player's gold and crystal as they are now (2/0x21, a guessed number).
+    /// The player's gold and crystal as they are now (2/3).
     /// </summary>
     private void SendMoney(Connection conn, World.Role role)
     {
         c2g.S_PlayerMoneyChange.data r = new c2g.S_PlayerMoneyChange.data();
         r.gold = role.money;
         r.crystal = role.crystal;
-        Reply(conn, 2, 0x21, r);
+        Reply(conn, 2, 3, r);
     }
 
     /// <summary>
-    /// Gives a prize: gold and crystal to the role, items to the bag (8/2, a guessed number).
+    /// Gives a prize: gold and crystal to the role, items to the bag (8/0x20).
     /// </summary>
     private void Give(Connection conn, ItemWorld.Prize prize, int times)
     {
@@ -122,7 +122,7 @@ public partial class StandInServer
                 c2g.S_AddItem.data r = new c2g.S_AddItem.data();
                 r.itemId = prize.id;
                 r.count = amount;
-                Reply(conn, 8, 2, r);
+                Reply(conn, 8, 0x20, r);
                 break;
             }
         }
@@ -186,7 +186,7 @@ public partial class StandInServer
                     c2g.S_DelItem.data del = new c2g.S_DelItem.data();
                     del.itemId = a.itemId;
                     del.count = a.count;
-                    Reply(conn, 8, 4, del);
+                    Reply(conn, 8, 0x21, del);
                     Give(conn, prize, a.count);
                     r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     r.itemId = a.itemId;
