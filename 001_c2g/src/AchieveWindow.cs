@@ -26,6 +26,7 @@ public class AchieveWindow : BaseWindowWrapper<AchieveWindow>
         WinMsg.RegisterMsg(WinMsgType.UpdateTaskCount, OnUpdate);
         proxy.ClearCache();
         proxy.Refresh(taskType);
+        PluginSingleton<AchivementMgr>.Instance.Send_LoadAchieves();
     }
 
     protected override void OnPreClose()

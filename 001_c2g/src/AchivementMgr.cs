@@ -16,16 +16,42 @@ public partial class AchivementMgr : PluginSingleton<AchivementMgr>
 
 	public void Init()
 	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 73, OnS0249_LoadAchieveList, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 75, OnS024b_LoadAchievePrizeList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 74, OnS024a_UpdateAchieve, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 76, OnS024c_PickUpAchievePrize, true);
 	}
 
 	public void Clear()
 	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 73, OnS0249_LoadAchieveList);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 75, OnS024b_LoadAchievePrizeList);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 74, OnS024a_UpdateAchieve);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 76, OnS024c_PickUpAchievePrize);
 		achieves.Clear();
 		achievePrizes.Clear();
+	}
+
+	private void OnS0249_LoadAchieveList(NetworkPacket _msg)
+	{
+		foreach (core.AchieveInfo.data data in _msg.GetPacketData<c2g.S_LoadAchieveList.data>().achieveList)
+		{
+			UpdateAchieve(data);
+		}
+		WinMsg.SendMsg(WinMsgType.UpdateTaskCount);
+	}
+
+	/// <summary>
+	/// The prize list replaces the prizes waiting.
+	/// </summary>
+	private void OnS024b_LoadAchievePrizeList(NetworkPacket _msg)
+	{
+		achievePrizes.Clear();
+		foreach (core.AchievementPrize.data data in _msg.GetPacketData<c2g.S_LoadAchievePrizeList.data>().achievePrizeList)
+		{
+			achievePrizes[data.sId] = data;
+		}
+		WinMsg.SendMsg(WinMsgType.UpdateTaskCount);
 	}
 
 	private void OnS024a_UpdateAchieve(NetworkPacket _msg)

@@ -54,7 +54,7 @@ public class ChatWindow : BaseWindowWrapper<ChatWindow>
 		btnClose = uiPrefab.GetChildControl<UIButton>("Btn_Close");
 		closeWallPaper = uiPrefab.GetChildControl<UIToggle>("Tge_CloseWallPaper");
 		EventDelegate.Set(btnSend.onClick, OnClickSend);
-		EventDelegate.Set(btnClose.onClick, DoClose);
+		EventDelegate.Set(btnClose.onClick, OnReturn);
 		EventDelegate.Set(closeWallPaper.onChange, delegate
 		{
 			LocalSave.SetBool(CLOSE_WALLPAPER_KEY, closeWallPaper.value);
@@ -94,6 +94,7 @@ public class ChatWindow : BaseWindowWrapper<ChatWindow>
 	protected override void OnOpen()
 	{
 		base.OnOpen();
+		Singleton<ChatMgr>.Instance.Send_ChatInfo();
 		SwitchChatType(chatType);
 	}
 
@@ -104,7 +105,7 @@ public class ChatWindow : BaseWindowWrapper<ChatWindow>
 	}
 
 	/// <summary>
-	/// Shows a tab: its lines, and its unread count cleared.
+	/// Shows a tab: its lines, and its unread count cleared; asks for the tab's lines said so far.
 	/// </summary>
 	public void SwitchChatType(core.ProtoEnum.ChatType _type)
 	{
@@ -116,6 +117,7 @@ public class ChatWindow : BaseWindowWrapper<ChatWindow>
 		chatChannels[_type].toggle.value = true;
 		Singleton<ChatMgr>.Instance.DelTag(_type);
 		RefreshChatList();
+		Singleton<ChatMgr>.Instance.Send_ChatRecord(_type);
 	}
 
 	/// <summary>

@@ -342,6 +342,9 @@ public class MainWindow : BaseWindowWrapper<MainWindow>
 		{
 			BaseWindowWrapper<AllRankWindow>.Open();
 		});
+		EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Mail").onClick, BaseWindowWrapper<MailWindow>.Open);
+		EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Chat").onClick, DefaultOpen.OpenChatWindow);
+		EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Head").onClick, BaseWindowWrapper<PlayerDetialWindow>.Open);
 	}
 
 	private void OnRewardClick()

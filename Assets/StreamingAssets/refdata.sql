@@ -142,7 +142,9 @@ INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading
 INSERT INTO "RefKeywords" ("Keyword") VALUES ('admin'), ('gm'), ('system');
 
 INSERT INTO "RefTeamexp" ("Level", "UpExp", "MaxEnergy") VALUES
- (1, 100, 60), (2, 200, 62), (3, 300, 64), (4, 450, 66), (5, 600, 68), (6, 800, 70), (7, 1000, 72), (8, 1300, 74), (9, 1600, 76), (10, 0, 78);
+ (1, 100, 60), (2, 200, 62), (3, 300, 64), (4, 450, 66), (5, 600, 68), (6, 800, 70), (7, 1000, 72), (8, 1300, 74), (9, 1600, 76), (10, 1900, 78),
+ (11, 2200, 80), (12, 2500, 82), (13, 2800, 84), (14, 3100, 86), (15, 3500, 88), (16, 3900, 90), (17, 4300, 92), (18, 4700, 94),
+ (19, 5200, 96), (20, 0, 98);
 
 INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "SearchLevelFetchRewardCount", "DailyFrequencyBuyEnergy",
  "DailyFrequencyBuyMoney", "DailyFreeWorldChatCount", "DailyFreeLevelSweep", "CritUpLevelList", "CanCleanSweep",
@@ -224,6 +226,15 @@ INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VA
  ('WorldBoss', 7, 1), ('Guild', 8, 1), ('TD', 8, 1), ('Guardian', 9, 1), ('SkyArena', 9, 1), ('Maze', 10, 1), ('HonorArena', 10, 1);
 
 INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
+
+UPDATE "RefVIP" SET "DailyReceiveActivityLimit" = 20, "DailyGiveGiftTimesLimit" = 10;
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('InvitationJoinGuildMailId', '1001');
+
+INSERT INTO "RefRankSystem" ("RankType", "GroupName", "RankName", "GroupIcon", "UnlockType") VALUES
+ ('RankSystem_ArenaNow', 'RankGroup_Arena', 'RankSystem_ArenaNow', '', 'Arena'),
+ ('RankSystem_ArenaBefore', 'RankGroup_Arena', 'RankSystem_ArenaBefore', '', 'Arena'),
+ ('RankSystem_CardTJ', 'RankGroup_Player', 'RankSystem_PlayerAtlas', '', 'Atlas'),
+ ('RankSystem_WorldBossDps', 'RankGroup_WorldBoss', 'RankSystem_WorldBossDps', '', 'WorldBoss');
 
 INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "Days", "Icon", "Description", "Process", "FirstArgsList", "PrizeIDList") VALUES
  (101, 'None', 'Single', 'MainTask', 0, 'Task_101', 'Achieve_101', '1', '', '1'),

@@ -31,6 +31,8 @@ public partial class StandInServer
         public List<(long, core.ChatInfo.data)> chats = new List<(long, core.ChatInfo.data)>();
         public Dictionary<long, int> worldChatsToday = new Dictionary<long, int>();
         public List<(long, core.TaskInfo.data)> tasks = new List<(long, core.TaskInfo.data)>();
+        public List<(long, core.AchieveInfo.data)> achieves = new List<(long, core.AchieveInfo.data)>();
+        public List<(long, core.AchievementPrize.data)> prizes = new List<(long, core.AchievementPrize.data)>();
         public Dictionary<long, c2g.C_SaveClientGuide.data> guides = new Dictionary<long, c2g.C_SaveClientGuide.data>();
         public int friendLimit = 50, giftEnergy = 2, worldChatFree = 10;
 
@@ -51,6 +53,7 @@ public partial class StandInServer
                         w.players[long.Parse(f[1])] = new core.FriendInfo.data
                         {
                             cid = long.Parse(f[1]), icon = int.Parse(f[2]), name = f[3], teamLevel = int.Parse(f[4]), vipLv = int.Parse(f[5]), guildName = "",
+                            addTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - int.Parse(f[6]) * 3600,
                         };
                         break;
                     case "friend":
@@ -77,11 +80,20 @@ public partial class StandInServer
                     case "task":
                         w.tasks.Add((long.Parse(f[1]), new core.TaskInfo.data { taskId = int.Parse(f[2]), completeCount = int.Parse(f[3]), isCompleted = int.Parse(f[4]) }));
                         break;
+                    case "achieve":
+                        w.achieves.Add((long.Parse(f[1]), new core.AchieveInfo.data { achieveId = int.Parse(f[2]), completeCount = int.Parse(f[3]), achieveCount = int.Parse(f[4]), isCompleted = int.Parse(f[5]) }));
+                        break;
+                    case "prize":
+                        w.prizes.Add((long.Parse(f[1]), new core.AchievementPrize.data
+                        {
+                            sId = long.Parse(f[2]), achieveId = int.Parse(f[3]), prizeID = int.Parse(f[4]), completeCount = int.Parse(f[5]), achieveCount = int.Parse(f[6]),
+                        }));
+                        break;
                     case "mail":
                         core.MailInfo.data m = new core.MailInfo.data
                         {
                             sId = long.Parse(f[2]), mailType = f[3], title = f[4], messageContent = f[5], senderName = f[6],
-                            pickUpTimeLimit = 72, readRemainTime = 24, sendTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+                            pickUpTimeLimit = 72, readRemainTime = 24, sendTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - long.Parse(f[9]) * 3600000,
                         };
                         if (f[7].Length > 0)
                         {
@@ -129,6 +141,7 @@ public partial class StandInServer
         me.name = role.name;
         me.teamLevel = role.teamLevel;
         me.vipLv = role.vipLevel;
+        me.addTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         return me;
     }
 
@@ -141,7 +154,7 @@ public partial class StandInServer
         core.FriendInfo.data p = Social.players[_cid];
         return new core.FriendInfo.data
         {
-            cid = p.cid, icon = p.icon, name = p.name, guildName = p.guildName, teamLevel = p.teamLevel, vipLv = p.vipLv,
+            cid = p.cid, icon = p.icon, name = p.name, guildName = p.guildName, teamLevel = p.teamLevel, vipLv = p.vipLv, addTime = p.addTime,
             isBlack = Social.blacks.Contains((_self, _cid)),
             sendEnable = !Social.gifts.Contains((_self, _cid)),
             recvEnable = Social.gifts.Contains((_cid, _self)) && !Social.taken.Contains((_cid, _self)),
@@ -212,6 +225,12 @@ public partial class StandInServer
                     r.pickUpTime = mail.data.pickUpTime;
                 }
                 Reply(conn, 2, 0x32, r);
+                // A mail with rewards leaves the mailbox once they are taken; one without stays, read.
+                if (r.success && mail.data.itemIdList.Count > 0)
+                {
+                    Social.mails.Remove(mail);
+                    Reply(conn, 2, 0x33, new c2g.S_UpdateMail.data { sId = sId, res = core.ProtoEnum.UpdateMailType.UPDATEMAIL_DELETE });
+                }
                 return true;
             }
             case (2 << 16) | 0x34:
@@ -302,6 +321,29 @@ public partial class StandInServer
                 }
                 r.taskInfo = task ?? new core.TaskInfo.data { taskId = id };
                 Reply(conn, 2, 0x47, r);
+                return true;
+            }
+            case (2 << 16) | 0x49:
+            {
+                c2g.S_LoadAchieveList.data r = new c2g.S_LoadAchieveList.data();
+                r.achieveList.AddRange(Social.achieves.Where(k => k.Item1 == self).Select(k => k.Item2));
+                Reply(conn, 2, 0x49, r);
+                return true;
+            }
+            case (2 << 16) | 0x4b:
+            {
+                c2g.S_LoadAchievePrizeList.data r = new c2g.S_LoadAchievePrizeList.data();
+                r.achievePrizeList.AddRange(Social.prizes.Where(k => k.Item1 == self).Select(k => k.Item2));
+                Reply(conn, 2, 0x4b, r);
+                return true;
+            }
+            case (2 << 16) | 0x4c:
+            {
+                // A prize waiting for this player is picked up once.
+                long sId = request.GetPacketData<c2g.C_PickUpAchievePrize.data>().prizeSId;
+                c2g.S_PickUpAchievePrize.data r = new c2g.S_PickUpAchievePrize.data { prizeSId = sId };
+                r.success = Social.prizes.RemoveAll(k => k.Item1 == self && k.Item2.sId == sId) > 0;
+                Reply(conn, 2, 0x4c, r);
                 return true;
             }
             case (4 << 16) | 0x01:

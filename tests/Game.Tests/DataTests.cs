@@ -110,7 +110,7 @@ public class DataTests
         Assert.Equal(1, RefTeamexp.GetLevelByExp(99));
         Assert.Equal(3, RefTeamexp.GetLevelByExp(300));
         // Capped at the last level.
-        Assert.Equal(10, RefTeamexp.GetLevelByExp(1000000));
+        Assert.Equal(20, RefTeamexp.GetLevelByExp(1000000));
         // A slot opens at the level of its row in the unlock table; with no row it is open from the start.
         Assert.Equal(3, RefTeamexp.GetOpenBattleLevel(4));
         Assert.Equal(4, RefTeamexp.GetOpenLittleFriendLevel(1));
