@@ -385,6 +385,11 @@ public class CardListMgr : Singleton<CardListMgr>
     /// </summary>
     public static CardInfo AddCard(List<CardInfo> _list, core.CardInfo.data _data)
     {
+        // A team's empty position comes as a card of sId 0.
+        if (_data.sId == 0)
+        {
+            return null;
+        }
         CardInfo card = new CardInfo();
         card.SetData(_data);
         _list.Add(card);

@@ -129,7 +129,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 	/// True when the equipment in the bag (not worn) reaches the limit bought in the settings; the
 	/// player is told so.
 	/// </summary>
-	public bool CheckEquipLimit(bool _showTip)
+	public bool CheckEquipLimit(bool _showTip = true)
 	{
 		bool full = equipList.FindAll((EquipInfo item) => item.equipCardId == 0).Count >= Singleton<GameSettingMgr>.Instance.limitEquipNum;
 		if (full && _showTip)

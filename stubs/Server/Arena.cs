@@ -1,0 +1,308 @@
+// Part of the server stand-in: the normal arena of its world (world.txt "arena" lines) and the
+// arena requests of opcode 6: the player's standing, the opponents, the rank lists, the fight
+// records and the bought cool-down resets and fights. Changes stay in memory only.
+using System;
+using System.Collections.Generic;
+using CrystalNetClient;
+
+public partial class World
+{
+    public class ArenaEntry
+    {
+        public uint roleId;
+        public int score, rowWin, totalWin, fightsLeft, refreshes, resetCD, boughtFights;
+        public DateTime cdEnd;
+        public List<core.FightReviewInfo.summary> reviews = new List<core.FightReviewInfo.summary>();
+    }
+
+    // The arena's rules: fights a day, refreshes a day, the crystals a cool-down reset and a bought fight cost.
+    public int arenaFights = 5, arenaRefreshes = 3, arenaResetCDPrice = 10, arenaFightPrice = 20;
+    // Seconds between two fights; the score a won fight gives and a lost one takes.
+    public int arenaCD = 600, arenaScoreStep = 30;
+    public long nextFightId = 1;
+    public List<ArenaEntry> arena = new List<ArenaEntry>();
+
+    // arena|roleId|score|rowWin|totalWin ; arenarule|fights|refreshes|cd reset price|fight price
+    private void LoadArena(string[] f)
+    {
+        switch (f[0])
+        {
+            case "arena":
+                arena.Add(new ArenaEntry { roleId = uint.Parse(f[1]), score = int.Parse(f[2]), rowWin = int.Parse(f[3]), totalWin = int.Parse(f[4]), fightsLeft = arenaFights });
+                break;
+            case "arenarule":
+                arenaFights = int.Parse(f[1]);
+                arenaRefreshes = int.Parse(f[2]);
+                arenaResetCDPrice = int.Parse(f[3]);
+                arenaFightPrice = int.Parse(f[4]);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// A player first seen in the arena starts with the least score and the day's fights.
+    /// </summary>
+    public ArenaEntry ArenaOf(uint roleId)
+    {
+        ArenaEntry e = arena.Find(a => a.roleId == roleId);
+        if (e == null)
+        {
+            e = new ArenaEntry { roleId = roleId, score = 1000, fightsLeft = arenaFights };
+            arena.Add(e);
+        }
+        return e;
+    }
+
+    /// <summary>
+    /// The arena players, highest score first.
+    /// </summary>
+    public List<ArenaEntry> ArenaRanking()
+    {
+        List<ArenaEntry> list = new List<ArenaEntry>(arena);
+        list.Sort((a, b) => b.score.CompareTo(a.score));
+        return list;
+    }
+}
+
+public partial class StandInServer
+{
+    private core.PlayerRankInfo.data ArenaRankInfo(World.ArenaEntry e, int rank)
+    {
+        World.Role role = world.RoleById(e.roleId);
+        World.Guild guild = world.GuildOf(e.roleId);
+        core.PlayerRankInfo.data d = new core.PlayerRankInfo.data();
+        d.cid = (int)e.roleId;
+        d.name = role == null ? "" : role.name;
+        d.guildName = guild == null ? "" : guild.name;
+        d.score = e.score;
+        d.teamLevel = role == null ? 0 : role.teamLevel;
+        d.vipLv = role == null ? 0 : role.vipLevel;
+        d.rank = rank;
+        d.serverID = 1;
+        return d;
+    }
+
+    private int UidOf(World.Role role)
+    {
+        foreach (KeyValuePair<int, World.Role> r in world.roles)
+        {
+            if (r.Value == role)
+            {
+                return r.Key;
+            }
+        }
+        return 0;
+    }
+
+    // The levels of the cards in a player's team of that type (his normal team when he set none).
+    private int TeamLevels(int uid, TeamType type)
+    {
+        c2g.S_GetCardTeam.data team = cardWorld.Team(uid, (int)type);
+        if (team.battleCards.Count == 0)
+        {
+            team = cardWorld.Team(uid, (int)TeamType.Normal);
+        }
+        int levels = 0;
+        foreach (core.CardInfo.data c in cardWorld.Cards(uid))
+        {
+            if (team.battleCards.Contains(c.sId))
+            {
+                levels += c.level;
+            }
+        }
+        return levels;
+    }
+
+    // A fight as one side's record shows it: fightType 0 his attack, 1 a defence; result 0 a win.
+    private core.FightReviewInfo.summary Review(long fightId, int fightType, bool win, World.ArenaEntry side, World.Role sideRole)
+    {
+        core.FightReviewInfo.summary s = new core.FightReviewInfo.summary();
+        s.fightId = fightId;
+        s.fightType = fightType;
+        s.result = win ? 0 : 1;
+        s.saveTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        s.scoreDelta = win ? world.arenaScoreStep : -world.arenaScoreStep;
+        s.sideInfo = new core.FightReviewInfo.summarySideInfo();
+        s.sideInfo.cid = side.roleId;
+        s.sideInfo.name = sideRole == null ? "" : sideRole.name;
+        s.sideInfo.teamLevel = sideRole == null ? 0 : sideRole.teamLevel;
+        s.sideInfo.score = side.score;
+        return s;
+    }
+
+    private void ReplyArenaInfo(Connection conn, World.Role role)
+    {
+        World.ArenaEntry e = world.ArenaOf(role.id);
+        World.Guild guild = world.GuildOf(role.id);
+        c2g.S_QueryPlayerArenaInfo.data r = new c2g.S_QueryPlayerArenaInfo.data();
+        r.cId = role.id;
+        r.guildName = guild == null ? "" : guild.name;
+        r.score = e.score;
+        r.ranking = world.ArenaRanking().IndexOf(e) + 1;
+        r.rowWin = e.rowWin;
+        r.totalWin = e.totalWin;
+        r.cdtime = Math.Max(0, (long)(e.cdEnd - DateTime.Now).TotalSeconds);
+        r.season = 1;
+        r.todayFightCount = e.fightsLeft;
+        r.todayResetFightCountTimes = e.boughtFights;
+        r.resetCDTimes = e.resetCD;
+        Reply(conn, 6, 1, r);
+    }
+
+    private bool Arena(Connection conn, NetworkPacket request)
+    {
+        World.Role role;
+        if (request.Opcode != 6 || !world.roles.TryGetValue(conn.uid, out role))
+        {
+            return false;
+        }
+        World.ArenaEntry me = world.ArenaOf(role.id);
+        switch (request.Subcode)
+        {
+            case 1:
+                ReplyArenaInfo(conn, role);
+                return true;
+            case 5:
+            case 6:
+            {
+                // 5 is the whole list, 6 the list of this server; the stand-in has one server.
+                c2g.S_QueryArenaRankingList.data r = new c2g.S_QueryArenaRankingList.data();
+                List<World.ArenaEntry> ranking = world.ArenaRanking();
+                for (int i = 0; i < ranking.Count; i++)
+                {
+                    r.current.Add(ArenaRankInfo(ranking[i], i + 1));
+                }
+                Reply(conn, 6, request.Subcode, r);
+                return true;
+            }
+            case 17:
+            {
+                c2g.S_QueryArenaFightReviewList.data r = new c2g.S_QueryArenaFightReviewList.data();
+                r.reviews.AddRange(me.reviews);
+                Reply(conn, 6, 17, r);
+                return true;
+            }
+            case 33:
+            {
+                // Opening shows the opponents again (reload); a refresh is one of the day's and
+                // draws them anew: up to three others, nearest in score first.
+                c2g.C_RefreshArenaDefenders.data a = request.GetPacketData<c2g.C_RefreshArenaDefenders.data>();
+                if (!a.reload && me.refreshes < world.arenaRefreshes)
+                {
+                    me.refreshes++;
+                }
+                c2g.S_RefreshArenaDefenders.data r = new c2g.S_RefreshArenaDefenders.data();
+                r.refreshCount = me.refreshes;
+                List<World.ArenaEntry> ranking = world.ArenaRanking();
+                List<World.ArenaEntry> others = ranking.FindAll(o => o != me);
+                others.Sort((x, y) => Math.Abs(x.score - me.score).CompareTo(Math.Abs(y.score - me.score)));
+                int skip = others.Count > 3 ? me.refreshes % (others.Count - 2) : 0;
+                for (int i = skip; i < others.Count && i < skip + 3; i++)
+                {
+                    r.defenders.Add(ArenaRankInfo(others[i], ranking.IndexOf(others[i]) + 1));
+                }
+                Reply(conn, 6, 33, r);
+                return true;
+            }
+            case 2:
+            {
+                // The server decides the fight: the team of more card levels wins, the attacker on a
+                // tie. Both sides' scores, wins and records change at once.
+                c2g.C_BeginArenaFight.data a = request.GetPacketData<c2g.C_BeginArenaFight.data>();
+                c2g.S_BeginArenaFight.data r = new c2g.S_BeginArenaFight.data();
+                World.ArenaEntry defender = world.arena.Find(o => o.roleId == a.defenderCid && o != me);
+                r.defenderCid = (int)a.defenderCid;
+                if (defender == null || me.fightsLeft <= 0 || me.cdEnd > DateTime.Now)
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                    Reply(conn, 6, 2, r);
+                    return true;
+                }
+                World.Role other = world.RoleById(defender.roleId);
+                bool win = TeamLevels(conn.uid, TeamType.Arena) >= TeamLevels(UidOf(other), TeamType.Arena);
+                World.ArenaEntry winner = win ? me : defender, loser = win ? defender : me;
+                winner.score += world.arenaScoreStep;
+                winner.rowWin++;
+                winner.totalWin++;
+                loser.score = Math.Max(1000, loser.score - world.arenaScoreStep);
+                loser.rowWin = 0;
+                me.fightsLeft--;
+                me.cdEnd = DateTime.Now.AddSeconds(world.arenaCD);
+                r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                r.fightId = world.nextFightId++;
+                r.fightCount = me.fightsLeft;
+                r.cdtime = world.arenaCD;
+                r.winnerCid = winner.roleId;
+                me.reviews.Add(Review(r.fightId, 0, win, defender, other));
+                defender.reviews.Add(Review(r.fightId, 1, !win, me, role));
+                Log("arena fight " + role.id + " against " + defender.roleId + ": " + (win ? "won" : "lost"));
+                Reply(conn, 6, 2, r);
+                ReplyArenaInfo(conn, role);
+                return true;
+            }
+            case 52:
+            {
+                // Another player's team of that type (his normal team when he set none), with its
+                // four battle and three reserve places; an empty place is a card of sId 0.
+                c2g.C_QueryArenaTeamInfo.data a = request.GetPacketData<c2g.C_QueryArenaTeamInfo.data>();
+                c2g.S_QueryArenaTeamInfo.data r = new c2g.S_QueryArenaTeamInfo.data();
+                World.Role other = world.RoleById((uint)a.cId);
+                r.cId = a.cId;
+                r.teamIndex = a.teamIndex;
+                r.success = other != null;
+                if (r.success)
+                {
+                    int uid = UidOf(other);
+                    c2g.S_GetCardTeam.data team = cardWorld.Team(uid, a.teamIndex);
+                    if (team.battleCards.Count == 0)
+                    {
+                        team = cardWorld.Team(uid, (int)TeamType.Normal);
+                    }
+                    World.ArenaEntry e = world.ArenaOf(other.id);
+                    r.teamInfo = new core.CardTeamInfo.data();
+                    r.teamInfo.playerInfo = ArenaRankInfo(e, world.ArenaRanking().IndexOf(e) + 1);
+                    r.teamInfo.guildPVPLv = -1;
+                    core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(g => g.status == 1);
+                    r.teamInfo.guardianInfo = guardian ?? new core.GuardianInfo.data();
+                    for (int i = 0; i < 7; i++)
+                    {
+                        List<int> sids = i < 4 ? team.battleCards : team.reserveCards;
+                        int at = i < 4 ? i : i - 4;
+                        core.CardInfo.data card = at < sids.Count ? cardWorld.Cards(uid).Find(c => c.sId == sids[at]) : null;
+                        r.teamInfo.cards.Add(card ?? new core.CardInfo.data());
+                    }
+                }
+                Reply(conn, 6, 52, r);
+                return true;
+            }
+            case 34:
+            {
+                c2g.S_ResetArenaFightCooldown.data r = new c2g.S_ResetArenaFightCooldown.data();
+                if (role.crystal < world.arenaResetCDPrice)
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                else
+                {
+                    role.crystal -= world.arenaResetCDPrice;
+                    me.cdEnd = DateTime.Now;
+                    me.resetCD++;
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                }
+                Reply(conn, 6, 34, r);
+                ReplyArenaInfo(conn, role);
+                return true;
+            }
+            case 35:
+                if (role.crystal >= world.arenaFightPrice)
+                {
+                    role.crystal -= world.arenaFightPrice;
+                    me.fightsLeft = world.arenaFights;
+                    me.boughtFights++;
+                }
+                ReplyArenaInfo(conn, role);
+                return true;
+        }
+        return false;
+    }
+}
