@@ -301,6 +301,13 @@ public partial class StandInServer
                 }
                 Log("enter game uid " + a.uid + ": " + r.result);
                 Reply(conn, 1, 1, r);
+                List<core.SettingEntry.data> settings;
+                if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))
+                {
+                    c2g.S_SettingList.data list = new c2g.S_SettingList.data();
+                    list.lst.AddRange(settings);
+                    Reply(conn, 11, 4, list);
+                }
                 break;
             }
             case (1 << 16) | 2:
@@ -409,7 +416,7 @@ public partial class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request))
+                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || Arena(conn, request))
                 {
                     break;
                 }
