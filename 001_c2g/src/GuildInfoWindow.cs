@@ -26,7 +26,7 @@ public class GuildInfoWindow : BaseWindowWrapper<GuildInfoWindow>
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Member").onClick, GuildMembersWindow.Open);
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Rank").onClick, GuildRankWindow.Open);
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Leave").onClick, LeaveGuild);
-        EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, DoClose);
+        EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, OnReturn);
     }
 
     protected override void OnPreOpen()
@@ -34,8 +34,9 @@ public class GuildInfoWindow : BaseWindowWrapper<GuildInfoWindow>
         base.OnPreOpen();
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 19, RefreshView, false);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 24, RefreshView, false);
-        EventDelegate.Add(Launch.OnClickReturn, DoClose);
+        EventDelegate.Add(Launch.OnClickReturn, OnReturn);
         Singleton<GuildMgr>.Instance.Send_ReuireMemberList();
+        Singleton<GuildMgr>.Instance.Send_QueryGuildRankList();
         RefreshView(null);
     }
 
@@ -44,7 +45,7 @@ public class GuildInfoWindow : BaseWindowWrapper<GuildInfoWindow>
         base.OnPreClose();
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 19, RefreshView);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 24, RefreshView);
-        EventDelegate.Remove(Launch.OnClickReturn, DoClose);
+        EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
     }
 
     void RefreshView(CrystalNetClient.NetworkPacket _msg)

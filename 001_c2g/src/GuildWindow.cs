@@ -59,7 +59,7 @@ public class GuildWindow : BaseWindowWrapper<GuildWindow>
         createInput = uiPrefab.GetChildControl<UIInput>("Container_Create/Ipt_Name");
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Container_Create/Btn_Icon").onClick, SelectIcon);
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Container_Create/Btn_Create").onClick, CreateGuild);
-        EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, DoClose);
+        EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, OnReturn);
     }
 
     protected override void OnPreOpen()
@@ -70,7 +70,7 @@ public class GuildWindow : BaseWindowWrapper<GuildWindow>
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 17, OnCreateGuild, false);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 18, OnRequestJoin, false);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 19, OnGuildInfo, false);
-        EventDelegate.Add(Launch.OnClickReturn, DoClose);
+        EventDelegate.Add(Launch.OnClickReturn, OnReturn);
         searchInput.value = string.Empty;
         createInput.value = string.Empty;
         Singleton<GuildMgr>.Instance.Send_RequireGuildInfo();
@@ -91,7 +91,7 @@ public class GuildWindow : BaseWindowWrapper<GuildWindow>
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 17, OnCreateGuild);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 18, OnRequestJoin);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 19, OnGuildInfo);
-        EventDelegate.Remove(Launch.OnClickReturn, DoClose);
+        EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
     }
 
     void Search()

@@ -238,6 +238,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('NoEnough_STDActivity', 'Not enough mine energy.'), ('NoEnough_EquipNum', 'The equipment bag is full.'),
  ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
+INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
+ (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);

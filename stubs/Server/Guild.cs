@@ -1,6 +1,8 @@
-// Part of the server stand-in: the guilds of its world (world.txt "guild" and "guildmember"
-// lines) and the guild requests of opcode 16: list, search, create, join, info, members,
-// requests, leave and dissolve. Changes stay in memory only.
+// Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
+// "guildlevel" and "guildwelfare" lines) and the guild requests of opcode 16: list, search,
+// create, join, info, members, requests, jobs, leave, dissolve, upgrade, notice, icon, name, rank,
+// mercenaries, buildings and welfare; and the guild war's state (opcode 10). Changes stay in
+// memory only.
 using System.Collections.Generic;
 using CrystalNetClient;
 
@@ -17,9 +19,18 @@ public partial class World
         // role id -> GuildJobID (1 president, 2 elder, 3 member)
         public Dictionary<uint, int> members = new Dictionary<uint, int>();
         public List<uint> requests = new List<uint>();
+        // GuildBuildingType -> level; a guild starts with each building at level 1.
+        public Dictionary<int, int> buildings = new Dictionary<int, int> { { 1, 1 }, { 2, 1 }, { 3, 1 }, { 4, 1 } };
+        // role id -> the sIds of the cards it placed in the mercenary camp
+        public Dictionary<uint, List<int>> mercenaries = new Dictionary<uint, List<int>>();
     }
 
     public List<Guild> guilds = new List<Guild>();
+    // level -> the guild donation that reaching it costs; no line, no such level.
+    public Dictionary<int, int> guildLevelCost = new Dictionary<int, int>();
+    // The welfare house's daily reward: RefUniformItem id -> count; and how often each role took it today.
+    public Dictionary<int, int> guildWelfare = new Dictionary<int, int>();
+    public Dictionary<uint, int> welfareTaken = new Dictionary<uint, int>();
 
     // guild|id|name|icon|level|donate|notice ; guildmember|guildId|roleId|jobId
     private void LoadGuild(string[] f)
@@ -32,12 +43,30 @@ public partial class World
             case "guildmember":
                 guilds.Find(g => g.id == int.Parse(f[1])).members[uint.Parse(f[2])] = int.Parse(f[3]);
                 break;
+            case "guildlevel":
+                guildLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "guildwelfare":
+                guildWelfare[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
         }
     }
 
     public Guild GuildOf(uint roleId)
     {
         return guilds.Find(g => g.members.ContainsKey(roleId));
+    }
+
+    public int UidOf(uint roleId)
+    {
+        foreach (KeyValuePair<int, Role> r in roles)
+        {
+            if (r.Value.id == roleId)
+            {
+                return r.Key;
+            }
+        }
+        return 0;
     }
 
     public Role RoleById(uint roleId)
@@ -296,6 +325,241 @@ public partial class StandInServer
                 Reply(conn, 16, 0x24, r);
                 return true;
             }
+            case 0x22:
+            {
+                c2g.C_ChgMemberJob.data a = request.GetPacketData<c2g.C_ChgMemberJob.data>();
+                int job;
+                // Only the president names elders and members; naming a president hands the guild over.
+                bool ok = mine != null && mine.members.TryGetValue(myId, out job) && job == 1
+                    && mine.members.ContainsKey((uint)a.cid) && (uint)a.cid != myId && a.destJob >= 1 && a.destJob <= 3;
+                if (ok)
+                {
+                    mine.members[(uint)a.cid] = a.destJob;
+                    if (a.destJob == 1)
+                    {
+                        mine.members[myId] = 3;
+                    }
+                }
+                Reply(conn, 16, 0x22, new c2g.S_ChgMemberJob.data { success = ok, cid = a.cid, destJob = a.destJob });
+                if (ok)
+                {
+                    GuildMembers(conn, mine);
+                }
+                return true;
+            }
+            case 0x25:
+            {
+                c2g.S_GuildLvUp.data r = new c2g.S_GuildLvUp.data();
+                int job, cost;
+                r.oldLvl = mine == null ? 0 : mine.level;
+                if (mine == null || !mine.members.TryGetValue(myId, out job) || job > 2)
+                {
+                    r.result = core.ProtoEnum.GuildUpgradeResult.GuildUpgrade_Error;
+                }
+                else if (!world.guildLevelCost.TryGetValue(mine.level + 1, out cost))
+                {
+                    r.result = core.ProtoEnum.GuildUpgradeResult.GuildUpgrade_Failure_Max;
+                }
+                else if (mine.donate < cost)
+                {
+                    r.result = core.ProtoEnum.GuildUpgradeResult.GuildUpgrade_Failure_Donate;
+                }
+                else
+                {
+                    mine.donate -= cost;
+                    mine.level++;
+                    r.result = core.ProtoEnum.GuildUpgradeResult.GuildUpgrade_Success;
+                }
+                r.newLvl = mine == null ? 0 : mine.level;
+                Reply(conn, 16, 0x25, r);
+                GuildInfo(conn, mine);
+                return true;
+            }
+            case 0x26:
+            case 0x27:
+            {
+                int job;
+                bool ok = mine != null && mine.members.TryGetValue(myId, out job) && job <= 2;
+                if (ok && request.Subcode == 0x26)
+                {
+                    mine.desc = request.GetPacketData<c2g.C_ChgGuildDesc.data>().desc ?? "";
+                }
+                else if (ok)
+                {
+                    mine.icon = request.GetPacketData<c2g.C_ChgGuildIcon.data>().iconID;
+                }
+                if (request.Subcode == 0x26)
+                {
+                    Reply(conn, 16, 0x26, new c2g.S_ChgGuildDesc.data { success = ok });
+                }
+                else
+                {
+                    Reply(conn, 16, 0x27, new c2g.S_ChgGuildIcon.data { success = ok });
+                }
+                GuildInfo(conn, mine);
+                return true;
+            }
+            case 0x3b:
+            {
+                c2g.S_QueryGuildRankList.data r = new c2g.S_QueryGuildRankList.data();
+                List<World.Guild> ranked = new List<World.Guild>(world.guilds);
+                ranked.Sort((x, y) => x.level != y.level ? y.level - x.level : y.donate - x.donate);
+                for (int i = 0; i < ranked.Count; i++)
+                {
+                    core.GuildJoinInfo.data j = JoinInfo(ranked[i], myId);
+                    r.guilds.Add(new core.GuildRankInfo.data { sid = j.sid, lv = j.lv, name = j.name, icon = j.icon, rank = i + 1, masterName = j.masterName, score = ranked[i].donate });
+                }
+                Reply(conn, 16, 0x3b, r);
+                return true;
+            }
+            case 0x3c:
+            {
+                string name = (request.GetPacketData<c2g.C_ChgGuildName.data>().name ?? "").Trim();
+                c2g.S_ChgGuildName.data r = new c2g.S_ChgGuildName.data();
+                int job;
+                if (mine == null || !mine.members.TryGetValue(myId, out job) || job != 1)
+                {
+                    r.reason = core.ProtoEnum.GuildCreateResult.Failed_Unknow;
+                }
+                else if (name.Length == 0)
+                {
+                    r.reason = core.ProtoEnum.GuildCreateResult.Failed_NameDirty;
+                }
+                else if (world.guilds.Exists(g => g.name == name))
+                {
+                    r.reason = core.ProtoEnum.GuildCreateResult.Failed_NameRepeated;
+                }
+                else
+                {
+                    mine.name = name;
+                    r.reason = core.ProtoEnum.GuildCreateResult.Success;
+                }
+                Reply(conn, 16, 0x3c, r);
+                return true;
+            }
+            case 0x40:
+            {
+                c2g.S_QueryGuildMercenaryList.data r = new c2g.S_QueryGuildMercenaryList.data();
+                if (mine != null && cardWorld != null)
+                {
+                    foreach (KeyValuePair<uint, List<int>> m in mine.mercenaries)
+                    {
+                        List<core.CardInfo.data> cards = cardWorld.Cards(world.UidOf(m.Key));
+                        foreach (int sid in m.Value)
+                        {
+                            if (m.Key == myId)
+                            {
+                                r.selfCards.Add(sid);
+                            }
+                            else if (cards.Exists(c => c.sId == sid))
+                            {
+                                r.mercenaries.Add(cards.Find(c => c.sId == sid));
+                            }
+                        }
+                    }
+                }
+                Reply(conn, 16, 0x40, r);
+                return true;
+            }
+            case 0x41:
+            {
+                int sid = request.GetPacketData<c2g.C_GuildMercenaryGarrison.data>().cardId;
+                List<int> placed;
+                c2g.S_GuildMercenaryGarrison.data r = new c2g.S_GuildMercenaryGarrison.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                // A card of the player's own, placed once.
+                if (mine != null && cardWorld != null && cardWorld.Cards(conn.uid).Exists(c => c.sId == sid))
+                {
+                    if (!mine.mercenaries.TryGetValue(myId, out placed))
+                    {
+                        mine.mercenaries[myId] = placed = new List<int>();
+                    }
+                    if (!placed.Contains(sid))
+                    {
+                        placed.Add(sid);
+                        r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    }
+                }
+                Reply(conn, 16, 0x41, r);
+                return true;
+            }
+            case 0x5a:
+            {
+                c2g.S_QueryGuildBuildingInfo.data r = new c2g.S_QueryGuildBuildingInfo.data();
+                if (mine != null)
+                {
+                    foreach (KeyValuePair<int, int> b in mine.buildings)
+                    {
+                        r.types.Add(b.Key);
+                        r.levels.Add(b.Value);
+                    }
+                }
+                Reply(conn, 16, 0x5a, r);
+                return true;
+            }
+            case 0x5b:
+            {
+                // No donation is made through this client: none made today for any building.
+                c2g.S_QueryGuildDonateTimes.data r = new c2g.S_QueryGuildDonateTimes.data();
+                if (mine != null)
+                {
+                    foreach (int type in mine.buildings.Keys)
+                    {
+                        r.times.Add(0);
+                    }
+                }
+                Reply(conn, 16, 0x5b, r);
+                return true;
+            }
+            case 0x5c:
+            {
+                int taken;
+                world.welfareTaken.TryGetValue(myId, out taken);
+                c2g.S_ReceiveGuildWelfare.data r = new c2g.S_ReceiveGuildWelfare.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                // Once a day, to a member of a guild.
+                if (mine != null && taken < 1)
+                {
+                    world.welfareTaken[myId] = ++taken;
+                    foreach (KeyValuePair<int, int> item in world.guildWelfare)
+                    {
+                        r.prize.Add(new core.UniformItem.data { itemID = item.Key, count = item.Value });
+                        // Item 1 is gold (RefUniformItem).
+                        me.money += item.Key == 1 ? item.Value : 0;
+                    }
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.GuildBuildingWelfare_Times, value = taken });
+                }
+                Reply(conn, 16, 0x5c, r);
+                return true;
+            }
+            case 0xa0:
+                // The world holds no open guild dungeon.
+                Reply(conn, 16, 0xa0, new c2g.S_QueryGuildDungeonList.data());
+                return true;
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Answers the guild war's state, strongholds and week rank (opcode 10); false for any other
+    /// request. The world holds no war: it is closed, with no stronghold taken and no score.
+    /// </summary>
+    private bool GuildWar(Connection conn, NetworkPacket request)
+    {
+        if (request.Opcode != 10)
+        {
+            return false;
+        }
+        switch (request.Subcode)
+        {
+            case 0x10:
+                Reply(conn, 10, 0x10, new c2g.S_GuildWarInfo.data { state = (int)GuildWarState.Close });
+                return true;
+            case 0x21:
+                Reply(conn, 10, 0x21, new c2g.S_GuildWar_StrongHoldList.data());
+                return true;
+            case 0x41:
+                Reply(conn, 10, 0x41, new c2g.S_GuildWar_WeekRank.data());
+                return true;
         }
         return false;
     }

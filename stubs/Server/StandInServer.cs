@@ -409,7 +409,7 @@ public partial class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request))
+                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request))
                 {
                     break;
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using Xunit;
+using UnityEngine;
 
 public class GuildTests
 {
@@ -47,5 +48,185 @@ public class GuildTests
         GuildDungeonInfo closed = new GuildDungeonInfo();
         closed.SetData(data);
         Assert.Equal(GuildDungeonState.NotOpen, closed.state);
+    }
+}
+
+// The guild's jobs as the player runs them, against the server stand-in's world. The guild hall's
+// buildings are scene art the headless build lacks, so a building's screen is opened through the
+// call its building makes (GuildStage.EnterGuildCity). Each test ends back in the city, out of
+// any guild.
+public class GuildJobTests : IDisposable
+{
+    const string GuildButton = "MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guild";
+    const string Accept = "SystemPromptWindow/Grid_Btn/2Button_Accept";
+
+    public GuildJobTests()
+    {
+        Play.LoginToCity();
+    }
+
+    public void Dispose()
+    {
+        Play.Server.world.guilds.RemoveAll(g => g.name == "Stormcrows");
+        IronWolves.members.Remove(Me);
+        IronWolves.requests.Remove(Me);
+        // Back to the city as the player goes: the return key, screen by screen.
+        for (int i = 0; i < 8 && !InTheCity(); i++)
+        {
+            Input.PressKey(KeyCode.Escape);
+            Play.RunUntil(InTheCity, 1f);
+        }
+        Singleton<GuildMgr>.Instance.Send_RequireGuildInfo();
+        Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildInfo.sid == 0);
+        Play.TakeErrors();
+    }
+
+    static uint Me
+    {
+        get { return (uint)Singleton<PlayerInforMgr>.Instance.playerInfo.id; }
+    }
+
+    static World.Guild IronWolves
+    {
+        get { return Play.Server.world.guilds.Find(g => g.name == "Iron Wolves"); }
+    }
+
+    static bool InTheCity()
+    {
+        return CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading && WindowManager.Instance.OnGetAllOpenWindowList().TrueForAll(w => w.windowName == "MainWindow" || w.windowName == "PlayerResourceBarWindow" || w.windowName == "CenterTipsWindow");
+    }
+
+    static bool Shown(string path)
+    {
+        GameObject go = Play.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    // From the city's guild button to the hall of the player's guild, and its information building.
+    static void EnterHall(bool info = true)
+    {
+        Play.Click(GuildButton);
+        Assert.True(Play.RunUntil(() => CityStage.inst == null && Shown("GuildStageWindow") && !Singleton<StageMgr>.Instance.isLoading), "no guild hall");
+        if (info)
+        {
+            GuildStage.EnterGuildCity();
+            Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.memberList.Count == Play.Server.world.GuildOf(Me).members.Count), "no members");
+        }
+    }
+
+    static World.Guild MyGuild(int level, int donate)
+    {
+        World.Guild g = new World.Guild { id = 90, name = "Stormcrows", level = level, donate = donate };
+        g.members[Me] = 1;
+        Play.Server.world.guilds.Add(g);
+        return g;
+    }
+
+    [Fact]
+    public void AGuildIsCreatedFromTheGuildScreenAndDissolvedFromItsManagement()
+    {
+        Play.Click(GuildButton);
+        Assert.True(Play.RunUntil(() => Shown("GuildWindow/UISv_Guild/Panel/UIGrid/0000010000000001")), "no guild list");
+        Assert.Equal("Iron Wolves", Play.Find("GuildWindow/UISv_Guild/Panel/UIGrid/0000010000000001/Lbl_Name").GetComponent<UILabel>().text);
+
+        Play.Type("GuildWindow/Container_Create/Ipt_Name", "Stormcrows");
+        Play.Click("GuildWindow/Container_Create/Btn_Create");
+        Assert.True(Play.RunUntil(() => Shown("GuildStageWindow")), "no guild hall");
+        Assert.Equal(1, Play.Server.world.GuildOf(Me).members[Me]);
+
+        GuildStage.EnterGuildCity();
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.memberList.ContainsKey((int)Me)), "no members");
+        Play.Click("GuildInfoWindow/Btn_Manage");
+        Play.Click("GuildManageWindow/Btn_DismissGuild");
+        Play.Click(Accept);
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading && Shown("MainWindow")), "not back in the city");
+        Assert.Null(Play.Server.world.GuildOf(Me));
+        Assert.Equal(0, Singleton<GuildMgr>.Instance.guildInfo.sid);
+    }
+
+    [Fact]
+    public void AnEmptyGuildNameIsRefusedBeforeAnythingIsSent()
+    {
+        Play.Click(GuildButton);
+        Assert.True(Play.RunUntil(() => Shown("GuildWindow/Container_Create/Btn_Create")), "no guild screen");
+        int guilds = Play.Server.world.guilds.Count;
+        Play.Type("GuildWindow/Container_Create/Ipt_Name", "  ");
+        Play.Click("GuildWindow/Container_Create/Btn_Create");
+        Play.RunUntil(() => false, 0.5f);
+        Assert.Equal(guilds, Play.Server.world.guilds.Count);
+        Play.Click("GuildWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => Shown("MainWindow")), "not back in the city");
+    }
+
+    [Fact]
+    public void AJoinRequestReachesTheGuildAndItsButtonTurnsOff()
+    {
+        Play.Click(GuildButton);
+        string row = "GuildWindow/UISv_Guild/Panel/UIGrid/0000010000000001";
+        Assert.True(Play.RunUntil(() => Shown(row)), "no guild list");
+        Play.Click(row + "/Btn_Join");
+        Assert.True(Play.RunUntil(() => !Play.Find(row + "/Btn_Join").GetComponent<UIButton>().isEnabled), "join still offered");
+        Assert.Contains(Me, IronWolves.requests);
+        Play.Click("GuildWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => Shown("MainWindow")), "not back in the city");
+    }
+
+    [Fact]
+    public void AMemberLeavesTheGuildFromItsInformation()
+    {
+        IronWolves.members[Me] = 3;
+        EnterHall();
+        Play.Click("GuildInfoWindow/Btn_Leave");
+        Play.Click(Accept);
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading && Shown("MainWindow")), "not back in the city");
+        Assert.False(IronWolves.members.ContainsKey(Me));
+        Assert.Equal(0, Singleton<GuildMgr>.Instance.guildInfo.sid);
+    }
+
+    [Fact]
+    public void ThePresidentChangesTheNoticeAndUpgradesOnlyWithEnoughDonation()
+    {
+        World.Guild mine = MyGuild(1, 400);
+        EnterHall();
+        Play.Click("GuildInfoWindow/Btn_Manage");
+        Play.Click("GuildManageWindow/Btn_ModifyNotice");
+        Play.Type("GuildChangeDescWindow/Ipt_Desc", "Fly high");
+        Play.Click("GuildChangeDescWindow/Btn_Sure");
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildInfo.desc == "Fly high"), "notice unchanged");
+        Assert.Equal("Fly high", mine.desc);
+
+        // Level 2 costs 1000 of the guild's donation (world.txt): 400 is not enough.
+        Play.Click("GuildManageWindow/Btn_GuildUpdate");
+        Play.Click("GuildUpgradeWindow/Btn_Sure");
+        Play.RunUntil(() => false, 0.5f);
+        Assert.Equal(1, Singleton<GuildMgr>.Instance.guildInfo.guildLevel.Level);
+        mine.donate = 1200;
+        Play.Click("GuildManageWindow/Btn_GuildUpdate");
+        Play.Click("GuildUpgradeWindow/Btn_Sure");
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildInfo.guildLevel.Level == 2), "not upgraded");
+        Assert.Equal(200, mine.donate);
+    }
+
+    [Fact]
+    public void TheGuildRankListsTheGuildsByLevel()
+    {
+        MyGuild(1, 0);
+        EnterHall();
+        Play.Click("GuildInfoWindow/Btn_Rank");
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildRankList.Count == 2), "no rank");
+        Assert.Equal("Iron Wolves", Singleton<GuildMgr>.Instance.guildRankList[0].name);
+    }
+
+    [Fact]
+    public void TheWelfareHouseGivesItsRewardOnceADay()
+    {
+        MyGuild(1, 0);
+        Play.Server.world.welfareTaken.Remove(Me);
+        EnterHall(false);
+        Assert.True(Play.RunUntil(() => Shown("GuildStageWindow/BD_03/Btn_Get")), "no reward box");
+        int money = Play.Server.world.RoleById(Me).money;
+        Play.Click("GuildStageWindow/BD_03/Btn_Get");
+        Assert.True(Play.RunUntil(() => !Shown("GuildStageWindow/BD_03/Btn_Get")), "reward box still shown");
+        Assert.Equal(money + 500, Play.Server.world.RoleById(Me).money);
     }
 }
