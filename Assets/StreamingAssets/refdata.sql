@@ -208,6 +208,10 @@ INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name"
 INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "ActivationCondition", "ActivationAttribute", "ActivationValue", "IsDisplay", "IsUnlock") VALUES
  (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
 
+INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip", "CostCrystal") VALUES
+ (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 100), (4, 5, 30, 0, 0);
+INSERT INTO "RefCheerStarBuff" ("StarAmount", "SkillID", "NextAmount") VALUES (0, 0, 5), (5, 1101, 10), (10, 1102, 0);
+
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5');
 
 INSERT INTO "RefWorldChannel" ("ID", "ChannelName") VALUES (1, 'WorldChannel_1');
@@ -221,7 +225,8 @@ INSERT INTO "RefGuildJobInfo" ("GuildJobID", "GuildJob", "JobName", "ChangeIcon"
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES
  ('OpenBattle3', 1, 0), ('Task', 2, 1), ('Shop', 2, 0), ('Equip', 3, 1), ('OpenBattle4', 3, 1), ('Challenge', 4, 0), ('Trial', 4, 1),
  ('OpenReserve1', 4, 1), ('PVP', 5, 1), ('Endless', 5, 1), ('Recycle', 6, 0), ('Rebirth', 6, 0), ('Merge', 6, 0), ('Element', 6, 1),
- ('WorldBoss', 7, 1), ('Guild', 8, 1), ('TD', 8, 1), ('Guardian', 9, 1), ('SkyArena', 9, 1), ('Maze', 10, 1), ('HonorArena', 10, 1);
+ ('WorldBoss', 7, 1), ('Guild', 8, 1), ('TD', 8, 1), ('Guardian', 9, 1), ('SkyArena', 9, 1), ('Maze', 10, 1), ('HonorArena', 10, 1),
+ ('Cheer', 5, 1), ('SignetSet', 5, 1), ('GemSet', 5, 1), ('EquipWash', 6, 1), ('EquipRefine', 8, 1);
 
 INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
 
@@ -269,3 +274,9 @@ INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Qualit
 
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1001, '1', '300');
 INSERT INTO "RefCrystalPrice" ("Times", "BuyEliteLevelChallengeCost", "BuyGWChallengeTimePrice", "BuyGloryArenaFight", "BuyLevelSweep", "BuyRichRiskDicePrice", "FateAwardRefresh", "FateDrawAward", "NormalGuardianCostGold", "RefreshArenaFightCDPrice", "RefreshArenaFightCountPrice", "RefreshGloryArenaFightCD", "SearchLevelFetchRewardPrice", "SearchLevelFetchTreasurePrice", "SpecialGuardianCostCrystal", "WorldBossInspiringPrice", "WorldBossInstantlyMassRevivePrice", "WorldBossInstantlyRevivePrice", "ThirdAnniversaryResetCost", "ThirdAnniversaryContinueCost", "BuyPuzzleLinkTimes") VALUES (0, 10, 10, 10, 10, 10, 10, 10, 1000, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10), (1, 20, 20, 20, 20, 20, 20, 20, 2000, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20), (2, 30, 30, 30, 30, 30, 30, 30, 3000, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30), (3, 40, 40, 40, 40, 40, 40, 40, 4000, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40), (4, 50, 50, 50, 50, 50, 50, 50, 5000, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50), (5, 60, 60, 60, 60, 60, 60, 60, 6000, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60);
+INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1, '10001', '', '', 'Guardian', 'Quality_Blue', 10, 'MaxHp', '100', '10', '1', 1000, 100, 50, 0, 0, 100, 10, 5, 0, 0, '', '', '', '');
+INSERT INTO "RefGuardianLevel" ("Level", "LevelName", "Grade", "StarLevel", "UpgradeExp", "UnlockSkillCount", "BuffSkillID", "BuffSkillLevel") VALUES (1, '1', 1, 1, 100, 1, 0, 0), (2, '2', 1, 2, 200, 1, 0, 0);
+INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '4', '10', 10, 20, 11000);
+INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, '');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10);
+INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
