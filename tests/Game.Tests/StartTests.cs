@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 // The start's part, with what was left of the data, UI and framework issues.
-public class StartTests
+public class StartTests : IDisposable
 {
     public StartTests()
     {
@@ -16,6 +16,54 @@ public class StartTests
         while (load.MoveNext())
         {
         }
+    }
+
+    // The errors these tests make the game log (version mismatches, a gem slot out of range) are theirs.
+    public void Dispose()
+    {
+        Play.TakeErrors();
+    }
+
+    // A server in maintenance: the login button shows the tip instead of entering, and Escape runs
+    // the tip's return handler, which closes it.
+    [Fact]
+    public void AServerInMaintenanceShowsTheTipWhichEscapeCloses()
+    {
+        Play.LoginToCity();
+        World.GameServer server = Play.Server.world.servers[0];
+        server.status = (int)ServerStatus.ShutDown;
+        Singleton<LoginMgr>.Instance.StartLogin(); // as LoginStage opens the login screen
+        Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList[server.id].status == ServerStatus.ShutDown));
+        server.status = (int)ServerStatus.Normal;
+
+        Play.Click("GameLoginWindow/Btn_Login");
+        Assert.True(SystemPromptWindow.instance.hasOpen);
+        Assert.Contains(GameMessage.GetLang("ServerMaintaining"), Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text);
+        Assert.True(GameLoginWindow.instance.hasOpen);
+
+        Input.PressKey(KeyCode.Escape);
+        Assert.True(Play.RunUntil(() => !SystemPromptWindow.instance.hasOpen, 2f));
+        GameLoginWindow.instance.DoClose();
+    }
+
+    // An outdated client with the exact version check on: the update prompt opens, and its button
+    // quits the game when no update address is set.
+    [Fact]
+    public void AnOutdatedClientGetsTheUpdatePromptWhoseButtonQuits()
+    {
+        Play.LoginToCity();
+        Play.Server.world.clientVersion = "9.9.9";
+        Play.Server.world.versionConstant = "accuratecontrastversion=1";
+        Singleton<ClientVersionMgr>.Instance.Send_CheckClientVersion();
+        bool opened = Play.RunUntil(() => SystemPromptWindow.instance.hasOpen);
+        Play.Server.world.clientVersion = "";
+        Play.Server.world.versionConstant = "";
+        PluginSingleton<VersionMgr>.Instance.accuratecontrastversion = false;
+        Assert.True(opened);
+        Assert.Contains(GameMessage.GetLang("CLIENTDOWNLOAD_NOTICE"), Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text);
+
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => !SystemPromptWindow.instance.hasOpen && Application.quitRequested, 2f));
     }
 
     // 23:59:59 on the server clock: the next second tick also sends Minute, Hour and Day, in that
