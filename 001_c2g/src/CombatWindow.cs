@@ -3,14 +3,17 @@ using UnityEngine;
 
 /// <summary>
 /// The fight's screen: the battle time, a skill button for each hero of the team (it casts the
-/// hero's active skill, or the combo skill that replaces it), the leader toggle, the auto-battle
-/// toggle and the pause button.
+/// hero's active skill, or the combo skill that replaces it), the leader's tab (turned off, it
+/// lists the other heroes alive, and a click on one makes it the leader), the auto-battle toggle
+/// and the pause button.
 /// </summary>
 public class CombatWindow : BaseWindowWrapper<CombatWindow>
 {
     private const int SkillButtonCount = 4;
 
     public UIToggle selectLeadertoggle;
+    private SelectLeaderProxy selectLeader;
+    private GameObject selectList;
     private UIToggle tgeAuto;
     private UILabel lblTime;
     private UIButton btnPause;
@@ -37,7 +40,10 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
         lblTime = uiPrefab.GetChildControl<UILabel>("Lbl_Time");
         btnPause = uiPrefab.GetChildControl<UIButton>("Btn_Pause");
         tgeAuto = uiPrefab.GetChildControl<UIToggle>("Tge_Auto");
-        selectLeadertoggle = uiPrefab.GetChildControl<UIToggle>("Tge_SelectLeader");
+        selectLeadertoggle = uiPrefab.GetChildControl<UIToggle>("SelectLeader/Btn_Tab");
+        selectLeader = new SelectLeaderProxy(uiPrefab.GetChildControl<Transform>("SelectLeader").gameObject);
+        selectList = uiPrefab.GetChildControl<Transform>("SelectLeader/Select").gameObject;
+        EventDelegate.Add(selectLeadertoggle.onChange, OnChangeSelectLeader);
         for (int i = 0; i < SkillButtonCount; i++)
         {
             int teamIndex = i;
@@ -68,6 +74,25 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
             return;
         }
         Req.SendMsg(ReqType.ReqButtonCastSkill, sid, obj.activeSkillId);
+    }
+
+    private void OnChangeSelectLeader()
+    {
+        selectList.SetActive(!selectLeadertoggle.value);
+        BaseFightObj leader = Singleton<DungeonMgr>.Instance.CurDungeon == null ? null : Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+        if (selectLeadertoggle.value || leader == null)
+        {
+            return;
+        }
+        List<int> others = new List<int>();
+        foreach (BaseFightObj obj in Singleton<ObjectControlMgr>.Instance.attackObjList.Values)
+        {
+            if (obj is PlayerFightObj && obj != leader && !obj.IsDeath())
+            {
+                others.Add(obj.sid);
+            }
+        }
+        selectLeader.SetData(leader.sid, others);
     }
 
     private void OnClickPause()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using UnityEngine;
 using Xunit;
@@ -103,5 +104,46 @@ public class FightTests
         Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
         Assert.True(Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
         WinAndLeave();
+    }
+
+    [Fact]
+    public void AMoveTapTakesTheLeaderThere()
+    {
+        EnterLevel("Btn_Normal", 101);
+        BaseFightObj hero = Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+        Vector3 dest = hero.position + new Vector3(3, 0, 0);
+        // What PlayerInputListener sends for a tap on the ground: the leader walks to its place in
+        // the team's stand around that point.
+        Req.SendMsg(ReqType.ReqMove, dest);
+        Assert.True(Fight(() => Vector3.Distance(hero.position, dest) < 1f && hero.commandMng.current == null));
+        WinAndLeave();
+    }
+
+    [Fact]
+    public void TheLeadersTabMakesTheChosenHeroTheLeader()
+    {
+        Play.LoginToCity();
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
+        // A team of two, as the team screen leaves it.
+        team.SetBattle(new List<int> { 1, 2 });
+        try
+        {
+            EnterLevel("Btn_Normal", 101);
+            PlayerFightObj leader = (PlayerFightObj)Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+            Play.Click("CombatWindow/SelectLeader/Btn_Tab");
+            Assert.True(Open("CombatWindow/SelectLeader/Select/People1"));
+            Assert.False(Open("CombatWindow/SelectLeader/Select/People2"));
+            Play.Click("CombatWindow/SelectLeader/Select/People1");
+            PlayerFightObj chosen = (PlayerFightObj)Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+            Assert.NotSame(leader, chosen);
+            Assert.True(chosen.IsLeader);
+            Assert.False(leader.IsLeader);
+            Assert.False(Open("CombatWindow/SelectLeader/Select"));
+            WinAndLeave();
+        }
+        finally
+        {
+            team.SetBattle(1, null);
+        }
     }
 }
