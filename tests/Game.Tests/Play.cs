@@ -46,6 +46,8 @@ public static class Play
     {
         if (CityStage.inst != null && Find("MainWindow") != null)
         {
+            // Already in the city: what was logged before belongs to earlier tests.
+            TakeErrors();
             return;
         }
         StartServer();
