@@ -22,11 +22,22 @@ public class ChannelThirdPlatform : IThirdPlatform
             BaseWindowWrapper<EnterGameQQWindow>.instance.OpenWithMsg(string.Empty);
             return;
         }
+        // Japanese builds sign in with the Yahoo id token EngineLaunch got before the login.
+        if (LoginMgr.IsJpLogin())
+        {
+            OnSDKLogin(Singleton<LoginMgr>.Instance.YahooPlatformID, Singleton<LoginMgr>.Instance.YahooPlatformID);
+            return;
+        }
         ChannelSDK.Login(false, OnSDKLogin);
     }
 
     public void processSDKReLogin(int isSwitchAccount)
     {
+        if (LoginMgr.IsJpLogin())
+        {
+            processSDKLogin();
+            return;
+        }
         ChannelSDK.Login(isSwitchAccount == 1, OnSDKLogin);
     }
 

@@ -67,7 +67,7 @@ public class LoginMgr : Singleton<LoginMgr>
     /// <summary>
     /// Japanese builds log in through their own login screen (JpGameLoginWindow).
     /// </summary>
-    private static bool IsJpLogin()
+    public static bool IsJpLogin()
     {
         return Singleton<ThirdPlatformMgr>.Instance.IsCurrentRegion(ThirdPlatformAccessType.jp_JP_REGION);
     }
@@ -208,7 +208,7 @@ public class LoginMgr : Singleton<LoginMgr>
     public void Send_AccountMoveIn(string _pwd)
     {
         c2a.A_AccountMoveIn.data data = new c2a.A_AccountMoveIn.data();
-        data.account = Singleton<ThirdPlatformMgr>.Instance.GetDeviceUniqueIdentifier();
+        data.account = userName;
         data.pwd = _pwd;
         Launch.MJSession.Send(MakePacket(241, 82, data));
     }

@@ -210,13 +210,19 @@ public partial class StandInServer
                 if (a.pwd != null && world.transfers.TryGetValue(a.pwd, out uid))
                 {
                     world.transfers.Remove(a.pwd);
-                    world.accounts[a.account] = new World.Account { user = a.account, password = "", uid = uid };
+                    World.Account moved;
+                    if (!world.accounts.TryGetValue(a.account, out moved))
+                    {
+                        moved = world.accounts[a.account] = new World.Account { user = a.account, password = "" };
+                    }
+                    moved.uid = uid;
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                 }
                 else
                 {
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
                 }
+                Log("move in " + a.account + ": " + r.ret);
                 Reply(conn, 241, 82, r);
                 break;
             }
@@ -226,6 +232,7 @@ public partial class StandInServer
                 c2a.R_AccountRemove.data r = new c2a.R_AccountRemove.data();
                 r.account = a.account;
                 r.ret = world.accounts.Remove(a.account ?? "") ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                Log("remove " + a.account + ": " + r.ret);
                 Reply(conn, 241, 0x53, r);
                 break;
             }
