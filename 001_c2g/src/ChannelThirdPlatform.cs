@@ -17,7 +17,7 @@ public class ChannelThirdPlatform : IThirdPlatform
     {
         // Tencent's channel lets the player choose QQ or WeChat first (EnterGameQQWindow); the
         // choice comes back through getSDKConfig("3_...").
-        if (GetAccessType() == ThirdPlatformAccessType.TencentForAndroid)
+        if (Singleton<ThirdPlatformMgr>.Instance.GetCurThirdPlatformType() == ThirdPlatformAccessType.TencentForAndroid)
         {
             BaseWindowWrapper<EnterGameQQWindow>.instance.OpenWithMsg(string.Empty);
             return;

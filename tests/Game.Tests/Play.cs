@@ -51,10 +51,27 @@ public static class Play
         StartServer();
         LocalSave.SetString("MJUser", "demo");
         LocalSave.SetString("MJPsw", "demo");
-        new GameObject("Launch").AddComponent<Launch>();
-        Check(RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0), "no server list");
+        if (Launch.inst == null)
+        {
+            new GameObject("Launch").AddComponent<Launch>();
+        }
+        else
+        {
+            BackToLogin();
+        }
+        Check(RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0 && Find("GameLoginWindow/Btn_Login") != null), "no server list");
         Click("GameLoginWindow/Btn_Login");
         Check(RunUntil(() => CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading && Find("MainWindow") != null), "not in the city");
+    }
+
+    // Logs out of the game server and loads the login stage, as the player's logout does.
+    public static void BackToLogin()
+    {
+        Singleton<LoginMgr>.Instance.severList.Clear();
+        Singleton<LoginMgr>.Instance.ClearLoginCache();
+        EngineLoop.Post(() => Singleton<StageMgr>.Instance.LoadStage(GameStage.Login, string.Empty, false));
+        EngineLoop.RunFrame();
+        Check(RunUntil(() => Singleton<StageMgr>.Instance.GameScene == GameStage.Login && !Singleton<StageMgr>.Instance.isLoading), "not back at the login");
     }
 
     public static bool RunUntil(Func<bool> done, float seconds = 20f)
