@@ -17,9 +17,15 @@ public class ChannelThirdPlatform : IThirdPlatform
     {
         // Tencent's channel lets the player choose QQ or WeChat first (EnterGameQQWindow); the
         // choice comes back through getSDKConfig("3_...").
-        if (GetAccessType() == ThirdPlatformAccessType.TencentForAndroid)
+        if (Singleton<ThirdPlatformMgr>.Instance.GetCurThirdPlatformType() == ThirdPlatformAccessType.TencentForAndroid)
         {
             BaseWindowWrapper<EnterGameQQWindow>.instance.OpenWithMsg(string.Empty);
+            return;
+        }
+        // Japanese builds sign in with the Yahoo id token EngineLaunch got before the login.
+        if (LoginMgr.IsJpLogin())
+        {
+            OnSDKLogin(Singleton<LoginMgr>.Instance.YahooPlatformID, Singleton<LoginMgr>.Instance.YahooPlatformID);
             return;
         }
         ChannelSDK.Login(false, OnSDKLogin);
@@ -27,6 +33,11 @@ public class ChannelThirdPlatform : IThirdPlatform
 
     public void processSDKReLogin(int isSwitchAccount)
     {
+        if (LoginMgr.IsJpLogin())
+        {
+            processSDKLogin();
+            return;
+        }
         ChannelSDK.Login(isSwitchAccount == 1, OnSDKLogin);
     }
 
