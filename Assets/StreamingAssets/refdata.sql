@@ -170,6 +170,7 @@ INSERT INTO "RefBreakSkill" ("ID", "SkillID", "Stage", "ExtraSkill") VALUES
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES
  (1, 'Gold', 0, 'Gold', 'Gold', 0), (2, 'Crystal', 0, 'Crystal', 'Crystal', 0), (3, 'Card', 10001, 'Hero_10001', 'Card_10001', 0),
  (4, 'Item', 2001, 'Item_2001', 'Item_2001', 50), (5, 'Cardchip', 10001, 'Chip_10001', 'Card_10001', 10);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
 
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
@@ -293,5 +294,4 @@ INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostI
 INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, '');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
-
-INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
