@@ -34,6 +34,7 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(6, 2, OnBeginArenaFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(6, 16, OnSaveArenaFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 9, OnBeginArenacostFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 163, OnSearchLadderOpponent, true);
 	}
@@ -41,6 +42,7 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(6, 2, OnBeginArenaFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(6, 16, OnSaveArenaFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 9, OnBeginArenacostFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 163, OnSearchLadderOpponent);
 		fightID = 0;
@@ -106,6 +108,18 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 			return;
 		}
 		BeginFight(data.fightId, data.winnerCid, data.defenderCid, Singleton<CardTeamMgr>.Instance.arenaTeam, Singleton<ArenaMgr>.Instance.playerArenaInfo, TeamType.Arena, SendType.CreatArena);
+	}
+
+	/// <summary>
+	/// The fight recorded: the result screen shows what it gave or took.
+	/// </summary>
+	private void OnSaveArenaFight(NetworkPacket _msg)
+	{
+		c2g.S_SaveArenaFightReview.data data = _msg.GetPacketData<c2g.S_SaveArenaFightReview.data>();
+		if (data.success)
+		{
+			BaseWindowWrapper<ArenaResultWindow>.instance.OpenArenaResultWindow(data.addScore, data.addGold, data.addExp, data.gcScore);
+		}
 	}
 
 	private void OnBeginArenacostFight(NetworkPacket _msg)
@@ -197,6 +211,18 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 	public void Send_BeginArenacostFight(long _defenderCid)
 	{
 		Launch.session.Send(make_C2109_BeginArenacostFight.Make((int)_defenderCid));
+	}
+
+	/// <summary>
+	/// _result 0 when the player won, 1 when he lost.
+	/// </summary>
+	public void Send_SaveArenaFight(int _result, List<core.FightCheck.data> _checks)
+	{
+		c2g.C_SaveArenaFightReview.data form = new c2g.C_SaveArenaFightReview.data();
+		form.fightId = fightID;
+		form.result = _result;
+		form.checks.AddRange(_checks);
+		Launch.session.Send(NetworkPacket.Make(6, 16, form));
 	}
 
 	public void Send_SaveArenacostFight(int _result, List<core.FightCheck.data> _checks)

@@ -38,6 +38,7 @@ public class ArenaDungeon : BaseArenaDungeon
 		}
 		started = false;
 		Send.RegisterMsg(SendType.BeginFight, OnBeginFight);
+		BaseWindowWrapper<ArenaCombatWindow>.instance.InitArenaCombatWindow();
 	}
 
 	protected void OnBeginFight(object[] _objs)
@@ -139,9 +140,11 @@ public class ArenaDungeon : BaseArenaDungeon
 	protected override void EndDungeon()
 	{
 		Send.UnregisterMsg(SendType.BeginFight, OnBeginFight);
-		// The server chose the winner when the fight began; the result window follows EndFight.
+		// The server chose the winner when the fight began; the fight is recorded and the result
+		// window follows the record's reply.
 		bool win = Singleton<ArenaCombatMgr>.Instance.winnerCid == (long)Singleton<PlayerInforMgr>.Instance.playerInfo.id;
 		Singleton<ArenaCombatMgr>.Instance.Winner = win ? FightGroupType.Attacker : FightGroupType.Defender;
+		Singleton<ArenaCombatMgr>.Instance.Send_SaveArenaFight(win ? 0 : 1, checks);
 	}
 
 	public override void OnEnd()

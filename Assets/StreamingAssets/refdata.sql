@@ -212,7 +212,7 @@ INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip",
  (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 100), (4, 5, 30, 0, 0);
 INSERT INTO "RefCheerStarBuff" ("StarAmount", "SkillID", "NextAmount") VALUES (0, 0, 5), (5, 1101, 10), (10, 1102, 0);
 
-INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5');
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5'), ('GuessChestReqScore', '3');
 
 INSERT INTO "RefWorldChannel" ("ID", "ChannelName") VALUES (1, 'WorldChannel_1');
 
@@ -255,7 +255,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
  (101, 101, 'Level_101', 'Level_101_Intro', 'Level01', '0,0,8', '0,0,-6', 20001, '20002,20001', 6, 1001, 'Wind', 'NORMAL', 0),
- (102, 102, 'Level_102', 'Level_102_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'BOSS', 0);
+ (102, 102, 'Level_102', 'Level_102_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'BOSS', 0),
+ (100000, 100000, 'Level_100000', 'Level_100000_Intro', 'Arena01', '0,0,8', '0,0,-6', 0, '', 0, 0, 'Wind', 'None', 0);
 
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (10101, 101, 1, 0, '20002', '-2,0,4;2,0,4', 0, 0, 0),

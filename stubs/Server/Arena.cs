@@ -11,14 +11,17 @@ public partial class World
     {
         public uint roleId;
         public int score, rowWin, totalWin, fightsLeft, refreshes, resetCD, boughtFights;
+        // The fight begun last, until it is recorded, and the score it moved.
+        public long fightId;
+        public int fightDelta;
         public DateTime cdEnd;
         public List<core.FightReviewInfo.summary> reviews = new List<core.FightReviewInfo.summary>();
     }
 
     // The arena's rules: fights a day, refreshes a day, the crystals a cool-down reset and a bought fight cost.
     public int arenaFights = 5, arenaRefreshes = 3, arenaResetCDPrice = 10, arenaFightPrice = 20;
-    // Seconds between two fights; the score a won fight gives and a lost one takes.
-    public int arenaCD = 600, arenaScoreStep = 30;
+    // Seconds between two fights; the score a won fight gives and a lost one takes; the gold a won fight gives.
+    public int arenaCD = 600, arenaScoreStep = 30, arenaGold = 500;
     public long nextFightId = 1;
     public List<ArenaEntry> arena = new List<ArenaEntry>();
 
@@ -221,6 +224,7 @@ public partial class StandInServer
                 World.Role other = world.RoleById(defender.roleId);
                 bool win = TeamLevels(conn.uid, TeamType.Arena) >= TeamLevels(UidOf(other), TeamType.Arena);
                 World.ArenaEntry winner = win ? me : defender, loser = win ? defender : me;
+                int before = me.score;
                 winner.score += world.arenaScoreStep;
                 winner.rowWin++;
                 winner.totalWin++;
@@ -233,11 +237,31 @@ public partial class StandInServer
                 r.fightCount = me.fightsLeft;
                 r.cdtime = world.arenaCD;
                 r.winnerCid = winner.roleId;
+                me.fightId = r.fightId;
+                me.fightDelta = me.score - before;
                 me.reviews.Add(Review(r.fightId, 0, win, defender, other));
                 defender.reviews.Add(Review(r.fightId, 1, !win, me, role));
                 Log("arena fight " + role.id + " against " + defender.roleId + ": " + (win ? "won" : "lost"));
                 Reply(conn, 6, 2, r);
                 ReplyArenaInfo(conn, role);
+                return true;
+            }
+            case 16:
+            {
+                // The fight begun last is recorded once; a won one gives its gold.
+                c2g.C_SaveArenaFightReview.data a = request.GetPacketData<c2g.C_SaveArenaFightReview.data>();
+                c2g.S_SaveArenaFightReview.data r = new c2g.S_SaveArenaFightReview.data();
+                r.fightId = a.fightId;
+                r.success = a.fightId != 0 && a.fightId == me.fightId;
+                if (r.success)
+                {
+                    r.addScore = me.fightDelta;
+                    r.addGold = me.fightDelta > 0 ? world.arenaGold : 0;
+                    role.money += r.addGold;
+                    r.rank = world.ArenaRanking().IndexOf(me) + 1;
+                    me.fightId = 0;
+                }
+                Reply(conn, 6, 16, r);
                 return true;
             }
             case 52:
