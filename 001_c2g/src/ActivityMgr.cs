@@ -100,9 +100,12 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public int stdActivity;
 
 	/// <summary>
-	/// The treasure hunt activity: its free draws, end time and rank rewards.
+	/// The treasure hunt activity: its free draws, end time, stage and rank rewards, as its panel
+	/// (12/0x95) sends them, and its rank list (12/0x96).
 	/// </summary>
-	public core.TreasureHuntActivity.info treasurePanelInfo = new core.TreasureHuntActivity.info();
+	public TreasureInfo treasurePanelInfo = new TreasureInfo();
+
+	public List<ArenaOpponentInfo> treasureRankList = new List<ArenaOpponentInfo>();
 
 	/// <summary>
 	/// Which double-drop events are open (1): element levels, sky arena.
@@ -137,14 +140,41 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		Launch.session.Send(LoginMgr.MakePacket(12, 0x97, form));
 	}
 
+	public void Send_C0c96_QueryTreasureHuntRank()
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x96, new c2g.C_QueryTreasureHuntRank.data()));
+	}
+
+	/// <summary>
+	/// Takes the reward of the stage of that many draws; the reply is 12/0x98.
+	/// </summary>
+	public void Send_C0c98_FetchHuntNumAward(int _num)
+	{
+		c2g.C_FetchHuntNumAward.data form = new c2g.C_FetchHuntNumAward.data();
+		form.num = _num;
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x98, form));
+	}
+
+	/// <summary>
+	/// The reward of the span of ranks that holds the rank; null when none does.
+	/// </summary>
+	public static RankRewardInfo GetRankReward(int _rank, List<RankRewardInfo> _rewards)
+	{
+		return _rewards.Find(x => x.minRank <= _rank && _rank <= x.maxRank);
+	}
+
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x95, OnTreasureHuntPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x96, OnQueryTreasureHuntRank, true);
 	}
 
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x95, OnTreasureHuntPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x96, OnQueryTreasureHuntRank);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();
@@ -162,6 +192,23 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		}
 		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
 		WinMsg.SendMsg(WinMsgType.UpdateHappySeven);
+	}
+
+	private void OnTreasureHuntPanel(NetworkPacket _msg)
+	{
+		c2g.S_TreasureHuntPanel.data packetData = _msg.GetPacketData<c2g.S_TreasureHuntPanel.data>();
+		treasurePanelInfo.SetData(packetData.info, packetData.otherPrize);
+	}
+
+	private void OnQueryTreasureHuntRank(NetworkPacket _msg)
+	{
+		treasureRankList.Clear();
+		foreach (core.PlayerRankInfo.data item in _msg.GetPacketData<c2g.S_QueryTreasureHuntRank.data>().rankList)
+		{
+			ArenaOpponentInfo info = new ArenaOpponentInfo();
+			info.SetData(item);
+			treasureRankList.Add(info);
+		}
 	}
 
 	/// <summary>

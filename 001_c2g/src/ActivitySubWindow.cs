@@ -1,25 +1,21 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
 /// One activity's page inside the activity window: the host hands it its GameObject with Init,
-/// then Open and Close run the same hooks as a window's.
+/// then Open and Close run the same hooks as a window's. It is a window to the widgets and
+/// effects it shows, at the depth the host gives it.
 /// </summary>
-public class ActivitySubWindow
+public class ActivitySubWindow : BaseWindow
 {
-    public GameObject uiPrefab;
     public BaseWindow window;
-    public BaseWindowInfo uiWindow;
-    public List<UIPanel> subUIPanels = new List<UIPanel>();
     // The page's scroll panel.
     public UIPanel xd;
+    public UIPanel uiUIPanel;
+    public UITable rewardTable;
+    public UIScrollView rewardScroll;
+    public UIPanel rewardPanel;
     // The message number of the activity protocol.
     public int packetType = 12;
-
-    public int Depth
-    {
-        get { return window.Depth; }
-    }
 
     public void Init(GameObject _prefab, BaseWindow _window)
     {
@@ -31,6 +27,7 @@ public class ActivitySubWindow
 
     public void Open()
     {
+        hasOpen = true;
         OnPreOpen();
         uiPrefab.SetActive(true);
         OnOpen();
@@ -39,20 +36,11 @@ public class ActivitySubWindow
 
     public void Close()
     {
+        hasOpen = false;
         OnPreClose();
         uiPrefab.SetActive(false);
         OnClose();
     }
-
-    protected virtual void OnInitUIControlLogic() { }
-
-    protected virtual void OnPreOpen() { }
-
-    protected virtual void OnOpen() { }
-
-    protected virtual void OnPreClose() { }
-
-    protected virtual void OnClose() { }
 
     protected virtual void Refresh() { }
 }

@@ -139,6 +139,11 @@ public class RefReward : SQLDataBase<int, RefReward>
         return Unstack(GetRewardList(_rewardId));
     }
 
+    public static List<RewardStruct> GetNoStackRewardList(List<core.UniformItem.data> _items)
+    {
+        return GetRewardList_Unstacked(_items);
+    }
+
     public static List<RewardStruct> GetRewardList_Unstacked(List<int> _rewardIds)
     {
         return Unstack(GetRewardList(_rewardIds));

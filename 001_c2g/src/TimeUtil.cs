@@ -70,7 +70,12 @@ public class TimeUtil
     /// </summary>
     public static string GetActivityTime(long _endSeconds)
     {
-        return SecondsToTime_One((FromUTC(_endSeconds * 1000L) - PluginSingleton<VersionMgr>.Instance.Now).TotalSeconds);
+        return GetActivityTime(FromUTC(_endSeconds * 1000L));
+    }
+
+    public static string GetActivityTime(DateTime _end)
+    {
+        return SecondsToTime_One((_end - PluginSingleton<VersionMgr>.Instance.Now).TotalSeconds);
     }
 
     /// <summary>

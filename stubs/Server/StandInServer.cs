@@ -301,6 +301,10 @@ public partial class StandInServer
                 }
                 Log("enter game uid " + a.uid + ": " + r.result);
                 Reply(conn, 1, 1, r);
+                if (conn.uid != 0)
+                {
+                    ActivityEnter(conn);
+                }
                 break;
             }
             case (1 << 16) | 2:
@@ -409,7 +413,7 @@ public partial class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request))
+                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || Activity(conn, request))
                 {
                     break;
                 }

@@ -101,6 +101,7 @@ public partial class World
                     break;
                 default:
                     w.LoadGuild(f);
+                    w.LoadActivity(f);
                     break;
                 case "version":
                     w.rev = int.Parse(f[1]);

@@ -10,6 +10,15 @@ public class UIProgressBar : MonoBehaviour
     public UIWidget foregroundWidget;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
+    // The bar's filled part, as a prefab's bar has it.
+    protected virtual void Awake()
+    {
+        if (foregroundWidget == null)
+        {
+            foregroundWidget = NGUITools.AddChild(gameObject).AddComponent<UISprite>();
+        }
+    }
+
     protected float mValue = 1f;
 
     public float value

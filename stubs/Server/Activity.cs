@@ -1,0 +1,214 @@
+// Part of the server stand-in: the activities of its world (world.txt "activity" and "hunt*"
+// lines). A player who enters the game gets each running activity's icon and the treasure hunt's
+// panel; the treasure hunt's draws, stage rewards and rank list are worked out from the world and
+// the player's draws. Changes stay in memory only.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CrystalNetClient;
+
+public partial class World
+{
+    // The running activities (RefActivity ids).
+    public List<int> activities = new List<int>();
+
+    // The treasure hunt: free draws a player has, the crystal price of one draw and of ten, the
+    // days it runs; what a draw may give; the reward of each stage of draws and of each span of
+    // ranks (uniform item id and count).
+    public int huntFree, huntOnce, huntTen, huntDays;
+    public List<int[]> huntPrizes = new List<int[]>();
+    public List<int[]> huntStages = new List<int[]>();
+    public List<int[]> huntRanks = new List<int[]>();
+
+    // By player (uid): draws made, free draws used, stages taken.
+    public Dictionary<int, int> huntDraws = new Dictionary<int, int>();
+    public Dictionary<int, int> huntFreeUsed = new Dictionary<int, int>();
+    public HashSet<Tuple<int, int>> huntTaken = new HashSet<Tuple<int, int>>();
+
+    private void LoadActivity(string[] f)
+    {
+        int[] n = f[0] == "activity" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
+        switch (f[0])
+        {
+            case "activity":
+                activities.Add(n[0]);
+                break;
+            case "hunt":
+                huntFree = n[0];
+                huntOnce = n[1];
+                huntTen = n[2];
+                huntDays = n[3];
+                break;
+            case "huntprize":
+                huntPrizes.Add(n);
+                break;
+            case "huntstage":
+                huntStages.Add(n);
+                break;
+            case "huntrank":
+                huntRanks.Add(n);
+                break;
+        }
+    }
+}
+
+public partial class StandInServer
+{
+    private const int TreasureHunt = 2001;
+
+    private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
+
+    private static core.UniformItem.data Uniform(int _id, int _count)
+    {
+        return new core.UniformItem.data { itemID = _id, count = _count };
+    }
+
+    private int HuntDraws(int _uid)
+    {
+        int n;
+        return world.huntDraws.TryGetValue(_uid, out n) ? n : 0;
+    }
+
+    private int HuntFreeLeft(int _uid)
+    {
+        int used;
+        world.huntFreeUsed.TryGetValue(_uid, out used);
+        return Math.Max(0, world.huntFree - used);
+    }
+
+    private FetchStatus HuntStage(int _uid, int _num)
+    {
+        if (world.huntTaken.Contains(Tuple.Create(_uid, _num)))
+        {
+            return FetchStatus.Fetched;
+        }
+        return HuntDraws(_uid) >= _num ? FetchStatus.Can : FetchStatus.Cannot;
+    }
+
+    /// <summary>
+    /// Sends each running activity's icon, flashing while the player has something to do there,
+    /// and the treasure hunt's panel.
+    /// </summary>
+    private void ActivityEnter(Connection conn)
+    {
+        foreach (int id in world.activities)
+        {
+            SendActivityIcon(conn, id);
+        }
+        if (world.activities.Contains(TreasureHunt))
+        {
+            SendHuntPanel(conn);
+        }
+    }
+
+    private void SendActivityIcon(Connection conn, int _id)
+    {
+        bool todo = _id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can));
+        Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
+    }
+
+    private void SendHuntPanel(Connection conn)
+    {
+        core.TreasureHuntActivity.info info = new core.TreasureHuntActivity.info
+        {
+            aid = TreasureHunt,
+            beginTime = (int)started.ToUnixTimeSeconds(),
+            endTime = (int)started.AddDays(world.huntDays).ToUnixTimeSeconds(),
+            huntedNum = HuntDraws(conn.uid),
+            freeNum = HuntFreeLeft(conn.uid),
+        };
+        foreach (int[] s in world.huntStages)
+        {
+            core.TreasureHuntActivity.huntNumAward award = new core.TreasureHuntActivity.huntNumAward { num = s[0], fetchStatus = (int)HuntStage(conn.uid, s[0]) };
+            award.itemList.Add(Uniform(s[1], s[2]));
+            info.numAwards.Add(award);
+        }
+        foreach (int[] r in world.huntRanks)
+        {
+            core.TreasureHuntActivity.huntRankAward award = new core.TreasureHuntActivity.huntRankAward { minRank = r[0], maxRank = r[1] };
+            award.itemList.Add(Uniform(r[2], r[3]));
+            info.rankAwards.Add(award);
+        }
+        Reply(conn, 12, 0x95, new c2g.S_TreasureHuntPanel.data { info = info });
+    }
+
+    private bool Activity(Connection conn, NetworkPacket request)
+    {
+        World.Role role;
+        world.roles.TryGetValue(conn.uid, out role);
+        switch ((request.Opcode << 16) | request.Subcode)
+        {
+            case (12 << 16) | 0x10:
+                if (request.GetPacketData<c2g.C_OpenActivityPanel.data>().activity == TreasureHunt)
+                {
+                    SendHuntPanel(conn);
+                }
+                return true;
+            case (12 << 16) | 0x97:
+            {
+                // One draw (free while free draws are left) or ten, paid in crystal; each draw gives
+                // one of the prizes at random.
+                int opType = request.GetPacketData<c2g.C_TreasureHuntSubmit.data>().opType;
+                c2g.S_TreasureHuntSubmit.data r = new c2g.S_TreasureHuntSubmit.data { opType = opType };
+                bool free = opType == 1 && HuntFreeLeft(conn.uid) > 0;
+                int cost = free ? 0 : opType == 1 ? world.huntOnce : world.huntTen;
+                if (role == null || (opType != 1 && opType != 10) || role.crystal < cost || world.huntPrizes.Count == 0)
+                {
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                else
+                {
+                    role.crystal -= cost;
+                    if (free)
+                    {
+                        world.huntFreeUsed[conn.uid] = world.huntFree - HuntFreeLeft(conn.uid) + 1;
+                    }
+                    world.huntDraws[conn.uid] = HuntDraws(conn.uid) + opType;
+                    for (int i = 0; i < opType; i++)
+                    {
+                        int[] p = world.huntPrizes[random.Next(world.huntPrizes.Count)];
+                        r.itemList.Add(Uniform(p[0], p[1]));
+                    }
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    SendHuntPanel(conn);
+                    SendActivityIcon(conn, TreasureHunt);
+                }
+                Log("treasure hunt " + opType + ": " + r.ret);
+                Reply(conn, 12, 0x97, r);
+                return true;
+            }
+            case (12 << 16) | 0x98:
+            {
+                int num = request.GetPacketData<c2g.C_FetchHuntNumAward.data>().num;
+                c2g.S_FetchHuntNumAward.data r = new c2g.S_FetchHuntNumAward.data { num = num };
+                if (world.huntStages.Any(s => s[0] == num) && HuntStage(conn.uid, num) == FetchStatus.Can)
+                {
+                    world.huntTaken.Add(Tuple.Create(conn.uid, num));
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    SendHuntPanel(conn);
+                    SendActivityIcon(conn, TreasureHunt);
+                }
+                else
+                {
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                Reply(conn, 12, 0x98, r);
+                return true;
+            }
+            case (12 << 16) | 0x96:
+            {
+                // The players who drew, most draws first.
+                c2g.S_QueryTreasureHuntRank.data r = new c2g.S_QueryTreasureHuntRank.data();
+                int rank = 0;
+                foreach (KeyValuePair<int, int> d in world.huntDraws.Where(x => x.Value > 0 && world.roles.ContainsKey(x.Key)).OrderByDescending(x => x.Value))
+                {
+                    World.Role p = world.roles[d.Key];
+                    r.rankList.Add(new core.PlayerRankInfo.data { cid = (int)p.id, name = p.name, score = d.Value, rank = ++rank, teamLevel = p.teamLevel, vipLv = p.vipLevel });
+                }
+                Reply(conn, 12, 0x96, r);
+                return true;
+            }
+        }
+        return false;
+    }
+}
