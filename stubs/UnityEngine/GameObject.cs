@@ -98,10 +98,13 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             foreach (Component c in components) if (Live(c) && type.IsInstanceOfType(c)) return c;
-            // An abstract kind (a tweener) is answered with the first kind of it its library holds.
-            Type concrete = type.IsAbstract ? type.Assembly.GetTypes().FirstOrDefault(t => type.IsAssignableFrom(t) && !t.IsAbstract) : type;
-            if (placeholder && typeof(Component).IsAssignableFrom(type) && concrete != null) return AddComponent(concrete);
-            return null;
+            Type kind = placeholder && typeof(Component).IsAssignableFrom(type) ? (type.IsAbstract ? BlankKind(type) : type) : null;
+            return kind == null ? null : AddComponent(kind);
+        }
+        // An abstract kind asked of a placeholder (a tween, a widget): the first of its concrete kinds by name stands for it.
+        static Type BlankKind(Type type)
+        {
+            return type.Assembly.GetTypes().Where(t => type.IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null).OrderBy(t => t.Name).FirstOrDefault();
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(string type)
