@@ -305,6 +305,13 @@ public partial class StandInServer
                 {
                     ActivityEnter(conn);
                 }
+                List<core.SettingEntry.data> settings;
+                if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))
+                {
+                    c2g.S_SettingList.data list = new c2g.S_SettingList.data();
+                    list.lst.AddRange(settings);
+                    Reply(conn, 11, 4, list);
+                }
                 break;
             }
             case (1 << 16) | 2:
