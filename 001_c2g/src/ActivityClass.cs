@@ -451,12 +451,12 @@ public class LimitGetInfo : ActivityInfo
     {
         aId = _data.awards.aid;
         title = _data.awards.title;
-        // Server times are in seconds; they are multiplied by 1000 because TimeUtil.FromUTC takes
-        // milliseconds here, so 1700000000 becomes 1700000000000.
-        beginTime = TimeUtil.FromUTC(_data.awards.beginTime * 1000);
-        endTime = TimeUtil.FromUTC(_data.awards.endTime * 1000);
-        rewardGetBegin = TimeUtil.FromUTC(_data.awards.acceptBeginTime * 1000);
-        rewardGetEnd = TimeUtil.FromUTC(_data.awards.acceptEndTime * 1000);
+        // Server times are in seconds; they are multiplied by 1000 in long because TimeUtil.FromUTC
+        // takes milliseconds, so 1700000000 becomes 1700000000000.
+        beginTime = TimeUtil.FromUTC(_data.awards.beginTime * 1000L);
+        endTime = TimeUtil.FromUTC(_data.awards.endTime * 1000L);
+        rewardGetBegin = TimeUtil.FromUTC(_data.awards.acceptBeginTime * 1000L);
+        rewardGetEnd = TimeUtil.FromUTC(_data.awards.acceptEndTime * 1000L);
         this.itemList = RefReward.GetRewardList(_data.awards.awards);
         this.status = (FetchStatus)_data.fetchStatus;
     }

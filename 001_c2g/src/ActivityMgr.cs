@@ -108,6 +108,11 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public List<ArenaOpponentInfo> treasureRankList = new List<ArenaOpponentInfo>();
 
 	/// <summary>
+	/// The time-limited gift, as its panel (12/0x54) sends it.
+	/// </summary>
+	public LimitGetInfo limitGetInfo = new LimitGetInfo();
+
+	/// <summary>
 	/// Which double-drop events are open (1): element levels, sky arena.
 	/// </summary>
 	public DoubleDropData doubleDropData = new DoubleDropData();
@@ -140,6 +145,14 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		Launch.session.Send(LoginMgr.MakePacket(12, 0x97, form));
 	}
 
+	/// <summary>
+	/// Takes the time-limited gift; the reply is 12/0x53, after the gift's new panel.
+	/// </summary>
+	public void Send_C0c53_AcceptSignPrize()
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x53, new c2g.C_AcceptSignPrize.data()));
+	}
+
 	public void Send_C0c96_QueryTreasureHuntRank()
 	{
 		Launch.session.Send(LoginMgr.MakePacket(12, 0x96, new c2g.C_QueryTreasureHuntRank.data()));
@@ -166,6 +179,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x54, OnSignPrizePannel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x95, OnTreasureHuntPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x96, OnQueryTreasureHuntRank, true);
 	}
@@ -173,6 +187,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x54, OnSignPrizePannel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x95, OnTreasureHuntPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x96, OnQueryTreasureHuntRank);
 		iconShowList.Clear();
@@ -192,6 +207,11 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		}
 		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
 		WinMsg.SendMsg(WinMsgType.UpdateHappySeven);
+	}
+
+	private void OnSignPrizePannel(NetworkPacket _msg)
+	{
+		limitGetInfo.SetData(_msg.GetPacketData<c2g.S_SignPrizePannel.data>());
 	}
 
 	private void OnTreasureHuntPanel(NetworkPacket _msg)

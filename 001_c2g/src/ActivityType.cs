@@ -20,5 +20,6 @@ public enum ActivityType
 	TimeLimitDrawCardActivity_JP,
 	FiveStarDrawCardActivity,
 	CrossPromotionActivity,
-	CrossPromotionSendActivity
+	CrossPromotionSendActivity,
+	SignPrize
 }

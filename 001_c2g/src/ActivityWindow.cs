@@ -14,6 +14,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
     static readonly Dictionary<ActivityType, Type> pageTypes = new Dictionary<ActivityType, Type>
     {
         { ActivityType.SearchLevelActivity, typeof(ActivitySearch) },
+        { ActivityType.SignPrize, typeof(ActivityLimitGift) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

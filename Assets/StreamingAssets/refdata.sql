@@ -235,7 +235,7 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (201, 'None', 'Serial', 'Achievement', 0, 'Achieve_201', 'Achieve_201', '5,10,20', '', '1,1,1'),
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0);
 INSERT INTO "RefTreasureHunt" ("ID", "ItemIDList", "ItemCountList", "ShowItemID", "Title", "UseClick") VALUES (1, '4,1', '1,500', 4, 'Item_2001', '1');
 
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
@@ -243,7 +243,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('NoEnough_Activity', 'Not enough energy.'), ('NoEnough_TDActivity', 'Not enough mine energy.'),
  ('NoEnough_STDActivity', 'Not enough mine energy.'), ('NoEnough_EquipNum', 'The equipment bag is full.'),
  ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now'),
- ('Activity_SearchCount', 'Draws: {0}');
+ ('Activity_SearchCount', 'Draws: {0}'), ('$Win_Divination_Free', 'Free ({0})'),
+ ('$Win_Act_Time', 'Take it from {0}/{1} {2}:00 to {3}/{4} {5}:00');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),

@@ -25,9 +25,15 @@ public partial class World
     public Dictionary<int, int> huntFreeUsed = new Dictionary<int, int>();
     public HashSet<Tuple<int, int>> huntTaken = new HashSet<Tuple<int, int>>();
 
+    // The time-limited gift: the days it may be taken from the server's start, its items
+    // (uniform item id and count, in pairs), and the players (uid) who took it.
+    public int signDays;
+    public int[] signItems = new int[0];
+    public HashSet<int> signTaken = new HashSet<int>();
+
     private void LoadActivity(string[] f)
     {
-        int[] n = f[0] == "activity" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
+        int[] n = f[0] == "activity" || f[0] == "signprize" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
         switch (f[0])
         {
             case "activity":
@@ -48,6 +54,10 @@ public partial class World
             case "huntrank":
                 huntRanks.Add(n);
                 break;
+            case "signprize":
+                signDays = n[0];
+                signItems = n.Skip(1).ToArray();
+                break;
         }
     }
 }
@@ -55,6 +65,7 @@ public partial class World
 public partial class StandInServer
 {
     private const int TreasureHunt = 2001;
+    private const int SignPrize = 2003;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -99,11 +110,16 @@ public partial class StandInServer
         {
             SendHuntPanel(conn);
         }
+        if (world.activities.Contains(SignPrize))
+        {
+            SendSignPanel(conn);
+        }
     }
 
     private void SendActivityIcon(Connection conn, int _id)
     {
-        bool todo = _id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can));
+        bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
+            || (_id == SignPrize && !world.signTaken.Contains(conn.uid));
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
 
@@ -132,6 +148,21 @@ public partial class StandInServer
         Reply(conn, 12, 0x95, new c2g.S_TreasureHuntPanel.data { info = info });
     }
 
+    private void SendSignPanel(Connection conn)
+    {
+        int begin = (int)started.ToUnixTimeSeconds(), end = (int)started.AddDays(world.signDays).ToUnixTimeSeconds();
+        core.SignPrizeActivityInfo.data awards = new core.SignPrizeActivityInfo.data
+        {
+            aid = SignPrize, title = "", beginTime = begin, endTime = end, acceptBeginTime = begin, acceptEndTime = end,
+        };
+        for (int i = 0; i + 1 < world.signItems.Length; i += 2)
+        {
+            awards.awards.Add(Uniform(world.signItems[i], world.signItems[i + 1]));
+        }
+        FetchStatus status = world.signTaken.Contains(conn.uid) ? FetchStatus.Fetched : FetchStatus.Can;
+        Reply(conn, 12, 0x54, new c2g.S_SignPrizePannel.data { awards = awards, fetchStatus = (int)status });
+    }
+
     private bool Activity(Connection conn, NetworkPacket request)
     {
         World.Role role;
@@ -144,6 +175,18 @@ public partial class StandInServer
                     SendHuntPanel(conn);
                 }
                 return true;
+            case (12 << 16) | 0x53:
+            {
+                // The gift is taken once while it runs.
+                bool ok = world.activities.Contains(SignPrize) && world.signTaken.Add(conn.uid);
+                if (ok)
+                {
+                    SendSignPanel(conn);
+                    SendActivityIcon(conn, SignPrize);
+                }
+                Reply(conn, 12, 0x53, new c2g.S_AcceptSignPrize.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
             case (12 << 16) | 0x97:
             {
                 // One draw (free while free draws are left) or ten, paid in crystal; each draw gives

@@ -44,4 +44,17 @@ public class ActivityTests
         BaseWindowWrapper<SystemPromptWindow>.Close();
         Play.Click("ActivityWindow/Btn_Close");
     }
+
+    [Fact]
+    public void LimitedGiftIsTakenOnce()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityLimitGift");
+        Assert.Equal(FetchStatus.Can, PluginSingleton<ActivityMgr>.Instance.limitGetInfo.status);
+        Play.Click("ActivityWindow/ActivityLimitGift/Btn_Go");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.limitGetInfo.status == FetchStatus.Fetched, 5f));
+        Assert.False(Play.Find("ActivityWindow/ActivityLimitGift/Btn_Go").activeSelf);
+        Assert.True(Play.Find("ActivityWindow/ActivityLimitGift/Spt_GetDone").activeSelf);
+        Play.Click("ActivityWindow/Btn_Close");
+    }
 }
