@@ -109,6 +109,7 @@ public partial class World
                     break;
                 default:
                     w.LoadGuild(f);
+                    w.LoadArena(f);
                     w.LoadActivity(f);
                     break;
                 case "version":
