@@ -126,7 +126,8 @@ CREATE TABLE "RefYahooGoodsDic" ("ID" INTEGER PRIMARY KEY, "YahooID" TEXT);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('$confirm', 'Confirm'), ('$cancel', 'Cancel'), ('$update', 'Update'), ('OK', 'OK'), ('Cancel', 'Cancel'),
  ('AnotherAccountLogin', 'This account has logged in elsewhere.'), ('ServerMaintaining', 'The server is under maintenance.'),
- ('WaringRestart', 'Please restart the game.'), ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
+ ('WaringRestart', 'Please restart the game.'), ('CLIENTDOWNLOAD_NOTICE', 'A new version is out: please update the game.'),
+ ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
  ('ServerLoadState_Yellow', 'Busy'), ('ServerLoadState_Red', 'Full'), ('CheckRes', 'Checking resources...'),
  ('Downloading', 'Downloading {0}/{1}'), ('FirstLoadingRes', 'Preparing resources for the first start...'),
  ('LoadingRes', 'Loading resources...'), ('LocalLoad', 'Loading...'), ('ExitGame', 'Quit the game?'),
@@ -257,6 +258,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('Activity_SearchCount', 'Draws: {0}'), ('$Win_Divination_Free', 'Free ({0})'),
  ('$Win_Act_Time', 'Take it from {0}/{1} {2}:00 to {3}/{4} {5}:00');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
+INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
+ (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
@@ -293,3 +296,4 @@ INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostI
 INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, '');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
