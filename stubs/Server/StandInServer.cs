@@ -266,6 +266,10 @@ public partial class StandInServer
 
     private void Game(Connection conn, NetworkPacket request)
     {
+        if (AnswerItems(conn, request))
+        {
+            return;
+        }
         int key = (request.Opcode << 16) | request.Subcode;
         switch (key)
         {
@@ -308,6 +312,10 @@ public partial class StandInServer
                 }
                 Log("enter game uid " + a.uid + ": " + r.result);
                 Reply(conn, 1, 1, r);
+                if (conn.uid != 0)
+                {
+                    ActivityEnter(conn);
+                }
                 List<core.SettingEntry.data> settings;
                 if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))
                 {
@@ -423,7 +431,7 @@ public partial class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || AnswerItems(conn, request))
+                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request))
                 {
                     break;
                 }
