@@ -11,7 +11,6 @@ public static class GuiCurve
 {
     private class CurveInfo
     {
-        public string curveName;
         public float from;
         public float to;
         public float duration;
@@ -25,7 +24,6 @@ public static class GuiCurve
     public static void StartCurve(string _name, string _curveName, float _from, float _to, float _duration, Action<float> _onUpdate, Action _onFinish)
     {
         CurveInfo info = new CurveInfo();
-        info.curveName = _curveName;
         info.from = _from;
         info.to = _to;
         info.duration = _duration;

@@ -125,6 +125,24 @@ public class StartTests : IDisposable
         Assert.False(ClientVersionAccepted((int.Parse(local[0]) + 1) + "." + local[1] + "." + local[2]));
     }
 
+    // A signet's four conditions come from its row ("1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0": gem counts
+    // in wind, earth, water, fire order) with the attribute each gives, and match the gems set.
+    [Fact]
+    public void ASignetsConditionsComeFromItsRowAndMatchTheGemsSet()
+    {
+        SQLDataBase<int, RefGem>.ReloadAll(true);
+        SQLDataBase<int, RefSignet>.ReloadAll(true);
+        List<SignetCondition> conditions = RefSignet.GetRef(1).conditions;
+        Assert.Equal(4, conditions.Count);
+        Assert.Equal(BuffType.MaxHp, conditions[2].attr.buffType);
+        Assert.Equal(500, conditions[2].attr.AttrValue);
+
+        // One wind-and-fire gem (RefGem 2): one wind gem is met, two are not, nor an earth one; no counts always match.
+        CardSignetInfo signet = new CardSignetInfo();
+        signet.slotInfoList.Add(new GemSlotInfo { index = 1, gemSid = 7, gemRefId = 2 });
+        Assert.Equal(new List<bool> { true, false, false, true }, conditions.ConvertAll(c => c.IsMatch(signet)));
+    }
+
     [Fact]
     public void AGemsAttributesComeFromItsElementsListsByTheSlotsArea()
     {
