@@ -32,21 +32,42 @@ public class PlatformTests
         }
         if (failed != null)
         {
-            throw failed;
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
     }
 
     private static void Channel(ThirdPlatformAccessType channel)
     {
+        LocalSave.SetString("MJUser", "demo");
+        LocalSave.SetString("MJPsw", "demo");
         Singleton<ThirdPlatformMgr>.Instance.thirdPlatformAccessType = channel;
         PluginSingleton<VersionMgr>.Instance.SetAllValue();
         Singleton<AccountMgr>.Instance.Clear();
         Singleton<AccountMgr>.Instance.Init();
     }
 
+    // What EngineLaunch does first in a Japanese build.
+    private static void SignInToYahoo()
+    {
+        Play.LoginToCity();
+        EngineLaunch launch = Singleton<EngineLaunch>.Instance;
+        typeof(EngineLaunch).GetMethod("InitYaHoo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(launch, null);
+        Assert.True(Play.RunUntil(() => launch.initedYahoo, 10f));
+    }
+
+    // Waits for the window, and for its widgets to start.
     private static bool Open(string window)
     {
-        return Play.RunUntil(() => Play.Find(window) != null && Play.Find(window).activeSelf, 10f);
+        bool open = Play.RunUntil(() => Play.Find(window) != null && Play.Find(window).activeSelf, 10f);
+        EngineLoop.RunFrames(2);
+        return open;
+    }
+
+    // Accepts the prompt that says the given text.
+    private static void Accept(string text)
+    {
+        Assert.True(Play.RunUntil(() => Play.Find("SystemPromptWindow/Lbl_Content") != null && Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text.Contains(text), 5f));
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
     }
 
     // The Yahoo client signs in through the ygpsdk stand-in; the Japanese login screen then logs in
@@ -54,10 +75,7 @@ public class PlatformTests
     [Fact]
     public void JapaneseBuildsSignInWithTheYahooIdAndDeleteTheAccountAfterTwoConfirmations()
     {
-        Play.LoginToCity();
-        EngineLaunch launch = Singleton<EngineLaunch>.Instance;
-        typeof(EngineLaunch).GetMethod("InitYaHoo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(launch, null);
-        Assert.True(Play.RunUntil(() => launch.initedYahoo, 10f));
+        SignInToYahoo();
         Assert.Equal("jp0001-token", Singleton<LoginMgr>.Instance.YahooPlatformID);
 
         AsChannel(ThirdPlatformAccessType.JPForAndroid, () =>
@@ -72,14 +90,98 @@ public class PlatformTests
             Assert.True(Open("JpGameLoginWindow"));
             Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0));
             Play.Click("JpGameLoginWindow/Btn_Clear");
-            Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+            Accept("JpGameLogin_Clear_Tip");
             Assert.True(Play.RunUntil(() => Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text.Contains("TwiceCheck"), 5f));
             Assert.True(Play.Server.world.accounts.ContainsKey("jp0001-token"));
-            Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+            Accept("TwiceCheck");
 
             // The server removed it and the game signed in again, as a new account.
             Assert.True(Play.RunUntil(() => Play.Server.world.accounts.TryGetValue("jp0001-token", out World.Account again) && again.uid != 1002, 5f));
         });
         Play.Server.world.accounts["jp0001-token"] = new World.Account { user = "jp0001-token", password = "jp0001-token", uid = 1002 };
+    }
+
+    // A Korean build shows the consent screen once: its confirm is off until both boxes are ticked,
+    // then it opens the login screen; the next login goes straight there.
+    [Fact]
+    public void KoreanBuildsAskForConsentOnceBeforeTheLogin()
+    {
+        LocalSave.SetBool("KOKR_COPYRIGHT_SHOWED", false);
+        AsChannel(ThirdPlatformAccessType.KRGoogleForAndroid, () =>
+        {
+            Assert.True(Open("KokrRightProtectWindow"));
+            Play.Click("KokrRightProtectWindow/UISv_Rule/Tge_Agree");
+            Play.Click("KokrRightProtectWindow/Btn_Sure");
+            Assert.False(LocalSave.GetBool("KOKR_COPYRIGHT_SHOWED"));
+            Play.Click("KokrRightProtectWindow/UISv_Info/Tge_Agree");
+            Play.Click("KokrRightProtectWindow/Btn_Sure");
+            Assert.True(Open("GameLoginWindow"));
+            Assert.True(LocalSave.GetBool("KOKR_COPYRIGHT_SHOWED"));
+
+            Play.BackToLogin();
+            Assert.True(Open("GameLoginWindow"));
+            Assert.False(Play.Find("KokrRightProtectWindow").activeSelf);
+        });
+    }
+
+    // Tencent's channel asks QQ or WeChat first; the choice goes to the channel SDK, which signs in.
+    [Fact]
+    public void TencentBuildsSignInWithTheChosenQQOrWeChat()
+    {
+        AsChannel(ThirdPlatformAccessType.TencentForAndroid, () =>
+        {
+            Assert.True(Open("EnterGameQQWindow"));
+            Assert.Empty(Singleton<LoginMgr>.Instance.severList);
+            Play.Click("EnterGameQQWindow/Btn_Wechat");
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0));
+            Assert.Equal(Environment.MachineName.ToLowerInvariant(), Singleton<LoginMgr>.Instance.userName);
+        });
+    }
+
+    // An account of the game's own is registered from the login screen; an empty password is refused first.
+    [Fact]
+    public void AnAccountIsRegisteredWithANameAndAPassword()
+    {
+        AsChannel(ThirdPlatformAccessType.None, () =>
+        {
+            MJLoginWindow.Open();
+            Play.Click("MJLoginWindow/Btn_RegUser");
+            Play.Type("MJRegWindow/Ipt_Account", "newbie");
+            Play.Click("MJRegWindow/Btn_Confirm");
+            Assert.True(Play.Find("MJRegWindow").activeSelf);
+            Assert.False(Play.Server.world.accounts.ContainsKey("newbie"));
+
+            Play.Type("MJRegWindow/Ipt_Password", "pw");
+            Play.Click("MJRegWindow/Btn_Confirm");
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.userName == "newbie"));
+            Assert.Equal("pw", Play.Server.world.accounts["newbie"].password);
+        });
+    }
+
+    // A move-in password hands its account to the account this device signs in with; a wrong one
+    // leaves the window open.
+    [Fact]
+    public void AMoveInPasswordBringsItsAccountToThisDevice()
+    {
+        SignInToYahoo();
+        AsChannel(ThirdPlatformAccessType.JPForAndroid, () =>
+        {
+            Assert.True(Open("JpGameLoginWindow"));
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0));
+            Play.Click("JpGameLoginWindow/Btn_UserMove");
+            Play.Type("AccountMoveInWindow/Ipt_Password", "nosuch");
+            Play.Click("AccountMoveInWindow/Btn_Confirm");
+            Accept("AccountMoveTip");
+            Assert.True(Play.RunUntil(() => Play.Find("CenterTipsWindow") != null && Play.Find("CenterTipsWindow").activeSelf, 5f));
+            Assert.True(Play.Find("AccountMoveInWindow").activeSelf);
+
+            Play.Type("AccountMoveInWindow/Ipt_Password", "move1001");
+            Play.Click("AccountMoveInWindow/Btn_Confirm");
+            Accept("AccountMoveTip");
+            Assert.True(Play.RunUntil(() => Play.Server.world.accounts["jp0001-token"].uid == 1001, 5f));
+            Assert.True(Play.RunUntil(() => Play.Find("AccountMoveInWindow") == null || !Play.Find("AccountMoveInWindow").activeSelf, 5f));
+        });
+        Play.Server.world.accounts["jp0001-token"].uid = 1002;
+        Play.Server.world.transfers["move1001"] = 1001;
     }
 }

@@ -59,7 +59,7 @@ public static class Play
         {
             BackToLogin();
         }
-        Check(RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0 && Find("GameLoginWindow/Btn_Login") != null), "no server list");
+        Check(RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0 && Singleton<LoginMgr>.Instance.GetSessionCode() != string.Empty && Find("GameLoginWindow/Btn_Login") != null), "no server list");
         Click("GameLoginWindow/Btn_Login");
         Check(RunUntil(() => CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading && Find("MainWindow") != null), "not in the city");
     }
@@ -128,7 +128,15 @@ public static class Play
     {
         if (!ok)
         {
-            throw new InvalidOperationException(what + "; logged: " + string.Join(" | ", TakeErrors()));
+            List<string> open = new List<string>();
+            for (int i = 0; WindowManager.uiRoot != null && i < WindowManager.uiRoot.transform.childCount; i++)
+            {
+                if (WindowManager.uiRoot.transform.GetChild(i).gameObject.activeSelf)
+                {
+                    open.Add(WindowManager.uiRoot.transform.GetChild(i).name);
+                }
+            }
+            throw new InvalidOperationException(what + "; open: " + string.Join(", ", open) + "; logged: " + string.Join(" | ", TakeErrors()));
         }
     }
 }
