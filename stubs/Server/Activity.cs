@@ -31,9 +31,15 @@ public partial class World
     public int[] signItems = new int[0];
     public HashSet<int> signTaken = new HashSet<int>();
 
+    // The rewards for time online, in order (RefOnlineAward id and the seconds online it takes),
+    // and by player (uid) the next one's index and when its time began.
+    public List<int[]> onlineAwards = new List<int[]>();
+    public Dictionary<int, int> onlineNext = new Dictionary<int, int>();
+    public Dictionary<int, DateTime> onlineSince = new Dictionary<int, DateTime>();
+
     private void LoadActivity(string[] f)
     {
-        int[] n = f[0] == "activity" || f[0] == "signprize" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
+        int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
         switch (f[0])
         {
             case "activity":
@@ -53,6 +59,9 @@ public partial class World
                 break;
             case "huntrank":
                 huntRanks.Add(n);
+                break;
+            case "online":
+                onlineAwards.Add(n);
                 break;
             case "signprize":
                 signDays = n[0];
@@ -102,6 +111,8 @@ public partial class StandInServer
     /// </summary>
     private void ActivityEnter(Connection conn)
     {
+        world.onlineSince[conn.uid] = DateTime.UtcNow;
+        SendOnlineAward(conn);
         foreach (int id in world.activities)
         {
             SendActivityIcon(conn, id);
@@ -148,6 +159,22 @@ public partial class StandInServer
         Reply(conn, 12, 0x95, new c2g.S_TreasureHuntPanel.data { info = info });
     }
 
+    /// <summary>
+    /// The next reward for time online and the seconds until it may be fetched (none: id 0).
+    /// </summary>
+    private void SendOnlineAward(Connection conn)
+    {
+        int next;
+        world.onlineNext.TryGetValue(conn.uid, out next);
+        c2g.S_RefreshOnlineAwardInfo.data r = new c2g.S_RefreshOnlineAwardInfo.data();
+        if (next < world.onlineAwards.Count)
+        {
+            r.nextAwardID = world.onlineAwards[next][0];
+            r.remainTime = Math.Max(0, world.onlineAwards[next][1] - (int)(DateTime.UtcNow - world.onlineSince[conn.uid]).TotalSeconds);
+        }
+        Reply(conn, 12, 2, r);
+    }
+
     private void SendSignPanel(Connection conn)
     {
         int begin = (int)started.ToUnixTimeSeconds(), end = (int)started.AddDays(world.signDays).ToUnixTimeSeconds();
@@ -175,6 +202,28 @@ public partial class StandInServer
                     SendHuntPanel(conn);
                 }
                 return true;
+            case (12 << 16) | 1:
+            {
+                // The next reward for time online, once its time is past; the one after it starts then.
+                int next;
+                world.onlineNext.TryGetValue(conn.uid, out next);
+                c2g.S_FetchOnlineAward.data r = new c2g.S_FetchOnlineAward.data();
+                if (next < world.onlineAwards.Count && (DateTime.UtcNow - world.onlineSince[conn.uid]).TotalSeconds >= world.onlineAwards[next][1])
+                {
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.aid = world.onlineAwards[next][0];
+                    world.onlineNext[conn.uid] = next + 1;
+                    world.onlineSince[conn.uid] = DateTime.UtcNow;
+                }
+                else
+                {
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                Log("online award " + r.aid + ": " + r.ret);
+                Reply(conn, 12, 1, r);
+                SendOnlineAward(conn);
+                return true;
+            }
             case (12 << 16) | 0x53:
             {
                 // The gift is taken once while it runs.

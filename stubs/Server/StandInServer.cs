@@ -125,6 +125,18 @@ public partial class StandInServer
         packet.WriteFrame(conn.stream);
     }
 
+    // The database constants, as the server sends them on entering and when asked.
+    private void SendDBConsts(Connection conn)
+    {
+        foreach (KeyValuePair<int, string> c in world.dbConsts)
+        {
+            c2g.S_DBConstGameValueChg.data r = new c2g.S_DBConstGameValueChg.data();
+            r.index = c.Key;
+            r.value = c.Value;
+            Reply(conn, 1, 0x0b, r);
+        }
+    }
+
     private static void Log(string what)
     {
         Console.WriteLine("[Server] " + what);
@@ -310,6 +322,7 @@ public partial class StandInServer
                 Reply(conn, 1, 1, r);
                 if (conn.uid != 0)
                 {
+                    SendDBConsts(conn);
                     ActivityEnter(conn);
                 }
                 List<core.SettingEntry.data> settings;
@@ -360,13 +373,7 @@ public partial class StandInServer
                 break;
             }
             case (1 << 16) | 0x0b:
-                foreach (KeyValuePair<int, string> c in world.dbConsts)
-                {
-                    c2g.S_DBConstGameValueChg.data r = new c2g.S_DBConstGameValueChg.data();
-                    r.index = c.Key;
-                    r.value = c.Value;
-                    Reply(conn, 1, 0x0b, r);
-                }
+                SendDBConsts(conn);
                 break;
             case (5 << 16) | 1:
             {

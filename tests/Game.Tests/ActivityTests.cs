@@ -57,4 +57,19 @@ public class ActivityTests
         Assert.True(Play.Find("ActivityWindow/ActivityLimitGift/Spt_GetDone").activeSelf);
         Play.Click("ActivityWindow/Btn_Close");
     }
+
+    [Fact]
+    public void OnlineRewardIsFetchedOnceItsTimeIsPast()
+    {
+        Play.LoginToCity();
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow/Btn_OnlineTime").activeSelf, 5f));
+        Play.Click("MainWindow/Btn_OnlineTime");
+        Assert.True(BaseWindowWrapper<OnlineTimeWindow>.instance.hasOpen);
+        Play.Click("OnlineTimeWindow/Btn_Get");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen, 5f));
+        Assert.False(BaseWindowWrapper<OnlineTimeWindow>.instance.hasOpen);
+        Assert.True(Play.RunUntil(() => Singleton<OnlineRewardMgr>.Instance.GetNextRwdId() == 2, 5f));
+        Assert.True(Singleton<OnlineRewardMgr>.Instance.GetRemainSeconds() > 0);
+        BaseWindowWrapper<GetRewardWindow>.Close();
+    }
 }
