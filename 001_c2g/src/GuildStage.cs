@@ -83,6 +83,8 @@ public class GuildStage : Stage
     protected override void OnDestroy()
     {
         base.OnDestroy();
+        // The buildings go with the hall.
+        buildingList.Clear();
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 23, OnDelMember);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 35, OnLeaveGuild);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 36, OnDissoveGuild);

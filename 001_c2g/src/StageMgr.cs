@@ -44,6 +44,23 @@ public class StageMgr : Singleton<StageMgr>
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();
         camera.transform.parent = go.transform;
+        if (_stage == GameStage.Guild)
+        {
+            // The guild hall's blank scene: the camera turns on the GuildCamera rig, and the seven
+            // buildings GuildStage enters (BD_00..BD_06) are blank shapes with their name points,
+            // in front of the camera as the hall opens (it looks down -z).
+            GameObject rig = new GameObject("GuildCamera");
+            rig.transform.parent = go.transform;
+            camera.transform.parent = rig.transform;
+            for (int i = 0; i < 7; i++)
+            {
+                GameObject building = new GameObject("BD_0" + i);
+                building.AddComponent<BoxCollider>();
+                building.transform.parent = go.transform;
+                new GameObject("Name").transform.parent = building.transform;
+                building.transform.position = new Vector3(0, 0, -10);
+            }
+        }
         curStage = go.AddComponent(type) as Stage;
     }
 

@@ -18,7 +18,7 @@ public class TweenEuler : UITweener
     {
         TweenEuler comp = UITweener.Begin<TweenEuler>(go, duration);
         comp.from = go.transform.localEulerAngles;
-        comp.to = comp.from + euler;
+        comp.to = euler;
         return comp;
     }
 }

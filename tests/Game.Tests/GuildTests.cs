@@ -51,10 +51,8 @@ public class GuildTests
     }
 }
 
-// The guild's jobs as the player runs them, against the server stand-in's world. The guild hall's
-// buildings are scene art the headless build lacks, so a building's screen is opened through the
-// call its building makes (GuildStage.EnterGuildCity). Each test ends back in the city, out of
-// any guild.
+// The guild's jobs as the player runs them, against the server stand-in's world. Each test ends
+// back in the city, out of any guild.
 public class GuildJobTests : IDisposable
 {
     const string GuildButton = "MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guild";
@@ -78,7 +76,8 @@ public class GuildJobTests : IDisposable
         }
         Singleton<GuildMgr>.Instance.Send_RequireGuildInfo();
         Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildInfo.sid == 0);
-        Play.TakeErrors();
+        System.Collections.Generic.List<string> errors = Play.TakeErrors();
+        Assert.True(errors.Count == 0, string.Join("\n", errors));
     }
 
     static uint Me
@@ -89,6 +88,12 @@ public class GuildJobTests : IDisposable
     static World.Guild IronWolves
     {
         get { return Play.Server.world.guilds.Find(g => g.name == "Iron Wolves"); }
+    }
+
+    // A building of the guild hall, clicked as the player touches it.
+    static void ClickBuilding(string name)
+    {
+        GameObject.Find("TileSet098_Prefab00/" + name).SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
     }
 
     static bool InTheCity()
@@ -109,8 +114,8 @@ public class GuildJobTests : IDisposable
         Assert.True(Play.RunUntil(() => CityStage.inst == null && Shown("GuildStageWindow") && !Singleton<StageMgr>.Instance.isLoading), "no guild hall");
         if (info)
         {
-            GuildStage.EnterGuildCity();
-            Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.memberList.Count == Play.Server.world.GuildOf(Me).members.Count), "no members");
+            ClickBuilding("BD_04");
+            Assert.True(Play.RunUntil(() => Shown("GuildInfoWindow") && Singleton<GuildMgr>.Instance.memberList.Count == Play.Server.world.GuildOf(Me).members.Count), "no members");
         }
     }
 
@@ -134,8 +139,8 @@ public class GuildJobTests : IDisposable
         Assert.True(Play.RunUntil(() => Shown("GuildStageWindow")), "no guild hall");
         Assert.Equal(1, Play.Server.world.GuildOf(Me).members[Me]);
 
-        GuildStage.EnterGuildCity();
-        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.memberList.ContainsKey((int)Me)), "no members");
+        ClickBuilding("BD_04");
+        Assert.True(Play.RunUntil(() => Shown("GuildInfoWindow") && Singleton<GuildMgr>.Instance.memberList.ContainsKey((int)Me)), "no members");
         Play.Click("GuildInfoWindow/Btn_Manage");
         Play.Click("GuildManageWindow/Btn_DismissGuild");
         Play.Click(Accept);
