@@ -41,11 +41,16 @@ public class FightTests
         Assert.True(Play.RunUntil(() => Open("CombatWindow") && !Open("LevelInfoWindow") && Singleton<DungeonMgr>.Instance.CurDungeon.started));
     }
 
-    // Auto battle to the win, its prize confirmed, then back through the level's screen and the map.
-    static void WinAndLeave()
+    // Auto battle to the win: the prize shows.
+    static void Win()
     {
         Play.Click("CombatWindow/Tge_Auto");
         Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+    }
+
+    // The prize confirmed, back in the city on the level's screen, then through the map to the city.
+    static void Leave()
+    {
         Play.Click("OpenChestsWindow/Btn_Confirm");
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("LevelInfoWindow")));
         Play.Click("PlayerResourceBarWindow/Btn_Return");
@@ -60,18 +65,13 @@ public class FightTests
         Play.TakeErrors();
         int money = Demo.money, activity = Demo.activity;
         EnterLevel("Btn_Normal", 101);
-        Play.Click("CombatWindow/Tge_Auto");
-        Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+        Win();
 
         // No hero died: three stars; the win cost the level's energy and gave its gold.
         Assert.Equal(3, LevelMgr.Instance.GetLevelProgress(101).evaluate);
         Assert.Equal(money + 300, Demo.money);
         Assert.Equal(activity - 6, Demo.activity);
-        Play.Click("OpenChestsWindow/Btn_Confirm");
-        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("LevelInfoWindow")));
-        Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Assert.True(Open("MainWindow"));
+        Leave();
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
@@ -103,7 +103,8 @@ public class FightTests
         Assert.True(Fight(() => hero.skillInfoMng.CanCast(hero.activeSkillId)));
         Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
         Assert.True(Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
-        WinAndLeave();
+        Win();
+        Leave();
     }
 
     [Fact]
@@ -116,7 +117,8 @@ public class FightTests
         // the team's stand around that point.
         Req.SendMsg(ReqType.ReqMove, dest);
         Assert.True(Fight(() => Vector3.Distance(hero.position, dest) < 1f && hero.commandMng.current == null));
-        WinAndLeave();
+        Win();
+        Leave();
     }
 
     [Fact]
@@ -139,7 +141,38 @@ public class FightTests
             Assert.True(chosen.IsLeader);
             Assert.False(leader.IsLeader);
             Assert.False(Open("CombatWindow/SelectLeader/Select"));
-            WinAndLeave();
+            Win();
+            Leave();
+        }
+        finally
+        {
+            team.SetBattle(1, null);
+        }
+    }
+
+    [Fact]
+    public void AHeroLostCostsAStarAndTheNextHeroLeads()
+    {
+        Play.LoginToCity();
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
+        team.SetBattle(new List<int> { 1, 2 });
+        LevelMgr.Instance.levelProgress.Remove(101);
+        try
+        {
+            EnterLevel("Btn_Normal", 101);
+            PlayerFightObj leader = (PlayerFightObj)Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+            // A mob's blow takes all the leader's HP.
+            BaseFightObj mob = new List<BaseFightObj>(Singleton<ObjectControlMgr>.Instance.defendObjList.Values)[0];
+            leader.Injured(new AttackResultInfo { attackerSid = mob.sid, beAttackSid = leader.sid, resultValue = (int)leader.MaxHP });
+            EngineLoop.RunFrame();
+            Assert.True(leader.IsDeath());
+            PlayerFightObj next = (PlayerFightObj)Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+            Assert.NotSame(leader, next);
+            Assert.True(next.IsLeader);
+            Win();
+            // One death: two stars.
+            Assert.Equal(2, LevelMgr.Instance.GetLevelProgress(101).evaluate);
+            Leave();
         }
         finally
         {
