@@ -47,7 +47,8 @@ public static class ChannelSDK
         }
     }
 
-    public static string[] UserCenter = new string[0];
+    // The entries of the channel's user centre, from the "usercenter" setting (comma-separated).
+    public static string[] UserCenter = Settings.TryGetValue("usercenter", out string entries) ? entries.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
 
     /// <summary>
     /// A command is its number, then "_"-separated arguments; the answer is the number's setting,
