@@ -5,6 +5,8 @@ public static partial class DefaultOpen
 {
     public static void OpenGuildDungeonLevelWindow(int _dungeonID) { GuildLevelWindow.instance.OpenGuildLevel(_dungeonID); }
 
+    public static void OpenHeroWindow() { MainWindow.instance.OpenHeroWindowEvent(CardDetailType.Hero); }
+
     public static void OpenEquipWindow() { EquipWindow.instance.OpenWindow(); }
 
     public static void OpenUpgradeWindow() { OpenUpgradeWindow(UpgradeType.Card, 0); }

@@ -32,8 +32,6 @@ public static partial class DefaultOpen
 
     public static void OpenBagWindow() { Open("BagWindow"); }
 
-    public static void OpenHeroWindow() { Open("HeroWindow"); }
-
     public static void OpenTaskWindow() { Open("TaskWindow"); }
 
     public static void OpenRecyleWindow() { Open("RecyleWindow"); }

@@ -104,6 +104,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 			}
 			guardian.data.status = 1;
 			battleGuardianInfo = guardian;
+			WinMsg.SendMsg(WinMsgType.UpdataGuardianInfo, guardian.data.sid);
 		}
 	}
 
@@ -113,6 +114,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 		if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && battleGuardianInfo != null)
 		{
 			battleGuardianInfo.data.status = 0;
+			WinMsg.SendMsg(WinMsgType.UpdataGuardianInfo, battleGuardianInfo.data.sid);
 			battleGuardianInfo = null;
 		}
 	}
@@ -189,8 +191,15 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 		return list;
 	}
 
+	/// <summary>
+	/// The player's guardian of that sid; for 0 the one on show (the first the list gave).
+	/// </summary>
 	public GuardianInfo GetGuardianInfoBySid(long _sid)
 	{
+		if (_sid == 0)
+		{
+			return curGuardianInfo ?? guardianList.Find(x => x.data != null);
+		}
 		return guardianList.Find(x => x.data != null && x.data.sid == _sid);
 	}
 

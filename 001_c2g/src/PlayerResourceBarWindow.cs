@@ -50,10 +50,16 @@ public class PlayerResourceBarWindow : BaseWindowWrapper<PlayerResourceBarWindow
     }
 
     /// <summary>
-    /// The back button returns from the window on top.
+    /// The back button goes back through the last return handler a screen registered (as the back
+    /// key does), else returns from the window on top.
     /// </summary>
     void OnClickReturn()
     {
+        if (Launch.OnClickReturn.Count > 0)
+        {
+            Launch.OnClickReturn[Launch.OnClickReturn.Count - 1].Execute();
+            return;
+        }
         BaseWindow top = null;
         foreach (BaseWindow window in WindowManager.Instance.OnGetAllOpenWindowList())
         {

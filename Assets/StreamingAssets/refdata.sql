@@ -185,6 +185,8 @@ INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize
  (1, 'Hero_10001', 'Hero_10001', '0', 1.2, 1.0, '', '', '', '', '', '', 'victory_10001'),
  (2, 'Hero_10002', 'Hero_10002', '0', 0.8, 1.0, '', '', '', '', '', '', '');
 
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('victory_10001', 'victory_10001', 0);
+
 INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300), (4, 400), (5, 500), (6, 600), (7, 700), (8, 800),
  (9, 900), (10, 1000), (11, 1100), (12, 1200);
 
@@ -272,8 +274,10 @@ INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Qualit
 
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1001, '1', '300');
 INSERT INTO "RefCrystalPrice" ("Times", "BuyEliteLevelChallengeCost", "BuyGWChallengeTimePrice", "BuyGloryArenaFight", "BuyLevelSweep", "BuyRichRiskDicePrice", "FateAwardRefresh", "FateDrawAward", "NormalGuardianCostGold", "RefreshArenaFightCDPrice", "RefreshArenaFightCountPrice", "RefreshGloryArenaFightCD", "SearchLevelFetchRewardPrice", "SearchLevelFetchTreasurePrice", "SpecialGuardianCostCrystal", "WorldBossInspiringPrice", "WorldBossInstantlyMassRevivePrice", "WorldBossInstantlyRevivePrice", "ThirdAnniversaryResetCost", "ThirdAnniversaryContinueCost", "BuyPuzzleLinkTimes") VALUES (0, 10, 10, 10, 10, 10, 10, 10, 1000, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10), (1, 20, 20, 20, 20, 20, 20, 20, 2000, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20), (2, 30, 30, 30, 30, 30, 30, 30, 3000, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30), (3, 40, 40, 40, 40, 40, 40, 40, 4000, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40), (4, 50, 50, 50, 50, 50, 50, 50, 5000, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50), (5, 60, 60, 60, 60, 60, 60, 60, 6000, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60);
-INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1, '10001', '', '', 'Guardian', 'Quality_Blue', 10, 'MaxHp', '100', '10', '1', 1000, 100, 50, 0, 0, 100, 10, 5, 0, 0, '', '', '', '');
-INSERT INTO "RefGuardianLevel" ("Level", "LevelName", "Grade", "StarLevel", "UpgradeExp", "UnlockSkillCount", "BuffSkillID", "BuffSkillLevel") VALUES (1, '1', 1, 1, 100, 1, 0, 0), (2, '2', 1, 2, 200, 1, 0, 0);
+INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1, '10001', '', '1101,1102,1101,1102,1101', 'Guardian', 'Quality_Blue', 10, 'MaxHp', '100', '10', '1', 1000, 100, 50, 0, 0, 100, 10, 5, 0, 0, '', '', '', '');
+INSERT INTO "RefGuardianLevel" ("Level", "LevelName", "Grade", "StarLevel", "UpgradeExp", "UnlockSkillCount", "BuffSkillID", "BuffSkillLevel") VALUES (1, '1', 1, 1, 100, 1, 0, 0), (2, '2', 1, 2, 200, 1, 0, 0),
+ (3, '3', 2, 1, 300, 3, 0, 0), (4, '4', 2, 2, 400, 4, 0, 0), (5, '5', 3, 1, 0, 5, 0, 0);
+INSERT INTO "RefGuardianTrainingCrit" ("TrainingType", "BaseExp") VALUES ('Normal', 10), ('Special', 50);
 INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '4', '10', 10, 20, 11000);
 INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, '');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10);

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -41,5 +42,146 @@ public class CardsTests
         GameObject again = CardPoolManager.Instance.RequireCard(new GameObject("Position2"));
         Assert.Same(card, again);
         Assert.True(again.activeSelf);
+    }
+
+    // The first card of a list at that level, clicked as the player clicks it.
+    static void ClickItem(string _list, string _level)
+    {
+        foreach (Transform item in Play.Find(_list).transform)
+        {
+            if (item.Find("Lbl_Level").GetComponent<UILabel>().text == _level)
+            {
+                item.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                EngineLoop.RunFrame();
+                return;
+            }
+        }
+    }
+
+    // The resource bar's back button, until the window is closed and the city is open again.
+    static void Close(string _window)
+    {
+        for (int i = 0; i < 4 && !WindowManager.Instance.OnGetAllOpenWindowList().Exists(x => x.windowName == "MainWindow"); i++)
+        {
+            Play.Click("PlayerResourceBarWindow/Btn_Return");
+        }
+        Assert.DoesNotContain(WindowManager.Instance.OnGetAllOpenWindowList(), x => x.windowName == _window);
+    }
+
+    // The team button opens the normal team; a card of the list joins it and saving sets it on the
+    // server, which the city's team row then shows. Taking it out and saving again leaves the team as it was.
+    [Fact]
+    public void ACardJoinsTheNormalTeamAndSavingSetsItOnTheServer()
+    {
+        Play.LoginToCity();
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
+        List<int> saved = Play.Server.cardWorld.Team(1001, (int)TeamType.Normal).battleCards;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
+        ClickItem("CardTeamWindow/UISv_CardList/Panel", "1");
+        Play.Click("CardTeamWindow/Btn_SaveTeam");
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow/TeamRoleInfo_1/Lbl_Lv").GetComponent<UILabel>().text == "1"), "the team is not saved");
+        int sid = team.recordBattle[1].sId;
+        Assert.True(Play.RunUntil(() => saved.Contains(sid)), "the server has not the card");
+
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
+        ClickItem("CardTeamWindow/UISv_CardList/Panel", "1");
+        Play.Click("CardTeamWindow/Btn_SaveTeam");
+        Assert.True(Play.RunUntil(() => team.recordBattle[1] == null && !saved.Contains(sid)), "the card stays in the team");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void EquipmentGoesOnIsEnhancedAndComesOffThroughTheServer()
+    {
+        Play.LoginToCity();
+        List<core.EquipInfo.data> equips = Play.Server.cardWorld.Equips(1001);
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
+        Play.Click("EquipWindow/EquipSlots/Btn_OneKeyEquip");
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetHeroEquip(1).Count == 2), "nothing put on");
+        Assert.True(equips.TrueForAll(x => x.equipCardId == 1));
+
+        Play.Click("EquipWindow/EquipSlots/Tge_Arm");
+        Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Upgrade");
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(101).enhanceLevel == 1), "not enhanced");
+        Assert.Equal(4900, Play.Server.world.roles[1001].money);
+
+        Play.Click("EquipDetailWindow/EquipSlots/Btn_OneKeyUnequip");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetHeroEquip(1).Count == 0), "nothing taken off");
+        Assert.True(equips.TrueForAll(x => x.equipCardId == 0));
+        Close("EquipDetailWindow");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // Growing: the upgrade button lists the cards; picking the first turns the list to the cards it
+    // may eat, of which the click puts in the first, and the upgrade feeds that one to it on the server.
+    [Fact]
+    public void AnUpgradeFeedsACardToThePickedOne()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Cultivate");
+        ClickItem("UpgradeCardWindow/UISv_CardList/Panel", "5");
+        Play.Click("UpgradeCardWindow/Content_UpGrade/Container_Select/Container_UseCard/Btn_Upgrade");
+        Assert.True(Play.RunUntil(() => Singleton<CardListMgr>.Instance.cardList.Count == 2), "no card is spent");
+        Assert.True(Singleton<CardListMgr>.Instance.GetPlayerCardInfo(1).exp > 0);
+        Assert.Equal(2, Play.Server.cardWorld.Cards(1001).Count);
+        Close("UpgradeWindow");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void AGemFedWithTheOthersBecomesTheNextGem()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Cultivate");
+        Play.Click("UpgradeWindow/UISv_Type/Panel/UIGrid/Tge_Gem");
+        ClickItem("UpgradeGemWindow/UISv_CardList/Panel", "1");
+        Play.Click("UpgradeGemWindow/Content_UpGrade/Container_Select/Container_UseCard/Btn_QuickPutIn");
+        Play.Click("UpgradeGemWindow/Content_UpGrade/Container_Select/Container_UseCard/Btn_Upgrade");
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.gemInfoList.Count == 1), "the gems are not spent");
+        Assert.Equal(2, Play.Server.cardWorld.Gems(1001)[0].gemRefID);
+        Assert.Equal(2, new List<GemInfo>(Singleton<ItemMgr>.Instance.gemInfoList.Values)[0].refData.ID);
+        Close("UpgradeWindow");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // The hero button shows the first card of the team in detail.
+    [Fact]
+    public void TheHeroButtonShowsTheTeamsFirstCard()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Hero");
+        Assert.Equal("Swordsman", Play.Find("CardDetailWindow/Lbl_Name").GetComponent<UILabel>().text);
+        Assert.Equal("5", Play.Find("CardDetailWindow/Lbl_Lv").GetComponent<UILabel>().text);
+        Play.Click("CardDetailWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // The guardian button opens the guardians on the rename of the first (its guide); the new name, the
+    // guardian going into battle and coming out again all go through the server. An empty name is refused
+    // before anything is sent.
+    [Fact]
+    public void AGuardianIsRenamedAndGoesIntoBattleAndOut()
+    {
+        Play.LoginToCity();
+        core.GuardianInfo.data guardian = Play.Server.cardWorld.Guardians(1001)[0];
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.guardianList.Count == 1), "no guardian");
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
+        Play.Type("UpgradeGuardianNameWindow/Ipt_NewName", "");
+        Play.Click("UpgradeGuardianNameWindow/Btn_Sure");
+        Play.Type("UpgradeGuardianNameWindow/Ipt_NewName", "Fluffy");
+        Play.Click("UpgradeGuardianNameWindow/Btn_Sure");
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.name == "Fluffy"), "not renamed");
+        Assert.Equal("Fluffy", guardian.name);
+
+        Play.Click("GuardianWindow/Module_Guardian/Basis/Btn_On");
+        Assert.True(Play.RunUntil(() => Play.Find("GuardianWindow/Module_Guardian/Basis/Btn_Under").activeSelf), "not in battle");
+        Assert.Equal(1, guardian.status);
+        Play.Click("GuardianWindow/Module_Guardian/Basis/Btn_Under");
+        Assert.True(Play.RunUntil(() => Play.Find("GuardianWindow/Module_Guardian/Basis/Btn_On").activeSelf), "still in battle");
+        Assert.Equal(0, guardian.status);
+        Play.Click("GuardianWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf, 2), "not back in the city: " + string.Join(",", WindowManager.Instance.OnGetAllOpenWindowList().ConvertAll(x => x.windowName)));
+        Assert.Empty(Play.TakeErrors());
     }
 }
