@@ -126,7 +126,8 @@ CREATE TABLE "RefYahooGoodsDic" ("ID" INTEGER PRIMARY KEY, "YahooID" TEXT);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('$confirm', 'Confirm'), ('$cancel', 'Cancel'), ('$update', 'Update'), ('OK', 'OK'), ('Cancel', 'Cancel'),
  ('AnotherAccountLogin', 'This account has logged in elsewhere.'), ('ServerMaintaining', 'The server is under maintenance.'),
- ('WaringRestart', 'Please restart the game.'), ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
+ ('WaringRestart', 'Please restart the game.'), ('CLIENTDOWNLOAD_NOTICE', 'A new version is out: please update the game.'),
+ ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
  ('ServerLoadState_Yellow', 'Busy'), ('ServerLoadState_Red', 'Full'), ('CheckRes', 'Checking resources...'),
  ('Downloading', 'Downloading {0}/{1}'), ('FirstLoadingRes', 'Preparing resources for the first start...'),
  ('LoadingRes', 'Loading resources...'), ('LocalLoad', 'Loading...'), ('ExitGame', 'Quit the game?'),
@@ -142,7 +143,9 @@ INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading
 INSERT INTO "RefKeywords" ("Keyword") VALUES ('admin'), ('gm'), ('system');
 
 INSERT INTO "RefTeamexp" ("Level", "UpExp", "MaxEnergy") VALUES
- (1, 100, 60), (2, 200, 62), (3, 300, 64), (4, 450, 66), (5, 600, 68), (6, 800, 70), (7, 1000, 72), (8, 1300, 74), (9, 1600, 76), (10, 0, 78);
+ (1, 100, 60), (2, 200, 62), (3, 300, 64), (4, 450, 66), (5, 600, 68), (6, 800, 70), (7, 1000, 72), (8, 1300, 74), (9, 1600, 76), (10, 1900, 78),
+ (11, 2200, 80), (12, 2500, 82), (13, 2800, 84), (14, 3100, 86), (15, 3500, 88), (16, 3900, 90), (17, 4300, 92), (18, 4700, 94),
+ (19, 5200, 96), (20, 0, 98);
 
 INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "SearchLevelFetchRewardCount", "DailyFrequencyBuyEnergy",
  "DailyFrequencyBuyMoney", "DailyFreeWorldChatCount", "DailyFreeLevelSweep", "CritUpLevelList", "CanCleanSweep",
@@ -232,6 +235,15 @@ INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VA
 
 INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
 
+UPDATE "RefVIP" SET "DailyReceiveActivityLimit" = 20, "DailyGiveGiftTimesLimit" = 10;
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('InvitationJoinGuildMailId', '1001');
+
+INSERT INTO "RefRankSystem" ("RankType", "GroupName", "RankName", "GroupIcon", "UnlockType") VALUES
+ ('RankSystem_ArenaNow', 'RankGroup_Arena', 'RankSystem_ArenaNow', '', 'Arena'),
+ ('RankSystem_ArenaBefore', 'RankGroup_Arena', 'RankSystem_ArenaBefore', '', 'Arena'),
+ ('RankSystem_CardTJ', 'RankGroup_Player', 'RankSystem_PlayerAtlas', '', 'Atlas'),
+ ('RankSystem_WorldBossDps', 'RankGroup_WorldBoss', 'RankSystem_WorldBossDps', '', 'WorldBoss');
+
 INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "Days", "Icon", "Description", "Process", "FirstArgsList", "PrizeIDList") VALUES
  (101, 'None', 'Single', 'MainTask', 0, 'Task_101', 'Achieve_101', '1', '', '1'),
  (201, 'None', 'Serial', 'Achievement', 0, 'Achieve_201', 'Achieve_201', '5,10,20', '', '1,1,1'),
@@ -245,6 +257,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('NoEnough_STDActivity', 'Not enough mine energy.'), ('NoEnough_EquipNum', 'The equipment bag is full.'),
  ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
+INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
+ (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
@@ -264,6 +278,7 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
  (10102, 101, 1, 0, '20002', '0,0,5', 0, 0, 500),
  (10103, 101, 1, 1, '20001', '0,0,6', 0, 0, 0),
  (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_lose', 'ui_fight_lose', 0);
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
@@ -282,3 +297,4 @@ INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostI
 INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, '');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);

@@ -1,9 +1,14 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
+using CrystalNetClient;
+using ProtoBuf;
+using UnityEngine;
 using Xunit;
 
 // The start's part, with what was left of the data, UI and framework issues.
-public class StartTests
+public class StartTests : IDisposable
 {
     public StartTests()
     {
@@ -11,6 +16,113 @@ public class StartTests
         while (load.MoveNext())
         {
         }
+    }
+
+    // The errors these tests make the game log (version mismatches, a gem slot out of range) are theirs.
+    public void Dispose()
+    {
+        Play.TakeErrors();
+    }
+
+    // A server in maintenance: the login button shows the tip instead of entering, and Escape runs
+    // the tip's return handler, which closes it.
+    [Fact]
+    public void AServerInMaintenanceShowsTheTipWhichEscapeCloses()
+    {
+        Play.LoginToCity();
+        World.GameServer server = Play.Server.world.servers[0];
+        server.status = (int)ServerStatus.ShutDown;
+        Singleton<LoginMgr>.Instance.StartLogin(); // as LoginStage opens the login screen
+        Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList[server.id].status == ServerStatus.ShutDown));
+        server.status = (int)ServerStatus.Normal;
+
+        Play.Click("GameLoginWindow/Btn_Login");
+        Assert.True(SystemPromptWindow.instance.hasOpen);
+        Assert.Contains(GameMessage.GetLang("ServerMaintaining"), Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text);
+        Assert.True(GameLoginWindow.instance.hasOpen);
+
+        Input.PressKey(KeyCode.Escape);
+        Assert.True(Play.RunUntil(() => !SystemPromptWindow.instance.hasOpen, 2f));
+        GameLoginWindow.instance.DoClose();
+    }
+
+    // An outdated client with the exact version check on: the update prompt opens, and its button
+    // quits the game when no update address is set.
+    [Fact]
+    public void AnOutdatedClientGetsTheUpdatePromptWhoseButtonQuits()
+    {
+        Play.LoginToCity();
+        Play.Server.world.clientVersion = "9.9.9";
+        Play.Server.world.versionConstant = "accuratecontrastversion=1";
+        Singleton<ClientVersionMgr>.Instance.Send_CheckClientVersion();
+        bool opened = Play.RunUntil(() => SystemPromptWindow.instance.hasOpen);
+        Play.Server.world.clientVersion = "";
+        Play.Server.world.versionConstant = "";
+        PluginSingleton<VersionMgr>.Instance.accuratecontrastversion = false;
+        Assert.True(opened);
+        Assert.Contains(GameMessage.GetLang("CLIENTDOWNLOAD_NOTICE"), Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text);
+
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => !SystemPromptWindow.instance.hasOpen && Application.quitRequested, 2f));
+    }
+
+    // 23:59:59 on the server clock: the next second tick also sends Minute, Hour and Day, in that
+    // order; a handler taken off the bus hears no more ticks.
+    [Fact]
+    public void ClockTicksRollOverLikeAClock()
+    {
+        GameObject go = new GameObject("Clock");
+        go.SetActive(false);
+        Launch launch = go.AddComponent<Launch>();
+        PluginSingleton<VersionMgr>.Instance.serverTime = new DateTimeOffset(2026, 12, 31, 23, 59, 59, TimeSpan.Zero).ToUnixTimeMilliseconds();
+        launch.InitUpdateTimer();
+
+        List<OnTimeMsgType> ticks = new List<OnTimeMsgType>();
+        BroadcastCallBack record = objs => ticks.Add((OnTimeMsgType)objs[0]);
+        OnTimeMsgType[] types = { OnTimeMsgType.Second, OnTimeMsgType.Minute, OnTimeMsgType.Hour, OnTimeMsgType.Day };
+        foreach (OnTimeMsgType type in types)
+        {
+            OnTimeMsg.RegisterMsg(type, record);
+        }
+        MethodInfo tick = typeof(Launch).GetMethod("UpdateTimerInSecond", BindingFlags.Instance | BindingFlags.NonPublic);
+        tick.Invoke(launch, null);
+        Assert.Equal(types, ticks);
+        ticks.Clear();
+        tick.Invoke(launch, null);
+        Assert.Equal(new[] { OnTimeMsgType.Second }, ticks);
+
+        foreach (OnTimeMsgType type in types)
+        {
+            OnTimeMsg.UnregisterMsg(type, record);
+        }
+        tick.Invoke(launch, null);
+        Assert.Single(ticks);
+    }
+
+    private static bool ClientVersionAccepted(string serverVersion)
+    {
+        c2a.R_ClientVersion.data data = new c2a.R_ClientVersion.data();
+        data.clientVer = serverVersion;
+        NetworkPacket packet = new NetworkPacket();
+        packet.Opcode = 241;
+        packet.Subcode = 3;
+        Serializer.Serialize(packet.RawDataStream, data);
+        Singleton<ClientVersionMgr>.Instance.OnGetClientVersion(packet);
+        return Singleton<ClientVersionMgr>.Instance.versionSuccess;
+    }
+
+    // The server's client version must match the game's own in its first three parts; later
+    // parts and an empty version pass.
+    [Fact]
+    public void ClientVersionMatchesOnTheFirstThreeParts()
+    {
+        string[] local = Config.GetConfig("Config").version.Split('.');
+        string three = local[0] + "." + local[1] + "." + local[2];
+
+        Assert.True(ClientVersionAccepted(three + ".99"));
+        Assert.True(ClientVersionAccepted(string.Empty));
+        Assert.False(ClientVersionAccepted(local[0] + "." + local[1] + "." + (int.Parse(local[2]) + 1)));
+        Assert.False(ClientVersionAccepted((int.Parse(local[0]) + 1) + "." + local[1] + "." + local[2]));
     }
 
     [Fact]
