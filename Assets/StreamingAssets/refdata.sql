@@ -217,7 +217,7 @@ INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip",
  (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 100), (4, 5, 30, 0, 0);
 INSERT INTO "RefCheerStarBuff" ("StarAmount", "SkillID", "NextAmount") VALUES (0, 0, 5), (5, 1101, 10), (10, 1102, 0);
 
-INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5');
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5'), ('GuessChestReqScore', '3');
 
 INSERT INTO "RefWorldChannel" ("ID", "ChannelName") VALUES (1, 'WorldChannel_1');
 
@@ -249,13 +249,16 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (201, 'None', 'Serial', 'Achievement', 0, 'Achieve_201', 'Achieve_201', '5,10,20', '', '1,1,1'),
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0);
+INSERT INTO "RefTreasureHunt" ("ID", "ItemIDList", "ItemCountList", "ShowItemID", "Title", "UseClick") VALUES (1, '4,1', '1,500', 4, 'Item_2001', '1');
 
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('NoEnough_Crystal', 'Not enough crystal. Get more?'), ('NoEnough_Gold', 'Not enough gold. Buy more?'),
  ('NoEnough_Activity', 'Not enough energy.'), ('NoEnough_TDActivity', 'Not enough mine energy.'),
  ('NoEnough_STDActivity', 'Not enough mine energy.'), ('NoEnough_EquipNum', 'The equipment bag is full.'),
- ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now');
+ ('NeedTeamLevel', 'Needs team level {0}'), ('NeedVipLevel', 'Needs VIP {0}'), ('GotoNow', 'Go now'),
+ ('Activity_SearchCount', 'Draws: {0}'), ('$Win_Divination_Free', 'Free ({0})'),
+ ('$Win_Act_Time', 'Take it from {0}/{1} {2}:00 to {3}/{4} {5}:00');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
  (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
@@ -271,7 +274,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
  (101, 101, 'Level_101', 'Level_101_Intro', 'Level01', '0,0,8', '0,0,-6', 20001, '20002,20001', 6, 1001, 'Wind', 'NORMAL', 0),
- (102, 102, 'Level_102', 'Level_102_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'BOSS', 0);
+ (102, 102, 'Level_102', 'Level_102_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'BOSS', 0),
+ (100000, 100000, 'Level_100000', 'Level_100000_Intro', 'Arena01', '0,0,8', '0,0,-6', 0, '', 0, 0, 'Wind', 'None', 0);
 
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (10101, 101, 1, 0, '20002', '-2,0,4;2,0,4', 0, 0, 0),

@@ -110,6 +110,7 @@ public partial class World
                 default:
                     w.LoadGuild(f);
                     w.LoadArena(f);
+                    w.LoadActivity(f);
                     break;
                 case "version":
                     w.rev = int.Parse(f[1]);
