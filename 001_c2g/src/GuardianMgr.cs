@@ -35,6 +35,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 	{
 		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
 		handler.RegisterHandler(0x11, 0xa1, S11a1_GuardianList, true);
+		handler.RegisterHandler(0x11, 0xa2, S11a2_UpgradeGuardian, true);
 		handler.RegisterHandler(0x11, 0xa3, S11a3_RenameGuardian, true);
 		handler.RegisterHandler(0x11, 0xa7, S11a7_IntoBattle, true);
 		handler.RegisterHandler(0x11, 0xa8, S11a8_OutBattle, true);
@@ -46,6 +47,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 	{
 		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
 		handler.UnregisterHandler(0x11, 0xa1, S11a1_GuardianList);
+		handler.UnregisterHandler(0x11, 0xa2, S11a2_UpgradeGuardian);
 		handler.UnregisterHandler(0x11, 0xa3, S11a3_RenameGuardian);
 		handler.UnregisterHandler(0x11, 0xa7, S11a7_IntoBattle);
 		handler.UnregisterHandler(0x11, 0xa8, S11a8_OutBattle);
@@ -78,6 +80,22 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 			GuardianChip chip = new GuardianChip();
 			chip.SetData(data.chipIds[i], data.chipCounts[i], RefUniformItem.GetRef(PrizeType.GuardianChip, data.chipIds[i]));
 			guardianChipList.Add(chip);
+		}
+	}
+
+	/// <summary>
+	/// A training's result: the guardian trained takes its new level and experience before the
+	/// window animates to them.
+	/// </summary>
+	private void S11a2_UpgradeGuardian(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_UpgradeGuardian.data data = _msg.GetPacketData<c2g.S_UpgradeGuardian.data>();
+		GuardianInfo guardian = GetGuardianInfoBySid(pendingSid);
+		if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && guardian != null)
+		{
+			guardian.data.level = data.nowLevel;
+			guardian.data.exp = data.nowExp;
+			guardian.SetData(guardian.data, Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel);
 		}
 	}
 
@@ -208,6 +226,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 	/// </summary>
 	public void Send_UpgradeGuardian(long _sid, int _type)
 	{
+		pendingSid = _sid;
 		c2g.C_UpgradeGuardian.data data = new c2g.C_UpgradeGuardian.data();
 		data.petID = _sid;
 		data.type = _type;

@@ -297,6 +297,7 @@ INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSk
 INSERT INTO "RefGuardianLevel" ("Level", "LevelName", "Grade", "StarLevel", "UpgradeExp", "UnlockSkillCount", "BuffSkillID", "BuffSkillLevel") VALUES (1, '1', 1, 1, 100, 1, 0, 0), (2, '2', 1, 2, 200, 1, 0, 0),
  (3, '3', 2, 1, 300, 3, 0, 0), (4, '4', 2, 2, 400, 4, 0, 0), (5, '5', 3, 1, 0, 5, 0, 0);
 INSERT INTO "RefGuardianTrainingCrit" ("TrainingType", "BaseExp") VALUES ('Normal', 10), ('Special', 50);
+UPDATE "RefVIP" SET "DailyNormalTrainCount" = 5 + "VIPLevel", "DailySpecialTrainCount" = 2 + "VIPLevel";
 INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '4', '10', 10, 20, 11000);
 INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, '');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10);

@@ -22,6 +22,8 @@ public partial class StandInServer
         public Dictionary<int, int> enhanceGold = new Dictionary<int, int>();
         public Dictionary<int, int> levelExp = new Dictionary<int, int>();
         public Dictionary<int, int> cardExp = new Dictionary<int, int>();
+        public Dictionary<int, int> guardianLevelExp = new Dictionary<int, int>();
+        public Dictionary<int, KeyValuePair<int, int>> guardianTrain = new Dictionary<int, KeyValuePair<int, int>>();
         public int nextSid = 1;
 
         static List<T> Of<T>(Dictionary<int, List<T>> _map, int _uid)
@@ -128,6 +130,12 @@ public partial class StandInServer
                         break;
                     case "cardexp":
                         w.cardExp[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                    case "guardianlevel":
+                        w.guardianLevelExp[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                    case "guardiantrain":
+                        w.guardianTrain[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
                         break;
                 }
             }
@@ -282,6 +290,9 @@ public partial class StandInServer
                 Reply(conn, 0x11, 0xa1, r);
                 return true;
             }
+            case (0x11 << 16) | 0xa2:
+                TrainGuardian(conn, request.GetPacketData<c2g.C_UpgradeGuardian.data>());
+                return true;
             case (0x11 << 16) | 0xa3:
             {
                 c2g.C_RenameGuardian.data a = request.GetPacketData<c2g.C_RenameGuardian.data>();
@@ -359,7 +370,7 @@ public partial class StandInServer
     }
 
     /// <summary>
-    /// The gems, the unlocked signets and each card's signet with the gems set in it.
+    /// The gems, the unlocked signets and each card's signet with its nine slots (gem 0 where empty).
     /// </summary>
     private void GemInfo(Connection conn)
     {
@@ -372,9 +383,10 @@ public partial class StandInServer
             foreach (core.CardSignetInfo.data s in signets)
             {
                 core.CardSignetInfo.data signet = new core.CardSignetInfo.data { cardSid = s.cardSid, useSignetRefId = s.useSignetRefId };
-                foreach (core.GemInfo.data gem in cardWorld.Gems(conn.uid).FindAll(x => x.cardSid == s.cardSid))
+                for (int index = 1; index <= 9; index++)
                 {
-                    signet.slots.Add(new core.SignetIndexInfo.data { index = gem.equipIndex, gemSID = (int)gem.gemSid, gemRefID = gem.gemRefID });
+                    core.GemInfo.data gem = cardWorld.Gems(conn.uid).Find(x => x.cardSid == s.cardSid && x.equipIndex == index);
+                    signet.slots.Add(new core.SignetIndexInfo.data { index = index, gemSID = gem == null ? 0 : (int)gem.gemSid, gemRefID = gem == null ? 0 : gem.gemRefID });
                 }
                 r.cardSignets.Add(signet);
             }
@@ -384,7 +396,7 @@ public partial class StandInServer
 
     /// <summary>
     /// The gems of the list go in the card's signet slot by slot (0 leaves a slot empty); a gem
-    /// another card held leaves it.
+    /// another card held leaves it. The new state goes back as the gem info.
     /// </summary>
     private void SettingGemToSignet(Connection conn, c2g.C_SettingGemToSignet.data a)
     {
@@ -403,6 +415,7 @@ public partial class StandInServer
                 gem.equipIndex = i + 1;
             }
         }
+        GemInfo(conn);
     }
 
     /// <summary>
@@ -432,6 +445,44 @@ public partial class StandInServer
             GemInfo(conn);
         }
         Reply(conn, 22, 6, new c2g.S_UpgradeGem.data { result = Result(ok) });
+    }
+
+    /// <summary>
+    /// A training (1 for gold, 2 for crystals) pays its price and gives its experience; the guardian
+    /// levels up while the experience reaches its level's, up to the last level that takes any.
+    /// </summary>
+    private void TrainGuardian(Connection conn, c2g.C_UpgradeGuardian.data a)
+    {
+        core.GuardianInfo.data guardian = cardWorld.Guardians(conn.uid).Find(x => x.sid == a.petID);
+        World.Role role = RoleOf(conn);
+        KeyValuePair<int, int> train;
+        bool ok = guardian != null && role != null && cardWorld.guardianTrain.TryGetValue(a.type, out train)
+            && (a.type == 1 ? role.money : role.crystal) >= train.Value;
+        c2g.S_UpgradeGuardian.data r = new c2g.S_UpgradeGuardian.data { type = a.type, critPower = 1, result = Result(ok) };
+        if (ok)
+        {
+            train = cardWorld.guardianTrain[a.type];
+            if (a.type == 1)
+            {
+                role.money -= train.Value;
+            }
+            else
+            {
+                role.crystal -= train.Value;
+            }
+            r.preLevel = guardian.level;
+            r.preExp = guardian.exp;
+            guardian.exp += train.Key;
+            int need;
+            while (cardWorld.guardianLevelExp.TryGetValue(guardian.level, out need) && need > 0 && guardian.exp >= need)
+            {
+                guardian.exp -= need;
+                guardian.level++;
+            }
+            r.nowLevel = guardian.level;
+            r.nowExp = guardian.exp;
+        }
+        Reply(conn, 0x11, 0xa2, r);
     }
 
     /// <summary>

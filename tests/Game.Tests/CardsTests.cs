@@ -100,10 +100,12 @@ public class CardsTests
         Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetHeroEquip(1).Count == 2), "nothing put on");
         Assert.True(equips.TrueForAll(x => x.equipCardId == 1));
 
+        World.Role role = Play.Server.world.roles[1001];
+        int money = role.money;
         Play.Click("EquipWindow/EquipSlots/Tge_Arm");
         Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Upgrade");
         Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(101).enhanceLevel == 1), "not enhanced");
-        Assert.Equal(4900, Play.Server.world.roles[1001].money);
+        Assert.Equal(money - 100, role.money);
 
         Play.Click("EquipDetailWindow/EquipSlots/Btn_OneKeyUnequip");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
@@ -122,8 +124,8 @@ public class CardsTests
         Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Cultivate");
         ClickItem("UpgradeCardWindow/UISv_CardList/Panel", "5");
         Play.Click("UpgradeCardWindow/Content_UpGrade/Container_Select/Container_UseCard/Btn_Upgrade");
-        Assert.True(Play.RunUntil(() => Singleton<CardListMgr>.Instance.cardList.Count == 2), "no card is spent");
-        Assert.True(Singleton<CardListMgr>.Instance.GetPlayerCardInfo(1).exp > 0);
+        Assert.True(Play.RunUntil(() => Singleton<CardListMgr>.Instance.GetPlayerCardInfo(1).exp > 0), "no experience");
+        Assert.Equal(2, Singleton<CardListMgr>.Instance.cardList.Count);
         Assert.Equal(2, Play.Server.cardWorld.Cards(1001).Count);
         Close("UpgradeWindow");
         Assert.Empty(Play.TakeErrors());
@@ -158,10 +160,10 @@ public class CardsTests
     }
 
     // The guardian button opens the guardians on the rename of the first (its guide); the new name, the
-    // guardian going into battle and coming out again all go through the server. An empty name is refused
-    // before anything is sent.
+    // guardian going into battle and out again and a training for crystals all go through the server. An
+    // empty name is refused before anything is sent.
     [Fact]
-    public void AGuardianIsRenamedAndGoesIntoBattleAndOut()
+    public void AGuardianIsRenamedGoesIntoBattleAndOutAndIsTrained()
     {
         Play.LoginToCity();
         core.GuardianInfo.data guardian = Play.Server.cardWorld.Guardians(1001)[0];
@@ -180,8 +182,39 @@ public class CardsTests
         Play.Click("GuardianWindow/Module_Guardian/Basis/Btn_Under");
         Assert.True(Play.RunUntil(() => Play.Find("GuardianWindow/Module_Guardian/Basis/Btn_On").activeSelf), "still in battle");
         Assert.Equal(0, guardian.status);
+        World.Role role = Play.Server.world.roles[1001];
+        int crystal = role.crystal;
+        Play.Click("GuardianWindow/Module_Guardian/Train/Btn_Expert");
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.exp == 50), "not trained");
+        Assert.Equal(crystal - 10, role.crystal);
         Play.Click("GuardianWindow/Btn_Close");
         Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf, 2), "not back in the city: " + string.Join(",", WindowManager.Instance.OnGetAllOpenWindowList().ConvertAll(x => x.windowName)));
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // The signet place of the equipment opens the first card's signet; a gem put in its first slot is
+    // set on the server when the window closes, and taking all out and closing again empties it.
+    [Fact]
+    public void AGemIsSetInTheSignetAndTakenOut()
+    {
+        Play.LoginToCity();
+        core.GemInfo.data gem = null;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
+        Play.Click("EquipWindow/EquipSlots/Tge_Signet");
+        Play.Click("EquipDetailWindow/EquipDetial/Signet/Btn_SignetEffect");
+        Play.Click("SignetEquipWindow/Point/Point1");
+        Transform item = Play.Find("SignetEquipWindow/UISv_ElementStone/Panel").transform.GetChild(0);
+        item.gameObject.SendMessage("OnClick");
+        Play.Click("SignetEquipWindow/UISv_ElementStone/Panel/Item/Btn_Equip");
+        Play.Click("SignetEquipWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => (gem = Play.Server.cardWorld.Gems(1001).Find(x => x.cardSid == 1)) != null), "no gem set");
+        Assert.Equal(1, gem.equipIndex);
+
+        Play.Click("EquipDetailWindow/EquipDetial/Signet/Btn_SignetEffect");
+        Play.Click("SignetEquipWindow/Btn_OneKeyUnEquip");
+        Play.Click("SignetEquipWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => gem.cardSid == 0), "the gem stays set");
+        Close("EquipDetailWindow");
         Assert.Empty(Play.TakeErrors());
     }
 }
