@@ -170,6 +170,7 @@ INSERT INTO "RefBreakSkill" ("ID", "SkillID", "Stage", "ExtraSkill") VALUES
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES
  (1, 'Gold', 0, 'Gold', 'Gold', 0), (2, 'Crystal', 0, 'Crystal', 'Crystal', 0), (3, 'Card', 10001, 'Hero_10001', 'Card_10001', 0),
  (4, 'Item', 2001, 'Item_2001', 'Item_2001', 50), (5, 'Cardchip', 10001, 'Chip_10001', 'Card_10001', 10);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
 
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
@@ -250,6 +251,7 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0);
+INSERT INTO "RefOnlineAward" ("ID", "OnlineTime", "Reward", "IsCycle") VALUES (1, 0, 1001, '0'), (2, 600, 1001, '0');
 INSERT INTO "RefTreasureHunt" ("ID", "ItemIDList", "ItemCountList", "ShowItemID", "Title", "UseClick") VALUES (1, '4,1', '1,500', 4, 'Item_2001', '1');
 
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
