@@ -281,6 +281,15 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
  (10103, 101, 1, 1, '20001', '0,0,6', 0, 0, 0),
  (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0);
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_lose', 'ui_fight_lose', 0);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (201, 201, 'Level_201', 'Level_201_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (20101, 201, 1, 0, '20002', '0,0,4', 0, 0, 0);
+INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
+ (1, 201, '1,2', 1, 'Tower_1', '0', 1, 1), (2, 201, '1,3', 2, 'Tower_2', '0', 1, 1);
+INSERT INTO "RefLevelCondition" ("ID", "Condition", "ArgumentList", "Comment", "FailCondition", "GiveStar", "TeamLevel", "VipLevel") VALUES
+ (1, 'Kill', '1', '', '0', '1', 0, 0), (2, 'LimitTime', '60', '', '0', '1', 0, 0), (3, 'Kill', '5', '', '1', '0', 0, 0);
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",

@@ -18,6 +18,11 @@ public class FightTests
         return go != null && go.activeInHierarchy;
     }
 
+    static bool Started()
+    {
+        return Singleton<DungeonMgr>.Instance.CurDungeon != null && Singleton<DungeonMgr>.Instance.CurDungeon.started;
+    }
+
     // Frames as fast as they run (the fight's clock is the frames'), until done.
     static bool Fight(Func<bool> done)
     {
@@ -38,7 +43,7 @@ public class FightTests
         Play.Click("RiskLevelWindow/LevelList/Grid/Btn_Level_" + levelId);
         Play.Click("LevelInfoWindow/Btn/Btn_Fight");
         // The fight's screen replaces the level's.
-        Assert.True(Play.RunUntil(() => Open("CombatWindow") && !Open("LevelInfoWindow") && Singleton<DungeonMgr>.Instance.CurDungeon.started));
+        Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow") && !Open("LevelInfoWindow")));
     }
 
     // Auto battle to the win: the prize shows.
@@ -178,5 +183,45 @@ public class FightTests
         {
             team.SetBattle(1, null);
         }
+    }
+
+    // The endless floor's fight, made as its enter reply makes it, fought with the endless team to
+    // its end: whether it was won, and the stars its conditions gave.
+    static KeyValuePair<bool, int> FightEndless(int endlessId)
+    {
+        Play.LoginToCity();
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.endlessTeam;
+        List<CardInfo> saved = new List<CardInfo>(team.recordBattle);
+        team.SetBattle(new List<int> { 1 });
+        // A lost floor says so as the fight ends; a won one walks into its portal.
+        bool lost = false;
+        BroadcastCallBack onEnd = objs => lost = !(bool)objs[0];
+        Send.RegisterMsg(SendType.EndFight, onEnd);
+        try
+        {
+            Send.SendMsg(SendType.CreatEndless, endlessId, (int)TowerEntranceType.Normal);
+            Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
+            EndlessDungeon dungeon = (EndlessDungeon)Singleton<DungeonMgr>.Instance.CurDungeon;
+            Play.Click("CombatWindow/Tge_Auto");
+            Assert.True(Fight(() => dungeon.hasSend));
+            int stars = (int)typeof(EndlessDungeon).GetField("totalStar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dungeon);
+            Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
+            Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
+            return new KeyValuePair<bool, int>(!lost, stars);
+        }
+        finally
+        {
+            Send.UnregisterMsg(SendType.EndFight, onEnd);
+            team.SetBattle(saved);
+        }
+    }
+
+    [Fact]
+    public void AnEndlessFloorsConditionsGiveItsStarsOrFailIt()
+    {
+        // Kill 1 and within 60 s: won with two stars.
+        Assert.Equal(new KeyValuePair<bool, int>(true, 2), FightEndless(1));
+        // Kill 1 gives its star, but kill 5 is a fail condition and one mob is all there is.
+        Assert.False(FightEndless(2).Key);
     }
 }
