@@ -132,7 +132,7 @@ public class FightTests
         Play.LoginToCity();
         CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
         // A team of two, as the team screen leaves it.
-        team.SetBattle(new List<int> { 1, 2 });
+        team.SetBattle(Singleton<CardListMgr>.Instance.cardList.GetRange(0, 2));
         try
         {
             EnterLevel("Btn_Normal", 101);
@@ -160,7 +160,7 @@ public class FightTests
     {
         Play.LoginToCity();
         CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
-        team.SetBattle(new List<int> { 1, 2 });
+        team.SetBattle(Singleton<CardListMgr>.Instance.cardList.GetRange(0, 2));
         LevelMgr.Instance.levelProgress.Remove(101);
         try
         {

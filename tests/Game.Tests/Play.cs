@@ -46,8 +46,14 @@ public static class Play
     {
         if (CityStage.inst != null && Find("MainWindow") != null)
         {
-            // Already in the city: what was logged before belongs to earlier tests.
+            // Already in the city: what was logged before belongs to earlier tests, and so does
+            // what they left open: back to the city's hub.
             TakeErrors();
+            if (!Find("MainWindow").activeSelf)
+            {
+                DefaultOpen.OpenMainWindow();
+                Check(RunUntil(() => Find("MainWindow").activeSelf, 5f), "MainWindow does not open");
+            }
             return;
         }
         StartServer();
