@@ -258,6 +258,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('Activity_SearchCount', 'Draws: {0}'), ('$Win_Divination_Free', 'Free ({0})'),
  ('$Win_Act_Time', 'Take it from {0}/{1} {2}:00 to {3}/{4} {5}:00');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
+INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
+ (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
  (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
@@ -266,7 +268,7 @@ INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID",
 INSERT INTO "RefGuildStrongHold" ("ID", "Name", "Quality", "EmptyLevelID", "PlunderLevelID") VALUES
  (1, 'StrongHold_1', 'Quality_Green', 0, 0), (2, 'StrongHold_2', 'Quality_Blue', 0, 0), (3, 'StrongHold_3', 'Quality_Orange', 0, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
- ('StrongHold_1', 'West Gate'), ('StrongHold_2', 'Old Mill'), ('StrongHold_3', 'Dragon Keep'),
+ ('StrongHold_1', 'West Gate'), ('StrongHold_2', 'Old Mill'), ('StrongHold_3', 'Dragon Keep'), ('GuildDungeon_1', 'Monkey Den'), ('GuildDungeon_2', 'Ape Hall'),
  ('GuildJob_President', 'President'), ('GuildJob_Elder', 'Elder'), ('GuildJob_Member', 'Member');
 
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",

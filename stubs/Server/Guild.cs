@@ -1,7 +1,7 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
-// "guildlevel" and "guildwelfare" lines) and the guild requests of opcode 16: list, search,
+// "guildlevel", "guildwelfare" and "guilddungeon" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, jobs, leave, dissolve, upgrade, notice, icon, name, rank,
-// mercenaries, buildings and welfare; and the guild war's state (opcode 10). Changes stay in
+// mercenaries, buildings, welfare and the dungeon list; and the guild war's state (opcode 10). Changes stay in
 // memory only.
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -23,9 +23,13 @@ public partial class World
         public Dictionary<int, int> buildings = new Dictionary<int, int> { { 1, 1 }, { 2, 1 }, { 3, 1 }, { 4, 1 } };
         // role id -> the sIds of the cards it placed in the mercenary camp
         public Dictionary<uint, List<int>> mercenaries = new Dictionary<uint, List<int>>();
+        // RefGuildDungeon id -> the guild's progress in it (ten-thousandths) and its boss kills
+        public Dictionary<int, core.GuildDungeonInfo.data> dungeons = new Dictionary<int, core.GuildDungeonInfo.data>();
     }
 
     public List<Guild> guilds = new List<Guild>();
+    // The guild dungeons (RefGuildDungeon ids) every guild holds, none open at first.
+    public List<int> guildDungeons = new List<int>();
     // level -> the guild donation that reaching it costs; no line, no such level.
     public Dictionary<int, int> guildLevelCost = new Dictionary<int, int>();
     // The welfare house's daily reward: RefUniformItem id -> count; and how often each role took it today.
@@ -45,6 +49,9 @@ public partial class World
                 break;
             case "guildlevel":
                 guildLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "guilddungeon":
+                guildDungeons.Add(int.Parse(f[1]));
                 break;
             case "guildwelfare":
                 guildWelfare[int.Parse(f[1])] = int.Parse(f[2]);
@@ -532,9 +539,20 @@ public partial class StandInServer
                 return true;
             }
             case 0xa0:
-                // The world holds no open guild dungeon.
-                Reply(conn, 16, 0xa0, new c2g.S_QueryGuildDungeonList.data());
+            {
+                c2g.S_QueryGuildDungeonList.data r = new c2g.S_QueryGuildDungeonList.data();
+                foreach (int refId in mine == null ? new List<int>() : world.guildDungeons)
+                {
+                    core.GuildDungeonInfo.data d;
+                    if (!mine.dungeons.TryGetValue(refId, out d))
+                    {
+                        mine.dungeons[refId] = d = new core.GuildDungeonInfo.data { refId = refId };
+                    }
+                    r.dungeons.Add(d);
+                }
+                Reply(conn, 16, 0xa0, r);
                 return true;
+            }
         }
         return false;
     }

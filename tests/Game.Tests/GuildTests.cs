@@ -140,7 +140,7 @@ public class GuildJobTests : IDisposable
         Assert.Equal(1, Play.Server.world.GuildOf(Me).members[Me]);
 
         ClickBuilding("BD_04");
-        Assert.True(Play.RunUntil(() => Shown("GuildInfoWindow") && Singleton<GuildMgr>.Instance.memberList.ContainsKey((int)Me)), "no members");
+        Assert.True(Play.RunUntil(() => Shown("GuildInfoWindow") && Singleton<GuildMgr>.Instance.memberList.Count == 1), "no members");
         Play.Click("GuildInfoWindow/Btn_Manage");
         Play.Click("GuildManageWindow/Btn_DismissGuild");
         Play.Click(Accept);
@@ -233,5 +233,36 @@ public class GuildJobTests : IDisposable
         Play.Click("GuildStageWindow/BD_03/Btn_Get");
         Assert.True(Play.RunUntil(() => !Shown("GuildStageWindow/BD_03/Btn_Get")), "reward box still shown");
         Assert.Equal(money + 500, Play.Server.world.RoleById(Me).money);
+    }
+
+    [Fact]
+    public void TheDungeonBuildingListsTheGuildDungeonsAndLocksOneWhoseFormerBossLives()
+    {
+        MyGuild(1, 0);
+        EnterHall(false);
+        ClickBuilding("BD_00");
+        Assert.True(Play.RunUntil(() => Shown("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0002")), "no dungeons");
+        Assert.Equal("Monkey Den", Play.Find("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Lbl_LevelName").GetComponent<UILabel>().text);
+        Assert.True(Play.Find("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go").GetComponent<UIButton>().isEnabled);
+        Assert.False(Play.Find("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0002/Btn_Go").GetComponent<UIButton>().isEnabled);
+    }
+
+    [Fact]
+    public void ThePresidentAcceptsAJoinRequestAndTheMemberJoins()
+    {
+        World.Role raven = new World.Role { id = 2000003, name = "Raven", teamLevel = 15 };
+        Play.Server.world.roles[1003] = raven;
+        World.Guild mine = MyGuild(1, 0);
+        mine.requests.Add(raven.id);
+        EnterHall();
+        Play.Click("GuildInfoWindow/Btn_Manage");
+        Play.Click("GuildManageWindow/Btn_JoinAudit");
+        string row = "GuildRequestWindow/UISv_Request/Panel/UIGrid/0002000003";
+        Assert.True(Play.RunUntil(() => Shown(row)), "no request");
+        Play.Click(row + "/Btn_Accept");
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.memberList.ContainsKey(2000003)), "not a member");
+        Assert.Equal(3, mine.members[raven.id]);
+        Assert.False(Shown(row));
+        Play.Server.world.roles.Remove(1003);
     }
 }
