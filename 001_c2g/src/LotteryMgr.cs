@@ -152,8 +152,8 @@ public class LotteryMgr : Singleton<LotteryMgr>
 
 	/// <summary>
 	/// Draws once or ten times from a pool: free when a free draw is left; else paid with the
-	/// pool's ticket when the player holds enough, or with the currency. Without either nothing is
-	/// sent and the player is told.
+	/// pool's cost item (a uniform item; the currency when it names none). Without enough nothing
+	/// is sent and the player is told.
 	/// </summary>
 	void Draw(DrawCardType _type, bool _once, PrizeType _money, bool _free)
 	{
@@ -162,14 +162,10 @@ public class LotteryMgr : Singleton<LotteryMgr>
 		{
 			return;
 		}
-		if (!_free)
+		RefUniformItem cost = RefUniformItem.GetRef(pool.CostItemID);
+		if (!_free && !ItemMgr.CheckItemCount(cost != null ? cost.ItemType : _money, _once ? pool.OneCost : pool.TenCost, cost != null ? cost.ItemID : 0))
 		{
-			int tickets = _once ? 1 : 10;
-			bool byTicket = pool.CostItemID != 0 && ItemMgr.GetItemCount(PrizeType.Item, pool.CostItemID) >= tickets;
-			if (!byTicket && !ItemMgr.CheckItemCount(_money, _once ? pool.OneCost : pool.TenCost))
-			{
-				return;
-			}
+			return;
 		}
 		drawType = (int)_type;
 		once = _once;

@@ -171,6 +171,10 @@ INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sel
  (1, 'Gold', 0, 'Gold', 'Gold', 0), (2, 'Crystal', 0, 'Crystal', 'Crystal', 0), (3, 'Card', 10001, 'Hero_10001', 'Card_10001', 0),
  (4, 'Item', 2001, 'Item_2001', 'Item_2001', 50), (5, 'Cardchip', 10001, 'Chip_10001', 'Card_10001', 10);
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
+INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", "Price", "Discount", "DiscountType") VALUES (1, '', 'Item', 2001, 'Gold', 100, 0, 'None');
+INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10);
+INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, 1, 0, 0, 0, 0);
 
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES

@@ -24,6 +24,42 @@ public partial class StandInServer
         public Dictionary<string, Prize> giftCodes = new Dictionary<string, Prize>();
         public HashSet<string> usedCodes = new HashSet<string>();
 
+        public class Goods
+        {
+            public int goodsId, itemId, count, price;
+            public PrizeType moneyType;
+        }
+
+        public class Pool
+        {
+            public PrizeType money;
+            public int oneCost, tenCost;
+            public List<int> cards = new List<int>();
+        }
+
+        // Per store type: the goods on offer; the goods index is the place in the list.
+        public Dictionary<int, List<Goods>> stores = new Dictionary<int, List<Goods>>();
+        // Per uid and store type: what is left of each goods.
+        public Dictionary<string, List<int>> stock = new Dictionary<string, List<int>>();
+        // Per draw type: what a draw costs and the cards it draws from.
+        public Dictionary<int, Pool> pools = new Dictionary<int, Pool>();
+
+        public List<int> Stock(int _uid, int _storeType)
+        {
+            List<int> left;
+            if (!stock.TryGetValue(_uid + "|" + _storeType, out left))
+            {
+                left = new List<int>();
+                List<Goods> goods;
+                if (stores.TryGetValue(_storeType, out goods))
+                {
+                    left = goods.ConvertAll(g => g.count);
+                }
+                stock[_uid + "|" + _storeType] = left;
+            }
+            return left;
+        }
+
         public Dictionary<int, int> Bag(int _uid)
         {
             Dictionary<int, int> bag;
@@ -65,6 +101,26 @@ public partial class StandInServer
                     case "giftcode":
                         w.giftCodes[f[1]] = ReadPrize(f, 2);
                         break;
+                    case "goods":
+                    {
+                        int store = int.Parse(f[1]);
+                        if (!w.stores.ContainsKey(store))
+                        {
+                            w.stores[store] = new List<Goods>();
+                        }
+                        w.stores[store].Add(new Goods { goodsId = int.Parse(f[2]), itemId = int.Parse(f[3]), count = int.Parse(f[4]), moneyType = (PrizeType)Enum.Parse(typeof(PrizeType), f[5]), price = int.Parse(f[6]) });
+                        break;
+                    }
+                    case "draw":
+                    {
+                        Pool pool = new Pool { money = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), oneCost = int.Parse(f[3]), tenCost = int.Parse(f[4]) };
+                        foreach (string id in f[5].Split(','))
+                        {
+                            pool.cards.Add(int.Parse(id));
+                        }
+                        w.pools[int.Parse(f[1])] = pool;
+                        break;
+                    }
                 }
             }
             return w;
@@ -126,6 +182,106 @@ public partial class StandInServer
                 break;
             }
         }
+    }
+
+    /// <summary>
+    /// Takes gold or crystal from the role when it holds enough; false when it does not.
+    /// </summary>
+    private bool Spend(Connection conn, World.Role role, PrizeType money, int amount)
+    {
+        if (money == PrizeType.Gold && role.money >= amount)
+        {
+            role.money -= amount;
+        }
+        else if (money == PrizeType.Crystal && role.crystal >= amount)
+        {
+            role.crystal -= amount;
+        }
+        else
+        {
+            return false;
+        }
+        SendMoney(conn, role);
+        return true;
+    }
+
+    private c2g.S_StoreGoodsList.data StoreList(int uid, int storeType)
+    {
+        c2g.S_StoreGoodsList.data r = new c2g.S_StoreGoodsList.data();
+        r.storeType = storeType;
+        List<ItemWorld.Goods> goods;
+        if (Items.stores.TryGetValue(storeType, out goods))
+        {
+            List<int> left = Items.Stock(uid, storeType);
+            for (int i = 0; i < goods.Count; i++)
+            {
+                r.list.Add(new core.StoreGoodsInfo.data { id = goods[i].goodsId, count = left[i], isSoldout = left[i] == 0, uniqueId = i + 1 });
+            }
+        }
+        return r;
+    }
+
+    /// <summary>
+    /// Buys goods of a store: the count asked, while in stock and paid for.
+    /// </summary>
+    private void BuyStoreGoods(Connection conn, World.Role role, c2g.C_BuyStoreGoods.data a)
+    {
+        c2g.S_BuyStoreGoods.data r = new c2g.S_BuyStoreGoods.data();
+        r.storeType = a.storeType;
+        r.goodsIdx = a.goodsIdx;
+        List<ItemWorld.Goods> goods;
+        List<int> left = Items.Stock(conn.uid, a.storeType);
+        if (!Items.stores.TryGetValue(a.storeType, out goods) || a.goodsIdx < 0 || a.goodsIdx >= goods.Count || a.goodsCount <= 0 || left[a.goodsIdx] < a.goodsCount)
+        {
+            r.res = core.ProtoEnum.StoreBuyResult.SSB_GOODS_SOLDOUT;
+        }
+        else if (!Spend(conn, role, goods[a.goodsIdx].moneyType, goods[a.goodsIdx].price * a.goodsCount))
+        {
+            r.res = core.ProtoEnum.StoreBuyResult.SSB_NOT_ENOUGH_MONEY;
+        }
+        else
+        {
+            left[a.goodsIdx] -= a.goodsCount;
+            Give(conn, new ItemWorld.Prize { type = PrizeType.Item, id = goods[a.goodsIdx].itemId, amount = a.goodsCount }, 1);
+            r.res = core.ProtoEnum.StoreBuyResult.SSB_SUCCESS;
+            r.goodsCount = a.goodsCount;
+            c2g.S_UpdateStoreGoodsInfo.data u = new c2g.S_UpdateStoreGoodsInfo.data();
+            u.storeType = a.storeType;
+            u.goodsIdx = a.goodsIdx;
+            u.uniqueId = a.goodsIdx + 1;
+            u.info = StoreList(conn.uid, a.storeType).list[a.goodsIdx];
+            Reply(conn, 9, 0x19, u);
+        }
+        Reply(conn, 9, 0x18, r);
+    }
+
+    /// <summary>
+    /// Draws once or ten times from a pool, paid in its money unless free; each card drawn joins
+    /// the player's cards.
+    /// </summary>
+    private void DrawRandomCards(Connection conn, World.Role role, c2g.C_DrawRandomCards.data a)
+    {
+        c2g.S_DrawRandomCards.data r = new c2g.S_DrawRandomCards.data();
+        r.type = a.type;
+        r.once = a.once;
+        r.free = a.free;
+        ItemWorld.Pool pool;
+        if (!Items.pools.TryGetValue(a.type, out pool) || a.free || !Spend(conn, role, pool.money, a.once ? pool.oneCost : pool.tenCost))
+        {
+            r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        }
+        else
+        {
+            r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+            for (int i = 0; i < (a.once ? 1 : 10); i++)
+            {
+                core.CardInfo.data card = new core.CardInfo.data { sId = cardWorld.nextSid++, refId = pool.cards[random.Next(pool.cards.Count)], level = 1, starLevel = 1, quality = 1 };
+                cardWorld.Cards(conn.uid).Add(card);
+                Reply(conn, 3, 4, new c2g.S_AddCard.data { card = card });
+                r.cards.Add(new core.FightPrize.data { prizeType = (int)PrizeType.Card, prizeID = card.refId, amount = 1 });
+            }
+        }
+        Reply(conn, 3, 0x22, r);
     }
 
     /// <summary>
@@ -199,6 +355,18 @@ public partial class StandInServer
                 Reply(conn, 8, 5, r);
                 return true;
             }
+            case (9 << 16) | 0x10:
+                Reply(conn, 9, 0x10, StoreList(conn.uid, request.GetPacketData<c2g.C_StoreGoodsList.data>().storeType));
+                return true;
+            case (9 << 16) | 0x18:
+                BuyStoreGoods(conn, role, request.GetPacketData<c2g.C_BuyStoreGoods.data>());
+                return true;
+            case (3 << 16) | 0x20:
+                Reply(conn, 3, 0x20, new c2g.S_DrawRandomCardInfo.data { randomCardInfo = new core.RandomCardInfo.data() });
+                return true;
+            case (3 << 16) | 0x22:
+                DrawRandomCards(conn, role, request.GetPacketData<c2g.C_DrawRandomCards.data>());
+                return true;
             case (11 << 16) | 1:
             {
                 c2g.C_GiftExchange.data a = request.GetPacketData<c2g.C_GiftExchange.data>();

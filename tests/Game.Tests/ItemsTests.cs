@@ -30,8 +30,8 @@ public class ItemsTests
         int count = int.Parse(Text("BagWindow/Container_ItemDetial/Lbl_Count"));
         Play.Click("BagWindow/Container_ItemDetial/Btn_Sell");
         Play.Click("BagSellWindow/Btn_Sell");
-        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.money == gold + 50));
-        Assert.Equal((count - 1).ToString(), Text("BagWindow/Container_ItemDetial/Lbl_Count"));
+        Assert.True(Play.RunUntil(() => Text("BagWindow/Container_ItemDetial/Lbl_Count") == (count - 1).ToString()));
+        Assert.Equal(gold + 50, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
         Assert.Equal(Demo.money, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("BagWindow")));
@@ -55,5 +55,49 @@ public class ItemsTests
         Assert.False(Play.RunUntil(() => !Open("ExchangeCodeWindow"), 2f));
         Assert.Equal(crystal + 50, Demo.crystal);
         BaseWindowWrapper<ExchangeCodeWindow>.Close();
+    }
+
+    [Fact]
+    public void BuyingInTheGoldShopPaysItsPriceAndTakesTheStock()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        Play.Click("MainWindow/Btn_Mall");
+        string row = "ShopMarketWindow/Content_Shop/UISv_Item/Panel/00000000";
+        Assert.True(Play.RunUntil(() => Open(row)));
+        Play.Click(row);
+        Play.Click("BuyWindow/Slider_Num/Btn_Less");
+        Play.Click("BuyWindow/Btn_Sell");
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetItemCount(2001) == items + 9));
+        Assert.Equal(gold - 900, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal("1", Text(row + "/Item/Lbl_Num"));
+        Play.Click(row);
+        Play.Click("BuyWindow/Slider_Num/Btn_More");
+        Play.Click("BuyWindow/Btn_Sell");
+        Assert.True(Play.RunUntil(() => Text(row + "/Item/Lbl_Num") == "0"));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("ShopMarketWindow")));
+    }
+
+    [Fact]
+    public void ADrawIsPaidAndItsCardJoinsTheCardsButNotWithoutTheGold()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
+        Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
+        Assert.True(Play.RunUntil(() => Open("DivinationResultWindow")));
+        Assert.Equal(gold - 1000, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal(cards + 1, Singleton<CardListMgr>.Instance.cardList.Count);
+        Assert.Single(Singleton<LotteryMgr>.Instance.drawCardResult);
+        BaseWindowWrapper<DivinationResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => Open("DivinationWindow") && !Open("DivinationResultWindow")));
+        int left = Demo.money;
+        Demo.money = Singleton<PlayerInforMgr>.Instance.playerInfo.money = 500;
+        Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
+        Assert.False(Play.RunUntil(() => Singleton<CardListMgr>.Instance.cardList.Count > cards + 1, 1f));
+        Demo.money = Singleton<PlayerInforMgr>.Instance.playerInfo.money = left;
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow")));
     }
 }
