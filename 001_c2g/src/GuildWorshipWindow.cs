@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Worships a guild member: for free, with gold or with crystals.
+/// Worships a guild member: for free, with gold or with crystals; the answer is shown and goes back to the screens it was opened over.
 /// </summary>
 public class GuildWorshipWindow : BaseWindowWrapper<GuildWorshipWindow>
 {
@@ -19,7 +19,19 @@ public class GuildWorshipWindow : BaseWindowWrapper<GuildWorshipWindow>
             EventDelegate.Set(worshipButtons[i].onClick, () => Worship(type));
         }
         cancelButton = uiPrefab.GetChildControl<UIButton>("Btn_Close");
-        EventDelegate.Set(cancelButton.onClick, DoClose);
+        EventDelegate.Set(cancelButton.onClick, OnReturn);
+    }
+
+    protected override void OnPreOpen()
+    {
+        base.OnPreOpen();
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 0x28, OnWorship, false);
+    }
+
+    protected override void OnPreClose()
+    {
+        base.OnPreClose();
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 0x28, OnWorship);
     }
 
     public void OpenWorshipPlayer(int _cid)
@@ -31,6 +43,11 @@ public class GuildWorshipWindow : BaseWindowWrapper<GuildWorshipWindow>
     void Worship(int _type)
     {
         Singleton<GuildMgr>.Instance.Send_WorshipPlayer(worshipCid, _type);
-        DoClose();
+    }
+
+    void OnWorship(CrystalNetClient.NetworkPacket _msg)
+    {
+        GameMessage.ShowMessage(_msg.GetPacketData<c2g.S_GuildWorship.data>().reason.ToString());
+        OnReturn();
     }
 }

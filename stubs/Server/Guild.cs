@@ -1,6 +1,6 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
-// "guildlevel", "guildwelfare" and "guilddungeon" lines) and the guild requests of opcode 16: list, search,
-// create, join, info, members, requests, jobs, leave, dissolve, upgrade, notice, icon, name, rank,
+// "guildlevel", "guildwelfare", "worship" and "guilddungeon" lines) and the guild requests of opcode 16: list, search,
+// create, join, info, members, requests, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
 // mercenaries, buildings, welfare and the dungeon list; and the guild war's state (opcode 10). Changes stay in
 // memory only.
 using System.Collections.Generic;
@@ -35,6 +35,10 @@ public partial class World
     // The welfare house's daily reward: RefUniformItem id -> count; and how often each role took it today.
     public Dictionary<int, int> guildWelfare = new Dictionary<int, int>();
     public Dictionary<uint, int> welfareTaken = new Dictionary<uint, int>();
+    // Worship by type (0 free, 1 gold, 2 crystal): what it costs and the VIP level it needs
+    // (RefWorshipCost); and the roles that worshipped today.
+    public Dictionary<int, int[]> worshipCost = new Dictionary<int, int[]>();
+    public List<uint> worshipped = new List<uint>();
 
     // guild|id|name|icon|level|donate|notice ; guildmember|guildId|roleId|jobId
     private void LoadGuild(string[] f)
@@ -49,6 +53,9 @@ public partial class World
                 break;
             case "guildlevel":
                 guildLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "worship":
+                worshipCost[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]) };
                 break;
             case "guilddungeon":
                 guildDungeons.Add(int.Parse(f[1]));
@@ -404,6 +411,42 @@ public partial class StandInServer
                     Reply(conn, 16, 0x27, new c2g.S_ChgGuildIcon.data { success = ok });
                 }
                 GuildInfo(conn, mine);
+                return true;
+            }
+            case 0x28:
+            {
+                c2g.C_GuildWorship.data a = request.GetPacketData<c2g.C_GuildWorship.data>();
+                int[] cost;
+                core.ProtoEnum.GuildWorshipResult reason;
+                // Once a day, a fellow member, paid as the type costs.
+                if (mine == null || (uint)a.cid == myId || !mine.members.ContainsKey((uint)a.cid) || !world.worshipCost.TryGetValue(a.type, out cost))
+                {
+                    reason = core.ProtoEnum.GuildWorshipResult.Worship_Error;
+                }
+                else if (world.worshipped.Contains(myId))
+                {
+                    reason = core.ProtoEnum.GuildWorshipResult.Worship_Failed_Times;
+                }
+                else if (me.vipLevel < cost[2])
+                {
+                    reason = core.ProtoEnum.GuildWorshipResult.Worship_Failed_VipLevel;
+                }
+                else if (me.money < cost[0])
+                {
+                    reason = core.ProtoEnum.GuildWorshipResult.Worship_Failed_Money;
+                }
+                else if (me.crystal < cost[1])
+                {
+                    reason = core.ProtoEnum.GuildWorshipResult.Worship_Failed_Crystal;
+                }
+                else
+                {
+                    me.money -= cost[0];
+                    me.crystal -= cost[1];
+                    world.worshipped.Add(myId);
+                    reason = core.ProtoEnum.GuildWorshipResult.Worship_Success;
+                }
+                Reply(conn, 16, 0x28, new c2g.S_GuildWorship.data { reason = reason });
                 return true;
             }
             case 0x3b:

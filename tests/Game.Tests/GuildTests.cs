@@ -136,7 +136,7 @@ public class GuildJobTests : IDisposable
 
         Play.Type("GuildWindow/Container_Create/Ipt_Name", "Stormcrows");
         Play.Click("GuildWindow/Container_Create/Btn_Create");
-        Assert.True(Play.RunUntil(() => Shown("GuildStageWindow")), "no guild hall");
+        Assert.True(Play.RunUntil(() => CityStage.inst == null && Shown("GuildStageWindow") && !Singleton<StageMgr>.Instance.isLoading), "no guild hall");
         Assert.Equal(1, Play.Server.world.GuildOf(Me).members[Me]);
 
         ClickBuilding("BD_04");
@@ -264,5 +264,28 @@ public class GuildJobTests : IDisposable
         Assert.Equal(3, mine.members[raven.id]);
         Assert.False(Shown(row));
         Play.Server.world.roles.Remove(1003);
+    }
+
+    [Fact]
+    public void AMemberWorshipsAHigherMemberWithGoldOnceADay()
+    {
+        IronWolves.members[Me] = 3;
+        Play.Server.world.worshipped.Remove(Me);
+        World.Role me = Play.Server.world.RoleById(Me);
+        int money = me.money;
+        EnterHall();
+        Play.Click("GuildInfoWindow/Btn_Member");
+        string wolfgang = "GuildMembersWindow/UISv_Member/Panel/UIGrid/00002000002";
+        Assert.True(Play.RunUntil(() => Shown(wolfgang)), "no members");
+        for (int i = 0; i < 2; i++)
+        {
+            Play.Click(wolfgang);
+            Play.Click("GuildMemberInfoWindow/Btn_Worship");
+            Play.Click("GuildWorshipWindow/Btn_Worship2");
+            Assert.True(Play.RunUntil(() => !Shown("GuildWorshipWindow")), "no answer");
+        }
+        // The second worship of the day is refused and costs nothing.
+        Assert.Equal(money - 2000, me.money);
+        Assert.Contains(Me, Play.Server.world.worshipped);
     }
 }
