@@ -26,6 +26,7 @@ public class ItemsTests
         Play.LoginToCity();
         int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Bag");
+        Play.Click("BagWindow/Container_BG/UISv_Bag/Panel/Item");
         Assert.Equal("Item_2001", Text("BagWindow/Container_ItemDetial/Lbl_Name"));
         int count = int.Parse(Text("BagWindow/Container_ItemDetial/Lbl_Count"));
         Play.Click("BagWindow/Container_ItemDetial/Btn_Sell");
@@ -33,6 +34,24 @@ public class ItemsTests
         Assert.True(Play.RunUntil(() => Text("BagWindow/Container_ItemDetial/Lbl_Count") == (count - 1).ToString()));
         Assert.Equal(gold + 50, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
         Assert.Equal(Demo.money, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("BagWindow")));
+    }
+
+    [Fact]
+    public void UsingAnItemFromTheBagShowsAndGivesWhatItHolds()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Bag");
+        Play.Click("BagWindow/Container_BG/UISv_Bag/Panel/Item");
+        Play.Click("BagWindow/Container_ItemDetial/Btn_Use");
+        BaseWindowWrapper<BagUseWindow>.instance.SelectNum(1);
+        Play.Click("BagUseWindow/Btn_Use");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow")));
+        Assert.Equal(items - 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        Assert.Equal(gold + 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        BaseWindowWrapper<GetRewardWindow>.Close();
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("BagWindow")));
     }
@@ -58,7 +77,7 @@ public class ItemsTests
     }
 
     [Fact]
-    public void BuyingInTheGoldShopPaysItsPriceAndTakesTheStock()
+    public void BuyingInTheGoldShopPaysItsPriceAndTakesTheStockAndItsVipButtonShowsTheVipLevel()
     {
         Play.LoginToCity();
         int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
@@ -75,6 +94,9 @@ public class ItemsTests
         Play.Click("BuyWindow/Slider_Num/Btn_More");
         Play.Click("BuyWindow/Btn_Sell");
         Assert.True(Play.RunUntil(() => Text(row + "/Item/Lbl_Num") == "0"));
+        Play.Click("ShopMarketWindow/Btn_PrivilegeGift");
+        Assert.Equal(Demo.vipLevel.ToString(), Text("VipWindow/Lbl_VipLevel"));
+        Play.Click("VipWindow/Btn_Out");
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("ShopMarketWindow")));
     }
@@ -97,6 +119,9 @@ public class ItemsTests
         Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
         Assert.False(Play.RunUntil(() => Singleton<CardListMgr>.Instance.cardList.Count > cards + 1, 1f));
         Demo.money = Singleton<PlayerInforMgr>.Instance.playerInfo.money = left;
+        // The drawn card leaves again, so the other tests find the cards they started with.
+        Singleton<CardListMgr>.Instance.cardList.RemoveAt(cards);
+        Play.Server.cardWorld.Cards(1001).RemoveAt(Play.Server.cardWorld.Cards(1001).Count - 1);
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow")));
     }
