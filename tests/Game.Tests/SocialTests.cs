@@ -1,0 +1,117 @@
+using UnityEngine;
+using Xunit;
+
+// The social part's jobs, each played from the hub as the player plays it, against the server
+// stand-in's social world (stubs/Server/social.txt).
+public class SocialTests
+{
+    public SocialTests()
+    {
+        Play.LoginToCity();
+    }
+
+    /// <summary>
+    /// Clicks _button in the row under the grid at _grid whose label at _label shows _text (rows
+    /// may share a name, so they are told apart by the label).
+    /// </summary>
+    static void ClickRow(string _grid, string _label, string _text, string _button)
+    {
+        foreach (Transform row in Play.Find(_grid).transform)
+        {
+            Transform label = row.Find(_label);
+            if (row.gameObject.activeSelf && label != null && label.GetComponent<UILabel>().text == _text)
+            {
+                (_button == null ? row : row.Find(_button)).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                EngineLoop.RunFrame();
+                return;
+            }
+        }
+        Assert.Fail("no row showing " + _text);
+    }
+
+    [Fact]
+    public void AMailsRewardsAreCollectedThenTheRestAtOnceAndTheReadMailStays()
+    {
+        MailMgr mails = Singleton<MailMgr>.Instance;
+        Play.Click("MainWindow/Btn_Mail");
+        Assert.True(Play.RunUntil(() => mails.mailInfoList.Count == 3));
+
+        ClickRow("MailWindow/UISv_MailBox/Panel/UIGrid", "Lbl_Explain", "A gift", "Btn_Function");
+        Assert.Equal("Gold and crystals for a good start.", Play.Find("ActivityRewardWindow/Lbl_Content").GetComponent<UILabel>().text);
+        Play.Click("ActivityRewardWindow/Btn_Get");
+        Assert.True(Play.RunUntil(() => mails.mailInfoList.Count == 2 && BaseWindowWrapper<GetRewardWindow>.instance.hasOpen));
+        Play.Click("GetRewardWindow/Btn_Confirm");
+
+        Play.Click("MailWindow/Btn_AllReceive");
+        Assert.True(Play.RunUntil(() => mails.mailInfoList.Count == 1 && BaseWindowWrapper<GetRewardWindow>.instance.hasOpen));
+        Play.Click("GetRewardWindow/Btn_Confirm");
+        Assert.Equal(1, mails.GetRemainMail());
+        Play.Click("MailWindow/Btn_Return");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void AWorldLineIsSentAndShownAfterTheLinesSaidBefore()
+    {
+        Play.Click("MainWindow/Btn_Chat");
+        UILabel world = Play.Find("ChatWindow/Tge_World/Lbl_Chat").GetComponent<UILabel>();
+        Assert.True(Play.RunUntil(() => world.text.Contains("Aki: Good morning!")));
+        Play.Type("ChatWindow/Input_Content", "hello all");
+        Play.Click("ChatWindow/Btn_Send");
+        Assert.True(Play.RunUntil(() => world.text.EndsWith("Aki: Good morning!\nDemo: hello all")));
+        Play.Click("ChatWindow/Btn_Close");
+        Assert.True(Play.Find("MainWindow").activeSelf);
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void AFriendRequestIsAcceptedAndTheEnergyAFriendGaveIsTaken()
+    {
+        FriendMgr friends = Singleton<FriendMgr>.Instance;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        Assert.True(Play.RunUntil(() => friends.friendList.Count == 2 && friends.friendReqList.Count == 1));
+
+        Play.Click("FriendWindow/Tabs/Btn_Requests");
+        ClickRow("FriendWindow/Container_Requests/UIElsSv_FriendsRequest/Panel/UIGrid", "Lbl_Info", "Lv.15 Bo", "Btn_Accept");
+        Assert.True(Play.RunUntil(() => friends.friendList.Count == 3 && friends.friendReqList.Count == 0));
+
+        Play.Click("FriendWindow/Tabs/Btn_Friends");
+        Assert.Equal("3/50", Play.Find("FriendWindow/Container_Friends/Lbl_FriendsNum").GetComponent<UILabel>().text);
+        ClickRow("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid", "Lbl_info", "Lv.10 Aki", "Btn_Get");
+        Assert.True(Play.RunUntil(() => friends.todayActivity == 2));
+        Play.Click("FriendWindow/Btn_Return");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void AReachedTaskIsCollectedAndAnAchievementsPrizePickedUp()
+    {
+        TaskMgr tasks = PluginSingleton<TaskMgr>.Instance;
+        AchivementMgr achieves = PluginSingleton<AchivementMgr>.Instance;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Task");
+        Assert.True(Play.RunUntil(() => Play.Find("TaskWindow/UISv_Task/Panel/UIGrid/0_0000000001") != null));
+        Play.Click("TaskWindow/UISv_Task/Panel/UIGrid/0_0000000001/Btn_Get");
+        Assert.True(Play.RunUntil(() => tasks.tasks[1].data.isCompleted == (int)core.TaskInfo.TaskCompletedType.Done));
+
+        Play.Click("TaskWindow/Btn_Achieve");
+        Assert.True(Play.RunUntil(() => Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201") != null));
+        Assert.Equal("10/10", Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201/Lbl_Now").GetComponent<UILabel>().text);
+        Play.Click("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201/Btn_Get");
+        Assert.True(Play.RunUntil(() => achieves.achievePrizes.Count == 0));
+        Assert.Equal("12/20", Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/1_0000000201/Lbl_Now").GetComponent<UILabel>().text);
+        Play.Click("AchieveWindow/Btn_Close");
+        Play.Click("TaskWindow/Btn_Return");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void TheCardCountRankingShowsThePlayersPlace()
+    {
+        Play.Click("MainWindow/Btn_Rank");
+        ClickRow("AllRankWindow/UISv_ActivityList/Panel/UIGrid", "Background/Lbl_NewName", "RankGroup_Player", null);
+        Assert.True(Play.RunUntil(() => PluginSingleton<RankDataMgr>.Instance.atlasCountList.Count == 3));
+        Assert.Equal(3, PluginSingleton<RankDataMgr>.Instance.atlasCountList.Find(p => p.isSelf).ranking);
+        Play.Click("AllRankWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+}
