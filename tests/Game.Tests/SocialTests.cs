@@ -3,11 +3,21 @@ using Xunit;
 
 // The social part's jobs, each played from the hub as the player plays it, against the server
 // stand-in's social world (stubs/Server/social.txt).
-public class SocialTests
+public class SocialTests : System.IDisposable
 {
     public SocialTests()
     {
         Play.LoginToCity();
+    }
+
+    // A test that failed half way leaves the city as the others expect it.
+    public void Dispose()
+    {
+        if (!Play.Find("MainWindow").activeSelf)
+        {
+            DefaultOpen.OpenMainWindow();
+            EngineLoop.RunFrame();
+        }
     }
 
     /// <summary>
@@ -16,17 +26,22 @@ public class SocialTests
     /// </summary>
     static void ClickRow(string _grid, string _label, string _text, string _button)
     {
-        foreach (Transform row in Play.Find(_grid).transform)
+        Transform found = null;
+        Play.RunUntil(() =>
         {
-            Transform label = row.Find(_label);
-            if (row.gameObject.activeSelf && label != null && label.GetComponent<UILabel>().text == _text)
+            foreach (Transform row in Play.Find(_grid).transform)
             {
-                (_button == null ? row : row.Find(_button)).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-                EngineLoop.RunFrame();
-                return;
+                Transform label = row.Find(_label);
+                if (row.gameObject.activeSelf && label != null && label.GetComponent<UILabel>().text == _text)
+                {
+                    found = _button == null ? row : row.Find(_button);
+                }
             }
-        }
-        Assert.Fail("no row showing " + _text);
+            return found != null;
+        });
+        Assert.True(found != null, "no row showing " + _text);
+        found.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        EngineLoop.RunFrame();
     }
 
     [Fact]
