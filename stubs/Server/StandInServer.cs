@@ -308,6 +308,10 @@ public partial class StandInServer
                 }
                 Log("enter game uid " + a.uid + ": " + r.result);
                 Reply(conn, 1, 1, r);
+                if (conn.uid != 0)
+                {
+                    ActivityEnter(conn);
+                }
                 List<core.SettingEntry.data> settings;
                 if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))
                 {
@@ -423,7 +427,7 @@ public partial class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request))
+                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request))
                 {
                     break;
                 }
