@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CrystalNetClient;
 
 public partial class StandInServer
@@ -23,6 +24,7 @@ public partial class StandInServer
         public Dictionary<int, int> levelExp = new Dictionary<int, int>();
         public Dictionary<int, int> cardExp = new Dictionary<int, int>();
         public Dictionary<int, int> guardianLevelExp = new Dictionary<int, int>();
+        public Dictionary<int, int> guardianFragments = new Dictionary<int, int>();
         public Dictionary<int, KeyValuePair<int, int>> guardianTrain = new Dictionary<int, KeyValuePair<int, int>>();
         public int nextSid = 1;
 
@@ -130,6 +132,9 @@ public partial class StandInServer
                         break;
                     case "cardexp":
                         w.cardExp[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                    case "guardianfragment":
+                        w.guardianFragments[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
                     case "guardianlevel":
                         w.guardianLevelExp[int.Parse(f[1])] = int.Parse(f[2]);
@@ -278,18 +283,11 @@ public partial class StandInServer
                 return true;
             }
             case (0x11 << 16) | 0xa1:
-            {
-                c2g.S_GuardianList.data r = new c2g.S_GuardianList.data();
-                r.guardians.AddRange(cardWorld.Guardians(uid));
-                Dictionary<int, int> chips;
-                if (cardWorld.guardianChips.TryGetValue(uid, out chips))
-                {
-                    r.chipIds.AddRange(chips.Keys);
-                    r.chipCounts.AddRange(chips.Values);
-                }
-                Reply(conn, 0x11, 0xa1, r);
+                GuardianList(conn);
                 return true;
-            }
+            case (0x11 << 16) | 0xa4:
+                CompoundGuardian(conn, request.GetPacketData<c2g.C_SynthesisPet.data>().guardianId);
+                return true;
             case (0x11 << 16) | 0xa2:
                 TrainGuardian(conn, request.GetPacketData<c2g.C_UpgradeGuardian.data>());
                 return true;
@@ -351,6 +349,42 @@ public partial class StandInServer
             }
         }
         return false;
+    }
+
+    private void GuardianList(Connection conn)
+    {
+        c2g.S_GuardianList.data r = new c2g.S_GuardianList.data();
+        r.guardians.AddRange(cardWorld.Guardians(conn.uid));
+        Dictionary<int, int> chips;
+        if (cardWorld.guardianChips.TryGetValue(conn.uid, out chips))
+        {
+            r.chipIds.AddRange(chips.Keys);
+            r.chipCounts.AddRange(chips.Values);
+        }
+        Reply(conn, 0x11, 0xa1, r);
+    }
+
+    /// <summary>
+    /// A guardian the player has not got is compounded from its fragments; the new list follows.
+    /// </summary>
+    private void CompoundGuardian(Connection conn, int _guardianId)
+    {
+        Dictionary<int, int> chips;
+        int have = 0, need;
+        cardWorld.guardianChips.TryGetValue(conn.uid, out chips);
+        bool ok = chips != null && chips.TryGetValue(_guardianId, out have) && cardWorld.guardianFragments.TryGetValue(_guardianId, out need)
+            && have >= need && !cardWorld.Guardians(conn.uid).Exists(x => x.guardianId == _guardianId);
+        if (ok)
+        {
+            chips[_guardianId] = have - cardWorld.guardianFragments[_guardianId];
+            long sid = 1 + cardWorld.Guardians(conn.uid).ConvertAll(x => x.sid).DefaultIfEmpty(300).Max();
+            cardWorld.Guardians(conn.uid).Add(new core.GuardianInfo.data { sid = sid, guardianId = _guardianId, level = 1 });
+        }
+        Reply(conn, 0x11, 0xa4, new c2g.S_SynthesisPet.data { result = Result(ok) });
+        if (ok)
+        {
+            GuardianList(conn);
+        }
     }
 
     private static core.ProtoEnum.GeneralErrorResult Result(bool _ok)

@@ -160,10 +160,10 @@ public class CardsTests
     }
 
     // The guardian button opens the guardians on the rename of the first (its guide); the new name, the
-    // guardian going into battle and out again and a training for crystals all go through the server. An
-    // empty name is refused before anything is sent.
+    // guardian going into battle and out again, a training for crystals and compounding the guardian
+    // whose fragments are all there go through the server. An empty name is refused before anything is sent.
     [Fact]
-    public void AGuardianIsRenamedGoesIntoBattleAndOutAndIsTrained()
+    public void GuardiansAreRenamedSentIntoBattleTrainedAndCompounded()
     {
         Play.LoginToCity();
         core.GuardianInfo.data guardian = Play.Server.cardWorld.Guardians(1001)[0];
@@ -187,6 +187,11 @@ public class CardsTests
         Play.Click("GuardianWindow/Module_Guardian/Train/Btn_Expert");
         Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.exp == 50), "not trained");
         Assert.Equal(crystal - 10, role.crystal);
+
+        Play.Click("GuardianWindow/Tge_Chip");
+        Play.Click("GuardianWindow/Module_Chip/Btn_Compound");
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.guardianList.Count == 2), "not compounded");
+        Assert.Equal(0, Play.Server.cardWorld.guardianChips[1001][2]);
         Play.Click("GuardianWindow/Btn_Close");
         Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf, 2), "not back in the city: " + string.Join(",", WindowManager.Instance.OnGetAllOpenWindowList().ConvertAll(x => x.windowName)));
         Assert.Empty(Play.TakeErrors());
