@@ -208,6 +208,7 @@ public partial class StandInServer
                 if (r.success)
                 {
                     role.money -= leader.price;
+                    SendMoney(conn, role);
                 }
                 Reply(conn, 3, 0x32, r);
                 return true;
@@ -504,6 +505,7 @@ public partial class StandInServer
             {
                 role.crystal -= train.Value;
             }
+            SendMoney(conn, role);
             r.preLevel = guardian.level;
             r.preExp = guardian.exp;
             guardian.exp += train.Key;
@@ -657,6 +659,7 @@ public partial class StandInServer
         else
         {
             role.money -= cost;
+            SendMoney(conn, role);
             equip.enhanceLevel += times;
             equip.enhanceCost += cost;
             r.enhanceTimes = times;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -44,18 +45,24 @@ public class CardsTests
         Assert.True(again.activeSelf);
     }
 
-    // The first card of a list at that level, clicked as the player clicks it.
-    static void ClickItem(string _list, string _level)
+    // The cards of a list at that level, clicked as the player clicks them until one does what is
+    // asked; the place of the one clicked last in the list.
+    static int ClickItem(string _list, string _level, Func<bool> _done = null)
     {
-        foreach (Transform item in Play.Find(_list).transform)
+        Transform list = Play.Find(_list).transform;
+        for (int i = 0; i < list.childCount; i++)
         {
-            if (item.Find("Lbl_Level").GetComponent<UILabel>().text == _level)
+            if (list.GetChild(i).Find("Lbl_Level").GetComponent<UILabel>().text == _level)
             {
-                item.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                list.GetChild(i).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                 EngineLoop.RunFrame();
-                return;
+                if (_done == null || _done())
+                {
+                    return i;
+                }
             }
         }
+        return -1;
     }
 
     // The resource bar's back button, until the window is closed and the city is open again.
@@ -77,16 +84,17 @@ public class CardsTests
         CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
         List<int> saved = Play.Server.cardWorld.Team(1001, (int)TeamType.Normal).battleCards;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
-        ClickItem("CardTeamWindow/UISv_CardList/Panel", "1");
+        int place = ClickItem("CardTeamWindow/UISv_CardList/Panel", "1", () => team.recordBattle[1] != null);
         Play.Click("CardTeamWindow/Btn_SaveTeam");
         Assert.True(Play.RunUntil(() => Play.Find("MainWindow/TeamRoleInfo_1/Lbl_Lv").GetComponent<UILabel>().text == "1"), "the team is not saved");
         int sid = team.recordBattle[1].sId;
         Assert.True(Play.RunUntil(() => saved.Contains(sid)), "the server has not the card");
 
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
-        ClickItem("CardTeamWindow/UISv_CardList/Panel", "1");
+        Play.Find("CardTeamWindow/UISv_CardList/Panel").transform.GetChild(place).gameObject.SendMessage("OnClick");
+        Assert.Null(team.recordBattle[1]);
         Play.Click("CardTeamWindow/Btn_SaveTeam");
-        Assert.True(Play.RunUntil(() => team.recordBattle[1] == null && !saved.Contains(sid)), "the card stays in the team");
+        Assert.True(Play.RunUntil(() => !saved.Contains(sid)), "the card stays in the team");
         Assert.Empty(Play.TakeErrors());
     }
 
@@ -121,12 +129,14 @@ public class CardsTests
     public void AnUpgradeFeedsACardToThePickedOne()
     {
         Play.LoginToCity();
+        int cards = Singleton<CardListMgr>.Instance.cardList.Count;
         Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Cultivate");
         ClickItem("UpgradeCardWindow/UISv_CardList/Panel", "5");
         Play.Click("UpgradeCardWindow/Content_UpGrade/Container_Select/Container_UseCard/Btn_Upgrade");
         Assert.True(Play.RunUntil(() => Singleton<CardListMgr>.Instance.GetPlayerCardInfo(1).exp > 0), "no experience");
-        Assert.Equal(2, Singleton<CardListMgr>.Instance.cardList.Count);
-        Assert.Equal(2, Play.Server.cardWorld.Cards(1001).Count);
+        Assert.Null(Singleton<CardListMgr>.Instance.GetPlayerCardInfo(4));
+        Assert.Equal(cards - 1, Singleton<CardListMgr>.Instance.cardList.Count);
+        Assert.Equal(cards - 1, Play.Server.cardWorld.Cards(1001).Count);
         Close("UpgradeWindow");
         Assert.Empty(Play.TakeErrors());
     }
