@@ -59,9 +59,47 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public List<StepUpDivinationAward> divinationStepList = new List<StepUpDivinationAward>();
 
 	/// <summary>
-	/// The VIP gift's rewards.
+	/// The VIP gift: its state and its gifts (awardID 1000 plus the VIP level for the welfare gift,
+	/// 2000 plus it for the honour gift), as its panel (12/0x70) sends them.
 	/// </summary>
+	public core.VipActivityInfo.data vaInfo = new core.VipActivityInfo.data();
+
 	public List<core.VipActivityAward.data> vaAward = new List<core.VipActivityAward.data>();
+
+	public VipGiftInfo GetWelfareGift(int _vipLevel)
+	{
+		return GetVipGift(1000 + _vipLevel);
+	}
+
+	public VipGiftInfo GetHonorGift(int _vipLevel)
+	{
+		return GetVipGift(2000 + _vipLevel);
+	}
+
+	private VipGiftInfo GetVipGift(int _awardID)
+	{
+		core.VipActivityAward.data award = vaAward.Find(x => x.awardID == _awardID);
+		if (award == null)
+		{
+			return null;
+		}
+		VipGiftInfo info = new VipGiftInfo();
+		info.SetData(award);
+		return info;
+	}
+
+	/// <summary>
+	/// Takes the VIP welfare gift (reply 12/0x72) or buys the honour gift (12/0x73).
+	/// </summary>
+	public void Send_C0c72_FetchVipWelAward()
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x72, new c2g.C_FetchVipWelAward.data()));
+	}
+
+	public void Sned_C0c73_FetchVipHorAward()
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x73, new c2g.C_FetchVipHorAward.data()));
+	}
 
 	/// <summary>
 	/// The double-experience rates of normal and elite levels, in percent (0 when off).
@@ -180,6 +218,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x54, OnSignPrizePannel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x70, OnFetchVipAwardPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x95, OnTreasureHuntPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x96, OnQueryTreasureHuntRank, true);
 	}
@@ -188,6 +227,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x54, OnSignPrizePannel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x70, OnFetchVipAwardPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x95, OnTreasureHuntPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x96, OnQueryTreasureHuntRank);
 		iconShowList.Clear();
@@ -212,6 +252,13 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	private void OnSignPrizePannel(NetworkPacket _msg)
 	{
 		limitGetInfo.SetData(_msg.GetPacketData<c2g.S_SignPrizePannel.data>());
+	}
+
+	private void OnFetchVipAwardPanel(NetworkPacket _msg)
+	{
+		c2g.S_FetchVipAwardPanel.data packetData = _msg.GetPacketData<c2g.S_FetchVipAwardPanel.data>();
+		vaInfo = packetData.info;
+		vaAward = packetData.awards;
 	}
 
 	private void OnTreasureHuntPanel(NetworkPacket _msg)

@@ -21,5 +21,6 @@ public enum ActivityType
 	FiveStarDrawCardActivity,
 	CrossPromotionActivity,
 	CrossPromotionSendActivity,
-	SignPrize
+	SignPrize,
+	VipGift
 }

@@ -69,22 +69,22 @@ public class ActivityVipGift : ActivitySubWindow
         base.OnPreOpen();
         // The handlers are registered on open and removed on close. This keeps server answers from
         // refreshing a closed screen. The registrations and removals must stay paired.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)PROTO.GS_LOAD_VIP_PAGE, (ushort)GC_LOAD_VIP_PAGE_SUBCMD.VIP_AWARD_INFORMATION,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x70,
         this.S0c70_FetchVipAwardPanel, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)PROTO.GS_LOAD_VIP_PAGE, (ushort)GC_LOAD_VIP_PAGE_SUBCMD.VIP_WEL_AWARD_RECEIVE,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x72,
         this.OnFetchVipWelAward, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((ushort)PROTO.GS_LOAD_VIP_PAGE, (ushort)GC_LOAD_VIP_PAGE_SUBCMD.VIP_HOR_AWARD_RECEIVE,
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x73,
         this.OnFetchVipHorAward, false);
     }
 
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)PROTO.GS_LOAD_VIP_PAGE, (ushort)GC_LOAD_VIP_PAGE_SUBCMD.VIP_AWARD_INFORMATION,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x70,
            this.S0c70_FetchVipAwardPanel);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)PROTO.GS_LOAD_VIP_PAGE, (ushort)GC_LOAD_VIP_PAGE_SUBCMD.VIP_WEL_AWARD_RECEIVE,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x72,
             this.OnFetchVipWelAward);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((ushort)PROTO.GS_LOAD_VIP_PAGE, (ushort)GC_LOAD_VIP_PAGE_SUBCMD.VIP_HOR_AWARD_RECEIVE,
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x73,
            this.OnFetchVipHorAward);
     }
 

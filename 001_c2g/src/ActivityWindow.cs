@@ -15,6 +15,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
     {
         { ActivityType.SearchLevelActivity, typeof(ActivitySearch) },
         { ActivityType.SignPrize, typeof(ActivityLimitGift) },
+        { ActivityType.VipGift, typeof(ActivityVipGift) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

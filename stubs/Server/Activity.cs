@@ -31,6 +31,11 @@ public partial class World
     public int[] signItems = new int[0];
     public HashSet<int> signTaken = new HashSet<int>();
 
+    // The VIP gifts (kind 1 welfare, 2 honour; VIP level; price; discounted price; uniform item id
+    // and count), and the players (uid) who took the welfare gift or bought the honour gift.
+    public List<int[]> vipGifts = new List<int[]>();
+    public HashSet<Tuple<int, int>> vipTaken = new HashSet<Tuple<int, int>>();
+
     // The rewards for time online, in order (RefOnlineAward id and the seconds online it takes),
     // and by player (uid) the next one's index and when its time began.
     public List<int[]> onlineAwards = new List<int[]>();
@@ -39,7 +44,7 @@ public partial class World
 
     private void LoadActivity(string[] f)
     {
-        int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
+        int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
         switch (f[0])
         {
             case "activity":
@@ -60,6 +65,9 @@ public partial class World
             case "huntrank":
                 huntRanks.Add(n);
                 break;
+            case "vipgift":
+                vipGifts.Add(n);
+                break;
             case "online":
                 onlineAwards.Add(n);
                 break;
@@ -75,6 +83,7 @@ public partial class StandInServer
 {
     private const int TreasureHunt = 2001;
     private const int SignPrize = 2003;
+    private const int VipGift = 2004;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -125,12 +134,17 @@ public partial class StandInServer
         {
             SendSignPanel(conn);
         }
+        if (world.activities.Contains(VipGift))
+        {
+            SendVipPanel(conn);
+        }
     }
 
     private void SendActivityIcon(Connection conn, int _id)
     {
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
-            || (_id == SignPrize && !world.signTaken.Contains(conn.uid));
+            || (_id == SignPrize && !world.signTaken.Contains(conn.uid))
+            || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can);
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
 
@@ -173,6 +187,53 @@ public partial class StandInServer
             r.remainTime = Math.Max(0, world.onlineAwards[next][1] - (int)(DateTime.UtcNow - world.onlineSince[conn.uid]).TotalSeconds);
         }
         Reply(conn, 12, 2, r);
+    }
+
+    // The player's gift of that kind at the player's VIP level (null when there is none).
+    private int[] VipGiftOf(Connection conn, int _kind)
+    {
+        World.Role role;
+        return world.roles.TryGetValue(conn.uid, out role) ? world.vipGifts.Find(g => g[0] == _kind && g[1] == role.vipLevel) : null;
+    }
+
+    private FetchStatus VipStatus(Connection conn, int _kind)
+    {
+        if (VipGiftOf(conn, _kind) == null)
+        {
+            return FetchStatus.Cannot;
+        }
+        return world.vipTaken.Contains(Tuple.Create(conn.uid, _kind)) ? FetchStatus.Fetched : FetchStatus.Can;
+    }
+
+    private void SendVipPanel(Connection conn)
+    {
+        c2g.S_FetchVipAwardPanel.data r = new c2g.S_FetchVipAwardPanel.data();
+        r.info = new core.VipActivityInfo.data { title = "", welStatus = (int)VipStatus(conn, 1), honorStatus = (int)VipStatus(conn, 2) };
+        foreach (int[] g in world.vipGifts)
+        {
+            core.VipActivityAward.data award = new core.VipActivityAward.data { awardID = g[0] * 1000 + g[1], price = g[2], rebatePrice = g[3] };
+            award.itemList.Add(Uniform(g[4], g[5]));
+            r.awards.Add(award);
+        }
+        Reply(conn, 12, 0x70, r);
+    }
+
+    // Takes the welfare gift (kind 1) or buys the honour gift (kind 2, for its discounted price in
+    // crystal), once.
+    private core.ProtoEnum.GeneralErrorResult TakeVipGift(Connection conn, int _kind)
+    {
+        int[] gift = VipGiftOf(conn, _kind);
+        World.Role role = world.roles[conn.uid];
+        int price = _kind == 2 && gift != null ? gift[3] : 0;
+        if (VipStatus(conn, _kind) != FetchStatus.Can || role.crystal < price)
+        {
+            return core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        }
+        role.crystal -= price;
+        world.vipTaken.Add(Tuple.Create(conn.uid, _kind));
+        SendVipPanel(conn);
+        SendActivityIcon(conn, VipGift);
+        return core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
     }
 
     private void SendSignPanel(Connection conn)
@@ -236,6 +297,12 @@ public partial class StandInServer
                 Reply(conn, 12, 0x53, new c2g.S_AcceptSignPrize.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
                 return true;
             }
+            case (12 << 16) | 0x72:
+                Reply(conn, 12, 0x72, new c2g.S_FetchVipWelAward.data { ret = TakeVipGift(conn, 1) });
+                return true;
+            case (12 << 16) | 0x73:
+                Reply(conn, 12, 0x73, new c2g.S_FetchVipHorAward.data { ret = TakeVipGift(conn, 2) });
+                return true;
             case (12 << 16) | 0x97:
             {
                 // One draw (free while free draws are left) or ten, paid in crystal; each draw gives

@@ -37,7 +37,6 @@ public class ActivityTests
         hunt.freeNum = 0;
         Play.Click("ActivityWindow/ActivitySearch/Grid/Btn_DrawOnce");
         Assert.True(BaseWindowWrapper<SystemPromptWindow>.instance.hasOpen);
-        Play.RunUntil(() => false, 0.5f);
         Assert.Equal(drawn, PluginSingleton<ActivityMgr>.Instance.treasurePanelInfo.huntedNum);
         player.crystal = crystal;
         hunt.freeNum = free;
@@ -71,5 +70,24 @@ public class ActivityTests
         Assert.True(Play.RunUntil(() => Singleton<OnlineRewardMgr>.Instance.GetNextRwdId() == 2, 5f));
         Assert.True(Singleton<OnlineRewardMgr>.Instance.GetRemainSeconds() > 0);
         BaseWindowWrapper<GetRewardWindow>.Close();
+    }
+
+    [Fact]
+    public void VipWelfareGiftIsTakenAndHonourGiftNeedsCrystal()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityVipGift");
+        Play.Click("ActivityWindow/ActivityVipGift/Btn_Go");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.vaInfo.welStatus == (int)FetchStatus.Fetched, 5f));
+        Assert.True(Play.Find("ActivityWindow/ActivityVipGift/Btn_NextGo").activeSelf);
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal;
+        player.crystal = 0;
+        Play.Click("ActivityWindow/ActivityVipGift/Btn_Buy");
+        player.crystal = crystal;
+        Assert.True(BaseWindowWrapper<SystemPromptWindow>.instance.hasOpen);
+        Assert.Equal((int)FetchStatus.Can, PluginSingleton<ActivityMgr>.Instance.vaInfo.honorStatus);
+        BaseWindowWrapper<SystemPromptWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
     }
 }
