@@ -278,6 +278,10 @@ public partial class StandInServer
 
     private void Game(Connection conn, NetworkPacket request)
     {
+        if (AnswerItems(conn, request))
+        {
+            return;
+        }
         int key = (request.Opcode << 16) | request.Subcode;
         switch (key)
         {
