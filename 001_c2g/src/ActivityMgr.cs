@@ -217,6 +217,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x16, OnOpenServer7DaysInfo, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x54, OnSignPrizePannel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x70, OnFetchVipAwardPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x95, OnTreasureHuntPanel, true);
@@ -226,6 +227,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x16, OnOpenServer7DaysInfo);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x54, OnSignPrizePannel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x70, OnFetchVipAwardPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x95, OnTreasureHuntPanel);
@@ -247,6 +249,11 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		}
 		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
 		WinMsg.SendMsg(WinMsgType.UpdateHappySeven);
+	}
+
+	private void OnOpenServer7DaysInfo(NetworkPacket _msg)
+	{
+		sevenDayInfo.SetData(_msg.GetPacketData<c2g.S_OpenServer7DaysInfo.data>());
 	}
 
 	private void OnSignPrizePannel(NetworkPacket _msg)

@@ -82,6 +82,7 @@ public partial class World
 public partial class StandInServer
 {
     private const int TreasureHunt = 2001;
+    private const int SevenDays = 2002;
     private const int SignPrize = 2003;
     private const int VipGift = 2004;
 
@@ -129,6 +130,10 @@ public partial class StandInServer
         if (world.activities.Contains(TreasureHunt))
         {
             SendHuntPanel(conn);
+        }
+        if (world.activities.Contains(SevenDays))
+        {
+            SendSevenDays(conn);
         }
         if (world.activities.Contains(SignPrize))
         {
@@ -236,6 +241,18 @@ public partial class StandInServer
         return core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
     }
 
+    // The first seven days since the server started, and the day it is on (1 the first).
+    private void SendSevenDays(Connection conn)
+    {
+        c2g.S_OpenServer7DaysInfo.data r = new c2g.S_OpenServer7DaysInfo.data
+        {
+            beginTime = started.ToUnixTimeSeconds(),
+            endTime = started.AddDays(7).ToUnixTimeSeconds(),
+            day = 1 + (int)(DateTimeOffset.UtcNow - started).TotalDays,
+        };
+        Reply(conn, 12, 0x16, r);
+    }
+
     private void SendSignPanel(Connection conn)
     {
         int begin = (int)started.ToUnixTimeSeconds(), end = (int)started.AddDays(world.signDays).ToUnixTimeSeconds();
@@ -258,10 +275,17 @@ public partial class StandInServer
         switch ((request.Opcode << 16) | request.Subcode)
         {
             case (12 << 16) | 0x10:
-                if (request.GetPacketData<c2g.C_OpenActivityPanel.data>().activity == TreasureHunt)
+            {
+                int activity = request.GetPacketData<c2g.C_OpenActivityPanel.data>().activity;
+                if (activity == TreasureHunt)
                 {
                     SendHuntPanel(conn);
                 }
+                else if (activity == SevenDays)
+                {
+                    SendSevenDays(conn);
+                }
+            }
                 return true;
             case (12 << 16) | 1:
             {

@@ -90,4 +90,16 @@ public class ActivityTests
         BaseWindowWrapper<SystemPromptWindow>.Close();
         Play.Click("ActivityWindow/Btn_Close");
     }
+
+    [Fact]
+    public void HappySevenOpensOnTheServersDay()
+    {
+        Play.LoginToCity();
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow/Btn_HappySeven").activeSelf, 5f));
+        Play.Click("MainWindow/Btn_HappySeven");
+        Assert.True(HappySevenWindow.instance.hasOpen);
+        Assert.Equal(1, PluginSingleton<ActivityMgr>.Instance.sevenDayInfo.day);
+        Play.Click("HappySevenWindow/Btn_Close");
+        Assert.False(HappySevenWindow.instance.hasOpen);
+    }
 }

@@ -9,19 +9,19 @@ namespace c2g.S_OpenServer7DaysInfo
 	{
 		public data() {}
 		
-		private int _beginTime = default(int);
+		private long _beginTime = default(long);
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"beginTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int beginTime
+		public long beginTime
 		{
 			get { return _beginTime; }
 			set { _beginTime = value; }
 		}
 		
-		private int _endTime = default(int);
+		private long _endTime = default(long);
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"endTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int endTime
+		public long endTime
 		{
 			get { return _endTime; }
 			set { _endTime = value; }
