@@ -102,4 +102,22 @@ public class ActivityTests
         Play.Click("HappySevenWindow/Btn_Close");
         Assert.False(HappySevenWindow.instance.hasOpen);
     }
+
+    [Fact]
+    public void TreasureHuntRankListsTheDrawersWithTheirReward()
+    {
+        OpenPage("ActivitySearch");
+        lock (Play.Server.world)
+        {
+            Play.Server.world.huntDraws.TryAdd(1001, 1);
+        }
+        Play.Click("ActivityWindow/ActivitySearch/Btn_Rank");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.treasureRankList.Count > 0, 5f));
+        ArenaOpponentInfo first = PluginSingleton<ActivityMgr>.Instance.treasureRankList[0];
+        Assert.Equal("Demo", first.name);
+        Assert.Equal(1, first.ranking);
+        Assert.NotNull(ActivityMgr.GetRankReward(first.ranking, PluginSingleton<ActivityMgr>.Instance.treasurePanelInfo.rankAwards));
+        Play.Click("ActivitySearchRankWindow/Btn_Return");
+        Play.Click("ActivityWindow/Btn_Close");
+    }
 }
