@@ -235,6 +235,7 @@ public partial class StandInServer
             return core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
         }
         role.crystal -= price;
+        SendMoney(conn, role);
         world.vipTaken.Add(Tuple.Create(conn.uid, _kind));
         SendVipPanel(conn);
         SendActivityIcon(conn, VipGift);
@@ -342,6 +343,7 @@ public partial class StandInServer
                 else
                 {
                     role.crystal -= cost;
+                    SendMoney(conn, role);
                     if (free)
                     {
                         world.huntFreeUsed[conn.uid] = world.huntFree - HuntFreeLeft(conn.uid) + 1;
