@@ -266,6 +266,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('Activity_SearchCount', 'Draws: {0}'), ('$Win_Divination_Free', 'Free ({0})'),
  ('$Win_Act_Time', 'Take it from {0}/{1} {2}:00 to {3}/{4} {5}:00');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
+INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
+ (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
  (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
@@ -274,7 +276,7 @@ INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID",
 INSERT INTO "RefGuildStrongHold" ("ID", "Name", "Quality", "EmptyLevelID", "PlunderLevelID") VALUES
  (1, 'StrongHold_1', 'Quality_Green', 0, 0), (2, 'StrongHold_2', 'Quality_Blue', 0, 0), (3, 'StrongHold_3', 'Quality_Orange', 0, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
- ('StrongHold_1', 'West Gate'), ('StrongHold_2', 'Old Mill'), ('StrongHold_3', 'Dragon Keep'),
+ ('StrongHold_1', 'West Gate'), ('StrongHold_2', 'Old Mill'), ('StrongHold_3', 'Dragon Keep'), ('GuildDungeon_1', 'Monkey Den'), ('GuildDungeon_2', 'Ape Hall'),
  ('GuildJob_President', 'President'), ('GuildJob_Elder', 'Elder'), ('GuildJob_Member', 'Member');
 
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
@@ -308,13 +310,14 @@ INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Qualit
 
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1001, '1', '300');
 INSERT INTO "RefCrystalPrice" ("Times", "BuyEliteLevelChallengeCost", "BuyGWChallengeTimePrice", "BuyGloryArenaFight", "BuyLevelSweep", "BuyRichRiskDicePrice", "FateAwardRefresh", "FateDrawAward", "NormalGuardianCostGold", "RefreshArenaFightCDPrice", "RefreshArenaFightCountPrice", "RefreshGloryArenaFightCD", "SearchLevelFetchRewardPrice", "SearchLevelFetchTreasurePrice", "SpecialGuardianCostCrystal", "WorldBossInspiringPrice", "WorldBossInstantlyMassRevivePrice", "WorldBossInstantlyRevivePrice", "ThirdAnniversaryResetCost", "ThirdAnniversaryContinueCost", "BuyPuzzleLinkTimes") VALUES (0, 10, 10, 10, 10, 10, 10, 10, 1000, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10), (1, 20, 20, 20, 20, 20, 20, 20, 2000, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20), (2, 30, 30, 30, 30, 30, 30, 30, 3000, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30), (3, 40, 40, 40, 40, 40, 40, 40, 4000, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40), (4, 50, 50, 50, 50, 50, 50, 50, 5000, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50), (5, 60, 60, 60, 60, 60, 60, 60, 6000, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60);
-INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1, '10001', '', '1101,1102,1101,1102,1101', 'Guardian', 'Quality_Blue', 10, 'MaxHp', '100', '10', '1', 1000, 100, 50, 0, 0, 100, 10, 5, 0, 0, '', '', '', '');
+INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1, '10001', '', '1101,1102,1101,1102,1101', 'Guardian', 'Quality_Blue', 10, 'MaxHp', '100', '10', '1', 1000, 100, 50, 0, 0, 100, 10, 5, 0, 0, '', '', '', ''),
+ (2, '10002', '', '1102,1101,1102,1101,1102', 'Wolf', 'Quality_Blue', 10, 'Attack', '20', '2', '1', 800, 120, 40, 0, 0, 80, 12, 4, 0, 0, '', '', '', '');
 INSERT INTO "RefGuardianLevel" ("Level", "LevelName", "Grade", "StarLevel", "UpgradeExp", "UnlockSkillCount", "BuffSkillID", "BuffSkillLevel") VALUES (1, '1', 1, 1, 100, 1, 0, 0), (2, '2', 1, 2, 200, 1, 0, 0),
  (3, '3', 2, 1, 300, 3, 0, 0), (4, '4', 2, 2, 400, 4, 0, 0), (5, '5', 3, 1, 0, 5, 0, 0);
 INSERT INTO "RefGuardianTrainingCrit" ("TrainingType", "BaseExp") VALUES ('Normal', 10), ('Special', 50);
 UPDATE "RefVIP" SET "DailyNormalTrainCount" = 5 + "VIPLevel", "DailySpecialTrainCount" = 2 + "VIPLevel";
 INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '4', '10', 10, 20, 11000);
-INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, '');
-INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10);
+INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, ''), (2, 'Wolf', 'Quality_Blue', 10002, 1, '');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
