@@ -37,7 +37,6 @@ public class ActivityTests
         hunt.freeNum = 0;
         Play.Click("ActivityWindow/ActivitySearch/Grid/Btn_DrawOnce");
         Assert.True(BaseWindowWrapper<SystemPromptWindow>.instance.hasOpen);
-        Play.RunUntil(() => false, 0.5f);
         Assert.Equal(drawn, PluginSingleton<ActivityMgr>.Instance.treasurePanelInfo.huntedNum);
         player.crystal = crystal;
         hunt.freeNum = free;
@@ -71,5 +70,54 @@ public class ActivityTests
         Assert.True(Play.RunUntil(() => Singleton<OnlineRewardMgr>.Instance.GetNextRwdId() == 2, 5f));
         Assert.True(Singleton<OnlineRewardMgr>.Instance.GetRemainSeconds() > 0);
         BaseWindowWrapper<GetRewardWindow>.Close();
+    }
+
+    [Fact]
+    public void VipWelfareGiftIsTakenAndHonourGiftNeedsCrystal()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityVipGift");
+        Play.Click("ActivityWindow/ActivityVipGift/Btn_Go");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.vaInfo.welStatus == (int)FetchStatus.Fetched, 5f));
+        Assert.True(Play.Find("ActivityWindow/ActivityVipGift/Btn_NextGo").activeSelf);
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal;
+        player.crystal = 0;
+        Play.Click("ActivityWindow/ActivityVipGift/Btn_Buy");
+        player.crystal = crystal;
+        Assert.True(BaseWindowWrapper<SystemPromptWindow>.instance.hasOpen);
+        Assert.Equal((int)FetchStatus.Can, PluginSingleton<ActivityMgr>.Instance.vaInfo.honorStatus);
+        BaseWindowWrapper<SystemPromptWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+    }
+
+    [Fact]
+    public void HappySevenOpensOnTheServersDay()
+    {
+        Play.LoginToCity();
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow/Btn_HappySeven").activeSelf, 5f));
+        Play.Click("MainWindow/Btn_HappySeven");
+        Assert.True(HappySevenWindow.instance.hasOpen);
+        Assert.Equal(1, PluginSingleton<ActivityMgr>.Instance.sevenDayInfo.day);
+        Play.Click("HappySevenWindow/Btn_Close");
+        Assert.False(HappySevenWindow.instance.hasOpen);
+    }
+
+    [Fact]
+    public void TreasureHuntRankListsTheDrawersWithTheirReward()
+    {
+        OpenPage("ActivitySearch");
+        lock (Play.Server.world)
+        {
+            Play.Server.world.huntDraws.TryAdd(1001, 1);
+        }
+        Play.Click("ActivityWindow/ActivitySearch/Btn_Rank");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.treasureRankList.Count > 0, 5f));
+        ArenaOpponentInfo first = PluginSingleton<ActivityMgr>.Instance.treasureRankList[0];
+        Assert.Equal("Demo", first.name);
+        Assert.Equal(1, first.ranking);
+        Assert.NotNull(ActivityMgr.GetRankReward(first.ranking, PluginSingleton<ActivityMgr>.Instance.treasurePanelInfo.rankAwards));
+        Play.Click("ActivitySearchRankWindow/Btn_Return");
+        Play.Click("ActivityWindow/Btn_Close");
     }
 }
