@@ -105,11 +105,11 @@ public class ItemsTests
     public void ADrawIsPaidAndItsCardJoinsTheCardsButNotWithoutTheGold()
     {
         Play.LoginToCity();
-        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        int gold = Demo.money, cards = Singleton<CardListMgr>.Instance.cardList.Count;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
         Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
         Assert.True(Play.RunUntil(() => Open("DivinationResultWindow")));
-        Assert.Equal(gold - 1000, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.money == gold - 1000));
         Assert.Equal(cards + 1, Singleton<CardListMgr>.Instance.cardList.Count);
         Assert.Single(Singleton<LotteryMgr>.Instance.drawCardResult);
         BaseWindowWrapper<DivinationResultWindow>.instance.OnReturn();
