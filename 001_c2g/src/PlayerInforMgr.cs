@@ -56,6 +56,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 37, OnTeamLevelChange, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 7, OnNameChange, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3, OnMoneyChange, true);
     }
 
@@ -63,6 +64,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
     {
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 37, OnTeamLevelChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 7, OnNameChange);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3, OnMoneyChange);
         playerInfo = new PlayerInfo();
         upgradeData = new c2g.S_TeamLevelChange.data();
@@ -291,6 +293,18 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         playerInfo.crystal = data.crystal;
         WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.Gold);
         WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.Crystal);
+    }
+
+    /// <summary>
+    /// The player's new name (2/7, a guessed number); the windows showing it are told.
+    /// </summary>
+    private void OnNameChange(NetworkPacket _msg)
+    {
+        playerInfo.name = _msg.GetPacketData<c2g.S_PlayerNameChange.data>().name;
+        if (changePlayerNameEvent != null)
+        {
+            changePlayerNameEvent(playerInfo.name);
+        }
     }
 
     private void OnRoleList(NetworkPacket _msg)

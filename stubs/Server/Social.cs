@@ -33,6 +33,7 @@ public partial class StandInServer
         public List<(long, core.TaskInfo.data)> tasks = new List<(long, core.TaskInfo.data)>();
         public List<(long, core.AchieveInfo.data)> achieves = new List<(long, core.AchieveInfo.data)>();
         public List<(long, core.AchievementPrize.data)> prizes = new List<(long, core.AchievementPrize.data)>();
+        public Dictionary<long, int> renames = new Dictionary<long, int>();
         public Dictionary<long, c2g.C_SaveClientGuide.data> guides = new Dictionary<long, c2g.C_SaveClientGuide.data>();
         public int friendLimit = 50, giftEnergy = 2, worldChatFree = 10;
 
@@ -321,6 +322,27 @@ public partial class StandInServer
                 }
                 r.taskInfo = task ?? new core.TaskInfo.data { taskId = id };
                 Reply(conn, 2, 0x47, r);
+                return true;
+            }
+            case (11 << 16) | 3:
+            {
+                // A name no player has is taken; the player's new name follows (2/7, a guessed number).
+                string name = request.GetPacketData<c2g.C_RenamePlayer.data>().newName;
+                c2g.S_RenamePlayer.data r = new c2g.S_RenamePlayer.data();
+                r.ret = string.IsNullOrEmpty(name) ? core.ProtoEnum.SettingResult.ERR_INVALID_PARAM
+                    : Social.players.Values.Any(p => p.name == name) || world.roles.Values.Any(p => p.name == name) ? core.ProtoEnum.SettingResult.ERR_NAME_EXIST
+                    : core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING;
+                if (r.ret == core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING)
+                {
+                    world.roles[conn.uid].name = name;
+                    Me(conn);
+                    int count;
+                    Social.renames.TryGetValue(self, out count);
+                    Social.renames[self] = count + 1;
+                    r.newSetting = new core.SettingEntry.data { type = (int)core.ProtoEnum.Setting.NAME, value = count + 1 };
+                    Reply(conn, 2, 7, new c2g.S_PlayerNameChange.data { name = name });
+                }
+                Reply(conn, 11, 3, r);
                 return true;
             }
             case (2 << 16) | 0x49:

@@ -13,7 +13,7 @@ public class SocialTests : System.IDisposable
     // A test that failed half way leaves the city as the others expect it.
     public void Dispose()
     {
-        if (!Play.Find("MainWindow").activeSelf)
+        if (Play.Find("MainWindow") == null || !Play.Find("MainWindow").activeSelf)
         {
             DefaultOpen.OpenMainWindow();
             EngineLoop.RunFrame();
@@ -127,6 +127,31 @@ public class SocialTests : System.IDisposable
         Assert.True(Play.RunUntil(() => PluginSingleton<RankDataMgr>.Instance.atlasCountList.Count == 3));
         Assert.Equal(3, PluginSingleton<RankDataMgr>.Instance.atlasCountList.Find(p => p.isSelf).ranking);
         Play.Click("AllRankWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void TheNameIsChangedFromThePlayersDetailButNotToATakenOne()
+    {
+        Play.Click("MainWindow/Btn_Head");
+        UILabel name = Play.Find("PlayerDetialWindow/Lbl_PlayerName").GetComponent<UILabel>();
+        Play.Click("PlayerDetialWindow/Btn_ChangeName");
+        Play.Type("PlayerChangeNameWindow/Ipt_Name", "Aki");
+        Play.Click("PlayerChangeNameWindow/Btn_OK");
+        Assert.False(Play.RunUntil(() => !Play.Find("PlayerChangeNameWindow").activeSelf, 2f));
+        try
+        {
+            Play.Type("PlayerChangeNameWindow/Ipt_Name", "Hero");
+            Play.Click("PlayerChangeNameWindow/Btn_OK");
+            Assert.True(Play.RunUntil(() => name.text == "Hero" && !Play.Find("PlayerChangeNameWindow").activeSelf));
+            Assert.Equal("Hero", Play.Server.world.roles[1001].name);
+        }
+        finally
+        {
+            Singleton<GameSettingMgr>.Instance.SendChangePlayerName("Demo");
+            Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.name == "Demo");
+        }
+        Play.Click("PlayerDetialWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
 }
