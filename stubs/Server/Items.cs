@@ -41,6 +41,8 @@ public partial class StandInServer
         public Dictionary<int, List<Goods>> stores = new Dictionary<int, List<Goods>>();
         // Per uid and store type: what is left of each goods.
         public Dictionary<string, List<int>> stock = new Dictionary<string, List<int>>();
+        // Per store type: what renewing its goods costs.
+        public Dictionary<int, Prize> refreshes = new Dictionary<int, Prize>();
         // Per draw type: what a draw costs and the cards it draws from.
         public Dictionary<int, Pool> pools = new Dictionary<int, Pool>();
 
@@ -111,6 +113,9 @@ public partial class StandInServer
                         w.stores[store].Add(new Goods { goodsId = int.Parse(f[2]), itemId = int.Parse(f[3]), count = int.Parse(f[4]), moneyType = (PrizeType)Enum.Parse(typeof(PrizeType), f[5]), price = int.Parse(f[6]) });
                         break;
                     }
+                    case "refresh":
+                        w.refreshes[int.Parse(f[1])] = new Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), amount = int.Parse(f[3]) };
+                        break;
                     case "draw":
                     {
                         Pool pool = new Pool { money = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), oneCost = int.Parse(f[3]), tenCost = int.Parse(f[4]) };
@@ -358,6 +363,18 @@ public partial class StandInServer
             case (9 << 16) | 0x10:
                 Reply(conn, 9, 0x10, StoreList(conn.uid, request.GetPacketData<c2g.C_StoreGoodsList.data>().storeType));
                 return true;
+            case (9 << 16) | 0x11:
+            {
+                // Renewing a store, when paid for, puts its goods back in stock and sends the list.
+                int storeType = request.GetPacketData<c2g.C_RefreshStoreGoods.data>().storeType;
+                ItemWorld.Prize cost;
+                if (Items.refreshes.TryGetValue(storeType, out cost) && Spend(conn, role, cost.type, cost.amount))
+                {
+                    Items.stock.Remove(conn.uid + "|" + storeType);
+                    Reply(conn, 9, 0x10, StoreList(conn.uid, storeType));
+                }
+                return true;
+            }
             case (9 << 16) | 0x18:
                 BuyStoreGoods(conn, role, request.GetPacketData<c2g.C_BuyStoreGoods.data>());
                 return true;

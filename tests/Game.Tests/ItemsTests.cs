@@ -77,7 +77,7 @@ public class ItemsTests
     }
 
     [Fact]
-    public void BuyingInTheGoldShopPaysItsPriceAndTakesTheStockAndItsVipButtonShowsTheVipLevel()
+    public void BuyingInTheGoldShopTakesTheStockARefreshPutsItBackAndTheVipButtonShowsTheVipLevel()
     {
         Play.LoginToCity();
         int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
@@ -94,6 +94,10 @@ public class ItemsTests
         Play.Click("BuyWindow/Slider_Num/Btn_More");
         Play.Click("BuyWindow/Btn_Sell");
         Assert.True(Play.RunUntil(() => Text(row + "/Item/Lbl_Num") == "0"));
+        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        Play.Click("ShopMarketWindow/Content_Shop/Btn_Refresh");
+        Assert.True(Play.RunUntil(() => Text(row + "/Item/Lbl_Num") == "10"));
+        Assert.Equal(crystal - 10, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
         Play.Click("ShopMarketWindow/Btn_PrivilegeGift");
         Assert.Equal(Demo.vipLevel.ToString(), Text("VipWindow/Lbl_VipLevel"));
         Play.Click("VipWindow/Btn_Out");
