@@ -9,7 +9,7 @@ public static partial class DefaultOpen
     /// Opens the window of that class name with the resource bar; nothing when no such window
     /// exists.
     /// </summary>
-    static void Open(string _name)
+    public static void Open(string _name)
     {
         BaseWindow window = WindowManager.Instance.GetWindow(_name);
         if (window != null)
@@ -68,7 +68,7 @@ public static partial class DefaultOpen
 
     public static void OpenWorldBossWindow() { Open("WorldBossWindow"); }
 
-    public static void OpenElementLevel() { Open("ElementLevelWindow"); }
+    public static void OpenElementLevel() { Open("ElementWindow"); }
 
     public static void OpenClimbTowerWindow() { Open("ClimbTowerInforWindow"); }
 

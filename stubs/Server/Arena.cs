@@ -1,6 +1,8 @@
 // Part of the server stand-in: the normal arena of its world (world.txt "arena" lines) and the
 // arena requests of opcode 6: the player's standing, the opponents, the rank lists, the fight
-// records and the bought cool-down resets and fights. Changes stay in memory only.
+// records and the bought cool-down resets and fights; the honour arena (world.txt "honor" lines)
+// and its requests of opcode 23: the standing with the players to challenge, the records and the
+// rank rewards. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -25,13 +27,24 @@ public partial class World
     public long nextFightId = 1;
     public List<ArenaEntry> arena = new List<ArenaEntry>();
 
-    // arena|roleId|score|rowWin|totalWin ; arenarule|fights|refreshes|cd reset price|fight price
+    // The honour arena's players, first place first; the rank rewards each has not taken yet.
+    public List<uint> honorRanking = new List<uint>();
+    public Dictionary<uint, int> honorRewards = new Dictionary<uint, int>();
+    // The honour arena's fights a day, and the rank reward of first place (each place below gets one less).
+    public int honorFights = 5, honorFirstReward = 50;
+
+    // arena|roleId|score|rowWin|totalWin ; arenarule|fights|refreshes|cd reset price|fight price ;
+    // honor|roleId|rank rewards not taken, in the order of the ranking
     private void LoadArena(string[] f)
     {
         switch (f[0])
         {
             case "arena":
                 arena.Add(new ArenaEntry { roleId = uint.Parse(f[1]), score = int.Parse(f[2]), rowWin = int.Parse(f[3]), totalWin = int.Parse(f[4]), fightsLeft = arenaFights });
+                break;
+            case "honor":
+                honorRanking.Add(uint.Parse(f[1]));
+                honorRewards[uint.Parse(f[1])] = int.Parse(f[2]);
                 break;
             case "arenarule":
                 arenaFights = int.Parse(f[1]);
@@ -155,7 +168,15 @@ public partial class StandInServer
     private bool Arena(Connection conn, NetworkPacket request)
     {
         World.Role role;
-        if (request.Opcode != 6 || !world.roles.TryGetValue(conn.uid, out role))
+        if (!world.roles.TryGetValue(conn.uid, out role))
+        {
+            return false;
+        }
+        if (request.Opcode == 23)
+        {
+            return HonorArena(conn, request, role);
+        }
+        if (request.Opcode != 6)
         {
             return false;
         }
@@ -326,6 +347,52 @@ public partial class StandInServer
                 }
                 ReplyArenaInfo(conn, role);
                 return true;
+        }
+        return false;
+    }
+
+    // The honour arena: a player not ranked yet joins at the end; he may challenge the (up to)
+    // five players just above him.
+    private bool HonorArena(Connection conn, NetworkPacket request, World.Role role)
+    {
+        if (!world.honorRanking.Contains(role.id))
+        {
+            world.honorRanking.Add(role.id);
+            world.honorRewards[role.id] = 0;
+        }
+        int rank = world.honorRanking.IndexOf(role.id) + 1;
+        switch (request.Subcode)
+        {
+            case 6:
+            {
+                c2g.S_GetGloryArenaPlayerInfo.data r = new c2g.S_GetGloryArenaPlayerInfo.data();
+                r.rank = rank;
+                r.fightTimes = world.honorFights;
+                r.curRankRewards = Math.Max(0, world.honorFirstReward - (rank - 1));
+                r.totalRankRewards = world.honorRewards[role.id];
+                for (int i = Math.Max(0, rank - 6); i < rank - 1; i++)
+                {
+                    World.ArenaEntry e = world.ArenaOf(world.honorRanking[i]);
+                    r.defenders.Add(ArenaRankInfo(e, i + 1));
+                }
+                Reply(conn, 23, 6, r);
+                return true;
+            }
+            case 7:
+            {
+                c2g.S_GetGloryArenaRankRewards.data r = new c2g.S_GetGloryArenaRankRewards.data();
+                r.result = core.ProtoEnum.GloryResult.Glory_Success;
+                r.totalRankRewards = world.honorRewards[role.id];
+                world.honorRewards[role.id] = 0;
+                Reply(conn, 23, 7, r);
+                return true;
+            }
+            case 8:
+            {
+                // The stand-in fights no honour arena fights, so no player has a record.
+                Reply(conn, 23, 8, new c2g.S_QueryGloryArenaFightReviewList.data());
+                return true;
+            }
         }
         return false;
     }

@@ -10,7 +10,7 @@ public class ArenaTests
     static string Text(string path)
     {
         GameObject go = Play.Find(path);
-        return go == null ? null : go.GetComponent<UILabelEx>().text;
+        return go == null ? null : go.GetComponent<UILabel>().text;
     }
 
     static bool Open(string window)
@@ -44,6 +44,25 @@ public class ArenaTests
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ArenaPrepareWindow")));
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
+    [Fact]
+    public void TheHonourArenaFromTheChallengeHubShowsTheRankTheRewardAndThePlayersAbove()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_HonorArena");
+        Assert.True(Play.RunUntil(() => Text("HonorArenaWindow/UISv_Player/Panel/UIGrid/100001/Prefab_PlayerGroup/Lbl_Name") == "Wolfgang"));
+
+        // Second place: one reward less than the first's; nothing taken yet, so nothing to take.
+        int rank = Play.Server.world.honorRanking.IndexOf(2000001) + 1;
+        Assert.Equal((Play.Server.world.honorFirstReward - rank + 1).ToString(), Text("HonorArenaWindow/Container_PlayerInfo/Lbl_RewardTime"));
+        Assert.False(Play.Find("HonorArenaWindow/Container_PlayerInfo/Btn_Get").GetComponent<UIButton>().isEnabled);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ChallengeWindow/Btn_Return");
         Assert.True(Open("MainWindow"));
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
