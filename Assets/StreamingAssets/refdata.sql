@@ -170,6 +170,7 @@ INSERT INTO "RefBreakSkill" ("ID", "SkillID", "Stage", "ExtraSkill") VALUES
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES
  (1, 'Gold', 0, 'Gold', 'Gold', 0), (2, 'Crystal', 0, 'Crystal', 'Crystal', 0), (3, 'Card', 10001, 'Hero_10001', 'Card_10001', 0),
  (4, 'Item', 2001, 'Item_2001', 'Item_2001', 50), (5, 'Cardchip', 10001, 'Chip_10001', 'Card_10001', 10);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
 
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
