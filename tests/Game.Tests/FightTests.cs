@@ -131,6 +131,7 @@ public class FightTests
     {
         Play.LoginToCity();
         CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
+        List<CardInfo> saved = new List<CardInfo>(team.recordBattle);
         // A team of two, as the team screen leaves it.
         team.SetBattle(new List<int> { 1, 2 });
         try
@@ -151,7 +152,7 @@ public class FightTests
         }
         finally
         {
-            team.SetBattle(1, null);
+            team.SetBattle(saved);
         }
     }
 
@@ -160,6 +161,7 @@ public class FightTests
     {
         Play.LoginToCity();
         CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
+        List<CardInfo> saved = new List<CardInfo>(team.recordBattle);
         team.SetBattle(new List<int> { 1, 2 });
         LevelMgr.Instance.levelProgress.Remove(101);
         try
@@ -181,7 +183,7 @@ public class FightTests
         }
         finally
         {
-            team.SetBattle(1, null);
+            team.SetBattle(saved);
         }
     }
 
