@@ -13,6 +13,15 @@ public class NoticeWindow : BaseWindowWrapper<NoticeWindow>
     private List<GameObject> rows = new List<GameObject>();
     private SysNoticeType noticeType = SysNoticeType.None;
 
+    // A notice over whatever screen is up: the login message opens it before the city, and the
+    // switch of screens neither closes it nor records it.
+    protected override void OnInitCfg()
+    {
+        base.OnInitCfg();
+        recordOpen = false;
+        recordClose = false;
+    }
+
     protected override void OnInitUIControlLogic()
     {
         base.OnInitUIControlLogic();

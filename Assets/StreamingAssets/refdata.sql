@@ -219,6 +219,8 @@ INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('Guar
 
 INSERT INTO "RefWorldChannel" ("ID", "ChannelName") VALUES (1, 'WorldChannel_1');
 
+INSERT INTO "RefAnnouncement" ("ID", "Title", "Content") VALUES (1, 'Welcome', 'The server opens its doors: welcome.');
+
 INSERT INTO "RefGuildJobInfo" ("GuildJobID", "GuildJob", "JobName", "ChangeIcon", "ChangeNotice", "DealRequest", "DissoveGuild", "UpgradeGuild",
  "OpenGuildDungeon", "SignGuildWar", "FirePointTeam", "SortPointTeam") VALUES
  (1, 'President', 'GuildJob_President', 1, 1, 1, 1, 1, 1, 1, 1, 1),

@@ -66,6 +66,24 @@ public class StartTests : IDisposable
         Assert.True(Play.RunUntil(() => !SystemPromptWindow.instance.hasOpen && Application.quitRequested, 2f));
     }
 
+    // The game server's login message names announcements: the notice window shows each one, and
+    // its close button closes it.
+    [Fact]
+    public void TheLoginMessageOpensTheNoticeWindowWithItsAnnouncements()
+    {
+        Play.LoginToCity();
+        BaseWindowWrapper<MainWindow>.instance.showNoticeTag = false;
+        Play.Server.world.notices.Add("1");
+        Singleton<ClientVersionMgr>.Instance.Send_C0106_SendLoginMessage();
+        bool opened = Play.RunUntil(() => NoticeWindow.instance.hasOpen);
+        Play.Server.world.notices.Clear();
+        Assert.True(opened);
+        Assert.Equal("Welcome", Play.Find("NoticeWindow/Scroll_Notice/UITable/Notice_1/Lbl_Title").GetComponent<UILabel>().text);
+
+        Play.Click("NoticeWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => !NoticeWindow.instance.hasOpen, 2f));
+    }
+
     // 23:59:59 on the server clock: the next second tick also sends Minute, Hour and Day, in that
     // order; a handler taken off the bus hears no more ticks.
     [Fact]
