@@ -18,6 +18,11 @@ public class FightTests
         return go != null && go.activeInHierarchy;
     }
 
+    static bool Started()
+    {
+        return Singleton<DungeonMgr>.Instance.CurDungeon != null && Singleton<DungeonMgr>.Instance.CurDungeon.started;
+    }
+
     // Frames as fast as they run (the fight's clock is the frames'), until done.
     static bool Fight(Func<bool> done)
     {
@@ -38,14 +43,19 @@ public class FightTests
         Play.Click("RiskLevelWindow/LevelList/Grid/Btn_Level_" + levelId);
         Play.Click("LevelInfoWindow/Btn/Btn_Fight");
         // The fight's screen replaces the level's.
-        Assert.True(Play.RunUntil(() => Open("CombatWindow") && !Open("LevelInfoWindow") && Singleton<DungeonMgr>.Instance.CurDungeon.started));
+        Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow") && !Open("LevelInfoWindow")));
     }
 
-    // Auto battle to the win, its prize confirmed, then back through the level's screen and the map.
-    static void WinAndLeave()
+    // Auto battle to the win: the prize shows.
+    static void Win()
     {
         Play.Click("CombatWindow/Tge_Auto");
         Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+    }
+
+    // The prize confirmed, back in the city on the level's screen, then through the map to the city.
+    static void Leave()
+    {
         Play.Click("OpenChestsWindow/Btn_Confirm");
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("LevelInfoWindow")));
         Play.Click("PlayerResourceBarWindow/Btn_Return");
@@ -60,18 +70,13 @@ public class FightTests
         Play.TakeErrors();
         int money = Demo.money, activity = Demo.activity;
         EnterLevel("Btn_Normal", 101);
-        Play.Click("CombatWindow/Tge_Auto");
-        Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+        Win();
 
         // No hero died: three stars; the win cost the level's energy and gave its gold.
         Assert.Equal(3, LevelMgr.Instance.GetLevelProgress(101).evaluate);
         Assert.Equal(money + 300, Demo.money);
         Assert.Equal(activity - 6, Demo.activity);
-        Play.Click("OpenChestsWindow/Btn_Confirm");
-        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("LevelInfoWindow")));
-        Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Assert.True(Open("MainWindow"));
+        Leave();
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
@@ -103,7 +108,8 @@ public class FightTests
         Assert.True(Fight(() => hero.skillInfoMng.CanCast(hero.activeSkillId)));
         Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
         Assert.True(Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
-        WinAndLeave();
+        Win();
+        Leave();
     }
 
     [Fact]
@@ -116,7 +122,8 @@ public class FightTests
         // the team's stand around that point.
         Req.SendMsg(ReqType.ReqMove, dest);
         Assert.True(Fight(() => Vector3.Distance(hero.position, dest) < 1f && hero.commandMng.current == null));
-        WinAndLeave();
+        Win();
+        Leave();
     }
 
     [Fact]
@@ -139,11 +146,82 @@ public class FightTests
             Assert.True(chosen.IsLeader);
             Assert.False(leader.IsLeader);
             Assert.False(Open("CombatWindow/SelectLeader/Select"));
-            WinAndLeave();
+            Win();
+            Leave();
         }
         finally
         {
             team.SetBattle(1, null);
         }
+    }
+
+    [Fact]
+    public void AHeroLostCostsAStarAndTheNextHeroLeads()
+    {
+        Play.LoginToCity();
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
+        team.SetBattle(new List<int> { 1, 2 });
+        LevelMgr.Instance.levelProgress.Remove(101);
+        try
+        {
+            EnterLevel("Btn_Normal", 101);
+            PlayerFightObj leader = (PlayerFightObj)Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+            // A mob's blow takes all the leader's HP.
+            BaseFightObj mob = new List<BaseFightObj>(Singleton<ObjectControlMgr>.Instance.defendObjList.Values)[0];
+            leader.Injured(new AttackResultInfo { attackerSid = mob.sid, beAttackSid = leader.sid, resultValue = (int)leader.MaxHP });
+            EngineLoop.RunFrame();
+            Assert.True(leader.IsDeath());
+            PlayerFightObj next = (PlayerFightObj)Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
+            Assert.NotSame(leader, next);
+            Assert.True(next.IsLeader);
+            Win();
+            // One death: two stars.
+            Assert.Equal(2, LevelMgr.Instance.GetLevelProgress(101).evaluate);
+            Leave();
+        }
+        finally
+        {
+            team.SetBattle(1, null);
+        }
+    }
+
+    // The endless floor's fight, made as its enter reply makes it, fought with the endless team to
+    // its end: whether it was won, and the stars its conditions gave.
+    static KeyValuePair<bool, int> FightEndless(int endlessId)
+    {
+        Play.LoginToCity();
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.endlessTeam;
+        List<CardInfo> saved = new List<CardInfo>(team.recordBattle);
+        team.SetBattle(new List<int> { 1 });
+        // A lost floor says so as the fight ends; a won one walks into its portal.
+        bool lost = false;
+        BroadcastCallBack onEnd = objs => lost = !(bool)objs[0];
+        Send.RegisterMsg(SendType.EndFight, onEnd);
+        try
+        {
+            Send.SendMsg(SendType.CreatEndless, endlessId, (int)TowerEntranceType.Normal);
+            Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
+            EndlessDungeon dungeon = (EndlessDungeon)Singleton<DungeonMgr>.Instance.CurDungeon;
+            Play.Click("CombatWindow/Tge_Auto");
+            Assert.True(Fight(() => dungeon.hasSend));
+            int stars = (int)typeof(EndlessDungeon).GetField("totalStar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dungeon);
+            Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
+            Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
+            return new KeyValuePair<bool, int>(!lost, stars);
+        }
+        finally
+        {
+            Send.UnregisterMsg(SendType.EndFight, onEnd);
+            team.SetBattle(saved);
+        }
+    }
+
+    [Fact]
+    public void AnEndlessFloorsConditionsGiveItsStarsOrFailIt()
+    {
+        // Kill 1 and within 60 s: won with two stars.
+        Assert.Equal(new KeyValuePair<bool, int>(true, 2), FightEndless(1));
+        // Kill 1 gives its star, but kill 5 is a fail condition and one mob is all there is.
+        Assert.False(FightEndless(2).Key);
     }
 }

@@ -1,0 +1,396 @@
+// Part of the server stand-in: the players' bags, what selling and using an item gives, and the
+// gift codes (the world in items.txt); the replies of the bag and gift-code screens, worked out
+// from each request.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CrystalNetClient;
+
+public partial class StandInServer
+{
+    public class ItemWorld
+    {
+        public class Prize
+        {
+            public PrizeType type;
+            public int id, amount;
+        }
+
+        // Per uid: item id -> count.
+        public Dictionary<int, Dictionary<int, int>> bags = new Dictionary<int, Dictionary<int, int>>();
+        // Uniform item id -> (item id, gold for one).
+        public Dictionary<int, KeyValuePair<int, int>> sells = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, Prize> uses = new Dictionary<int, Prize>();
+        public Dictionary<string, Prize> giftCodes = new Dictionary<string, Prize>();
+        public HashSet<string> usedCodes = new HashSet<string>();
+
+        public class Goods
+        {
+            public int goodsId, itemId, count, price;
+            public PrizeType moneyType;
+        }
+
+        public class Pool
+        {
+            public PrizeType money;
+            public int oneCost, tenCost;
+            public List<int> cards = new List<int>();
+        }
+
+        // Per store type: the goods on offer; the goods index is the place in the list.
+        public Dictionary<int, List<Goods>> stores = new Dictionary<int, List<Goods>>();
+        // Per uid and store type: what is left of each goods.
+        public Dictionary<string, List<int>> stock = new Dictionary<string, List<int>>();
+        // Per draw type: what a draw costs and the cards it draws from.
+        public Dictionary<int, Pool> pools = new Dictionary<int, Pool>();
+
+        public List<int> Stock(int _uid, int _storeType)
+        {
+            List<int> left;
+            if (!stock.TryGetValue(_uid + "|" + _storeType, out left))
+            {
+                left = new List<int>();
+                List<Goods> goods;
+                if (stores.TryGetValue(_storeType, out goods))
+                {
+                    left = goods.ConvertAll(g => g.count);
+                }
+                stock[_uid + "|" + _storeType] = left;
+            }
+            return left;
+        }
+
+        public Dictionary<int, int> Bag(int _uid)
+        {
+            Dictionary<int, int> bag;
+            if (!bags.TryGetValue(_uid, out bag))
+            {
+                bag = new Dictionary<int, int>();
+                bags[_uid] = bag;
+            }
+            return bag;
+        }
+
+        static Prize ReadPrize(string[] f, int i)
+        {
+            return new Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[i]), id = int.Parse(f[i + 1]), amount = int.Parse(f[i + 2]) };
+        }
+
+        public static ItemWorld Load(string _path)
+        {
+            ItemWorld w = new ItemWorld();
+            foreach (string raw in File.Exists(_path) ? File.ReadAllLines(_path) : new string[0])
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                string[] f = line.Split('|');
+                switch (f[0])
+                {
+                    case "item":
+                        w.Bag(int.Parse(f[1]))[int.Parse(f[2])] = int.Parse(f[3]);
+                        break;
+                    case "sell":
+                        w.sells[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
+                        break;
+                    case "use":
+                        w.uses[int.Parse(f[1])] = ReadPrize(f, 2);
+                        break;
+                    case "giftcode":
+                        w.giftCodes[f[1]] = ReadPrize(f, 2);
+                        break;
+                    case "goods":
+                    {
+                        int store = int.Parse(f[1]);
+                        if (!w.stores.ContainsKey(store))
+                        {
+                            w.stores[store] = new List<Goods>();
+                        }
+                        w.stores[store].Add(new Goods { goodsId = int.Parse(f[2]), itemId = int.Parse(f[3]), count = int.Parse(f[4]), moneyType = (PrizeType)Enum.Parse(typeof(PrizeType), f[5]), price = int.Parse(f[6]) });
+                        break;
+                    }
+                    case "draw":
+                    {
+                        Pool pool = new Pool { money = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), oneCost = int.Parse(f[3]), tenCost = int.Parse(f[4]) };
+                        foreach (string id in f[5].Split(','))
+                        {
+                            pool.cards.Add(int.Parse(id));
+                        }
+                        w.pools[int.Parse(f[1])] = pool;
+                        break;
+                    }
+                }
+            }
+            return w;
+        }
+    }
+
+    public ItemWorld itemWorld;
+
+    private ItemWorld Items
+    {
+        get
+        {
+            if (itemWorld == null)
+            {
+                itemWorld = ItemWorld.Load(Path.Combine(AppContext.BaseDirectory, "items.txt"));
+            }
+            return itemWorld;
+        }
+    }
+
+    /// <summary>
+    /// The player's gold and crystal as they are now (2/3).
+    /// </summary>
+    private void SendMoney(Connection conn, World.Role role)
+    {
+        c2g.S_PlayerMoneyChange.data r = new c2g.S_PlayerMoneyChange.data();
+        r.gold = role.money;
+        r.crystal = role.crystal;
+        Reply(conn, 2, 3, r);
+    }
+
+    /// <summary>
+    /// Gives a prize: gold and crystal to the role, items to the bag (8/0x20).
+    /// </summary>
+    private void Give(Connection conn, ItemWorld.Prize prize, int times)
+    {
+        World.Role role = RoleOf(conn);
+        int amount = prize.amount * times;
+        switch (prize.type)
+        {
+            case PrizeType.Gold:
+                role.money += amount;
+                SendMoney(conn, role);
+                break;
+            case PrizeType.Crystal:
+                role.crystal += amount;
+                SendMoney(conn, role);
+                break;
+            case PrizeType.Item:
+            {
+                Dictionary<int, int> bag = Items.Bag(conn.uid);
+                int count;
+                bag.TryGetValue(prize.id, out count);
+                bag[prize.id] = count + amount;
+                c2g.S_AddItem.data r = new c2g.S_AddItem.data();
+                r.itemId = prize.id;
+                r.count = amount;
+                Reply(conn, 8, 0x20, r);
+                break;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Takes gold or crystal from the role when it holds enough; false when it does not.
+    /// </summary>
+    private bool Spend(Connection conn, World.Role role, PrizeType money, int amount)
+    {
+        if (money == PrizeType.Gold && role.money >= amount)
+        {
+            role.money -= amount;
+        }
+        else if (money == PrizeType.Crystal && role.crystal >= amount)
+        {
+            role.crystal -= amount;
+        }
+        else
+        {
+            return false;
+        }
+        SendMoney(conn, role);
+        return true;
+    }
+
+    private c2g.S_StoreGoodsList.data StoreList(int uid, int storeType)
+    {
+        c2g.S_StoreGoodsList.data r = new c2g.S_StoreGoodsList.data();
+        r.storeType = storeType;
+        List<ItemWorld.Goods> goods;
+        if (Items.stores.TryGetValue(storeType, out goods))
+        {
+            List<int> left = Items.Stock(uid, storeType);
+            for (int i = 0; i < goods.Count; i++)
+            {
+                r.list.Add(new core.StoreGoodsInfo.data { id = goods[i].goodsId, count = left[i], isSoldout = left[i] == 0, uniqueId = i + 1 });
+            }
+        }
+        return r;
+    }
+
+    /// <summary>
+    /// Buys goods of a store: the count asked, while in stock and paid for.
+    /// </summary>
+    private void BuyStoreGoods(Connection conn, World.Role role, c2g.C_BuyStoreGoods.data a)
+    {
+        c2g.S_BuyStoreGoods.data r = new c2g.S_BuyStoreGoods.data();
+        r.storeType = a.storeType;
+        r.goodsIdx = a.goodsIdx;
+        List<ItemWorld.Goods> goods;
+        List<int> left = Items.Stock(conn.uid, a.storeType);
+        if (!Items.stores.TryGetValue(a.storeType, out goods) || a.goodsIdx < 0 || a.goodsIdx >= goods.Count || a.goodsCount <= 0 || left[a.goodsIdx] < a.goodsCount)
+        {
+            r.res = core.ProtoEnum.StoreBuyResult.SSB_GOODS_SOLDOUT;
+        }
+        else if (!Spend(conn, role, goods[a.goodsIdx].moneyType, goods[a.goodsIdx].price * a.goodsCount))
+        {
+            r.res = core.ProtoEnum.StoreBuyResult.SSB_NOT_ENOUGH_MONEY;
+        }
+        else
+        {
+            left[a.goodsIdx] -= a.goodsCount;
+            Give(conn, new ItemWorld.Prize { type = PrizeType.Item, id = goods[a.goodsIdx].itemId, amount = a.goodsCount }, 1);
+            r.res = core.ProtoEnum.StoreBuyResult.SSB_SUCCESS;
+            r.goodsCount = a.goodsCount;
+            c2g.S_UpdateStoreGoodsInfo.data u = new c2g.S_UpdateStoreGoodsInfo.data();
+            u.storeType = a.storeType;
+            u.goodsIdx = a.goodsIdx;
+            u.uniqueId = a.goodsIdx + 1;
+            u.info = StoreList(conn.uid, a.storeType).list[a.goodsIdx];
+            Reply(conn, 9, 0x19, u);
+        }
+        Reply(conn, 9, 0x18, r);
+    }
+
+    /// <summary>
+    /// Draws once or ten times from a pool, paid in its money unless free; each card drawn joins
+    /// the player's cards.
+    /// </summary>
+    private void DrawRandomCards(Connection conn, World.Role role, c2g.C_DrawRandomCards.data a)
+    {
+        c2g.S_DrawRandomCards.data r = new c2g.S_DrawRandomCards.data();
+        r.type = a.type;
+        r.once = a.once;
+        r.free = a.free;
+        ItemWorld.Pool pool;
+        if (!Items.pools.TryGetValue(a.type, out pool) || a.free || !Spend(conn, role, pool.money, a.once ? pool.oneCost : pool.tenCost))
+        {
+            r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        }
+        else
+        {
+            r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+            for (int i = 0; i < (a.once ? 1 : 10); i++)
+            {
+                core.CardInfo.data card = new core.CardInfo.data { sId = cardWorld.nextSid++, refId = pool.cards[random.Next(pool.cards.Count)], level = 1, starLevel = 1, quality = 1 };
+                cardWorld.Cards(conn.uid).Add(card);
+                Reply(conn, 3, 4, new c2g.S_AddCard.data { card = card });
+                r.cards.Add(new core.FightPrize.data { prizeType = (int)PrizeType.Card, prizeID = card.refId, amount = 1 });
+            }
+        }
+        Reply(conn, 3, 0x22, r);
+    }
+
+    /// <summary>
+    /// True when the request is one of the bag's or the gift code's.
+    /// </summary>
+    private bool AnswerItems(Connection conn, NetworkPacket request)
+    {
+        World.Role role = RoleOf(conn);
+        if (role == null)
+        {
+            return false;
+        }
+        Dictionary<int, int> bag = Items.Bag(conn.uid);
+        switch ((request.Opcode << 16) | request.Subcode)
+        {
+            case (8 << 16) | 1:
+            {
+                c2g.S_ItemList.data r = new c2g.S_ItemList.data();
+                foreach (KeyValuePair<int, int> item in bag)
+                {
+                    r.list.Add(new core.ItemInfo.data { itemId = item.Key, count = item.Value });
+                }
+                Reply(conn, 8, 1, r);
+                return true;
+            }
+            case (8 << 16) | 3:
+            {
+                // The client names the uniform item; what it is and its price are the world's.
+                c2g.C_SellItem.data a = request.GetPacketData<c2g.C_SellItem.data>();
+                c2g.S_SellItem.data r = new c2g.S_SellItem.data();
+                KeyValuePair<int, int> sell;
+                int count = 0;
+                if (a.count > 0 && Items.sells.TryGetValue(a.itemId, out sell) && bag.TryGetValue(sell.Key, out count) && count >= a.count)
+                {
+                    bag[sell.Key] = count - a.count;
+                    role.money += sell.Value * a.count;
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.itemId = a.itemId;
+                    r.count = a.count;
+                    SendMoney(conn, role);
+                }
+                else
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                Reply(conn, 8, 3, r);
+                return true;
+            }
+            case (8 << 16) | 5:
+            {
+                c2g.C_UseItem.data a = request.GetPacketData<c2g.C_UseItem.data>();
+                c2g.S_UseItem.data r = new c2g.S_UseItem.data();
+                ItemWorld.Prize prize;
+                int count;
+                if (a.count > 0 && Items.uses.TryGetValue(a.itemId, out prize) && bag.TryGetValue(a.itemId, out count) && count >= a.count)
+                {
+                    bag[a.itemId] = count - a.count;
+                    c2g.S_DelItem.data del = new c2g.S_DelItem.data();
+                    del.itemId = a.itemId;
+                    del.count = a.count;
+                    Reply(conn, 8, 0x21, del);
+                    Give(conn, prize, a.count);
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.itemId = a.itemId;
+                    r.prizeList.Add(new core.FightPrize.data { prizeType = (int)prize.type, prizeID = prize.id, amount = prize.amount * a.count });
+                }
+                else
+                {
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                }
+                Reply(conn, 8, 5, r);
+                return true;
+            }
+            case (9 << 16) | 0x10:
+                Reply(conn, 9, 0x10, StoreList(conn.uid, request.GetPacketData<c2g.C_StoreGoodsList.data>().storeType));
+                return true;
+            case (9 << 16) | 0x18:
+                BuyStoreGoods(conn, role, request.GetPacketData<c2g.C_BuyStoreGoods.data>());
+                return true;
+            case (3 << 16) | 0x20:
+                Reply(conn, 3, 0x20, new c2g.S_DrawRandomCardInfo.data { randomCardInfo = new core.RandomCardInfo.data() });
+                return true;
+            case (3 << 16) | 0x22:
+                DrawRandomCards(conn, role, request.GetPacketData<c2g.C_DrawRandomCards.data>());
+                return true;
+            case (11 << 16) | 1:
+            {
+                c2g.C_GiftExchange.data a = request.GetPacketData<c2g.C_GiftExchange.data>();
+                c2g.S_GiftExchange.data r = new c2g.S_GiftExchange.data();
+                ItemWorld.Prize prize;
+                string used = conn.uid + "|" + a.serialNum;
+                r.serialNum = a.serialNum;
+                if (a.serialNum == null || !Items.giftCodes.TryGetValue(a.serialNum, out prize))
+                {
+                    r.ret = core.ProtoEnum.SettingResult.ERR_SERIALNUMBER_WRONG;
+                }
+                else if (!Items.usedCodes.Add(used))
+                {
+                    r.ret = core.ProtoEnum.SettingResult.ERR_EXCHANGEGIFT_FETCHED;
+                }
+                else
+                {
+                    Give(conn, prize, 1);
+                    r.ret = core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING;
+                }
+                Reply(conn, 11, 1, r);
+                return true;
+            }
+        }
+        return false;
+    }
+}

@@ -1,0 +1,128 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The bag, the shop, the draws and the gift code as the player runs them from the city, against
+/// the server stand-in's items world.
+/// </summary>
+public class ItemsTests
+{
+    static World.Role Demo { get { return Play.Server.world.roles[1001]; } }
+
+    static bool Open(string window)
+    {
+        GameObject go = Play.Find(window);
+        return go != null && go.activeInHierarchy;
+    }
+
+    static string Text(string path)
+    {
+        return Play.Find(path).GetComponent<UILabel>().text;
+    }
+
+    [Fact]
+    public void SellingFromTheBagTakesTheItemAndGivesItsGold()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Bag");
+        Play.Click("BagWindow/Container_BG/UISv_Bag/Panel/Item");
+        Assert.Equal("Item_2001", Text("BagWindow/Container_ItemDetial/Lbl_Name"));
+        int count = int.Parse(Text("BagWindow/Container_ItemDetial/Lbl_Count"));
+        Play.Click("BagWindow/Container_ItemDetial/Btn_Sell");
+        Play.Click("BagSellWindow/Btn_Sell");
+        Assert.True(Play.RunUntil(() => Text("BagWindow/Container_ItemDetial/Lbl_Count") == (count - 1).ToString()));
+        Assert.Equal(gold + 50, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal(Demo.money, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("BagWindow")));
+    }
+
+    [Fact]
+    public void UsingAnItemFromTheBagShowsAndGivesWhatItHolds()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Bag");
+        Play.Click("BagWindow/Container_BG/UISv_Bag/Panel/Item");
+        Play.Click("BagWindow/Container_ItemDetial/Btn_Use");
+        BaseWindowWrapper<BagUseWindow>.instance.SelectNum(1);
+        Play.Click("BagUseWindow/Btn_Use");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow")));
+        Assert.Equal(items - 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        Assert.Equal(gold + 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("BagWindow")));
+    }
+
+    [Fact]
+    public void AGiftCodeGivesItsPrizeOnceAndAnEmptyOneIsNotSent()
+    {
+        Play.LoginToCity();
+        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        BaseWindowWrapper<ExchangeCodeWindow>.Open();
+        Play.Click("ExchangeCodeWindow/Btn_OK");
+        Assert.True(Open("ExchangeCodeWindow"));
+        Play.Type("ExchangeCodeWindow/Ipt_Input", "WELCOME");
+        Play.Click("ExchangeCodeWindow/Btn_OK");
+        Assert.True(Play.RunUntil(() => !Open("ExchangeCodeWindow")));
+        Assert.Equal(crystal + 50, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
+        BaseWindowWrapper<ExchangeCodeWindow>.Open();
+        Play.Type("ExchangeCodeWindow/Ipt_Input", "WELCOME");
+        Play.Click("ExchangeCodeWindow/Btn_OK");
+        Assert.False(Play.RunUntil(() => !Open("ExchangeCodeWindow"), 2f));
+        Assert.Equal(crystal + 50, Demo.crystal);
+        BaseWindowWrapper<ExchangeCodeWindow>.Close();
+    }
+
+    [Fact]
+    public void BuyingInTheGoldShopPaysItsPriceAndTakesTheStockAndItsVipButtonShowsTheVipLevel()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        Play.Click("MainWindow/Btn_Mall");
+        string row = "ShopMarketWindow/Content_Shop/UISv_Item/Panel/00000000";
+        Assert.True(Play.RunUntil(() => Open(row)));
+        Play.Click(row);
+        Play.Click("BuyWindow/Slider_Num/Btn_Less");
+        Play.Click("BuyWindow/Btn_Sell");
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetItemCount(2001) == items + 9));
+        Assert.Equal(gold - 900, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal("1", Text(row + "/Item/Lbl_Num"));
+        Play.Click(row);
+        Play.Click("BuyWindow/Slider_Num/Btn_More");
+        Play.Click("BuyWindow/Btn_Sell");
+        Assert.True(Play.RunUntil(() => Text(row + "/Item/Lbl_Num") == "0"));
+        Play.Click("ShopMarketWindow/Btn_PrivilegeGift");
+        Assert.Equal(Demo.vipLevel.ToString(), Text("VipWindow/Lbl_VipLevel"));
+        Play.Click("VipWindow/Btn_Out");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("ShopMarketWindow")));
+    }
+
+    [Fact]
+    public void ADrawIsPaidAndItsCardJoinsTheCardsButNotWithoutTheGold()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
+        Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
+        Assert.True(Play.RunUntil(() => Open("DivinationResultWindow")));
+        Assert.Equal(gold - 1000, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal(cards + 1, Singleton<CardListMgr>.Instance.cardList.Count);
+        Assert.Single(Singleton<LotteryMgr>.Instance.drawCardResult);
+        BaseWindowWrapper<DivinationResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => Open("DivinationWindow") && !Open("DivinationResultWindow")));
+        int left = Demo.money;
+        Demo.money = Singleton<PlayerInforMgr>.Instance.playerInfo.money = 500;
+        Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
+        Assert.False(Play.RunUntil(() => Singleton<CardListMgr>.Instance.cardList.Count > cards + 1, 1f));
+        Demo.money = Singleton<PlayerInforMgr>.Instance.playerInfo.money = left;
+        // The drawn card leaves again, so the other tests find the cards they started with.
+        Singleton<CardListMgr>.Instance.cardList.RemoveAt(cards);
+        Play.Server.cardWorld.Cards(1001).RemoveAt(Play.Server.cardWorld.Cards(1001).Count - 1);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow")));
+    }
+}
