@@ -445,6 +445,7 @@ public partial class StandInServer
                     me.crystal -= cost[1];
                     world.worshipped.Add(myId);
                     reason = core.ProtoEnum.GuildWorshipResult.Worship_Success;
+                    SendMoney(conn, me);
                 }
                 Reply(conn, 16, 0x28, new c2g.S_GuildWorship.data { reason = reason });
                 return true;

@@ -4,8 +4,8 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
-// The game keeps its state in singletons and statics: tests run one at a time, in the order of
-// their class and method names, so a run repeats the one before it.
+// The game keeps its state in singletons and statics: tests run one at a time, their classes in
+// the order of their names and each class's tests as they are written, so a run repeats the one before it.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 [assembly: TestCollectionOrderer("ByName", "Game.Tests")]
 [assembly: TestCaseOrderer("ByName", "Game.Tests")]
@@ -19,6 +19,6 @@ public class ByName : ITestCollectionOrderer, ITestCaseOrderer
 
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> cases) where T : ITestCase
     {
-        return cases.OrderBy(c => c.TestMethod.TestClass.Class.Name + "." + c.TestMethod.Method.Name, System.StringComparer.Ordinal);
+        return cases.OrderBy(c => ((IReflectionMethodInfo)c.TestMethod.Method).MethodInfo.MetadataToken);
     }
 }
