@@ -59,6 +59,8 @@ public static class Play
         StartServer();
         LocalSave.SetString("MJUser", "demo");
         LocalSave.SetString("MJPsw", "demo");
+        // The installed version, as a first start after installing saves it.
+        LocalSave.SetString("Version", Config.GetConfig("Config").version);
         if (Launch.inst == null)
         {
             new GameObject("Launch").AddComponent<Launch>();
