@@ -212,14 +212,6 @@ public partial class ItemMgr
 		}
 	}
 
-	public void Send_PutonEquip(long _sId, long _cardSid)
-	{
-		c2g.C_PutonEquip.data data = new c2g.C_PutonEquip.data();
-		data.sId = _sId;
-		data.cardSid = _cardSid;
-		Launch.session.Send(LoginMgr.MakePacket(8, 71, data));
-	}
-
 	/// <summary>
 	/// Puts the piece on the card in that place.
 	/// </summary>
