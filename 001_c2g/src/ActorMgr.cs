@@ -21,6 +21,10 @@ public class ActorMgr : Singleton<ActorMgr>
         Send.RegisterMsg(SendType.CmdDie, OnCmdDie);
         Send.RegisterMsg(SendType.CmdVictory, OnCmdVictory);
         Send.RegisterMsg(SendType.SpeedUp, OnSpeedUp);
+        Send.RegisterMsg(SendType.BossAppear, OnBossAppear);
+        Send.RegisterMsg(SendType.ShowGoldCoin, OnShowDrop);
+        Send.RegisterMsg(SendType.ShowBlood, OnShowDrop);
+        Send.RegisterMsg(SendType.ShowEnergy, OnShowDrop);
     }
 
     public void Clear()
@@ -37,6 +41,10 @@ public class ActorMgr : Singleton<ActorMgr>
         Send.UnregisterMsg(SendType.CmdDie, OnCmdDie);
         Send.UnregisterMsg(SendType.CmdVictory, OnCmdVictory);
         Send.UnregisterMsg(SendType.SpeedUp, OnSpeedUp);
+        Send.UnregisterMsg(SendType.BossAppear, OnBossAppear);
+        Send.UnregisterMsg(SendType.ShowGoldCoin, OnShowDrop);
+        Send.UnregisterMsg(SendType.ShowBlood, OnShowDrop);
+        Send.UnregisterMsg(SendType.ShowEnergy, OnShowDrop);
     }
 
     private static Actor GetActor(object _sid)
@@ -172,6 +180,22 @@ public class ActorMgr : Singleton<ActorMgr>
         if (actor != null)
         {
             actor.speedUpRate = (float)_objs[1];
+        }
+    }
+
+    // The camera has shown the boss: the boss fight goes on.
+    private void OnBossAppear(object[] _objs)
+    {
+        Send.SendMsg(SendType.BossDungeonStart);
+    }
+
+    // sid, count, pos, taken: what a dead unit drops (coins, blood and energy balls) flies to the
+    // team, and each piece is taken as it arrives.
+    private void OnShowDrop(object[] _objs)
+    {
+        for (int i = 0; i < (int)_objs[1]; i++)
+        {
+            ((System.Action)_objs[3])();
         }
     }
 }

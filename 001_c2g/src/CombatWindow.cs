@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -32,6 +33,31 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
         Send.RegisterMsg(SendType.AutoBattle, OnAutoBattle);
         Send.RegisterMsg(SendType.EndFight, OnEndFight);
         WindowManager.Instance.OpenAndRecordAllOpen<CombatWindow>(this);
+        Launch.Coroutine(StartWhenShown(Singleton<DungeonMgr>.Instance.CurDungeon));
+    }
+
+    /// <summary>
+    /// The fights that wait for their screen start once it shows them built: the trial's
+    /// count-down, the guild war's battle, the world boss's entrance.
+    /// </summary>
+    private IEnumerator StartWhenShown(BaseDungeon _dungeon)
+    {
+        while (!_dungeon.creatComplete || Singleton<StageMgr>.Instance.isLoading)
+        {
+            yield return null;
+        }
+        if (_dungeon is TrailExpDungeon)
+        {
+            ((TrailExpDungeon)_dungeon).WaitStart();
+        }
+        else if (_dungeon is GuildBattlePveDungeon)
+        {
+            ((GuildBattlePveDungeon)_dungeon).StartBattle();
+        }
+        else if (_dungeon is WorldBossDungeon)
+        {
+            Send.SendMsg(SendType.BossDungeonStart);
+        }
     }
 
     protected override void OnInitUIControlLogic()

@@ -97,23 +97,7 @@ public class FightTests
     }
 
     [Fact]
-    public void ASkillButtonSendsTheHeroToCastItsActiveSkill()
-    {
-        EnterLevel("Btn_Normal", 101);
-        BaseFightObj hero = Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
-        Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
-        // Too far and not ready yet: the hero runs to the nearest enemy and fights there; once the
-        // skill is ready, the button casts it.
-        Assert.IsAssignableFrom<Command.Move>(hero.commandMng.current);
-        Assert.True(Fight(() => hero.skillInfoMng.CanCast(hero.activeSkillId)));
-        Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
-        Assert.True(Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
-        Win();
-        Leave();
-    }
-
-    [Fact]
-    public void AMoveTapTakesTheLeaderThere()
+    public void DuringAFightTheLeaderMovesTakesAPotionAndCastsItsSkill()
     {
         EnterLevel("Btn_Normal", 101);
         BaseFightObj hero = Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
@@ -122,6 +106,23 @@ public class FightTests
         // the team's stand around that point.
         Req.SendMsg(ReqType.ReqMove, dest);
         Assert.True(Fight(() => Vector3.Distance(hero.position, dest) < 1f && hero.commandMng.current == null));
+
+        // A mob of the first wave dies: its blood ball heals a quarter of max HP, its energy ball gives 10.
+        hero.CurHP = hero.MaxHP / 2;
+        hero.CurEnergy = 0;
+        BaseFightObj mob = new List<BaseFightObj>(Singleton<ObjectControlMgr>.Instance.defendObjList.Values).Find(m => m.cardId == 20002);
+        mob.Injured(new AttackResultInfo { attackerSid = hero.sid, beAttackSid = mob.sid, resultValue = (int)mob.MaxHP });
+        EngineLoop.RunFrame();
+        Assert.Equal(hero.MaxHP * 3 / 4, hero.CurHP);
+        Assert.Equal(10f, hero.CurEnergy);
+
+        Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
+        // Too far and not ready yet: the hero runs to the nearest enemy and fights there; once the
+        // skill is ready, the button casts it.
+        Assert.IsAssignableFrom<Command.Move>(hero.commandMng.current);
+        Assert.True(Fight(() => hero.skillInfoMng.CanCast(hero.activeSkillId)));
+        Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
+        Assert.True(Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
         Win();
         Leave();
     }
@@ -225,5 +226,28 @@ public class FightTests
         Assert.Equal(new KeyValuePair<bool, int>(true, 2), FightEndless(1));
         // Kill 1 gives its star, but kill 5 is a fail condition and one mob is all there is.
         Assert.False(FightEndless(2).Key);
+    }
+
+    // The fight a Creat message makes, as the screens send it, fought in auto battle to its end,
+    // then back to the city.
+    static BaseDungeon FightToItsEnd(Action start)
+    {
+        Play.LoginToCity();
+        start();
+        Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
+        BaseDungeon dungeon = Singleton<DungeonMgr>.Instance.CurDungeon;
+        Play.Click("CombatWindow/Tge_Auto");
+        Assert.True(Fight(() => dungeon.ended));
+        Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
+        return dungeon;
+    }
+
+    [Fact]
+    public void ATrialAndAGuildWarBattleStartOnceTheirScreenShowsThem()
+    {
+        // The trial's count-down, then its mobs killed for their experience.
+        Assert.True(((TrailExpDungeon)FightToItsEnd(() => Send.SendMsg(SendType.CreatTrail, 101, (int)TrialLevelType.Nightmare))).Score > 0);
+        Assert.True(FightToItsEnd(() => Send.SendMsg(SendType.CreatGuildBattlePve, 101)).battleTime > 0);
     }
 }

@@ -82,6 +82,20 @@ namespace Command
 				};
 
 				Send.SendMsg(SendType.ShowGoldCoin, new object[] { actor.sid ,dropNum , actor.position, func });
+
+				// The monster's potions (its RefMonsterDrop row, by its card id): each ball taken heals
+				// the team or gives it energy, through ObjectControlMgr.
+				RefMonsterDrop drop = RefMonsterDrop.GetRef(actor.cardId);
+				for (int i = 0; drop != null && i < drop.BloodNum.Count; i++)
+				{
+					int heal = drop.BloodHealNum[i];
+					Send.SendMsg(SendType.ShowBlood, actor.sid, drop.BloodNum[i], actor.position, (Action)(() => Req.SendMsg(ReqType.ReqGetBloodHeal, heal)));
+				}
+				for (int i = 0; drop != null && i < drop.EnergyNum.Count; i++)
+				{
+					int energy = drop.EnergyRecoveryNum[i];
+					Send.SendMsg(SendType.ShowEnergy, actor.sid, drop.EnergyNum[i], actor.position, (Action)(() => Req.SendMsg(ReqType.ReqGetEnergyRecovery, energy)));
+				}
 			}
 
 		}
