@@ -174,7 +174,7 @@ INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseTy
 INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", "Price", "Discount", "DiscountType") VALUES (1, '', 'Item', 2001, 'Gold', 100, 0, 'None');
 INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
-INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, 1, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, NULL, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
 
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES

@@ -46,4 +46,48 @@ public class FrameworkTests
         Assert.False(LocalSave.GetBool(PluginSingleton<VersionMgr>.Instance.closeEffectKey));
         Object.Destroy(page);
     }
+
+    [Fact]
+    public void AFeatureSwitchLeftBlankForARegionTakesTheChinaValue()
+    {
+        ThirdPlatformMgr platform = Singleton<ThirdPlatformMgr>.Instance;
+        VersionMgr version = PluginSingleton<VersionMgr>.Instance;
+        ThirdPlatformAccessType channel = platform.thirdPlatformAccessType;
+        try
+        {
+            // jpTurnToLimitDiv ships CN 1, JP blank, KR 0.
+            platform.thirdPlatformAccessType = ThirdPlatformAccessType.JPForAndroid;
+            version.SetAllValue();
+            Assert.True(version.jpTurnToLimitDiv);
+            platform.thirdPlatformAccessType = ThirdPlatformAccessType.KRGoogleForAndroid;
+            version.SetAllValue();
+            Assert.False(version.jpTurnToLimitDiv);
+        }
+        finally
+        {
+            platform.thirdPlatformAccessType = channel;
+            version.SetAllValue();
+        }
+    }
+
+    [Fact]
+    public void AManagersWinMsgHandlerRunsOnSendMsgUntilItsClearUnregistersIt()
+    {
+        // CombatMgr goes on from a won level's closing story to the callback the story was given.
+        CombatMgr combat = Singleton<CombatMgr>.Instance;
+        int runs = 0;
+        EventDelegate.Callback next = () => runs++;
+        combat.Clear();
+        WinMsg.SendMsg(WinMsgType.EndPlotGuide, 101, next);
+        Assert.Equal(0, runs);
+
+        combat.Init();
+        WinMsg.SendMsg(WinMsgType.EndPlotGuide, 101, next);
+        Assert.Equal(1, runs);
+
+        combat.Clear();
+        WinMsg.SendMsg(WinMsgType.EndPlotGuide, 101, next);
+        Assert.Equal(1, runs);
+        combat.Init();
+    }
 }

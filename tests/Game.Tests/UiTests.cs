@@ -44,4 +44,30 @@ public class UiTests
         Assert.True(picture.uiPrefab.activeSelf);
         picture.DoClose();
     }
+
+    [Fact]
+    public void APromptShowsItsTextAndRunsItsButtonsCallbackOnceClosedWithItsLabelsBack()
+    {
+        MakeUiRoot();
+        SystemPromptWindow prompt = SystemPromptWindow.instance;
+        int returns = Launch.OnClickReturn.Count;
+        int runs = 0;
+        bool closedFirst = false;
+        prompt.OpenAndShowTooltip("Leave?", null, "Yes", null, () => { runs++; closedFirst = !prompt.hasOpen; });
+        EngineLoop.RunFrame();
+        UILabel accept = Play.Find("SystemPromptWindow/Grid_Btn/2Button_Accept").GetComponent<UIButtonEx>().content;
+        Assert.True(prompt.hasOpen);
+        Assert.Contains("Leave?", Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text);
+        Assert.Equal("Yes", accept.text);
+        Assert.False(Play.Find("SystemPromptWindow/Grid_Btn/1Button_Cancel").activeSelf);
+        Assert.Equal(returns + 1, Launch.OnClickReturn.Count);
+
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => runs > 0, 2f));
+        EngineLoop.RunFrames(2);
+        Assert.Equal(1, runs);
+        Assert.True(closedFirst);
+        Assert.NotEqual("Yes", accept.text);
+        Assert.Equal(returns, Launch.OnClickReturn.Count);
+    }
 }
