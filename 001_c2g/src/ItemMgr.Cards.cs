@@ -277,15 +277,20 @@ public partial class ItemMgr
 		Launch.session.Send(LoginMgr.MakePacket(8, 0x40, new c2g.C_EquipList.data()));
 	}
 
+	/// <summary>
+	/// The list as the server holds it; a piece already known keeps its object (the windows hold it).
+	/// </summary>
 	private void OnEquipList(NetworkPacket _msg)
 	{
-		equipList.Clear();
+		List<EquipInfo> list = new List<EquipInfo>();
 		foreach (core.EquipInfo.data item in _msg.GetPacketData<c2g.S_EquipList.data>().lst)
 		{
-			EquipInfo equip = new EquipInfo();
+			EquipInfo equip = GetEquipInfo(item.sId) ?? new EquipInfo();
 			equip.SetData(item);
-			equipList.Add(equip);
+			list.Add(equip);
 		}
+		equipList.Clear();
+		equipList.AddRange(list);
 	}
 
 	private void OnPutonEquip(NetworkPacket _msg)

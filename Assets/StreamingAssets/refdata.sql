@@ -200,7 +200,7 @@ INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300),
 
 INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
  "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
- (20001, 'Equip_20001', 'Equip_20001', 'Equip_20001', 1, 'Quality_Blue', 'Attack', '50', '5', 0, 0, 0, 0, ''),
+ (20001, 'Equip_20001', 'Equip_20001', 'Equip_20001', 1, 'Quality_Blue', 'Attack', '50', '5', 0, 0, 0, 0, '1,2'),
  (20002, 'Equip_20002', 'Equip_20002', 'Equip_20002', 2, 'Quality_Blue', 'MaxHp', '200', '20', 0, 0, 0, 0, '');
 
 INSERT INTO "RefEquipUp" ("IndexID", "CostGold") VALUES (1, 100), (2, 200), (3, 300);
@@ -323,3 +323,7 @@ INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
+INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
+ ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
+INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
+INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);

@@ -26,6 +26,10 @@ public partial class StandInServer
         public Dictionary<int, int> guardianLevelExp = new Dictionary<int, int>();
         public Dictionary<int, int> guardianFragments = new Dictionary<int, int>();
         public Dictionary<int, KeyValuePair<int, int>> guardianTrain = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, KeyValuePair<int, int>> washCost = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, int> washLimit = new Dictionary<int, int>();
+        public Dictionary<int, List<int>> washTypes = new Dictionary<int, List<int>>();
+        public Dictionary<long, List<core.EquipWashAttr.data>> washPending = new Dictionary<long, List<core.EquipWashAttr.data>>();
         public int nextSid = 1;
 
         static List<T> Of<T>(Dictionary<int, List<T>> _map, int _uid)
@@ -139,6 +143,15 @@ public partial class StandInServer
                     case "guardianlevel":
                         w.guardianLevelExp[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
+                    case "washcost":
+                        w.washCost[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
+                        break;
+                    case "washtypes":
+                        w.washTypes[int.Parse(f[1])] = Ints(f[2]);
+                        break;
+                    case "washlimit":
+                        w.washLimit[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
                     case "guardiantrain":
                         w.guardianTrain[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
                         break;
@@ -214,12 +227,8 @@ public partial class StandInServer
                 return true;
             }
             case (8 << 16) | 0x40:
-            {
-                c2g.S_EquipList.data r = new c2g.S_EquipList.data();
-                r.lst.AddRange(cardWorld.Equips(uid));
-                Reply(conn, 8, 0x40, r);
+                SendEquips(conn);
                 return true;
-            }
             case (8 << 16) | 72:
             {
                 c2g.C_TakedownEquip.data a = request.GetPacketData<c2g.C_TakedownEquip.data>();
@@ -241,6 +250,33 @@ public partial class StandInServer
             case (8 << 16) | 80:
                 PutonEquip(conn, request.GetPacketData<c2g.C_PutonEquipSpecial.data>());
                 return true;
+            case (17 << 16) | 16:
+                WashEquip(conn, request.GetPacketData<c2g.C_WashEquip.data>());
+                return true;
+            case (17 << 16) | 17:
+            {
+                c2g.C_WashEquipAccept.data a = request.GetPacketData<c2g.C_WashEquipAccept.data>();
+                core.EquipInfo.data equip = cardWorld.Equips(uid).Find(x => x.sId == a.sid);
+                List<core.EquipWashAttr.data> rolled;
+                bool ok = equip != null && cardWorld.washPending.TryGetValue(a.sid, out rolled);
+                if (ok)
+                {
+                    foreach (core.EquipWashAttr.data roll in cardWorld.washPending[a.sid])
+                    {
+                        core.EquipWashAttr.data have = equip.washAttrs.Find(x => x.buffType == roll.buffType);
+                        if (have == null)
+                        {
+                            have = new core.EquipWashAttr.data { buffType = roll.buffType };
+                            equip.washAttrs.Add(have);
+                        }
+                        have.addition = Math.Max(0, Math.Min(have.addition + roll.addition, (float)cardWorld.washLimit[roll.buffType]));
+                    }
+                    cardWorld.washPending.Remove(a.sid);
+                    SendEquips(conn);
+                }
+                Reply(conn, 17, 17, new c2g.S_WashEquipAccept.data { succ = ok, sid = a.sid });
+                return true;
+            }
             case (22 << 16) | 2:
                 GemInfo(conn);
                 return true;
@@ -666,5 +702,45 @@ public partial class StandInServer
             r.res = core.ProtoEnum.EnhanceEquipResult.ENHANCE_EQUIP_SUCCESS;
         }
         Reply(conn, 8, 73, r);
+    }
+
+    private void SendEquips(Connection conn)
+    {
+        c2g.S_EquipList.data r = new c2g.S_EquipList.data();
+        r.lst.AddRange(cardWorld.Equips(conn.uid));
+        Reply(conn, 8, 0x40, r);
+    }
+
+    /// <summary>
+    /// Each wash of the piece's wash attributes rolls a change of each, at most a fifth of the
+    /// attribute's limit up and a tenth down, paid in gold (normal) or crystal; the rolls wait
+    /// for the player to keep them.
+    /// </summary>
+    private void WashEquip(Connection conn, c2g.C_WashEquip.data a)
+    {
+        core.EquipInfo.data equip = cardWorld.Equips(conn.uid).Find(x => x.sId == a.sid);
+        World.Role role = RoleOf(conn);
+        KeyValuePair<int, int> cost;
+        int times = Math.Max(1, a.times);
+        c2g.S_WashEquip.data r = new c2g.S_WashEquip.data { sid = a.sid, result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+        if (equip != null && role != null && cardWorld.washCost.TryGetValue(a.washType, out cost)
+            && Spend(conn, role, cost.Key > 0 ? PrizeType.Gold : PrizeType.Crystal, (cost.Key + cost.Value) * times))
+        {
+            Random random = new Random();
+            List<core.EquipWashAttr.data> rolled = new List<core.EquipWashAttr.data>();
+            foreach (int type in cardWorld.washTypes[equip.refId])
+            {
+                int limit = cardWorld.washLimit[type], add = 0;
+                for (int i = 0; i < times; i++)
+                {
+                    add += random.Next(-limit / 10, limit / 5 + 1);
+                }
+                rolled.Add(new core.EquipWashAttr.data { buffType = type, addition = add });
+            }
+            cardWorld.washPending[a.sid] = rolled;
+            r.attrs.AddRange(rolled);
+            r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+        }
+        Reply(conn, 17, 16, r);
     }
 }

@@ -232,4 +232,27 @@ public class CardsTests
         Close("EquipDetailWindow");
         Assert.Empty(Play.TakeErrors());
     }
+
+    // The wash button of a piece opens its wash; a normal wash costs gold and rolls its wash
+    // attributes, which saving adds to the piece on the server and in the window.
+    [Fact]
+    public void AWashedPieceKeepsTheRollsWhenSaved()
+    {
+        Play.LoginToCity();
+        World.Role role = Play.Server.world.roles[1001];
+        int money = role.money;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
+        Play.Click("EquipWindow/EquipSlots/Tge_Arm");
+        Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Wash");
+        Play.Click("EquipWashWindow/Container_Before/Btn_One");
+        Assert.True(Play.RunUntil(() => Play.Find("EquipWashWindow/Container_After").activeSelf), "no rolls");
+        Assert.Equal(money - 100, role.money);
+        Play.Click("EquipWashWindow/Container_After/Btn_Save");
+        Assert.True(Play.RunUntil(() => Play.Find("EquipWashWindow/Container_Before").activeSelf), "not saved");
+        Assert.Equal(2, Play.Server.cardWorld.Equips(1001).Find(x => x.sId == 101).washAttrs.Count);
+        Assert.Equal(2, Singleton<ItemMgr>.Instance.GetEquipInfo(101).data.washAttrs.Count);
+        Play.Click("EquipWashWindow/Btn_Out");
+        Close("EquipDetailWindow");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
