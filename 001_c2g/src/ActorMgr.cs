@@ -85,11 +85,11 @@ public class ActorMgr : Singleton<ActorMgr>
         Place(actor, (Vector3)_objs[2], (Vector3)_objs[4]);
     }
 
-    // sid, cardId, pos, euler
+    // sid, cardId, pos, group, euler
     private void OnCreatGate(object[] _objs)
     {
         TowerGate gate = TowerGate.Create((int)_objs[0], (int)_objs[1]);
-        Place(gate, (Vector3)_objs[2], _objs.Length > 3 ? (Vector3)_objs[3] : Vector3.zero);
+        Place(gate, (Vector3)_objs[2], (Vector3)_objs[4]);
     }
 
     private void OnDestroyActor(object[] _objs)

@@ -19,6 +19,10 @@ public class StageMgr : Singleton<StageMgr>
         isLoading = true;
         GameScene = _stage;
         SetProgress(0);
+        if (_showLoading)
+        {
+            BaseWindowWrapper<LoadingWindow>.Open();
+        }
         Launch.Coroutine(Co_LoadStage(_stage, _sceneName));
     }
 
@@ -61,6 +65,13 @@ public class StageMgr : Singleton<StageMgr>
                 building.transform.position = new Vector3(0, 0, -10);
             }
         }
+        if (_stage == GameStage.Dungeon)
+        {
+            // A fight's blank scene: its ground (G_Collider), at the scene's centre.
+            GameObject ground = new GameObject("G_Collider");
+            ground.AddComponent<BoxCollider>();
+            ground.transform.parent = go.transform;
+        }
         curStage = go.AddComponent(type) as Stage;
     }
 
@@ -70,11 +81,17 @@ public class StageMgr : Singleton<StageMgr>
         {
             SetProgress(100);
             isLoading = false;
+            // The loading screen goes, and what waited for it (the TD defence's camera tour) runs.
+            if (WindowManager.Instance != null && BaseWindowWrapper<LoadingWindow>.instance.hasOpen)
+            {
+                BaseWindowWrapper<LoadingWindow>.Close();
+            }
         }
     }
 
     public void SetProgress(int _progress)
     {
         progress = _progress;
+        WinMsg.SendMsg(WinMsgType.UpdateLoadingProgress, _progress);
     }
 }

@@ -329,3 +329,14 @@ INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qual
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
 INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
+
+INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
+ (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
+INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
+ (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1', 3, 'Tower_3', '0', 1, 3), (6, 201, '1', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
+INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);

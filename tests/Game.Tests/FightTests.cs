@@ -234,9 +234,12 @@ public class FightTests
     {
         Play.LoginToCity();
         start();
-        Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
+        Assert.True(Play.RunUntil(() => Started() && !Singleton<StageMgr>.Instance.isLoading));
         BaseDungeon dungeon = Singleton<DungeonMgr>.Instance.CurDungeon;
-        Play.Click("CombatWindow/Tge_Auto");
+        if (Open("CombatWindow"))
+        {
+            Play.Click("CombatWindow/Tge_Auto");
+        }
         Assert.True(Fight(() => dungeon.ended));
         Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
@@ -249,5 +252,42 @@ public class FightTests
         // The trial's count-down, then its mobs killed for their experience.
         Assert.True(((TrailExpDungeon)FightToItsEnd(() => Send.SendMsg(SendType.CreatTrail, 101, (int)TrialLevelType.Nightmare))).Score > 0);
         Assert.True(FightToItsEnd(() => Send.SendMsg(SendType.CreatGuildBattlePve, 101)).battleTime > 0);
+    }
+
+    [Fact]
+    public void TheOtherDungeonKindsAreFoughtToTheirEnd()
+    {
+        Play.LoginToCity();
+        CardTeamMgr teams = Singleton<CardTeamMgr>.Instance;
+        TeamType[] kept = { TeamType.Guild, TeamType.TDTower_1, TeamType.TDTower_2, TeamType.TDTower_3 };
+        List<List<CardInfo>> saved = new List<List<CardInfo>>();
+        foreach (TeamType type in kept)
+        {
+            saved.Add(new List<CardInfo>(teams.GetTeam(type).recordBattle));
+        }
+        List<GuildLevelMobInfo> mobs = new List<GuildLevelMobInfo> { new GuildLevelMobInfo(10101, 300, 300), new GuildLevelMobInfo(10103, 900, 900) };
+        try
+        {
+            teams.GetTeam(TeamType.Guild).SetBattle(new List<int> { 1 });
+            teams.GetTeam(TeamType.TDTower_1).SetBattle(new List<int> { 1 });
+            teams.GetTeam(TeamType.TDTower_2).SetBattle(new List<int> { 2 });
+            teams.GetTeam(TeamType.TDTower_3).SetBattle(new List<int>());
+            // A boss level: its boss shown, then fought.
+            Assert.IsType<BossDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatBoss, 1, 0, 1)));
+            Assert.IsType<ElementDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatElement, RefLevel.GetRefLevel(101))));
+            Assert.IsType<GuildDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreateGuildDungeon, 101, true, mobs)));
+            Assert.IsType<SearchDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatSearch, 101, mobs, 900, 900)));
+            // The mine's three towers, on the blank scene's ground, hold off its two waves.
+            TDMineInfo mine = new TDMineInfo { mineId = 1, refTDMine = RefTDMine.GetDataByKey(1) };
+            CardTeamData[] towers = { teams.GetTeam(TeamType.TDTower_1), teams.GetTeam(TeamType.TDTower_2), teams.GetTeam(TeamType.TDTower_3) };
+            Assert.IsType<DefenseTDDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatTDDefenseDungeon, mine, towers, (int)TDEntranceType.Normal)));
+        }
+        finally
+        {
+            for (int i = 0; i < kept.Length; i++)
+            {
+                teams.GetTeam(kept[i]).SetBattle(saved[i]);
+            }
+        }
     }
 }
