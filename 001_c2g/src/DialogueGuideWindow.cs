@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A guide step over another window: a hand over the widget to press.
-/// The step ends when that widget's own window sends the step's end condition.
+/// A guide step over another window: a hand over the widget to press. Pressing that widget
+/// closes the hand and tells the guide that the step is done (GuideEnd with the step's ID).
 /// </summary>
 public class DialogueGuideWindow : BaseWindowWrapper<DialogueGuideWindow>
 {
@@ -30,6 +30,17 @@ public class DialogueGuideWindow : BaseWindowWrapper<DialogueGuideWindow>
 		if (target != null)
 		{
 			hand.position = target.transform.position;
+			UIButton button = target.GetComponent<UIButton>();
+			if (button != null)
+			{
+				EventDelegate.Add(button.onClick, OnClickTarget, true);
+			}
 		}
+	}
+
+	private void OnClickTarget()
+	{
+		DoClose();
+		WinMsg.SendMsg(WinMsgType.GuideEnd, data.guide.ID);
 	}
 }

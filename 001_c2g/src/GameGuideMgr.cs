@@ -67,6 +67,8 @@ public class GameGuideMgr : Singleton<GameGuideMgr> {
         // which restores the saved state and starts the per-frame save listener.
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 25, OnLoadGuideData, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 26, OnSaveGuideData, true);
+        // The saved progress is asked for once the player's role is known.
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
 
 
 		#endregion
@@ -119,6 +121,7 @@ public class GameGuideMgr : Singleton<GameGuideMgr> {
 
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 25, OnLoadGuideData);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 26, OnSaveGuideData);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
 
 		// Only the group table is emptied. The message handlers registered by each GuideGroup and
 		// NpcGuideData are not removed here, and neither is the GuideListener update hook.
@@ -764,6 +767,9 @@ public class GameGuideMgr : Singleton<GameGuideMgr> {
         SetGuideData(finishGuideData.groupId, finishGuideData.triggerList, finishGuideData.finishList);
     }
     void OnSaveGuideData(CrystalNetClient.NetworkPacket _msg) { }
+    void OnRoleList(CrystalNetClient.NetworkPacket _msg) {
+        Send_RequireGuideData();
+    }
     public void Send_RequireGuideData() {
         Launch.session.Send(make_C0219_LoadClientGuide.Make());
     }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A guide step shown as a window of its own; closing it ends the step with the step's own end
-/// condition.
+/// A guide step shown as a window of its own; its next button closes it and tells the guide that
+/// the step is done (GuideEnd with the step's ID).
 /// </summary>
 public class GuideWindow : BaseWindowWrapper<GuideWindow>
 {
@@ -26,6 +26,6 @@ public class GuideWindow : BaseWindowWrapper<GuideWindow>
 	private void OnClickNext()
 	{
 		DoClose();
-		WinMsg.SendMsg(guide.EndContidion, guide.EndContidionValue);
+		WinMsg.SendMsg(WinMsgType.GuideEnd, guide.ID);
 	}
 }

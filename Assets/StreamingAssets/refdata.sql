@@ -323,3 +323,10 @@ INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
+
+INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
+ "EndContidion", "EndContidionValue", "GuideType", "DialogueID", "ClickWindow", "ClickWidget") VALUES
+ (31, 32, 31, 0, 'OpenFriendsWindow', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '31', 'Widget,Dialogue', 0, 'FriendWindow', 'Tabs/Btn_Requests'),
+ (32, 0, 31, 0, '', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '32', 'GuideWindow', 0, '', '');
+INSERT INTO "RefNpcGuide" ("ID", "GuideGroupID", "PreID", "BeginCondition", "BeginConditionValue", "Dialogue") VALUES (1, 31, 0, 'GuideBegin', '31', 'Guide_FriendRequests');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Guide_FriendRequests', 'Players who want to be your friends wait here.');

@@ -80,6 +80,24 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
+    public void TheFriendsGuidePointsAtTheRequestsAndIsSavedAsDone()
+    {
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        Assert.True(BaseWindowWrapper<DialogueGuideWindow>.instance.hasOpen);
+        Assert.Equal("Players who want to be your friends wait here.", Play.Find("NpcGuideWindow/Lbl_Dialogue").GetComponent<UILabel>().text);
+        Play.Click("NpcGuideWindow/Btn_Close");
+        Play.Click("FriendWindow/Tabs/Btn_Requests");
+        Assert.False(BaseWindowWrapper<DialogueGuideWindow>.instance.hasOpen);
+        Play.Click("GuideWindow/Btn_Next");
+        long self = Play.Server.world.roles[1001].id;
+        Assert.True(Play.RunUntil(() => Play.Server.social.guides.ContainsKey(self) && Play.Server.social.guides[self].finishList == "31"));
+        Assert.True(Singleton<GameGuideMgr>.Instance.AlreadyGuide(31));
+        Play.Click("FriendWindow/Btn_Return");
+        // The guide logs the end of its last group as an error.
+        Assert.Equal(new[] { "清空引导" }, Play.TakeErrors());
+    }
+
+    [Fact]
     public void AFriendRequestIsAcceptedAndTheEnergyAFriendGaveIsTaken()
     {
         FriendMgr friends = Singleton<FriendMgr>.Instance;
