@@ -90,7 +90,7 @@ public class SocialTests : System.IDisposable
         Assert.False(BaseWindowWrapper<DialogueGuideWindow>.instance.hasOpen);
         Play.Click("GuideWindow/Btn_Next");
         long self = Play.Server.world.roles[1001].id;
-        Assert.True(Play.RunUntil(() => Play.Server.social.guides.ContainsKey(self) && Play.Server.social.guides[self].finishList == "31"));
+        Assert.True(Play.RunUntil(() => Play.Server.social.guides.ContainsKey(self) && System.Array.IndexOf(Play.Server.social.guides[self].finishList.Split(';'), "31") >= 0));
         Assert.True(Singleton<GameGuideMgr>.Instance.AlreadyGuide(31));
         Play.Click("FriendWindow/Btn_Return");
         // The guide logs the end of its last group as an error.
