@@ -200,7 +200,7 @@ INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300),
 
 INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
  "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
- (20001, 'Equip_20001', 'Equip_20001', 'Equip_20001', 1, 'Quality_Blue', 'Attack', '50', '5', 0, 0, 0, 0, ''),
+ (20001, 'Equip_20001', 'Equip_20001', 'Equip_20001', 1, 'Quality_Blue', 'Attack', '50', '5', 0, 0, 0, 0, '1,2'),
  (20002, 'Equip_20002', 'Equip_20002', 'Equip_20002', 2, 'Quality_Blue', 'MaxHp', '200', '20', 0, 0, 0, 0, '');
 
 INSERT INTO "RefEquipUp" ("IndexID", "CostGold") VALUES (1, 100), (2, 200), (3, 300);
@@ -330,3 +330,7 @@ INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupConditi
  (32, 0, 31, 0, '', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '32', 'GuideWindow', 0, '', '');
 INSERT INTO "RefNpcGuide" ("ID", "GuideGroupID", "PreID", "BeginCondition", "BeginConditionValue", "Dialogue") VALUES (1, 31, 0, 'GuideBegin', '31', 'Guide_FriendRequests');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Guide_FriendRequests', 'Players who want to be your friends wait here.');
+INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
+ ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
+INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
+INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
