@@ -38,7 +38,7 @@ public static partial class DefaultOpen
 
     public static void OpenGuildWindow() { Open("GuildWindow"); }
 
-    public static void OpenGuildDonateWindow(GuildBuildingType _type) { Open("GuildDonateWindow"); }
+    public static void OpenGuildDonateWindow(GuildBuildingType _type) { BaseWindowWrapper<GuildDonateWindow>.instance.OpenBuilding(_type); }
 
     public static void OpenGuildDungeonWindow() { Open("GuildDungeonWindow"); }
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The guild hall's information building: the guild's name, level, notice, members and donation,
-/// with the way to its management, its members, the guild rank and leaving.
+/// with the way to its management, its members, the guild rank, the mercenary camp and leaving.
 /// </summary>
 public class GuildInfoWindow : BaseWindowWrapper<GuildInfoWindow>
 {
@@ -25,6 +25,7 @@ public class GuildInfoWindow : BaseWindowWrapper<GuildInfoWindow>
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Manage").onClick, GuildManageWindow.Open);
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Member").onClick, GuildMembersWindow.Open);
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Rank").onClick, GuildRankWindow.Open);
+        EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Mercenary").onClick, GuildSelectMercenaryWindow.Open);
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Leave").onClick, LeaveGuild);
         EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Close").onClick, OnReturn);
     }

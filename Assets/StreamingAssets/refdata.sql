@@ -271,7 +271,10 @@ INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25)
 INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
  (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
- (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
+ (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0),
+ (5, 'GBType_CopySchool', 2, 1000, 2, 0, 0), (6, 'GBType_ArenaSchool', 2, 1000, 2, 0, 0), (7, 'GBType_WelfareHouse', 2, 1000, 2, 0, 0), (8, 'GBType_Shop', 2, 1000, 2, 0, 0);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2101, 'Item_2101', 'Quality_White', 'Item', 0, 'Normal');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell", "ConvertGuildDonate") VALUES (120, 'Item', 2101, 'Item_2101', 'Item_2101', 0, 30);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);

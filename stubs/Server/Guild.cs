@@ -1,7 +1,7 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
-// "guildlevel", "guildwelfare", "worship" and "guilddungeon" lines) and the guild requests of opcode 16: list, search,
+// "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship" and "guilddungeon" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
-// mercenaries, buildings, welfare and the dungeon list; and the guild war's state (opcode 10). Changes stay in
+// mercenaries, buildings, donation, welfare and the dungeon list; and the guild war's state (opcode 10). Changes stay in
 // memory only.
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -21,6 +21,8 @@ public partial class World
         public List<uint> requests = new List<uint>();
         // GuildBuildingType -> level; a guild starts with each building at level 1.
         public Dictionary<int, int> buildings = new Dictionary<int, int> { { 1, 1 }, { 2, 1 }, { 3, 1 }, { 4, 1 } };
+        // GuildBuildingType -> the donation the building holds toward its next level
+        public Dictionary<int, int> buildingDonate = new Dictionary<int, int> { { 1, 0 }, { 2, 0 }, { 3, 0 }, { 4, 0 } };
         // role id -> the sIds of the cards it placed in the mercenary camp
         public Dictionary<uint, List<int>> mercenaries = new Dictionary<uint, List<int>>();
         // RefGuildDungeon id -> the guild's progress in it (ten-thousandths) and its boss kills
@@ -32,6 +34,10 @@ public partial class World
     public List<int> guildDungeons = new List<int>();
     // level -> the guild donation that reaching it costs; no line, no such level.
     public Dictionary<int, int> guildLevelCost = new Dictionary<int, int>();
+    // building level -> the donation that takes a building to the next level (RefGuildBuildingLevel).
+    public Dictionary<int, int> buildingLevelCost = new Dictionary<int, int>();
+    // The items that donate to a guild building: uniform item id -> (bag item id, donation of one).
+    public Dictionary<int, KeyValuePair<int, int>> donateItems = new Dictionary<int, KeyValuePair<int, int>>();
     // The welfare house's daily reward: RefUniformItem id -> count; and how often each role took it today.
     public Dictionary<int, int> guildWelfare = new Dictionary<int, int>();
     public Dictionary<uint, int> welfareTaken = new Dictionary<uint, int>();
@@ -59,6 +65,12 @@ public partial class World
                 break;
             case "guilddungeon":
                 guildDungeons.Add(int.Parse(f[1]));
+                break;
+            case "guildbuilding":
+                buildingLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "guilddonate":
+                donateItems[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
                 break;
             case "guildwelfare":
                 guildWelfare[int.Parse(f[1])] = int.Parse(f[2]);
@@ -165,6 +177,71 @@ public partial class StandInServer
             }
         }
         Reply(conn, 16, 0x18, r);
+    }
+
+    private static c2g.S_QueryGuildBuildingInfo.data BuildingInfo(World.Guild g)
+    {
+        c2g.S_QueryGuildBuildingInfo.data r = new c2g.S_QueryGuildBuildingInfo.data();
+        foreach (KeyValuePair<int, int> b in g == null ? new Dictionary<int, int>() : g.buildings)
+        {
+            r.types.Add(b.Key);
+            r.levels.Add(b.Value);
+        }
+        return r;
+    }
+
+    // The donation each building holds toward its next level, by type from 1.
+    private void BuildingDonate(Connection conn, World.Guild g)
+    {
+        c2g.S_QueryGuildDonateTimes.data r = new c2g.S_QueryGuildDonateTimes.data();
+        for (int type = 1; g != null && g.buildingDonate.ContainsKey(type); type++)
+        {
+            r.times.Add(g.buildingDonate[type]);
+        }
+        Reply(conn, 16, 0x5b, r);
+    }
+
+    /// <summary>
+    /// A member gives bag items to a building of the guild: their donation goes to the building,
+    /// which rises a level each time it holds what its level takes, and to the guild.
+    /// </summary>
+    private void GuildDonate(Connection conn, World.Role me, World.Guild mine, c2g.C_GuildDonate.data a)
+    {
+        c2g.S_GuildDonate.data r = new c2g.S_GuildDonate.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+        Dictionary<int, int> bag = Items.Bag(conn.uid);
+        bool ok = mine != null && mine.buildings.ContainsKey(a.buildingType) && a.items.Count > 0;
+        foreach (core.UniformItem.data item in a.items)
+        {
+            KeyValuePair<int, int> donate;
+            int count;
+            ok = ok && item.count > 0 && world.donateItems.TryGetValue(item.itemID, out donate) && bag.TryGetValue(donate.Key, out count) && count >= item.count;
+        }
+        if (ok)
+        {
+            foreach (core.UniformItem.data item in a.items)
+            {
+                KeyValuePair<int, int> donate = world.donateItems[item.itemID];
+                bag[donate.Key] -= item.count;
+                Reply(conn, 8, 0x21, new c2g.S_DelItem.data { itemId = donate.Key, count = item.count });
+                r.donate += donate.Value * item.count;
+            }
+            mine.donate += r.donate;
+            int type = a.buildingType, cost;
+            mine.buildingDonate[type] += r.donate;
+            while (world.buildingLevelCost.TryGetValue(mine.buildings[type], out cost) && world.buildingLevelCost.ContainsKey(mine.buildings[type] + 1) && mine.buildingDonate[type] >= cost)
+            {
+                mine.buildingDonate[type] -= cost;
+                mine.buildings[type]++;
+            }
+            r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+        }
+        Reply(conn, 16, 0x5d, r);
+        if (ok)
+        {
+            Reply(conn, 16, 0x5a, BuildingInfo(mine));
+            BuildingDonate(conn, mine);
+            GuildInfo(conn, mine);
+        }
     }
 
     /// <summary>
@@ -534,33 +611,14 @@ public partial class StandInServer
                 return true;
             }
             case 0x5a:
-            {
-                c2g.S_QueryGuildBuildingInfo.data r = new c2g.S_QueryGuildBuildingInfo.data();
-                if (mine != null)
-                {
-                    foreach (KeyValuePair<int, int> b in mine.buildings)
-                    {
-                        r.types.Add(b.Key);
-                        r.levels.Add(b.Value);
-                    }
-                }
-                Reply(conn, 16, 0x5a, r);
+                Reply(conn, 16, 0x5a, BuildingInfo(mine));
                 return true;
-            }
             case 0x5b:
-            {
-                // No donation is made through this client: none made today for any building.
-                c2g.S_QueryGuildDonateTimes.data r = new c2g.S_QueryGuildDonateTimes.data();
-                if (mine != null)
-                {
-                    foreach (int type in mine.buildings.Keys)
-                    {
-                        r.times.Add(0);
-                    }
-                }
-                Reply(conn, 16, 0x5b, r);
+                BuildingDonate(conn, mine);
                 return true;
-            }
+            case 0x5d:
+                GuildDonate(conn, me, mine, request.GetPacketData<c2g.C_GuildDonate.data>());
+                return true;
             case 0x5c:
             {
                 int taken;

@@ -288,4 +288,41 @@ public class GuildJobTests : IDisposable
         Assert.Equal(money - 2000, me.money);
         Assert.Contains(Me, Play.Server.world.worshipped);
     }
+
+    [Fact]
+    public void AMemberPlacesACardInTheMercenaryCamp()
+    {
+        World.Guild mine = MyGuild(1, 0);
+        EnterHall();
+        Play.Click("GuildInfoWindow/Btn_Mercenary");
+        Transform cards = Play.Find("GuildSelectMercenaryWindow/UISv_CardList/Panel").transform;
+        Assert.True(cards.childCount > 0, "no cards");
+        cards.GetChild(0).gameObject.SendMessage("OnClick");
+        EngineLoop.RunFrame();
+        Play.Click(Accept);
+        Assert.True(Play.RunUntil(() => Singleton<GuildMercenaryMgr>.Instance.selfMercenaryList.Count == 1), "no card in the camp");
+        Assert.Equal(Singleton<GuildMercenaryMgr>.Instance.selfMercenaryList[0].sId, mine.mercenaries[Me][0]);
+    }
+
+    [Fact]
+    public void AMemberDonatesItemsToTheSchoolAndItRisesALevelAtItsDonation()
+    {
+        World.Guild mine = MyGuild(1, 0);
+        mine.buildingDonate[1] = 450;
+        int held = Singleton<ItemMgr>.Instance.GetItemCount(2101);
+        EnterHall(false);
+        ClickBuilding("BD_01");
+        Assert.True(Play.RunUntil(() => Shown("GuildDonateWindow/UISv_Item/Panel/UIGrid/120")), "no donation screen");
+        Play.Click("GuildDonateWindow/UISv_Item/Panel/UIGrid/120");
+        // The school takes 50 more before level 2: two items of 30.
+        Assert.Equal("2", Play.Find("DonateWindow/Slider_Num/Lbl_Max").GetComponent<UILabel>().text);
+        Play.Click("DonateWindow/Slider_Num/Btn_More");
+        Play.Click("DonateWindow/Slider_Num/Btn_More");
+        Play.Click("DonateWindow/Btn_Use");
+        Play.Click("GuildDonateWindow/Btn_Donate");
+        Assert.True(Play.RunUntil(() => Singleton<GuildDonateMgr>.Instance.buildingList[GuildBuildingType.GBType_CopySchool].Level == 2), "no level 2");
+        Assert.True(Play.RunUntil(() => Play.Find("GuildDonateWindow/Lbl_Donate").GetComponent<UILabel>().text == "10/1000"), "donation not shown");
+        Assert.Equal(held - 2, Singleton<ItemMgr>.Instance.GetItemCount(2101));
+        Assert.Equal(60, mine.donate);
+    }
 }
