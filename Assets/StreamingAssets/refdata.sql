@@ -200,7 +200,7 @@ INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300),
 
 INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
  "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
- (20001, 'Equip_20001', 'Equip_20001', 'Equip_20001', 1, 'Quality_Blue', 'Attack', '50', '5', 0, 0, 0, 0, ''),
+ (20001, 'Equip_20001', 'Equip_20001', 'Equip_20001', 1, 'Quality_Blue', 'Attack', '50', '5', 0, 0, 0, 0, '1,2'),
  (20002, 'Equip_20002', 'Equip_20002', 'Equip_20002', 2, 'Quality_Blue', 'MaxHp', '200', '20', 0, 0, 0, 0, '');
 
 INSERT INTO "RefEquipUp" ("IndexID", "CostGold") VALUES (1, 100), (2, 200), (3, 300);
@@ -313,6 +313,8 @@ INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Qualit
  (20002, 'Mob_20002', 'Mob_20002', 'Mob_20002', '1,1', 'Quality_Blue', 0, 12, 0, '', 0, 0, '', 0, 0, 'Wind', 'Eastern', 'Male', 'None', 1, 10, 30, 0, 10, 0, 300, 0, 800),
  (20003, 'Mob_20003', 'Mob_20003', 'Mob_20003', '1,1', 'Quality_Red', 0, 13, 0, '', 0, 0, '', 0, 0, 'Fire', 'Western', 'Male', 'Boss', 1, 50, 5000, 0, 500, 0, 500000, 0, 800);
 
+INSERT INTO "RefMonsterDrop" ("DropId", "GiveBloodHpPer", "BloodType", "BloodHealNum", "BloodNum", "GiveEnergyHpPer", "EnergyType", "EnergyRecoveryNum", "EnergyNum") VALUES
+ (20002, '2500', 'None', '2500', '1', '', 'Small', '1000', '1');
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1001, '1', '300');
 INSERT INTO "RefCrystalPrice" ("Times", "BuyEliteLevelChallengeCost", "BuyGWChallengeTimePrice", "BuyGloryArenaFight", "BuyLevelSweep", "BuyRichRiskDicePrice", "FateAwardRefresh", "FateDrawAward", "NormalGuardianCostGold", "RefreshArenaFightCDPrice", "RefreshArenaFightCountPrice", "RefreshGloryArenaFightCD", "SearchLevelFetchRewardPrice", "SearchLevelFetchTreasurePrice", "SpecialGuardianCostCrystal", "WorldBossInspiringPrice", "WorldBossInstantlyMassRevivePrice", "WorldBossInstantlyRevivePrice", "ThirdAnniversaryResetCost", "ThirdAnniversaryContinueCost", "BuyPuzzleLinkTimes") VALUES (0, 10, 10, 10, 10, 10, 10, 10, 1000, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10), (1, 20, 20, 20, 20, 20, 20, 20, 2000, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20), (2, 30, 30, 30, 30, 30, 30, 30, 3000, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30), (3, 40, 40, 40, 40, 40, 40, 40, 4000, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40), (4, 50, 50, 50, 50, 50, 50, 50, 5000, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50), (5, 60, 60, 60, 60, 60, 60, 60, 6000, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60);
 INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1, '10001', '', '1101,1102,1101,1102,1101', 'Guardian', 'Quality_Blue', 10, 'MaxHp', '100', '10', '1', 1000, 100, 50, 0, 0, 100, 10, 5, 0, 0, '', '', '', ''),
@@ -326,3 +328,7 @@ INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
+INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
+ ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
+INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
+INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
