@@ -271,7 +271,10 @@ INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25)
 INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
  (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
- (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
+ (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0),
+ (5, 'GBType_CopySchool', 2, 1000, 2, 0, 0), (6, 'GBType_ArenaSchool', 2, 1000, 2, 0, 0), (7, 'GBType_WelfareHouse', 2, 1000, 2, 0, 0), (8, 'GBType_Shop', 2, 1000, 2, 0, 0);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2101, 'Item_2101', 'Quality_White', 'Item', 0, 'Normal');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell", "ConvertGuildDonate") VALUES (120, 'Item', 2101, 'Item_2101', 'Item_2101', 0, 30);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
@@ -310,6 +313,8 @@ INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Qualit
  (20002, 'Mob_20002', 'Mob_20002', 'Mob_20002', '1,1', 'Quality_Blue', 0, 12, 0, '', 0, 0, '', 0, 0, 'Wind', 'Eastern', 'Male', 'None', 1, 10, 30, 0, 10, 0, 300, 0, 800),
  (20003, 'Mob_20003', 'Mob_20003', 'Mob_20003', '1,1', 'Quality_Red', 0, 13, 0, '', 0, 0, '', 0, 0, 'Fire', 'Western', 'Male', 'Boss', 1, 50, 5000, 0, 500, 0, 500000, 0, 800);
 
+INSERT INTO "RefMonsterDrop" ("DropId", "GiveBloodHpPer", "BloodType", "BloodHealNum", "BloodNum", "GiveEnergyHpPer", "EnergyType", "EnergyRecoveryNum", "EnergyNum") VALUES
+ (20002, '2500', 'None', '2500', '1', '', 'Small', '1000', '1');
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1001, '1', '300');
 INSERT INTO "RefCrystalPrice" ("Times", "BuyEliteLevelChallengeCost", "BuyGWChallengeTimePrice", "BuyGloryArenaFight", "BuyLevelSweep", "BuyRichRiskDicePrice", "FateAwardRefresh", "FateDrawAward", "NormalGuardianCostGold", "RefreshArenaFightCDPrice", "RefreshArenaFightCountPrice", "RefreshGloryArenaFightCD", "SearchLevelFetchRewardPrice", "SearchLevelFetchTreasurePrice", "SpecialGuardianCostCrystal", "WorldBossInspiringPrice", "WorldBossInstantlyMassRevivePrice", "WorldBossInstantlyRevivePrice", "ThirdAnniversaryResetCost", "ThirdAnniversaryContinueCost", "BuyPuzzleLinkTimes") VALUES (0, 10, 10, 10, 10, 10, 10, 10, 1000, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10, 10), (1, 20, 20, 20, 20, 20, 20, 20, 2000, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20, 20), (2, 30, 30, 30, 30, 30, 30, 30, 3000, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30, 30), (3, 40, 40, 40, 40, 40, 40, 40, 4000, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40), (4, 50, 50, 50, 50, 50, 50, 50, 5000, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50, 50), (5, 60, 60, 60, 60, 60, 60, 60, 6000, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60, 60);
 INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1, '10001', '', '1101,1102,1101,1102,1101', 'Guardian', 'Quality_Blue', 10, 'MaxHp', '100', '10', '1', 1000, 100, 50, 0, 0, 100, 10, 5, 0, 0, '', '', '', ''),
