@@ -271,7 +271,10 @@ INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25)
 INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
  (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
- (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0);
+ (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0),
+ (5, 'GBType_CopySchool', 2, 1000, 2, 0, 0), (6, 'GBType_ArenaSchool', 2, 1000, 2, 0, 0), (7, 'GBType_WelfareHouse', 2, 1000, 2, 0, 0), (8, 'GBType_Shop', 2, 1000, 2, 0, 0);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2101, 'Item_2101', 'Quality_White', 'Item', 0, 'Normal');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell", "ConvertGuildDonate") VALUES (120, 'Item', 2101, 'Item_2101', 'Item_2101', 0, 30);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
@@ -325,6 +328,13 @@ INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
+
+INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
+ "EndContidion", "EndContidionValue", "GuideType", "DialogueID", "ClickWindow", "ClickWidget") VALUES
+ (31, 32, 31, 0, 'OpenFriendsWindow', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '31', 'Widget,Dialogue', 0, 'FriendWindow', 'Tabs/Btn_Requests'),
+ (32, 0, 31, 0, '', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '32', 'GuideWindow', 0, '', '');
+INSERT INTO "RefNpcGuide" ("ID", "GuideGroupID", "PreID", "BeginCondition", "BeginConditionValue", "Dialogue") VALUES (1, 31, 0, 'GuideBegin', '31', 'Guide_FriendRequests');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Guide_FriendRequests', 'Players who want to be your friends wait here.');
 INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
