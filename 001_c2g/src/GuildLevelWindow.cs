@@ -356,6 +356,9 @@ public class GuildLevelWindow : BaseWindowWrapper<GuildLevelWindow>
 	{
 		dungeonInfo = GuildDungeonMgr.Instance.GetDungeonInfo(_dungeonID);
 		WindowManager.Instance.OpenAndRecordAllOpen<GuildLevelWindow>(this, BaseWindowWrapper<PlayerResourceBarWindow>.instance);
+		// The levels' states come from the server; each answer (0xa6) shows on the map.
+		GuildDungeonMgr.Instance.Send_QueryGuildLevelInfo(dungeonInfo.dungeonData.BossLevelID);
+		dungeonInfo.dungeonData.NormalLevelIDList.ForEach(GuildDungeonMgr.Instance.Send_QueryGuildLevelInfo);
 	}
 
 #region GuildLevelGroup

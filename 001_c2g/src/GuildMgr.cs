@@ -341,6 +341,8 @@ public class GuildMgr : Singleton<GuildMgr>
         // for guild info again.
         if (guildInfo.sid != 0)
         {
+            // The player's own job (memberInfo) comes with the member list.
+            Send_ReuireMemberList();
             Singleton<GuildDungeonMgr>.Instance.Send_QueryGuildDungeonList();
             Singleton<GuildMercenaryMgr>.Instance.Send_QueryGuildMercenaryList();
             Singleton<GuildDonateMgr>.Instance.Send_QueryBuldingInfo();

@@ -270,6 +270,9 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
 INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
  (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
+CREATE TABLE "RefGuildDungeonLevel" ("ID" INTEGER PRIMARY KEY, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
+INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180);
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
  (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0),
  (5, 'GBType_CopySchool', 2, 1000, 2, 0, 0), (6, 'GBType_ArenaSchool', 2, 1000, 2, 0, 0), (7, 'GBType_WelfareHouse', 2, 1000, 2, 0, 0), (8, 'GBType_Shop', 2, 1000, 2, 0, 0);

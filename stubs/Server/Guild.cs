@@ -1,7 +1,7 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
-// "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship" and "guilddungeon" lines) and the guild requests of opcode 16: list, search,
+// "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
-// mercenaries, buildings, donation, welfare and the dungeon list; and the guild war's state (opcode 10). Changes stay in
+// mercenaries, buildings, donation, welfare, the dungeons and their levels; and the guild war's state (opcode 10). Changes stay in
 // memory only.
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -27,11 +27,23 @@ public partial class World
         public Dictionary<uint, List<int>> mercenaries = new Dictionary<uint, List<int>>();
         // RefGuildDungeon id -> the guild's progress in it (ten-thousandths) and its boss kills
         public Dictionary<int, core.GuildDungeonInfo.data> dungeons = new Dictionary<int, core.GuildDungeonInfo.data>();
+        // level id -> the mobs of the level as the guild's fights left them, since the dungeon opened
+        public Dictionary<int, List<core.GuildLevelMob.data>> levelMobs = new Dictionary<int, List<core.GuildLevelMob.data>>();
+    }
+
+    // A guild dungeon as RefGuildDungeon ships it: what opening it costs the guild, how long it
+    // stays open (seconds), its boss level and its other levels.
+    public class GuildDungeon
+    {
+        public int id, cost, duration, bossLevel;
+        public List<int> levels = new List<int>();
     }
 
     public List<Guild> guilds = new List<Guild>();
-    // The guild dungeons (RefGuildDungeon ids) every guild holds, none open at first.
-    public List<int> guildDungeons = new List<int>();
+    // The guild dungeons every guild holds, none open at first.
+    public List<GuildDungeon> guildDungeons = new List<GuildDungeon>();
+    // level id -> its mobs: RefRefreshMob id and hp.
+    public Dictionary<int, List<int[]>> guildLevelMobs = new Dictionary<int, List<int[]>>();
     // level -> the guild donation that reaching it costs; no line, no such level.
     public Dictionary<int, int> guildLevelCost = new Dictionary<int, int>();
     // building level -> the donation that takes a building to the next level (RefGuildBuildingLevel).
@@ -64,7 +76,14 @@ public partial class World
                 worshipCost[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]) };
                 break;
             case "guilddungeon":
-                guildDungeons.Add(int.Parse(f[1]));
+                guildDungeons.Add(new GuildDungeon { id = int.Parse(f[1]), cost = int.Parse(f[2]), duration = int.Parse(f[3]), bossLevel = int.Parse(f[4]), levels = new List<string>(f[5].Split(',')).ConvertAll(int.Parse) });
+                break;
+            case "guildlevelmob":
+                if (!guildLevelMobs.ContainsKey(int.Parse(f[1])))
+                {
+                    guildLevelMobs[int.Parse(f[1])] = new List<int[]>();
+                }
+                guildLevelMobs[int.Parse(f[1])].Add(new int[] { int.Parse(f[2]), int.Parse(f[3]) });
                 break;
             case "guildbuilding":
                 buildingLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
@@ -188,6 +207,76 @@ public partial class StandInServer
             r.levels.Add(b.Value);
         }
         return r;
+    }
+
+    private World.GuildDungeon DungeonOfLevel(int levelId)
+    {
+        return world.guildDungeons.Find(d => d.bossLevel == levelId || d.levels.Contains(levelId));
+    }
+
+    private static int LevelProgress(List<core.GuildLevelMob.data> mobs)
+    {
+        int cur = 0, max = 0;
+        mobs.ForEach(m => { cur += m.curHp; max += m.maxHp; });
+        return max == 0 ? 0 : (max - cur) * 10000 / max;
+    }
+
+    /// <summary>
+    /// A level is locked while its dungeon is closed, and the boss level until the other levels
+    /// are cleared.
+    /// </summary>
+    private GuildLevelState LevelState(World.Guild g, int levelId)
+    {
+        World.GuildDungeon dungeon = DungeonOfLevel(levelId);
+        core.GuildDungeonInfo.data d;
+        if (g == null || dungeon == null || !g.dungeons.TryGetValue(dungeon.id, out d) || d.expireTime <= System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()
+            || (levelId == dungeon.bossLevel && dungeon.levels.Exists(l => !g.levelMobs.ContainsKey(l) || LevelProgress(g.levelMobs[l]) < 10000)))
+        {
+            return GuildLevelState.Locked;
+        }
+        return GuildLevelState.Free;
+    }
+
+    private void GuildLevel(Connection conn, World.Guild g, int levelId)
+    {
+        c2g.S_UpdateGuildLevel.data r = new c2g.S_UpdateGuildLevel.data { levelId = levelId, state = (int)LevelState(g, levelId) };
+        List<core.GuildLevelMob.data> mobs;
+        if (g != null && g.levelMobs.TryGetValue(levelId, out mobs))
+        {
+            r.mobs.AddRange(mobs);
+            r.progress = LevelProgress(mobs);
+        }
+        Reply(conn, 16, 0xa6, r);
+    }
+
+    /// <summary>
+    /// A president or an elder opens a guild dungeon (again) with the guild's donation: its
+    /// levels start anew with their mobs whole, until it closes.
+    /// </summary>
+    private void RestartGuildDungeon(Connection conn, uint myId, World.Guild mine, int dungeonId)
+    {
+        World.GuildDungeon dungeon = world.guildDungeons.Find(x => x.id == dungeonId);
+        core.GuildDungeonInfo.data d = null;
+        int job;
+        bool ok = dungeon != null && mine != null && mine.members.TryGetValue(myId, out job) && job <= 2 && mine.donate >= dungeon.cost && mine.dungeons.TryGetValue(dungeonId, out d);
+        if (ok)
+        {
+            mine.donate -= dungeon.cost;
+            d.expireTime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + dungeon.duration;
+            d.progress = 0;
+            d.todayRefreshTimes++;
+            List<int> levels = new List<int>(dungeon.levels) { dungeon.bossLevel };
+            foreach (int levelId in levels)
+            {
+                List<int[]> mobs;
+                world.guildLevelMobs.TryGetValue(levelId, out mobs);
+                mine.levelMobs[levelId] = (mobs ?? new List<int[]>()).ConvertAll(m => new core.GuildLevelMob.data { refreshId = m[0], curHp = m[1], maxHp = m[1] });
+            }
+            Reply(conn, 16, 0xa1, new c2g.S_UpdateGuildDungeon.data { guildDungeon = d });
+            GuildInfo(conn, mine);
+            levels.ForEach(levelId => GuildLevel(conn, mine, levelId));
+        }
+        Reply(conn, 16, 0xb0, new c2g.S_RestartGuildDungeon.data { result = ok ? core.ProtoEnum.RestartGuildDungeon.RESTART_DUNGEON_SUCCESS : core.ProtoEnum.RestartGuildDungeon.RESTART_DUNGEON_FAILED });
     }
 
     // The donation each building holds toward its next level, by type from 1.
@@ -643,7 +732,7 @@ public partial class StandInServer
             case 0xa0:
             {
                 c2g.S_QueryGuildDungeonList.data r = new c2g.S_QueryGuildDungeonList.data();
-                foreach (int refId in mine == null ? new List<int>() : world.guildDungeons)
+                foreach (int refId in mine == null ? new List<int>() : world.guildDungeons.ConvertAll(x => x.id))
                 {
                     core.GuildDungeonInfo.data d;
                     if (!mine.dungeons.TryGetValue(refId, out d))
@@ -655,6 +744,23 @@ public partial class StandInServer
                 Reply(conn, 16, 0xa0, r);
                 return true;
             }
+            case 0xa6:
+                GuildLevel(conn, mine, request.GetPacketData<c2g.C_QueryGuildLevelInfo.data>().levelId);
+                return true;
+            case 0xb0:
+                RestartGuildDungeon(conn, myId, mine, request.GetPacketData<c2g.C_RestartGuildDungeon.data>().dungeonId);
+                return true;
+            case 0xb1:
+            {
+                int levelId = request.GetPacketData<c2g.C_EnterGuildLevel.data>().levelId;
+                c2g.S_EnterGuildLevel.data r = new c2g.S_EnterGuildLevel.data { levelId = levelId };
+                r.result = LevelState(mine, levelId) == GuildLevelState.Free ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                Reply(conn, 16, 0xb1, r);
+                return true;
+            }
+            case 0xb2:
+                // Leaving a level's preparation: nothing is held for the player, nothing answers.
+                return true;
         }
         return false;
     }

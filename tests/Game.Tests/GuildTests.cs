@@ -325,4 +325,26 @@ public class GuildJobTests : IDisposable
         Assert.Equal(held - 2, Singleton<ItemMgr>.Instance.GetItemCount(2101));
         Assert.Equal(60, mine.donate);
     }
+
+    [Fact]
+    public void ThePresidentOpensAGuildDungeonWithDonationAndAMemberPreparesForALevel()
+    {
+        World.Guild mine = MyGuild(1, 150);
+        EnterHall(false);
+        ClickBuilding("BD_00");
+        Assert.True(Play.RunUntil(() => Shown("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go")), "no dungeons");
+        Play.Click("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go");
+        Assert.True(Play.RunUntil(() => Shown("GuildLevelWindow/LevelPoint/Level1") && Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).state == GuildLevelState.Locked), "no levels");
+
+        // Opening costs 100 of the guild's donation (RefGuildDungeon).
+        Play.Click("GuildLevelWindow/Btn_Start");
+        Play.Click("OpenFunctionWindow/Btn_Sure");
+        Assert.True(Play.RunUntil(() => Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).state == GuildLevelState.Free), "not open");
+        Assert.Equal(50, mine.donate);
+        Assert.Equal(GuildLevelState.Locked, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state);
+
+        Play.Click("GuildLevelWindow/LevelPoint/Level1");
+        Assert.True(Play.RunUntil(() => Shown("GuildLevelPrepareWindow")), "no preparation");
+        Assert.Equal(3, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[0].Count + Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[1].Count);
+    }
 }
