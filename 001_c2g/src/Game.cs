@@ -38,6 +38,7 @@ public class Game : Singleton<Game>
         Singleton<HonorArenaMgr>.Instance.Init();
         PluginSingleton<LadderArenaMgr>.Instance.Init();
         Singleton<ArenaMgr>.Instance.Init();
+        Singleton<ArenaChestsMgr>.Instance.Init();
         Singleton<ArenaCombatMgr>.Instance.Init();
         Singleton<SkyArenaMgr>.Instance.Init();
         Singleton<OtherPlayerMgr>.Instance.Init();
@@ -93,6 +94,7 @@ public class Game : Singleton<Game>
         Singleton<HonorArenaMgr>.Instance.Clear();
         PluginSingleton<LadderArenaMgr>.Instance.Clear();
         Singleton<ArenaMgr>.Instance.Clear();
+        Singleton<ArenaChestsMgr>.Instance.Clear();
         Singleton<ArenaCombatMgr>.Instance.Clear();
         Singleton<SkyArenaMgr>.Instance.Clear();
         Singleton<OtherPlayerMgr>.Instance.Clear();

@@ -12,7 +12,7 @@ public partial class World
     public class ArenaEntry
     {
         public uint roleId;
-        public int score, rowWin, totalWin, fightsLeft, refreshes, resetCD, boughtFights;
+        public int score, rowWin, totalWin, fightsLeft, refreshes, resetCD, boughtFights, chestScore;
         // The fight begun last, until it is recorded, and the score it moved.
         public long fightId;
         public int fightDelta;
@@ -24,6 +24,10 @@ public partial class World
     public int arenaFights = 5, arenaRefreshes = 3, arenaResetCDPrice = 10, arenaFightPrice = 20;
     // Seconds between two fights; the score a won fight gives and a lost one takes; the gold a won fight gives.
     public int arenaCD = 600, arenaScoreStep = 30, arenaGold = 500;
+    // The chest bar: what a won and a lost fight add, and the score that fills it (RefGeneral's
+    // GuessChestReqScore); the chest's prizes (arenachest|uniformItemId|count), one obtained at random.
+    public int arenaChestWin = 2, arenaChestLose = 1, arenaChestFull = 3;
+    public List<int[]> arenaChestPrizes = new List<int[]>();
     public long nextFightId = 1;
     public List<ArenaEntry> arena = new List<ArenaEntry>();
 
@@ -45,6 +49,9 @@ public partial class World
             case "honor":
                 honorRanking.Add(uint.Parse(f[1]));
                 honorRewards[uint.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "arenachest":
+                arenaChestPrizes.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]) });
                 break;
             case "arenarule":
                 arenaFights = int.Parse(f[1]);
@@ -136,7 +143,7 @@ public partial class StandInServer
         s.fightId = fightId;
         s.fightType = fightType;
         s.result = win ? 0 : 1;
-        s.saveTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        s.saveTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         s.scoreDelta = win ? world.arenaScoreStep : -world.arenaScoreStep;
         s.sideInfo = new core.FightReviewInfo.summarySideInfo();
         s.sideInfo.cid = side.roleId;
@@ -269,7 +276,8 @@ public partial class StandInServer
             }
             case 16:
             {
-                // The fight begun last is recorded once; a won one gives its gold.
+                // The fight begun last is recorded once; a won one gives its gold. The chest bar
+                // grows by the result; once full, the chest game's prizes come first.
                 c2g.C_SaveArenaFightReview.data a = request.GetPacketData<c2g.C_SaveArenaFightReview.data>();
                 c2g.S_SaveArenaFightReview.data r = new c2g.S_SaveArenaFightReview.data();
                 r.fightId = a.fightId;
@@ -279,10 +287,37 @@ public partial class StandInServer
                     r.addScore = me.fightDelta;
                     r.addGold = me.fightDelta > 0 ? world.arenaGold : 0;
                     role.money += r.addGold;
+                    SendMoney(conn, role);
                     r.rank = world.ArenaRanking().IndexOf(me) + 1;
                     me.fightId = 0;
+                    me.chestScore += me.fightDelta > 0 ? world.arenaChestWin : world.arenaChestLose;
+                    r.gcScore = Math.Min(me.chestScore, world.arenaChestFull);
+                    if (me.chestScore >= world.arenaChestFull && world.arenaChestPrizes.Count > 0)
+                    {
+                        me.chestScore = 0;
+                        SendChest(conn, world.arenaChestPrizes, GuessChestReason.ArenaOnce);
+                    }
                 }
                 Reply(conn, 6, 16, r);
+                return true;
+            }
+            case 18:
+            {
+                // A fight's record: the attacker's and the defender's sides as each other's records hold them.
+                c2g.C_ReadArenaFightReview.data a = request.GetPacketData<c2g.C_ReadArenaFightReview.data>();
+                c2g.S_ReadArenaFightReview.data r = new c2g.S_ReadArenaFightReview.data();
+                core.FightReviewInfo.summary challenger = null, defender = null;
+                foreach (World.ArenaEntry e in world.arena)
+                {
+                    challenger = challenger ?? e.reviews.Find(s => s.fightId == a.fightId && s.fightType == 1);
+                    defender = defender ?? e.reviews.Find(s => s.fightId == a.fightId && s.fightType == 0);
+                }
+                r.result = challenger == null || defender == null ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                if (challenger != null && defender != null)
+                {
+                    r.fightReview = new core.FightReviewInfo.data { result = defender.result, challenger = challenger, defender = defender };
+                }
+                Reply(conn, 6, 18, r);
                 return true;
             }
             case 52:
@@ -330,6 +365,7 @@ public partial class StandInServer
                 else
                 {
                     role.crystal -= world.arenaResetCDPrice;
+                    SendMoney(conn, role);
                     me.cdEnd = DateTime.Now;
                     me.resetCD++;
                     r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
@@ -342,6 +378,7 @@ public partial class StandInServer
                 if (role.crystal >= world.arenaFightPrice)
                 {
                     role.crystal -= world.arenaFightPrice;
+                    SendMoney(conn, role);
                     me.fightsLeft = world.arenaFights;
                     me.boughtFights++;
                 }
@@ -349,6 +386,27 @@ public partial class StandInServer
                 return true;
         }
         return false;
+    }
+
+    // The chest game: one prize at random is the player's, the others are shown beside it (6/0x40, a guessed number).
+    private void SendChest(Connection conn, List<int[]> prizes, GuessChestReason reason)
+    {
+        c2g.S_GuessChestAward.data r = new c2g.S_GuessChestAward.data();
+        r.reason = (int)reason;
+        int obtained = random.Next(prizes.Count);
+        for (int i = 0; i < prizes.Count; i++)
+        {
+            core.UniformItem.data item = new core.UniformItem.data { itemID = prizes[i][0], count = prizes[i][1] };
+            if (i == obtained)
+            {
+                r.obtain = item;
+            }
+            else
+            {
+                r.others.Add(item);
+            }
+        }
+        Reply(conn, 6, 0x40, r);
     }
 
     // The honour arena: a player not ranked yet joins at the end; he may challenge the (up to)

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -46,6 +48,131 @@ public class ArenaTests
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Open("MainWindow"));
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
+    // The labels at _label of the rows shown under the list at _grid, in their order.
+    static List<string> Rows(string _grid, string _label)
+    {
+        List<string> rows = new List<string>();
+        Transform grid = Play.Find(_grid).transform;
+        for (int i = 0; i < grid.childCount; i++)
+        {
+            if (grid.GetChild(i).gameObject.activeSelf)
+            {
+                rows.Add(grid.GetChild(i).Find(_label).GetComponent<UILabel>().text);
+            }
+        }
+        return rows;
+    }
+
+    static void OpenArena()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        Play.Click("PvpWindow/Btn_Arena");
+        Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Spt_Opponent1/Lbl_Name") == "Wolfgang"));
+    }
+
+    static void CloseArena()
+    {
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
+    [Fact]
+    public void WhileTheCoolDownRunsItIsResetForCrystalsAndThenTheOpponentsAreDrawnAnew()
+    {
+        Play.LoginToCity();
+        World.ArenaEntry me = Play.Server.world.ArenaOf(2000001);
+        me.cdEnd = DateTime.Now.AddSeconds(600);
+        me.fightsLeft = Math.Max(1, me.fightsLeft);
+        OpenArena();
+        Assert.True(Open("ArenaPrepareWindow/Btn_Reset") && !Open("ArenaPrepareWindow/Btn_Refresh"));
+        World.Role role = Play.Server.world.roles[1001];
+        int crystal = role.crystal, refreshes = me.refreshes;
+
+        Play.Click("ArenaPrepareWindow/Btn_Reset");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("ArenaPrepareWindow/Btn_Refresh")));
+        Assert.Equal(crystal - Play.Server.world.arenaResetCDPrice, role.crystal);
+        Assert.Equal(role.crystal, PlayerInforMgr.Instance.playerInfo.crystal);
+
+        string left = "AnotherBatch " + (Play.Server.world.arenaRefreshes - refreshes - 1) + "/3";
+        Play.Click("ArenaPrepareWindow/Btn_Refresh");
+        Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Btn_Refresh/Lbl_Content") == left));
+        Assert.Equal(refreshes + 1, me.refreshes);
+        CloseArena();
+    }
+
+    [Fact]
+    public void TheRankListShowsTheArenaByScoreAndARecordReplaysItsFight()
+    {
+        // A fight of the demo against Wolfgang, as both records keep it.
+        Play.LoginToCity();
+        World world = Play.Server.world;
+        long fightId = world.nextFightId++, now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        world.ArenaOf(2000001).reviews.Add(new core.FightReviewInfo.summary { fightId = fightId, fightType = 0, saveTime = now, scoreDelta = 30, sideInfo = new core.FightReviewInfo.summarySideInfo { cid = 2000002, name = "Wolfgang" } });
+        world.ArenaOf(2000002).reviews.Add(new core.FightReviewInfo.summary { fightId = fightId, fightType = 1, result = 1, saveTime = now, sideInfo = new core.FightReviewInfo.summarySideInfo { cid = 2000001, name = "Demo" } });
+        OpenArena();
+
+        Play.Click("ArenaPrepareWindow/Btn_Rank");
+        List<string> names = world.ArenaRanking().ConvertAll(e => world.RoleById(e.roleId).name);
+        Assert.True(Play.RunUntil(() => string.Join(",", Rows("ArenaRankWindow/UISv_RankList/Panel/UIGrid", "Lbl_PlayerName")) == string.Join(",", names)));
+        Play.Click("ArenaRankWindow/Btn_Out");
+
+        Play.Click("ArenaPrepareWindow/Btn_Record");
+        string row = "ArenaRecordWindow/UISv_RecordList/Panel/UIGrid/" + (1000000000000000 - now);
+        Assert.True(Play.RunUntil(() => Text(row + "/Lbl_OppoName") == "Wolfgang"));
+        Assert.Equal("+30", Text(row + "/Spt_State/Lbl_Grades"));
+        Play.Click(row + "/Btn_Playback");
+        Assert.True(Play.RunUntil(() => Open("ArenaDamageStatisticsWindow")));
+        Assert.Equal("Demo", Text("ArenaDamageStatisticsWindow/Lbl_Attacker"));
+        Assert.Equal("Wolfgang", Text("ArenaDamageStatisticsWindow/Lbl_Defender"));
+        Input.PressKey(KeyCode.Escape);
+        Play.RunUntil(() => !Open("ArenaDamageStatisticsWindow"));
+        Play.Click("ArenaRecordWindow/Btn_Out");
+        CloseArena();
+    }
+
+    [Fact]
+    public void TheRulesOpenAndTheRewardsListTheGradesAndRanksFromTheTables()
+    {
+        OpenArena();
+        Play.Click("ArenaPrepareWindow/Btn_Rule");
+        Assert.True(Open("ArenaRuleWindow"));
+        Input.PressKey(KeyCode.Escape);
+        Assert.True(Play.RunUntil(() => !Open("ArenaRuleWindow")));
+
+        Play.Click("ArenaPrepareWindow/Btn_Viewreward");
+        string panel = "ArenaRewardRuleWindow/UISv_RankList/Panel/";
+        Assert.Equal(RefReward.GetValue(1302, PrizeType.Gold).ToString(), Text(panel + "UIGrid/" + (10000000 - 2) + "/Lbl_Gold"));
+        Assert.Equal(RefReward.GetValue(1311, PrizeType.Crystal).ToString(), Text(panel + "UIRankGrid/00000001/Lbl_Crystal"));
+        Play.Click("ArenaRewardRuleWindow/Btn_Out");
+        CloseArena();
+    }
+
+    [Fact]
+    public void TheFightThatFillsTheChestBarOpensTheChestGame()
+    {
+        Play.LoginToCity();
+        World.ArenaEntry me = Play.Server.world.ArenaOf(2000001);
+        me.cdEnd = DateTime.Now;
+        me.fightsLeft = Math.Max(1, me.fightsLeft);
+        me.chestScore = Play.Server.world.arenaChestFull - Play.Server.world.arenaChestWin;
+        OpenArena();
+        Play.Click("ArenaPrepareWindow/Spt_Opponent1/Btn_Challenge");
+        Assert.True(Play.RunUntil(() => Open("GuessChestWindow"), 60), string.Join(" | ", Play.TakeErrors()));
+        GuessChestData chest = ArenaChestsMgr.Instance.arenaChest;
+        Assert.Equal(Play.Server.world.arenaChestPrizes.Count - 1, chest.otherRewards.Count);
+        Assert.Contains(Play.Server.world.arenaChestPrizes, p => p[0] == chest.obtainReward.UniformID && p[1] == chest.obtainReward.count);
+        Assert.Equal(0, me.chestScore);
+        GuessChestWindow.Close();
+        BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ArenaPrepareWindow")));
+        CloseArena();
     }
 
     [Fact]
