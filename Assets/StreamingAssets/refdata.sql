@@ -270,6 +270,9 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
 INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
  (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
+CREATE TABLE "RefGuildDungeonLevel" ("ID" INTEGER PRIMARY KEY, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
+INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180);
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
  (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0),
  (5, 'GBType_CopySchool', 2, 1000, 2, 0, 0), (6, 'GBType_ArenaSchool', 2, 1000, 2, 0, 0), (7, 'GBType_WelfareHouse', 2, 1000, 2, 0, 0), (8, 'GBType_Shop', 2, 1000, 2, 0, 0);
@@ -339,6 +342,10 @@ INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qual
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
 INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2', '1000,10'), (1302, '1,2', '3000,30'), (1311, '1,2,4', '8000,200,2'), (1312, '1,2', '5000,100'), (1313, '1', '2000');
+INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
+INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
+INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
