@@ -88,12 +88,13 @@ public class ChannelThirdPlatform : IThirdPlatform
 
     public void setPlatformPayOrderID(string orderID)
     {
-        ChannelSDK.Report("payorder;" + orderID);
+        ChannelSDK.SetOrder(orderID);
     }
 
     public void processPlatformPay(string payMSG)
     {
-        ChannelSDK.Pay(payMSG);
+        // The SDK answers the game as its pay callback does.
+        Singleton<ShopBuyCrystalMgr>.Instance.OnPlatformPay(ChannelSDK.Pay(payMSG));
     }
 
     public void processExitGame()

@@ -20,7 +20,7 @@ public static partial class DefaultOpen
 
     public static void OpenMainWindow() { Open("MainWindow"); }
 
-    public static void OpenRechargeWindow() { Open("RechargeWindow"); }
+    public static void OpenRechargeWindow() { Open("ShopBuyCrystalWindow"); }
 
     public static void OpenFirstBuyWindow() { Open("FirstBuyWindow"); }
 

@@ -29,7 +29,7 @@ public class FirstBuyWindow : BaseWindowWrapper<FirstBuyWindow>
 		btnBuy = uiPrefab.GetChildControl<UIButton>("Btn_Buy");
 		btnClose = uiPrefab.GetChildControl<UIButton>("Btn_Close");
 		EventDelegate.Set(btnBuy.onClick, OnClickBuy);
-		EventDelegate.Set(btnClose.onClick, DoClose);
+		EventDelegate.Set(btnClose.onClick, OnReturn);
 	}
 
 	protected override void OnOpen()
@@ -43,7 +43,7 @@ public class FirstBuyWindow : BaseWindowWrapper<FirstBuyWindow>
 
 	private void OnClickBuy()
 	{
-		DoClose();
+		OnReturn();
 		DefaultOpen.OpenRechargeWindow();
 	}
 }

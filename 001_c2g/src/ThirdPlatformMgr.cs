@@ -108,6 +108,16 @@ public class ThirdPlatformMgr : Singleton<ThirdPlatformMgr>
         platform.processSDKUserCenterForIndex(_index);
     }
 
+    public void setPlatformPayOrderID(string _orderID)
+    {
+        platform.setPlatformPayOrderID(_orderID);
+    }
+
+    public void processPlatformPay(string _payMSG)
+    {
+        platform.processPlatformPay(_payMSG);
+    }
+
     public void processExitGame()
     {
         platform.processExitGame();

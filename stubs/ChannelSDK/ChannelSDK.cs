@@ -1,6 +1,6 @@
 // Stand-in for the channel SDK (the native library behind IThirdPlatform): answers getSDKConfig's
 // numbered commands from sdkconfig.txt (or the file CHANNELSDK_SETTINGS names), signs a player in with this machine's name, logs the
-// reports it is sent, and answers every purchase unpaid.
+// reports it is sent, and answers every purchase unpaid (only a test may set paying).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -82,13 +82,41 @@ public static class ChannelSDK
     {
     }
 
+    // Whether purchases are paid: never, unless a test's own call sets it.
+    public static bool paying;
+
+    // The order the next purchase pays for, and the orders paid for (the game server asks).
+    private static string order;
+    private static readonly HashSet<string> paidOrders = new HashSet<string>();
+
+    public static void SetOrder(string orderID)
+    {
+        order = orderID;
+        Report("payorder;" + orderID);
+    }
+
     /// <summary>
-    /// No purchase is made here: each one comes back unpaid.
+    /// No purchase is made here: each one comes back unpaid, unless a test set paying.
     /// </summary>
     public static bool Pay(string payMSG)
     {
-        Report("pay;" + payMSG + ";unpaid");
-        return false;
+        Report("pay;" + payMSG + (paying ? ";paid" : ";unpaid"));
+        if (paying && order != null)
+        {
+            lock (paidOrders)
+            {
+                paidOrders.Add(order);
+            }
+        }
+        return paying;
+    }
+
+    public static bool IsPaid(string orderID)
+    {
+        lock (paidOrders)
+        {
+            return orderID != null && paidOrders.Contains(orderID);
+        }
     }
 
     public static void Report(string msg)

@@ -46,6 +46,19 @@ public partial class StandInServer
         // Per draw type: what a draw costs and the cards it draws from.
         public Dictionary<int, Pool> pools = new Dictionary<int, Pool>();
 
+        public class CrystalGoods
+        {
+            public int id, price, crystal;
+            public string title;
+        }
+
+        // The crystal goods on sale; the recharge each VIP level needs (by level).
+        public List<CrystalGoods> crystalGoods = new List<CrystalGoods>();
+        public List<int> vipExp = new List<int>();
+        // Per uid: the crystal recharged so far; per order id: the uid and goods it is for.
+        public Dictionary<int, int> recharged = new Dictionary<int, int>();
+        public Dictionary<string, KeyValuePair<int, CrystalGoods>> orders = new Dictionary<string, KeyValuePair<int, CrystalGoods>>();
+
         public List<int> Stock(int _uid, int _storeType)
         {
             List<int> left;
@@ -115,6 +128,12 @@ public partial class StandInServer
                     }
                     case "refresh":
                         w.refreshes[int.Parse(f[1])] = new Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), amount = int.Parse(f[3]) };
+                        break;
+                    case "crystal":
+                        w.crystalGoods.Add(new CrystalGoods { id = int.Parse(f[1]), title = f[2], price = int.Parse(f[3]), crystal = int.Parse(f[4]) });
+                        break;
+                    case "vipexp":
+                        w.vipExp.Add(int.Parse(f[1]));
                         break;
                     case "draw":
                     {
@@ -290,6 +309,39 @@ public partial class StandInServer
     }
 
     /// <summary>
+    /// A paid order (the billing says so, once) gives its crystal, raises the VIP level the
+    /// recharge so far reaches.
+    /// </summary>
+    private void NotifyBuyCrystal(Connection conn, World.Role role, c2g.C_NotifyBuyCrystal.data a)
+    {
+        c2g.S_NotifyBuyCrystalResult.data r = new c2g.S_NotifyBuyCrystalResult.data();
+        KeyValuePair<int, ItemWorld.CrystalGoods> order;
+        r.orderId = a.orderID;
+        r.oldVipLvl = r.vipLvl = role.vipLevel;
+        if (a.orderID == null || !Items.orders.TryGetValue(a.orderID, out order) || order.Key != conn.uid || !ChannelSDK.IsPaid(a.orderID))
+        {
+            r.res = (int)core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        }
+        else
+        {
+            Items.orders.Remove(a.orderID);
+            int total;
+            Items.recharged.TryGetValue(conn.uid, out total);
+            Items.recharged[conn.uid] = total += order.Value.crystal;
+            while (role.vipLevel + 1 < Items.vipExp.Count && Items.vipExp[role.vipLevel + 1] <= total)
+            {
+                role.vipLevel++;
+            }
+            role.crystal += order.Value.crystal;
+            SendMoney(conn, role);
+            r.res = (int)core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+            r.goodsId = order.Value.id;
+            r.vipLvl = role.vipLevel;
+        }
+        Reply(conn, 9, 0x32, r);
+    }
+
+    /// <summary>
     /// True when the request is one of the bag's or the gift code's.
     /// </summary>
     private bool AnswerItems(Connection conn, NetworkPacket request)
@@ -378,6 +430,40 @@ public partial class StandInServer
             case (9 << 16) | 0x18:
                 BuyStoreGoods(conn, role, request.GetPacketData<c2g.C_BuyStoreGoods.data>());
                 return true;
+            case (9 << 16) | 0x30:
+            {
+                c2g.S_CrystalGoodsList.data r = new c2g.S_CrystalGoodsList.data();
+                foreach (ItemWorld.CrystalGoods g in Items.crystalGoods)
+                {
+                    r.list.Add(new core.CrystalGoodsInfo.data { id = g.id, title = g.title, price = g.price });
+                }
+                Reply(conn, 9, 0x30, r);
+                return true;
+            }
+            case (9 << 16) | 0x31:
+            {
+                // An order for goods on sale, which the platform's billing is to pay.
+                int goodsId = request.GetPacketData<c2g.C_RequestBuyCrystal.data>().goodsId;
+                c2g.S_RequestBuyCrystal.data r = new c2g.S_RequestBuyCrystal.data { goodsId = goodsId, uid = conn.uid };
+                ItemWorld.CrystalGoods goods = Items.crystalGoods.Find(g => g.id == goodsId);
+                r.res = (int)(goods == null ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS);
+                if (goods != null)
+                {
+                    r.orderId = conn.uid + "-" + random.Next().ToString("x8");
+                    Items.orders[r.orderId] = new KeyValuePair<int, ItemWorld.CrystalGoods>(conn.uid, goods);
+                }
+                Reply(conn, 9, 0x31, r);
+                return true;
+            }
+            case (9 << 16) | 0x32:
+                NotifyBuyCrystal(conn, role, request.GetPacketData<c2g.C_NotifyBuyCrystal.data>());
+                return true;
+            case (9 << 16) | 0x33:
+            {
+                c2g.S_RequestFirstRecharge.data r = new c2g.S_RequestFirstRecharge.data { firstRecharge = Items.recharged.ContainsKey(conn.uid) ? 1 : 0 };
+                Reply(conn, 9, 0x33, r);
+                return true;
+            }
             case (3 << 16) | 0x20:
                 Reply(conn, 3, 0x20, new c2g.S_DrawRandomCardInfo.data { randomCardInfo = new core.RandomCardInfo.data() });
                 return true;

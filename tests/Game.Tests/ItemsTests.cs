@@ -129,4 +129,35 @@ public class ItemsTests
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow")));
     }
+
+    [Fact]
+    public void ARechargeFromTheFirstBuyOfferIsUnpaidUntilTheBillingIsPaidThenGivesCrystalAndVip()
+    {
+        Play.LoginToCity();
+        int crystal = Demo.crystal, vip = Demo.vipLevel;
+        Assert.False(Singleton<ShopBuyCrystalMgr>.Instance.isFirstBuyCrystal);
+        Play.Click("MainWindow/Btn_FirstBuy");
+        Play.Click("FirstBuyWindow/Btn_Buy");
+        string buy = "ShopBuyCrystalWindow/UISv_Goods/Panel/Grid/2/Btn_Buy";
+        Assert.True(Play.RunUntil(() => Open(buy)));
+        Play.Click(buy);
+        Assert.True(Play.RunUntil(() => Text("ShopBuyCrystalWindow/Lbl_State") == GameMessage.GetLang("RechargeUnpaid")));
+        // An order the billing did not pay is refused by the server, whatever the client says.
+        Singleton<ShopBuyCrystalMgr>.Instance.OnPlatformPay(true);
+        Assert.True(Play.RunUntil(() => Text("ShopBuyCrystalWindow/Lbl_State") == GameMessage.GetLang("RechargeFailed")));
+        Assert.Equal(crystal, Demo.crystal);
+        ChannelSDK.paying = true;
+        Play.Click(buy);
+        Assert.True(Play.RunUntil(() => Open("VIPUpWindow")));
+        ChannelSDK.paying = false;
+        Assert.Equal(crystal + 600, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
+        Assert.Equal(2, Singleton<PlayerInforMgr>.Instance.GetVipInfo().VIPLevel);
+        Assert.True(Singleton<ShopBuyCrystalMgr>.Instance.isFirstBuyCrystal);
+        BaseWindowWrapper<VIPUpWindow>.Close();
+        Assert.True(Play.RunUntil(() => !Open("VIPUpWindow")));
+        Demo.vipLevel = vip;
+        Singleton<PlayerInforMgr>.Instance.playerInfo.vipLevel = RefVIP.GetDataByKey(vip);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("ShopBuyCrystalWindow")));
+    }
 }
