@@ -36,8 +36,12 @@ public partial class World
     public List<int[]> vipGifts = new List<int[]>();
     public HashSet<Tuple<int, int>> vipTaken = new HashSet<Tuple<int, int>>();
 
-    // The rewards for time online, in order (RefOnlineAward id and the seconds online it takes),
-    // and by player (uid) the next one's index and when its time began.
+    // What each uniform item (RefUniformItem id) is: the prize kind and its item id.
+    public Dictionary<int, StandInServer.ItemWorld.Prize> uniforms = new Dictionary<int, StandInServer.ItemWorld.Prize>();
+
+    // The rewards for time online, in order (RefOnlineAward id, the seconds online it takes, and
+    // what it gives: uniform item id and count), and by player (uid) the next one's index and when
+    // its time began.
     public List<int[]> onlineAwards = new List<int[]>();
     public Dictionary<int, int> onlineNext = new Dictionary<int, int>();
     public Dictionary<int, DateTime> onlineSince = new Dictionary<int, DateTime>();
@@ -47,6 +51,9 @@ public partial class World
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
         switch (f[0])
         {
+            case "uniform":
+                uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
+                break;
             case "activity":
                 activities.Add(n[0]);
                 break;
@@ -91,6 +98,21 @@ public partial class StandInServer
     private static core.UniformItem.data Uniform(int _id, int _count)
     {
         return new core.UniformItem.data { itemID = _id, count = _count };
+    }
+
+    /// <summary>
+    /// Gives the player the uniform items (id and count, in pairs) as the world says they are.
+    /// </summary>
+    private void GiveUniforms(Connection conn, params int[] _items)
+    {
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            ItemWorld.Prize prize;
+            if (world.uniforms.TryGetValue(_items[i], out prize))
+            {
+                Give(conn, prize, _items[i + 1]);
+            }
+        }
     }
 
     private int HuntDraws(int _uid)
@@ -236,6 +258,7 @@ public partial class StandInServer
         }
         role.crystal -= price;
         SendMoney(conn, role);
+        GiveUniforms(conn, gift[4], gift[5]);
         world.vipTaken.Add(Tuple.Create(conn.uid, _kind));
         SendVipPanel(conn);
         SendActivityIcon(conn, VipGift);
@@ -298,6 +321,7 @@ public partial class StandInServer
                 {
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     r.aid = world.onlineAwards[next][0];
+                    GiveUniforms(conn, world.onlineAwards[next].Skip(2).ToArray());
                     world.onlineNext[conn.uid] = next + 1;
                     world.onlineSince[conn.uid] = DateTime.UtcNow;
                 }
@@ -316,6 +340,7 @@ public partial class StandInServer
                 bool ok = world.activities.Contains(SignPrize) && world.signTaken.Add(conn.uid);
                 if (ok)
                 {
+                    GiveUniforms(conn, world.signItems);
                     SendSignPanel(conn);
                     SendActivityIcon(conn, SignPrize);
                 }
@@ -353,6 +378,7 @@ public partial class StandInServer
                     {
                         int[] p = world.huntPrizes[random.Next(world.huntPrizes.Count)];
                         r.itemList.Add(Uniform(p[0], p[1]));
+                        GiveUniforms(conn, p);
                     }
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     SendHuntPanel(conn);
@@ -369,6 +395,8 @@ public partial class StandInServer
                 if (world.huntStages.Any(s => s[0] == num) && HuntStage(conn.uid, num) == FetchStatus.Can)
                 {
                     world.huntTaken.Add(Tuple.Create(conn.uid, num));
+                    int[] stage = world.huntStages.Find(x => x[0] == num);
+                    GiveUniforms(conn, stage[1], stage[2]);
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     SendHuntPanel(conn);
                     SendActivityIcon(conn, TreasureHunt);

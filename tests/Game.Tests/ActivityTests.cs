@@ -50,8 +50,12 @@ public class ActivityTests
         OpenPage("ActivitySearch");
         Play.Click("ActivityWindow/Tabs/ActivityLimitGift");
         Assert.Equal(FetchStatus.Can, PluginSingleton<ActivityMgr>.Instance.limitGetInfo.status);
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int gold = player.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
         Play.Click("ActivityWindow/ActivityLimitGift/Btn_Go");
         Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.limitGetInfo.status == FetchStatus.Fetched, 5f));
+        // The gift's items (world.txt's signprize) are the player's.
+        Assert.True(Play.RunUntil(() => player.money == gold + 1000 && Singleton<ItemMgr>.Instance.GetItemCount(2001) == items + 2, 5f));
         Assert.False(Play.Find("ActivityWindow/ActivityLimitGift/Btn_Go").activeSelf);
         Assert.True(Play.Find("ActivityWindow/ActivityLimitGift/Spt_GetDone").activeSelf);
         Play.Click("ActivityWindow/Btn_Close");
