@@ -439,7 +439,7 @@ public class ActivityExchangeGift : ActivitySubWindow
         var _data = _msg.GetPacketData<c2g.S_ExchangeAward.data>();
         // On failure, redrawing brings back the exchange buttons that were disabled when the
         // request was sent.
-        if (_data.ret != GeneralErrorResult.GENERAL_SUCCESS)
+        if (_data.ret != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             Refresh();
             return;

@@ -214,6 +214,65 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		return _rewards.Find(x => x.minRank <= _rank && _rank <= x.maxRank);
 	}
 
+	/// <summary>
+	/// The exchange activity: its dates, each group's offers by group id, and when its offers are
+	/// renewed, as its panel (12/0x80) and refresh time (12/0x83) send them.
+	/// </summary>
+	public ActivityInfo exchangeActivityInfo = new ActivityInfo();
+
+	public Dictionary<int, ExchangeInfo> exchangeInfoTable = new Dictionary<int, ExchangeInfo>();
+
+	private DateTime exchangeRefreshAt = DateTime.Now;
+
+	/// <summary>
+	/// Seconds until the exchange offers are renewed.
+	/// </summary>
+	public int exchangeRefreshRemain
+	{
+		get { return (int)(exchangeRefreshAt - PluginSingleton<VersionMgr>.Instance.Now).TotalSeconds; }
+	}
+
+	public void Send_C0c80_ExchangePanel()
+	{
+		Launch.session.Send(make_C0c80_ExchangePanel.Make());
+	}
+
+	/// <summary>
+	/// Exchanges an offer of a group; the reply is 12/0x81, after the group's new state (12/0x80).
+	/// </summary>
+	public void Send_C0c81_ExchangeAward(int _refid, int _exchangeId)
+	{
+		Launch.session.Send(make_C0c81_ExchangeAward.Make(_refid, _exchangeId));
+	}
+
+	/// <summary>
+	/// Renews a group's offers for crystal; the reply is the panel (12/0x80) and its refresh time (12/0x83).
+	/// </summary>
+	public void Send_C0c82_ExchangeRefresh(int _refid)
+	{
+		Launch.session.Send(make_C0c82_ExchangeRefresh.Make(_refid));
+	}
+
+	private void OnExchangePanel(NetworkPacket _msg)
+	{
+		c2g.S_ExchangePanel.data packetData = _msg.GetPacketData<c2g.S_ExchangePanel.data>();
+		exchangeActivityInfo.beginTime = TimeUtil.FromUTC(packetData.beginTime * 1000L);
+		exchangeActivityInfo.endTime = TimeUtil.FromUTC(packetData.endTime * 1000L);
+		exchangeRefreshAt = PluginSingleton<VersionMgr>.Instance.Now.AddSeconds(packetData.refreshRemain);
+		exchangeInfoTable.Clear();
+		foreach (core.ExchangeRewardInfo.data item in packetData.infos)
+		{
+			ExchangeInfo info = new ExchangeInfo();
+			info.SetData(item);
+			exchangeInfoTable[info.groupId] = info;
+		}
+	}
+
+	private void OnExchangeRefreshTime(NetworkPacket _msg)
+	{
+		exchangeRefreshAt = PluginSingleton<VersionMgr>.Instance.Now.AddSeconds(_msg.GetPacketData<c2g.S_ExchangeRefreshTime.data>().refreshRemain);
+	}
+
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
@@ -222,6 +281,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x70, OnFetchVipAwardPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x95, OnTreasureHuntPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x96, OnQueryTreasureHuntRank, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x80, OnExchangePanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x83, OnExchangeRefreshTime, true);
 	}
 
 	public void Clear()
@@ -232,6 +293,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x70, OnFetchVipAwardPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x95, OnTreasureHuntPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x96, OnQueryTreasureHuntRank);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x80, OnExchangePanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x83, OnExchangeRefreshTime);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();

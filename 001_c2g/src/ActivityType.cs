@@ -22,5 +22,6 @@ public enum ActivityType
 	CrossPromotionActivity,
 	CrossPromotionSendActivity,
 	SignPrize,
-	VipGift
+	VipGift,
+	ExchangeGift
 }

@@ -16,6 +16,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.SearchLevelActivity, typeof(ActivitySearch) },
         { ActivityType.SignPrize, typeof(ActivityLimitGift) },
         { ActivityType.VipGift, typeof(ActivityVipGift) },
+        { ActivityType.ExchangeGift, typeof(ActivityExchangeGift) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

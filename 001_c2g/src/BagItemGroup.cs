@@ -112,6 +112,11 @@ public class BagItemGroup : UIGroup
         Singleton<ItemToolTips>.Instance.SetQuality(itemData.quality);
     }
 
+    public void Clear()
+    {
+        ClearGroup();
+    }
+
     protected override void ClearGroup()
     {
         if (itemSprite != null)

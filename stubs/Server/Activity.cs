@@ -46,11 +46,33 @@ public partial class World
     public Dictionary<int, int> onlineNext = new Dictionary<int, int>();
     public Dictionary<int, DateTime> onlineSince = new Dictionary<int, DateTime>();
 
+    // The exchange (2005): the days it runs, the crystal price of renewing a group's offers, the
+    // hours between renewals and the offers a group shows; each group's exchanges a player may
+    // make; each offer (group, exchange id, what it takes and what it gives: uniform item id and
+    // count, in pairs). By player and group: exchanges made and the offers shown.
+    public int exchangeDays, exchangeRefreshPrice, exchangeRefreshHours, exchangeShown;
+    public Dictionary<int, int> exchangeLimits = new Dictionary<int, int>();
+    public List<Tuple<int, int, int[], int[]>> exchangeOffers = new List<Tuple<int, int, int[], int[]>>();
+    public Dictionary<Tuple<int, int>, int> exchangesMade = new Dictionary<Tuple<int, int>, int>();
+    public Dictionary<Tuple<int, int>, List<int>> exchangesShown = new Dictionary<Tuple<int, int>, List<int>>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
         switch (f[0])
         {
+            case "exchange":
+                exchangeDays = int.Parse(f[1]);
+                exchangeRefreshPrice = int.Parse(f[2]);
+                exchangeRefreshHours = int.Parse(f[3]);
+                exchangeShown = int.Parse(f[4]);
+                break;
+            case "exchangegroup":
+                exchangeLimits[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "exchangeoffer":
+                exchangeOffers.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray(), f[4].Split(',').Select(int.Parse).ToArray()));
+                break;
             case "uniform":
                 uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
                 break;
@@ -92,6 +114,7 @@ public partial class StandInServer
     private const int SevenDays = 2002;
     private const int SignPrize = 2003;
     private const int VipGift = 2004;
+    private const int ExchangeGift = 2005;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -113,6 +136,95 @@ public partial class StandInServer
                 Give(conn, prize, _items[i + 1]);
             }
         }
+    }
+
+    /// <summary>
+    /// Takes the uniform items (id and count, in pairs) from the player when the player holds them
+    /// all; false, taking nothing, when not.
+    /// </summary>
+    private bool TakeUniforms(Connection conn, int[] _items)
+    {
+        World.Role role = RoleOf(conn);
+        Dictionary<int, int> bag = Items.Bag(conn.uid);
+        Func<ItemWorld.Prize, int> held = p => p.type == PrizeType.Gold ? role.money : p.type == PrizeType.Crystal ? role.crystal : bag.ContainsKey(p.id) ? bag[p.id] : 0;
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            ItemWorld.Prize prize;
+            if (!world.uniforms.TryGetValue(_items[i], out prize) || held(prize) < _items[i + 1])
+            {
+                return false;
+            }
+        }
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            ItemWorld.Prize prize = world.uniforms[_items[i]];
+            if (prize.type == PrizeType.Item)
+            {
+                bag[prize.id] -= _items[i + 1];
+                Reply(conn, 8, 0x21, new c2g.S_DelItem.data { itemId = prize.id, count = _items[i + 1] });
+            }
+            else
+            {
+                role.money -= prize.type == PrizeType.Gold ? _items[i + 1] : 0;
+                role.crystal -= prize.type == PrizeType.Crystal ? _items[i + 1] : 0;
+                SendMoney(conn, role);
+            }
+        }
+        return true;
+    }
+
+    private static List<core.UniformItem.data> Uniforms(int[] _items)
+    {
+        List<core.UniformItem.data> list = new List<core.UniformItem.data>();
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            list.Add(Uniform(_items[i], _items[i + 1]));
+        }
+        return list;
+    }
+
+    // The offers of a group that the player is shown, picked at random on first sight and on renewal.
+    private List<int> ExchangesShown(Connection conn, int _group, bool _renew)
+    {
+        Tuple<int, int> key = Tuple.Create(conn.uid, _group);
+        if (_renew || !world.exchangesShown.ContainsKey(key))
+        {
+            world.exchangesShown[key] = world.exchangeOffers.Where(o => o.Item1 == _group).OrderBy(o => random.Next()).Take(world.exchangeShown).Select(o => o.Item2).OrderBy(x => x).ToList();
+        }
+        return world.exchangesShown[key];
+    }
+
+    // Seconds until the exchange offers are renewed: every so many hours since the server started.
+    private int ExchangeRefreshRemain()
+    {
+        int period = world.exchangeRefreshHours * 3600;
+        return period - (int)(DateTimeOffset.UtcNow - started).TotalSeconds % period;
+    }
+
+    private void SendExchangePanel(Connection conn)
+    {
+        c2g.S_ExchangePanel.data r = new c2g.S_ExchangePanel.data
+        {
+            beginTime = started.ToUnixTimeSeconds(),
+            endTime = started.AddDays(world.exchangeDays).ToUnixTimeSeconds(),
+            refreshRemain = ExchangeRefreshRemain(),
+        };
+        foreach (KeyValuePair<int, int> group in world.exchangeLimits)
+        {
+            int made;
+            world.exchangesMade.TryGetValue(Tuple.Create(conn.uid, group.Key), out made);
+            core.ExchangeRewardInfo.data info = new core.ExchangeRewardInfo.data { refid = group.Key, recieved = made, recieveLimit = group.Value };
+            foreach (int id in ExchangesShown(conn, group.Key, false))
+            {
+                Tuple<int, int, int[], int[]> offer = world.exchangeOffers.Find(o => o.Item1 == group.Key && o.Item2 == id);
+                core.ExchangeReward.data reward = new core.ExchangeReward.data { exchangeId = id };
+                reward.conditon.AddRange(Uniforms(offer.Item3));
+                reward.rewards.AddRange(Uniforms(offer.Item4));
+                info.exchangeRewards.Add(reward);
+            }
+            r.infos.Add(info);
+        }
+        Reply(conn, 12, 0x80, r);
     }
 
     private int HuntDraws(int _uid)
@@ -171,7 +283,8 @@ public partial class StandInServer
     {
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
             || (_id == SignPrize && !world.signTaken.Contains(conn.uid))
-            || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can);
+            || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can)
+            || _id == ExchangeGift;
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
 
@@ -311,6 +424,45 @@ public partial class StandInServer
                 }
             }
                 return true;
+            case (12 << 16) | 0x80:
+                SendExchangePanel(conn);
+                return true;
+            case (12 << 16) | 0x81:
+            {
+                // An offer shown to the player, while the group's exchanges last and the player
+                // holds what it takes.
+                c2g.C_ExchangeAward.data a = request.GetPacketData<c2g.C_ExchangeAward.data>();
+                Tuple<int, int> key = Tuple.Create(conn.uid, a.refid);
+                Tuple<int, int, int[], int[]> offer = world.exchangeOffers.Find(o => o.Item1 == a.refid && o.Item2 == a.exchangeid);
+                int made;
+                world.exchangesMade.TryGetValue(key, out made);
+                c2g.S_ExchangeAward.data r = new c2g.S_ExchangeAward.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                if (offer != null && world.exchangeLimits.ContainsKey(a.refid) && made < world.exchangeLimits[a.refid] && ExchangesShown(conn, a.refid, false).Contains(a.exchangeid) && TakeUniforms(conn, offer.Item3))
+                {
+                    world.exchangesMade[key] = made + 1;
+                    GiveUniforms(conn, offer.Item4);
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.exchangereward = new core.ExchangeReward.data { exchangeId = offer.Item2 };
+                    r.exchangereward.conditon.AddRange(Uniforms(offer.Item3));
+                    r.exchangereward.rewards.AddRange(Uniforms(offer.Item4));
+                    SendExchangePanel(conn);
+                }
+                Log("exchange " + a.refid + "/" + a.exchangeid + ": " + r.ret);
+                Reply(conn, 12, 0x81, r);
+                return true;
+            }
+            case (12 << 16) | 0x82:
+            {
+                // New offers for the group, for crystal.
+                int group = request.GetPacketData<c2g.C_ExchangeRefresh.data>().refid;
+                if (world.exchangeLimits.ContainsKey(group) && Spend(conn, role, PrizeType.Crystal, world.exchangeRefreshPrice))
+                {
+                    ExchangesShown(conn, group, true);
+                    SendExchangePanel(conn);
+                }
+                Reply(conn, 12, 0x83, new c2g.S_ExchangeRefreshTime.data { refreshRemain = ExchangeRefreshRemain() });
+                return true;
+            }
             case (12 << 16) | 1:
             {
                 // The next reward for time online, once its time is past; the one after it starts then.

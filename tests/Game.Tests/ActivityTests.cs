@@ -124,4 +124,23 @@ public class ActivityTests
         Play.Click("ActivitySearchRankWindow/Btn_Return");
         Play.Click("ActivityWindow/Btn_Close");
     }
+
+    [Fact]
+    public void ExchangeTakesItsPriceAndGivesItsReward()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityExchangeGift");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.exchangeInfoTable.ContainsKey(1), 5f));
+        ExchangeInfo group = PluginSingleton<ActivityMgr>.Instance.exchangeInfoTable[1];
+        int made = group.recieved, gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        // The first offer (world.txt): 100 gold for one item 2001.
+        Play.Click("ActivityWindow/ActivityExchangeGift/UISv_Reward/Panel/UIGrid/a0000000001/Btn_Exchange");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen, 5f));
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.exchangeInfoTable[1].recieved == made + 1, 5f));
+        Assert.Equal(gold - 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal(items + 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
