@@ -70,6 +70,7 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 	private void S11a1_GuardianList(CrystalNetClient.NetworkPacket _msg)
 	{
 		c2g.S_GuardianList.data data = _msg.GetPacketData<c2g.S_GuardianList.data>();
+		long sid = (curGuardianInfo == null || curGuardianInfo.data == null) ? 0 : curGuardianInfo.data.sid;
 		guardianList.Clear();
 		curGuardianInfo = null;
 		battleGuardianInfo = null;
@@ -80,6 +81,12 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 			GuardianChip chip = new GuardianChip();
 			chip.SetData(data.chipIds[i], data.chipCounts[i], RefUniformItem.GetRef(PrizeType.GuardianChip, data.chipIds[i]));
 			guardianChipList.Add(chip);
+		}
+		// A new list after a change (growing, taming) shows the guardian that was on show.
+		curGuardianInfo = (sid == 0) ? null : GetGuardianInfoBySid(sid);
+		if (curGuardianInfo != null)
+		{
+			WinMsg.SendMsg(WinMsgType.UpdataGuardianInfo, sid);
 		}
 	}
 

@@ -318,12 +318,16 @@ INSERT INTO "RefGuardianLevel" ("Level", "LevelName", "Grade", "StarLevel", "Upg
  (3, '3', 2, 1, 300, 3, 0, 0), (4, '4', 2, 2, 400, 4, 0, 0), (5, '5', 3, 1, 0, 5, 0, 0);
 INSERT INTO "RefGuardianTrainingCrit" ("TrainingType", "BaseExp") VALUES ('Normal', 10), ('Special', 50);
 UPDATE "RefVIP" SET "DailyNormalTrainCount" = 5 + "VIPLevel", "DailySpecialTrainCount" = 2 + "VIPLevel";
-INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '4', '10', 10, 20, 11000);
+INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '8', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '8', '10', 5, 20, 11000),
+ (3, 'Quality_Blue', 2, '8', '15', 5, 30, 12000), (4, 'Quality_Blue', 3, '8', '20', 5, 40, 13000), (5, 'Quality_Blue', 4, '8', '25', 5, 50, 14000),
+ (6, 'Quality_Blue', 5, '8', '30', 5, 60, 15000), (7, 'Quality_Blue', 6, '8', '35', 5, 70, 16000);
 INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, ''), (2, 'Wolf', 'Quality_Blue', 10002, 1, '');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
-INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
+INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '1', '500', 1, 100), (2, 'Quality_Blue', 1, '1', '1000', 1, 200), (3, 'Quality_Blue', 2, '1', '1500', 2, 300);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
 INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
 INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (8, 'Item', 2002, 'Item_2002', 'Item_2002', 0);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2002, 'Item_2002', 'Quality_Green', 'None', 0, 'Normal');

@@ -26,6 +26,8 @@ public partial class StandInServer
         public Dictionary<int, int> guardianLevelExp = new Dictionary<int, int>();
         public Dictionary<int, int> guardianFragments = new Dictionary<int, int>();
         public Dictionary<int, KeyValuePair<int, int>> guardianTrain = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, int[]> guardianGrow = new Dictionary<int, int[]>();
+        public Dictionary<int, int[]> guardianTame = new Dictionary<int, int[]>();
         public Dictionary<int, KeyValuePair<int, int>> washCost = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, int> washLimit = new Dictionary<int, int>();
         public Dictionary<int, List<int>> washTypes = new Dictionary<int, List<int>>();
@@ -142,6 +144,12 @@ public partial class StandInServer
                         break;
                     case "guardianlevel":
                         w.guardianLevelExp[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                    case "guardiangrow":
+                        w.guardianGrow[int.Parse(f[1])] = Ints(f[2]).ToArray();
+                        break;
+                    case "guardiantame":
+                        w.guardianTame[int.Parse(f[1])] = Ints(f[2]).ToArray();
                         break;
                     case "washcost":
                         w.washCost[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
@@ -328,6 +336,22 @@ public partial class StandInServer
             case (0x11 << 16) | 0xa2:
                 TrainGuardian(conn, request.GetPacketData<c2g.C_UpgradeGuardian.data>());
                 return true;
+            case (0x11 << 16) | 0xa5:
+                GrowGuardian(conn, request.GetPacketData<c2g.C_GuardianGrowUp.data>().sId);
+                return true;
+            case (0x11 << 16) | 0xa6:
+            {
+                core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.sid == request.GetPacketData<c2g.C_GuardianTame.data>().sId);
+                int[] tame;
+                World.Role role = RoleOf(conn);
+                if (guardian != null && cardWorld.guardianTame.TryGetValue(guardian.tameLevel, out tame) && guardian.growLevel >= tame[0]
+                    && Spend(conn, role, PrizeType.Gold, tame[1]))
+                {
+                    guardian.tameLevel++;
+                    GuardianList(conn);
+                }
+                return true;
+            }
             case (0x11 << 16) | 0xa3:
             {
                 c2g.C_RenameGuardian.data a = request.GetPacketData<c2g.C_RenameGuardian.data>();
@@ -742,5 +766,28 @@ public partial class StandInServer
             r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
         }
         Reply(conn, 17, 16, r);
+    }
+
+    /// <summary>
+    /// Growing takes the guardian's level, the items and the fragments its grow level's row names;
+    /// the bag loses the items (8/0x21) and the new list follows.
+    /// </summary>
+    private void GrowGuardian(Connection conn, long _sid)
+    {
+        core.GuardianInfo.data guardian = cardWorld.Guardians(conn.uid).Find(x => x.sid == _sid);
+        Dictionary<int, int> bag = Items.Bag(conn.uid), chips;
+        cardWorld.guardianChips.TryGetValue(conn.uid, out chips);
+        int[] grow;
+        int items = 0, fragments = 0;
+        if (guardian == null || chips == null || !cardWorld.guardianGrow.TryGetValue(guardian.growLevel, out grow) || guardian.level < grow[0]
+            || !bag.TryGetValue(grow[1], out items) || items < grow[2] || !chips.TryGetValue(guardian.guardianId, out fragments) || fragments < grow[3])
+        {
+            return;
+        }
+        bag[grow[1]] = items - grow[2];
+        Reply(conn, 8, 0x21, new c2g.S_DelItem.data { itemId = grow[1], count = grow[2] });
+        chips[guardian.guardianId] = fragments - grow[3];
+        guardian.growLevel++;
+        GuardianList(conn);
     }
 }

@@ -255,4 +255,37 @@ public class CardsTests
         Close("EquipDetailWindow");
         Assert.Empty(Play.TakeErrors());
     }
+
+    // The guardian's growth page grows it for items and fragments, and its tame page tames the
+    // grown guardian for gold; the server's new list shows in the window.
+    [Fact]
+    public void AGuardianGrowsAndIsTamed()
+    {
+        Play.LoginToCity();
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.guardianList.Count > 0), "no guardian");
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
+        if (Play.Find("UpgradeGuardianNameWindow").activeSelf)
+        {
+            Play.Click("UpgradeGuardianNameWindow/Btn_Cancel");
+        }
+        // The guardian tab, as the placeholder's tabs are in no toggle group: off, then on.
+        Play.Click("GuardianWindow/Tge_Guardian");
+        Play.Click("GuardianWindow/Tge_Guardian");
+        long sid = PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.data.sid;
+        core.GuardianInfo.data guardian = Play.Server.cardWorld.Guardians(1001).Find(x => x.sid == sid);
+        int items = Singleton<ItemMgr>.Instance.GetItemCount(2002), money = Play.Server.world.roles[1001].money;
+        Play.Click("GuardianWindow/Module_Guardian/Basis/Toggle/Tge_Rebirth");
+        Play.Click("GuardianWindow/Module_Guardian/Growth/Btn_Up");
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.data.growLevel == 1), "not grown");
+        Assert.Equal(1, guardian.growLevel);
+        Assert.Equal(items - 5, Singleton<ItemMgr>.Instance.GetItemCount(2002));
+
+        Play.Click("GuardianWindow/Module_Guardian/Basis/Toggle/Tge_Team");
+        Play.Click("GuardianWindow/Module_Guardian/Tame/Btn_Up");
+        Assert.True(Play.RunUntil(() => Play.Find("GuardianWindow/Module_Guardian/Tame/Lbl_Lv/Lbl_Start").GetComponent<UILabel>().text == "1"), "not tamed");
+        Assert.Equal(1, guardian.tameLevel);
+        Assert.Equal(money - 500, Play.Server.world.roles[1001].money);
+        Play.Click("GuardianWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
