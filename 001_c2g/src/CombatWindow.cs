@@ -38,7 +38,7 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
 
     /// <summary>
     /// The fights that wait for their screen start once it shows them built: the trial's
-    /// count-down, the guild war's battle, the world boss's entrance.
+    /// count-down, the guild war's battle, the world boss's entrance, the mine attack's camera tour.
     /// </summary>
     private IEnumerator StartWhenShown(BaseDungeon _dungeon)
     {
@@ -57,6 +57,10 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
         else if (_dungeon is WorldBossDungeon)
         {
             Send.SendMsg(SendType.BossDungeonStart);
+        }
+        else if (_dungeon is AttackTDDungeon)
+        {
+            ((AttackTDDungeon)_dungeon).StartTourCamera();
         }
     }
 

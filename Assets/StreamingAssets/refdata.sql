@@ -363,6 +363,7 @@ INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "Gro
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
- (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0);
+ (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (70011, 70011, 'Level_70011', 'Level_70011_Intro', 'Level01', '0,0,0', 'pos_100', 0, '', 0, 0, 'Wind', 'None', 0);
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);

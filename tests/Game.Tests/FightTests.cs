@@ -281,6 +281,10 @@ public class FightTests
             TDMineInfo mine = new TDMineInfo { mineId = 1, refTDMine = RefTDMine.GetDataByKey(1) };
             CardTeamData[] towers = { teams.GetTeam(TeamType.TDTower_1), teams.GetTeam(TeamType.TDTower_2), teams.GetTeam(TeamType.TDTower_3) };
             Assert.IsType<DefenseTDDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatTDDefenseDungeon, mine, towers, (int)TDEntranceType.Normal)));
+            // Attacking a mine: its three rows of defenders (here one hero) fall to two heroes.
+            List<CardInfo> cards = Singleton<CardListMgr>.Instance.cardList;
+            List<CardInfo> none = new List<CardInfo>();
+            Assert.IsType<AttackTDDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatTDAttackDungeon, cards.GetRange(0, 2), none, null, cards.GetRange(2, 1), none, none, null, new Dictionary<int, TDDfenceHp>(), (int)TDEntranceType.Normal)));
         }
         finally
         {
