@@ -435,6 +435,18 @@ public partial class StandInServer
                 Reply(conn, 5, 2, r);
                 break;
             }
+            case (2 << 16) | 46:
+            {
+                // Move-out: a password that hands this player's account to the device that moves it in (for a day).
+                c2g.S_AccountMoveOut.data r = new c2g.S_AccountMoveOut.data();
+                r.pwd = random.Next().ToString("x8");
+                r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                r.remain = 86400;
+                world.transfers[r.pwd] = conn.uid;
+                Log("move out " + conn.uid);
+                Reply(conn, 2, 46, r);
+                break;
+            }
             case (0xff << 16) | 0xfe:
                 break;
             default:

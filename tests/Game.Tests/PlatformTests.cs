@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -183,5 +184,34 @@ public class PlatformTests
         });
         Play.Server.world.accounts["jp0001-token"].uid = 1002;
         Play.Server.world.transfers["move1001"] = 1001;
+    }
+
+    // A Japanese build's player detail asks the server for a move-out password for this account;
+    // closing it reminds of the password, and the reminder can show it again.
+    [Fact]
+    public void AMoveOutPasswordIsKeptForThisAccountAndShownAgainFromTheReminder()
+    {
+        SignInToYahoo();
+        AsChannel(ThirdPlatformAccessType.JPForAndroid, () =>
+        {
+            Assert.True(Open("JpGameLoginWindow"));
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0));
+            Play.Click("JpGameLoginWindow/Btn_Login");
+            Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.name == "Wolfgang" && CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading));
+            Assert.True(Open("MainWindow"));
+            Play.Click("MainWindow/Btn_Head");
+            Assert.True(Open("PlayerDetialWindow"));
+
+            Play.Click("PlayerDetialWindow/Btn_UserChange");
+            string pwd = null;
+            Assert.True(Play.RunUntil(() => (pwd = Play.Server.world.transfers.FirstOrDefault(t => t.Value == 1002).Key) != null, 5f));
+            Accept(pwd);
+            Assert.True(Play.RunUntil(() => Play.Find("SystemPromptWindow").activeSelf && Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text.Contains("Keep the password"), 5f));
+            Play.Click("SystemPromptWindow/Grid_Btn/1Button_Cancel");
+            Accept(pwd);
+            Accept("Keep the password");
+            Play.Click("PlayerDetialWindow/Btn_Close");
+            Play.Server.world.transfers.Remove(pwd);
+        });
     }
 }
