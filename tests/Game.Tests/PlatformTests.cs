@@ -212,6 +212,7 @@ public class PlatformTests
             Accept("Keep the password");
             Play.Click("PlayerDetialWindow/Btn_Close");
             Play.Server.world.transfers.Remove(pwd);
+            Play.BackToLogin();
         });
     }
 }
