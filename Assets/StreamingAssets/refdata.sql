@@ -175,7 +175,7 @@ INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", 
 INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, NULL, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
-INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0);
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AccountMoveOut', 'Your move password is {0}. It works for {1}.'), ('AccountOutTip', 'Keep the password: it works for {0}.'), ('CopySuccess', 'Copied.');
 
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",

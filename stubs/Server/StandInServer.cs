@@ -447,6 +447,17 @@ public partial class StandInServer
                 Reply(conn, 2, 46, r);
                 break;
             }
+            case (16 << 16) | 80:
+            {
+                // The app-store rating prompt: each role is asked once.
+                World.Role role = RoleOf(conn);
+                Reply(conn, 16, 80, new c2g.S_AppStoreScoreRequest.data { open = role != null && !role.askedRating });
+                if (role != null)
+                {
+                    role.askedRating = true;
+                }
+                break;
+            }
             case (0xff << 16) | 0xfe:
                 break;
             default:

@@ -16,6 +16,7 @@ public partial class World
         public uint id;
         public string name;
         public int teamLevel, vipLevel, exp, money, crystal, activity;
+        public bool askedRating;
     }
 
     public class Level

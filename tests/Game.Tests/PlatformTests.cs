@@ -215,4 +215,38 @@ public class PlatformTests
             Play.BackToLogin();
         });
     }
+
+    // A Japanese build asks the server whether to show the app-store rating each time MainWindow
+    // opens: the first time it shows, its good button opens the store, and it is not shown again.
+    [Fact]
+    public void TheRatingPromptShowsOnceAndItsGoodButtonOpensTheStore()
+    {
+        SignInToYahoo();
+        string opened = null;
+        Application.LogCallback onLog = (text, stack, type) => { if (text.StartsWith("OpenURL: ")) opened = text.Substring(9); };
+        Application.logMessageReceived += onLog;
+        Play.Server.world.roles[1002].askedRating = false;
+        AsChannel(ThirdPlatformAccessType.JPForAndroid, () =>
+        {
+            Assert.True(Open("JpGameLoginWindow"));
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0));
+            Play.Click("JpGameLoginWindow/Btn_Login");
+            Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.name == "Wolfgang" && CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading));
+            for (int open = 0; open < 2; open++)
+            {
+                BaseWindowWrapper<MainWindow>.Close();
+                DefaultOpen.OpenMainWindow();
+                Assert.Equal(open == 0, Play.RunUntil(() => Play.Find("AppStoreScoreWindow") != null && Play.Find("AppStoreScoreWindow").activeSelf, 2f));
+                if (open == 0)
+                {
+                    Play.Click("AppStoreScoreWindow/Btn_Good");
+                    Assert.Equal(GameMessage.GetLang("androidUrl"), opened);
+                    Play.Click("AppStoreScoreWindow/Btn_Close");
+                    Assert.True(Play.RunUntil(() => !Play.Find("AppStoreScoreWindow").activeSelf, 2f));
+                }
+            }
+            Play.BackToLogin();
+        });
+        Application.logMessageReceived -= onLog;
+    }
 }
