@@ -57,6 +57,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 37, OnTeamLevelChange, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 7, OnNameChange, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 8, OnIconChange, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3, OnMoneyChange, true);
     }
 
@@ -65,6 +66,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 37, OnTeamLevelChange);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 7, OnNameChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 8, OnIconChange);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3, OnMoneyChange);
         playerInfo = new PlayerInfo();
         upgradeData = new c2g.S_TeamLevelChange.data();
@@ -304,6 +306,18 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         if (changePlayerNameEvent != null)
         {
             changePlayerNameEvent(playerInfo.name);
+        }
+    }
+
+    /// <summary>
+    /// The player's new head, a card's id (2/8, a guessed number); the windows showing it are told.
+    /// </summary>
+    private void OnIconChange(NetworkPacket _msg)
+    {
+        playerInfo.iconId = _msg.GetPacketData<c2g.S_PlayerIconChange.data>().icon;
+        if (changePlayerIconEvent != null)
+        {
+            changePlayerIconEvent(playerInfo.iconId);
         }
     }
 

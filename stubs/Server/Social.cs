@@ -34,6 +34,8 @@ public partial class StandInServer
         public List<(long, core.AchieveInfo.data)> achieves = new List<(long, core.AchieveInfo.data)>();
         public List<(long, core.AchievementPrize.data)> prizes = new List<(long, core.AchievementPrize.data)>();
         public Dictionary<long, int> renames = new Dictionary<long, int>();
+        public Dictionary<long, int> iconChanges = new Dictionary<long, int>();
+        public List<(long, core.PlayerIcon.data)> icons = new List<(long, core.PlayerIcon.data)>();
         public Dictionary<long, c2g.C_SaveClientGuide.data> guides = new Dictionary<long, c2g.C_SaveClientGuide.data>();
         public int friendLimit = 50, giftEnergy = 2, worldChatFree = 10;
 
@@ -102,6 +104,9 @@ public partial class StandInServer
                             m.itemCountList.AddRange(f[8].Split(',').Select(int.Parse));
                         }
                         w.mails.Add(new Mail { owner = long.Parse(f[1]), data = m });
+                        break;
+                    case "icon":
+                        w.icons.Add((long.Parse(f[1]), new core.PlayerIcon.data { type = int.Parse(f[2]), rid = int.Parse(f[3]) }));
                         break;
                     case "rank":
                         w.rankScores[(int.Parse(f[1]), long.Parse(f[2]))] = long.Parse(f[3]);
@@ -194,6 +199,17 @@ public partial class StandInServer
         int used;
         Social.worldChatsToday.TryGetValue(_self, out used);
         return Math.Max(0, Social.worldChatFree - used);
+    }
+
+    /// <summary>
+    /// On entering the game: the heads the player owns.
+    /// </summary>
+    private void SocialEnter(Connection conn)
+    {
+        long self = Me(conn).cid;
+        c2g.S_PlayerIconList.data r = new c2g.S_PlayerIconList.data();
+        r.pilst.AddRange(Social.icons.Where(i => i.Item1 == self).Select(i => i.Item2));
+        Reply(conn, 11, 5, r);
     }
 
     private bool AnswerSocial(Connection conn, NetworkPacket request)
@@ -345,6 +361,29 @@ public partial class StandInServer
                 Reply(conn, 11, 3, r);
                 return true;
             }
+            case (11 << 16) | 2:
+            {
+                // Only a head the player owns is taken; the player's new head follows (2/8, a guessed number).
+                int rid = request.GetPacketData<c2g.C_ChangePlayerIcon.data>().refCardID;
+                c2g.S_ChangePlayerIcon.data r = new c2g.S_ChangePlayerIcon.data();
+                r.ret = Social.icons.Any(i => i.Item1 == self && i.Item2.rid == rid) ? core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING : core.ProtoEnum.SettingResult.ERR_INVALID_PARAM;
+                if (r.ret == core.ProtoEnum.SettingResult.ERR_SUCCESS_SETTING)
+                {
+                    Me(conn).icon = rid;
+                    int count;
+                    Social.iconChanges.TryGetValue(self, out count);
+                    Social.iconChanges[self] = count + 1;
+                    r.newSetting = new core.SettingEntry.data { type = (int)core.ProtoEnum.Setting.HEADER, value = count + 1 };
+                    Reply(conn, 2, 8, new c2g.S_PlayerIconChange.data { icon = rid });
+                }
+                Reply(conn, 11, 2, r);
+                return true;
+            }
+            case (1 << 16) | 0x52:
+                // The player leaves the game server; he enters again after logging in.
+                Reply(conn, 1, 0x52, new c2g.S_Logout.data());
+                conn.uid = 0;
+                return true;
             case (2 << 16) | 0x49:
             {
                 c2g.S_LoadAchieveList.data r = new c2g.S_LoadAchieveList.data();

@@ -328,6 +328,7 @@ public partial class StandInServer
                 {
                     SendDBConsts(conn);
                     ActivityEnter(conn);
+                    SocialEnter(conn);
                 }
                 List<core.SettingEntry.data> settings;
                 if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))

@@ -172,4 +172,29 @@ public class SocialTests : System.IDisposable
         Play.Click("PlayerDetialWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void TheHeadIsChangedToAnOwnedCardsHead()
+    {
+        Play.Click("MainWindow/Btn_Head");
+        Play.Click("PlayerDetialWindow/Btn_ChangeHeadPic");
+        Play.Click("PlayerChangeHeadPicWindow/UISv_Icon/Panel/UIGrid/Icon_10002/Btn_Select");
+        Assert.True(Play.RunUntil(() => Play.Find("PlayerDetialWindow/HeadPicture").GetComponent<UISprite>().spriteName == "Hero_10002"));
+        Assert.Equal(10002, Singleton<PlayerInforMgr>.Instance.playerInfo.iconId);
+        Assert.False(Play.Find("PlayerChangeHeadPicWindow").activeSelf);
+        Play.Click("PlayerDetialWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void ZLogoutLeadsBackToTheLoginAfterTheConfirmation()
+    {
+        Play.Click("MainWindow/Btn_Head");
+        Play.Click("PlayerDetialWindow/Btn_Logout");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Singleton<StageMgr>.Instance.GameScene == GameStage.Login && !Singleton<StageMgr>.Instance.isLoading && Play.Find("GameLoginWindow/Btn_Login") != null));
+        Assert.Equal(0u, Singleton<PlayerInforMgr>.Instance.playerInfo.id);
+        Assert.Empty(Play.TakeErrors());
+        Play.LoginToCity();
+    }
 }
