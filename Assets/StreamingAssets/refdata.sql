@@ -340,3 +340,7 @@ INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qual
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
 INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('WorldBossInspiringDamagePercent', 500);
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2', '1000,10'), (1302, '1,2', '3000,30'), (1311, '1,2,4', '8000,200,2'), (1312, '1,2', '5000,100'), (1313, '1', '2000');
+INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
+INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
+INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
