@@ -36,6 +36,7 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(6, 2, OnBeginArenaFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(6, 16, OnSaveArenaFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 9, OnBeginArenacostFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 4, OnSaveArenacostFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 163, OnSearchLadderOpponent, true);
 	}
 
@@ -44,6 +45,7 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(6, 2, OnBeginArenaFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(6, 16, OnSaveArenaFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 9, OnBeginArenacostFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 4, OnSaveArenacostFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 163, OnSearchLadderOpponent);
 		fightID = 0;
 		winnerCid = 0;
@@ -122,6 +124,16 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		}
 	}
 
+	private void OnSaveArenacostFight(NetworkPacket _msg)
+	{
+		c2g.S_SaveArenacostFightReview.data data = _msg.GetPacketData<c2g.S_SaveArenacostFightReview.data>();
+		// A lost fight has its result screen already (CostArenaDungeon).
+		if (data.success && Winner == FightGroupType.Attacker)
+		{
+			BaseWindowWrapper<ArenaResultWindow>.instance.OpenCostArenaResultWindow(data.addScore, data.addGold, data.addExp, data.gcScore);
+		}
+	}
+
 	private void OnBeginArenacostFight(NetworkPacket _msg)
 	{
 		c2g.S_BeginArenacostFight.data data = _msg.GetPacketData<c2g.S_BeginArenacostFight.data>();
@@ -130,6 +142,8 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 			GameMessage.ShowMessage(data.res.ToString());
 			return;
 		}
+		// The result screen goes back to the windows recorded under CombatWindow, as for the world boss.
+		WindowManager.Instance.OpenAndRecordAllOpen<CombatWindow>();
 		BeginFight(data.fightId, data.winnerCid, data.defenderCid, Singleton<CardTeamMgr>.Instance.costArenaTeam, Singleton<CostArenaMgr>.Instance.playerArenaInfo, TeamType.CostArena, SendType.CreatCostArena);
 	}
 

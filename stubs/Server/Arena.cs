@@ -1,6 +1,7 @@
 // Part of the server stand-in: the normal arena of its world (world.txt "arena" lines) and the
 // arena requests of opcode 6: the player's standing, the opponents, the rank lists, the fight
-// records and the bought cool-down resets and fights; the honour arena (world.txt "honor" lines)
+// records and the bought cool-down resets and fights; the cost arena ("costarena" lines, opcode
+// 33), whose messages are the normal arena's twins on the wire; the honour arena (world.txt "honor" lines)
 // and its requests of opcode 23: the standing with the players to challenge, the records and the
 // rank rewards. Changes stay in memory only.
 using System;
@@ -30,6 +31,9 @@ public partial class World
     public List<int[]> arenaChestPrizes = new List<int[]>();
     public long nextFightId = 1;
     public List<ArenaEntry> arena = new List<ArenaEntry>();
+    public List<ArenaEntry> costArena = new List<ArenaEntry>();
+    // The cost arena's limits on the cards a team takes, its banned and its required cards.
+    public c2g.S_ArenaCostActivityPanel.data costRules = new c2g.S_ArenaCostActivityPanel.data();
 
     // The honour arena's players, first place first; the rank rewards each has not taken yet.
     public List<uint> honorRanking = new List<uint>();
@@ -37,7 +41,8 @@ public partial class World
     // The honour arena's fights a day, and the rank reward of first place (each place below gets one less).
     public int honorFights = 5, honorFirstReward = 50;
 
-    // arena|roleId|score|rowWin|totalWin ; arenarule|fights|refreshes|cd reset price|fight price ;
+    // arena|roleId|score|rowWin|totalWin (costarena the same) ; costrule|starLimit|levelLimit|multipleNum|
+    // equipLevelLimit|banned card ids|required card ids (comma-separated) ; arenarule|fights|refreshes|cd reset price|fight price ;
     // honor|roleId|rank rewards not taken, in the order of the ranking
     private void LoadArena(string[] f)
     {
@@ -45,6 +50,17 @@ public partial class World
         {
             case "arena":
                 arena.Add(new ArenaEntry { roleId = uint.Parse(f[1]), score = int.Parse(f[2]), rowWin = int.Parse(f[3]), totalWin = int.Parse(f[4]), fightsLeft = arenaFights });
+                break;
+            case "costarena":
+                costArena.Add(new ArenaEntry { roleId = uint.Parse(f[1]), score = int.Parse(f[2]), rowWin = int.Parse(f[3]), totalWin = int.Parse(f[4]), fightsLeft = arenaFights });
+                break;
+            case "costrule":
+                costRules.starLimit = int.Parse(f[1]);
+                costRules.levelLimit = int.Parse(f[2]);
+                costRules.multipleNum = int.Parse(f[3]);
+                costRules.equipLevelLimit = int.Parse(f[4]);
+                costRules.banHeros.AddRange(Array.ConvertAll(f[5].Split(',', StringSplitOptions.RemoveEmptyEntries), int.Parse));
+                costRules.multipleCard.AddRange(Array.ConvertAll(f[6].Split(',', StringSplitOptions.RemoveEmptyEntries), int.Parse));
                 break;
             case "honor":
                 honorRanking.Add(uint.Parse(f[1]));
@@ -65,23 +81,24 @@ public partial class World
     /// <summary>
     /// A player first seen in the arena starts with the least score and the day's fights.
     /// </summary>
-    public ArenaEntry ArenaOf(uint roleId)
+    public ArenaEntry ArenaOf(uint roleId, List<ArenaEntry> players = null)
     {
-        ArenaEntry e = arena.Find(a => a.roleId == roleId);
+        players = players ?? arena;
+        ArenaEntry e = players.Find(a => a.roleId == roleId);
         if (e == null)
         {
             e = new ArenaEntry { roleId = roleId, score = 1000, fightsLeft = arenaFights };
-            arena.Add(e);
+            players.Add(e);
         }
         return e;
     }
 
     /// <summary>
-    /// The arena players, highest score first.
+    /// The players of the arena (the normal one unless told), highest score first.
     /// </summary>
-    public List<ArenaEntry> ArenaRanking()
+    public List<ArenaEntry> ArenaRanking(List<ArenaEntry> players = null)
     {
-        List<ArenaEntry> list = new List<ArenaEntry>(arena);
+        List<ArenaEntry> list = new List<ArenaEntry>(players ?? arena);
         list.Sort((a, b) => b.score.CompareTo(a.score));
         return list;
     }
@@ -153,15 +170,15 @@ public partial class StandInServer
         return s;
     }
 
-    private void ReplyArenaInfo(Connection conn, World.Role role)
+    private void ReplyArenaInfo(Connection conn, World.Role role, List<World.ArenaEntry> players, int opcode)
     {
-        World.ArenaEntry e = world.ArenaOf(role.id);
+        World.ArenaEntry e = world.ArenaOf(role.id, players);
         World.Guild guild = world.GuildOf(role.id);
         c2g.S_QueryPlayerArenaInfo.data r = new c2g.S_QueryPlayerArenaInfo.data();
         r.cId = role.id;
         r.guildName = guild == null ? "" : guild.name;
         r.score = e.score;
-        r.ranking = world.ArenaRanking().IndexOf(e) + 1;
+        r.ranking = world.ArenaRanking(players).IndexOf(e) + 1;
         r.rowWin = e.rowWin;
         r.totalWin = e.totalWin;
         r.cdtime = Math.Max(0, (long)(e.cdEnd - DateTime.Now).TotalSeconds);
@@ -169,8 +186,14 @@ public partial class StandInServer
         r.todayFightCount = e.fightsLeft;
         r.todayResetFightCountTimes = e.boughtFights;
         r.resetCDTimes = e.resetCD;
-        Reply(conn, 6, 1, r);
+        Reply(conn, opcode, 1, r);
     }
+
+    // The cost arena's subcodes (opcode 33) as the normal arena's (opcode 6).
+    private static readonly Dictionary<int, int> CostArenaCodes = new Dictionary<int, int>
+    {
+        { 1, 1 }, { 2, 5 }, { 3, 6 }, { 4, 16 }, { 5, 17 }, { 6, 18 }, { 8, 33 }, { 9, 2 }, { 10, 34 }, { 11, 35 },
+    };
 
     private bool Arena(Connection conn, NetworkPacket request)
     {
@@ -183,34 +206,53 @@ public partial class StandInServer
         {
             return HonorArena(conn, request, role);
         }
-        if (request.Opcode != 6)
+        int op = request.Opcode, code = request.Subcode;
+        List<World.ArenaEntry> players = world.arena;
+        TeamType teamType = TeamType.Arena;
+        // The cost arena's rules, when asked and with its standing.
+        if (op == 33 && (code == 18 || code == 1))
+        {
+            Reply(conn, 33, 18, world.costRules);
+        }
+        if (op == 33 && code == 18)
+        {
+            return true;
+        }
+        if (op == 33 && CostArenaCodes.TryGetValue(code, out code))
+        {
+            players = world.costArena;
+            teamType = TeamType.CostArena;
+        }
+        else if (op != 6)
         {
             return false;
         }
-        World.ArenaEntry me = world.ArenaOf(role.id);
-        switch (request.Subcode)
+        // The reply goes back on the request's own subcode.
+        int sub = request.Subcode;
+        World.ArenaEntry me = world.ArenaOf(role.id, players);
+        switch (code)
         {
             case 1:
-                ReplyArenaInfo(conn, role);
+                ReplyArenaInfo(conn, role, players, op);
                 return true;
             case 5:
             case 6:
             {
                 // 5 is the whole list, 6 the list of this server; the stand-in has one server.
                 c2g.S_QueryArenaRankingList.data r = new c2g.S_QueryArenaRankingList.data();
-                List<World.ArenaEntry> ranking = world.ArenaRanking();
+                List<World.ArenaEntry> ranking = world.ArenaRanking(players);
                 for (int i = 0; i < ranking.Count; i++)
                 {
                     r.current.Add(ArenaRankInfo(ranking[i], i + 1));
                 }
-                Reply(conn, 6, request.Subcode, r);
+                Reply(conn, op, sub, r);
                 return true;
             }
             case 17:
             {
                 c2g.S_QueryArenaFightReviewList.data r = new c2g.S_QueryArenaFightReviewList.data();
                 r.reviews.AddRange(me.reviews);
-                Reply(conn, 6, 17, r);
+                Reply(conn, op, sub, r);
                 return true;
             }
             case 33:
@@ -224,7 +266,7 @@ public partial class StandInServer
                 }
                 c2g.S_RefreshArenaDefenders.data r = new c2g.S_RefreshArenaDefenders.data();
                 r.refreshCount = me.refreshes;
-                List<World.ArenaEntry> ranking = world.ArenaRanking();
+                List<World.ArenaEntry> ranking = world.ArenaRanking(players);
                 List<World.ArenaEntry> others = ranking.FindAll(o => o != me);
                 others.Sort((x, y) => Math.Abs(x.score - me.score).CompareTo(Math.Abs(y.score - me.score)));
                 int skip = others.Count > 3 ? me.refreshes % (others.Count - 2) : 0;
@@ -232,7 +274,7 @@ public partial class StandInServer
                 {
                     r.defenders.Add(ArenaRankInfo(others[i], ranking.IndexOf(others[i]) + 1));
                 }
-                Reply(conn, 6, 33, r);
+                Reply(conn, op, sub, r);
                 return true;
             }
             case 2:
@@ -241,16 +283,16 @@ public partial class StandInServer
                 // tie. Both sides' scores, wins and records change at once.
                 c2g.C_BeginArenaFight.data a = request.GetPacketData<c2g.C_BeginArenaFight.data>();
                 c2g.S_BeginArenaFight.data r = new c2g.S_BeginArenaFight.data();
-                World.ArenaEntry defender = world.arena.Find(o => o.roleId == a.defenderCid && o != me);
+                World.ArenaEntry defender = players.Find(o => o.roleId == a.defenderCid && o != me);
                 r.defenderCid = (int)a.defenderCid;
                 if (defender == null || me.fightsLeft <= 0 || me.cdEnd > DateTime.Now)
                 {
                     r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
-                    Reply(conn, 6, 2, r);
+                    Reply(conn, op, sub, r);
                     return true;
                 }
                 World.Role other = world.RoleById(defender.roleId);
-                bool win = TeamLevels(conn.uid, TeamType.Arena) >= TeamLevels(UidOf(other), TeamType.Arena);
+                bool win = TeamLevels(conn.uid, teamType) >= TeamLevels(UidOf(other), teamType);
                 World.ArenaEntry winner = win ? me : defender, loser = win ? defender : me;
                 int before = me.score;
                 winner.score += world.arenaScoreStep;
@@ -270,8 +312,8 @@ public partial class StandInServer
                 me.reviews.Add(Review(r.fightId, 0, win, defender, other));
                 defender.reviews.Add(Review(r.fightId, 1, !win, me, role));
                 Log("arena fight " + role.id + " against " + defender.roleId + ": " + (win ? "won" : "lost"));
-                Reply(conn, 6, 2, r);
-                ReplyArenaInfo(conn, role);
+                Reply(conn, op, sub, r);
+                ReplyArenaInfo(conn, role, players, op);
                 return true;
             }
             case 16:
@@ -288,7 +330,7 @@ public partial class StandInServer
                     r.addGold = me.fightDelta > 0 ? world.arenaGold : 0;
                     role.money += r.addGold;
                     SendMoney(conn, role);
-                    r.rank = world.ArenaRanking().IndexOf(me) + 1;
+                    r.rank = world.ArenaRanking(players).IndexOf(me) + 1;
                     me.fightId = 0;
                     me.chestScore += me.fightDelta > 0 ? world.arenaChestWin : world.arenaChestLose;
                     r.gcScore = Math.Min(me.chestScore, world.arenaChestFull);
@@ -298,7 +340,7 @@ public partial class StandInServer
                         SendChest(conn, world.arenaChestPrizes, GuessChestReason.ArenaOnce);
                     }
                 }
-                Reply(conn, 6, 16, r);
+                Reply(conn, op, sub, r);
                 return true;
             }
             case 18:
@@ -307,7 +349,7 @@ public partial class StandInServer
                 c2g.C_ReadArenaFightReview.data a = request.GetPacketData<c2g.C_ReadArenaFightReview.data>();
                 c2g.S_ReadArenaFightReview.data r = new c2g.S_ReadArenaFightReview.data();
                 core.FightReviewInfo.summary challenger = null, defender = null;
-                foreach (World.ArenaEntry e in world.arena)
+                foreach (World.ArenaEntry e in players)
                 {
                     challenger = challenger ?? e.reviews.Find(s => s.fightId == a.fightId && s.fightType == 1);
                     defender = defender ?? e.reviews.Find(s => s.fightId == a.fightId && s.fightType == 0);
@@ -317,7 +359,7 @@ public partial class StandInServer
                 {
                     r.fightReview = new core.FightReviewInfo.data { result = defender.result, challenger = challenger, defender = defender };
                 }
-                Reply(conn, 6, 18, r);
+                Reply(conn, op, sub, r);
                 return true;
             }
             case 52:
@@ -358,31 +400,24 @@ public partial class StandInServer
             case 34:
             {
                 c2g.S_ResetArenaFightCooldown.data r = new c2g.S_ResetArenaFightCooldown.data();
-                if (role.crystal < world.arenaResetCDPrice)
+                r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                if (Spend(conn, role, PrizeType.Crystal, world.arenaResetCDPrice))
                 {
-                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
-                }
-                else
-                {
-                    role.crystal -= world.arenaResetCDPrice;
-                    SendMoney(conn, role);
                     me.cdEnd = DateTime.Now;
                     me.resetCD++;
                     r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                 }
-                Reply(conn, 6, 34, r);
-                ReplyArenaInfo(conn, role);
+                Reply(conn, op, sub, r);
+                ReplyArenaInfo(conn, role, players, op);
                 return true;
             }
             case 35:
-                if (role.crystal >= world.arenaFightPrice)
+                if (Spend(conn, role, PrizeType.Crystal, world.arenaFightPrice))
                 {
-                    role.crystal -= world.arenaFightPrice;
-                    SendMoney(conn, role);
                     me.fightsLeft = world.arenaFights;
                     me.boughtFights++;
                 }
-                ReplyArenaInfo(conn, role);
+                ReplyArenaInfo(conn, role, players, op);
                 return true;
         }
         return false;

@@ -15,6 +15,21 @@ public class ArenaTests
         return go == null ? null : go.GetComponent<UILabel>().text;
     }
 
+    // The windows open now, to tell where a test went instead.
+    static string OpenWindows()
+    {
+        List<string> open = new List<string>();
+        Transform root = WindowManager.uiRoot.transform;
+        for (int i = 0; i < root.childCount; i++)
+        {
+            if (root.GetChild(i).gameObject.activeSelf)
+            {
+                open.Add(root.GetChild(i).name);
+            }
+        }
+        return string.Join(",", open);
+    }
+
     static bool Open(string window)
     {
         GameObject go = Play.Find(window);
@@ -27,6 +42,7 @@ public class ArenaTests
         Play.LoginToCity();
         Play.TakeErrors();
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        Play.Click("ArenaSelectWindow/Btn_Arena");
         Play.Click("PvpWindow/Btn_Arena");
         Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Spt_Opponent1/Lbl_Name") == "Wolfgang"));
         World.ArenaEntry me = Play.Server.world.ArenaOf(2000001);
@@ -46,7 +62,8 @@ public class ArenaTests
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ArenaPrepareWindow")));
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Assert.True(Open("MainWindow"));
+        Play.Click("ArenaSelectWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
@@ -70,6 +87,7 @@ public class ArenaTests
         Play.LoginToCity();
         Play.TakeErrors();
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        Play.Click("ArenaSelectWindow/Btn_Arena");
         Play.Click("PvpWindow/Btn_Arena");
         Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Spt_Opponent1/Lbl_Name") == "Wolfgang"));
     }
@@ -78,7 +96,8 @@ public class ArenaTests
     {
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Assert.True(Open("MainWindow"));
+        Play.Click("ArenaSelectWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
@@ -173,6 +192,47 @@ public class ArenaTests
         BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ArenaPrepareWindow")));
         CloseArena();
+    }
+
+    [Fact]
+    public void TheCostArenaShowsItsBannedHeroesAndAChallengeCountsInItsOwnStandingOnly()
+    {
+        Play.LoginToCity();
+        World world = Play.Server.world;
+        World.ArenaEntry me = world.ArenaOf(2000001, world.costArena), arena = world.ArenaOf(2000001);
+        me.cdEnd = DateTime.Now;
+        me.fightsLeft = Math.Max(1, me.fightsLeft);
+        int fights = me.fightsLeft, arenaScore = arena.score, arenaFights = arena.fightsLeft;
+        // The team the player set for the cost arena: the required hero, in no other team.
+        c2g.S_GetCardTeam.data team = Play.Server.cardWorld.Team(1001, (int)TeamType.CostArena);
+        if (team.battleCards.Count == 0)
+        {
+            team.battleCards.Add(2);
+        }
+        Play.TakeErrors();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        DateTime opened = DateTime.Now;
+        Play.Click("ArenaSelectWindow/Btn_CostArena");
+        Assert.True(Play.RunUntil(() => Text("CostArenaPrepareWindow/Spt_Opponent1/Lbl_Name") == "Wolfgang"), OpenWindows());
+
+        Play.Click("CostArenaPrepareWindow/Btn_HeroBan");
+        Assert.Equal(world.costRules.banHeros, CostArenaMgr.Instance.heroBanShowList.ConvertAll(c => c.ID));
+        Assert.True(Open("CostArenaHeroBanWindow/UISv_HeroBan/Panel") && !Open("CostArenaHeroBanWindow/Lbl_NoTip"), OpenWindows());
+        Play.Click("CostArenaHeroBanWindow/Btn_Close");
+
+        // An opponent row takes no click within a second of the last one (or of its making).
+        Play.RunUntil(() => DateTime.Now > opened.AddSeconds(1.1), 5);
+        Play.Click("CostArenaPrepareWindow/Spt_Opponent1/Btn_Challenge");
+        Assert.True(Play.RunUntil(() => Open("ArenaResultWindow"), 60), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(fights - 1, me.fightsLeft);
+        Assert.Equal(new[] { arenaScore, arenaFights }, new[] { arena.score, arena.fightsLeft });
+        BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("CostArenaPrepareWindow")), OpenWindows());
+        Assert.Equal(me.score.ToString(), Text("CostArenaPrepareWindow/Lbl_Integrate/UIPrg_Integrate/Lbl_Content"));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ArenaSelectWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
     [Fact]
