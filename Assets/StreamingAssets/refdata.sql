@@ -257,6 +257,10 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0);
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ExchangeAct_Category_1', 'Treasures'), ('ExchangeAct_Remain', 'Exchanges left: {0}'),
+ ('ExchangeAct_RemainZero', 'No exchanges left'), ('AutoRefreshTime', 'New offers in {0}'), ('BuyExchangeCoinTip', 'Buy the {1} {2} missing for {0} crystal?');
 INSERT INTO "RefOnlineAward" ("ID", "OnlineTime", "Reward", "IsCycle") VALUES (1, 0, 1001, '0'), (2, 600, 1001, '0');
 INSERT INTO "RefTreasureHunt" ("ID", "ItemIDList", "ItemCountList", "ShowItemID", "Title", "UseClick") VALUES (1, '4,1', '1,500', 4, 'Item_2001', '1');
 
@@ -270,6 +274,9 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
 INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
  (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
+CREATE TABLE "RefGuildDungeonLevel" ("ID" INTEGER PRIMARY KEY, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
+INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180);
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
  (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0),
  (5, 'GBType_CopySchool', 2, 1000, 2, 0, 0), (6, 'GBType_ArenaSchool', 2, 1000, 2, 0, 0), (7, 'GBType_WelfareHouse', 2, 1000, 2, 0, 0), (8, 'GBType_Shop', 2, 1000, 2, 0, 0);
@@ -323,10 +330,12 @@ INSERT INTO "RefGuardianLevel" ("Level", "LevelName", "Grade", "StarLevel", "Upg
  (3, '3', 2, 1, 300, 3, 0, 0), (4, '4', 2, 2, 400, 4, 0, 0), (5, '5', 3, 1, 0, 5, 0, 0);
 INSERT INTO "RefGuardianTrainingCrit" ("TrainingType", "BaseExp") VALUES ('Normal', 10), ('Special', 50);
 UPDATE "RefVIP" SET "DailyNormalTrainCount" = 5 + "VIPLevel", "DailySpecialTrainCount" = 2 + "VIPLevel";
-INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '4', '10', 10, 20, 11000);
+INSERT INTO "RefGuardiangrowup" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedLevel", "Fragment", "GrowthRate") VALUES (1, 'Quality_Blue', 0, '8', '5', 1, 10, 10000), (2, 'Quality_Blue', 1, '8', '10', 5, 20, 11000),
+ (3, 'Quality_Blue', 2, '8', '15', 5, 30, 12000), (4, 'Quality_Blue', 3, '8', '20', 5, 40, 13000), (5, 'Quality_Blue', 4, '8', '25', 5, 50, 14000),
+ (6, 'Quality_Blue', 5, '8', '30', 5, 60, 15000), (7, 'Quality_Blue', 6, '8', '35', 5, 70, 16000);
 INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "Description") VALUES (1, 'Guardian', 'Quality_Blue', 10001, 1, ''), (2, 'Wolf', 'Quality_Blue', 10002, 1, '');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
-INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '4', '5', 1, 100), (2, 'Quality_Blue', 1, '4', '10', 1, 200);
+INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '1', '500', 1, 100), (2, 'Quality_Blue', 1, '1', '1000', 1, 200), (3, 'Quality_Blue', 2, '1', '1500', 2, 300);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
 
 INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
@@ -339,6 +348,8 @@ INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qual
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
 INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (8, 'Item', 2002, 'Item_2002', 'Item_2002', 0);
+INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2002, 'Item_2002', 'Quality_Green', 'None', 0, 'Normal');
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2', '1000,10'), (1302, '1,2', '3000,30'), (1311, '1,2,4', '8000,200,2'), (1312, '1,2', '5000,100'), (1313, '1', '2000');
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);

@@ -36,17 +36,46 @@ public partial class World
     public List<int[]> vipGifts = new List<int[]>();
     public HashSet<Tuple<int, int>> vipTaken = new HashSet<Tuple<int, int>>();
 
-    // The rewards for time online, in order (RefOnlineAward id and the seconds online it takes),
-    // and by player (uid) the next one's index and when its time began.
+    // What each uniform item (RefUniformItem id) is: the prize kind and its item id.
+    public Dictionary<int, StandInServer.ItemWorld.Prize> uniforms = new Dictionary<int, StandInServer.ItemWorld.Prize>();
+
+    // The rewards for time online, in order (RefOnlineAward id, the seconds online it takes, and
+    // what it gives: uniform item id and count), and by player (uid) the next one's index and when
+    // its time began.
     public List<int[]> onlineAwards = new List<int[]>();
     public Dictionary<int, int> onlineNext = new Dictionary<int, int>();
     public Dictionary<int, DateTime> onlineSince = new Dictionary<int, DateTime>();
+
+    // The exchange (2005): the days it runs, the crystal price of renewing a group's offers, the
+    // hours between renewals and the offers a group shows; each group's exchanges a player may
+    // make; each offer (group, exchange id, what it takes and what it gives: uniform item id and
+    // count, in pairs). By player and group: exchanges made and the offers shown.
+    public int exchangeDays, exchangeRefreshPrice, exchangeRefreshHours, exchangeShown;
+    public Dictionary<int, int> exchangeLimits = new Dictionary<int, int>();
+    public List<Tuple<int, int, int[], int[]>> exchangeOffers = new List<Tuple<int, int, int[], int[]>>();
+    public Dictionary<Tuple<int, int>, int> exchangesMade = new Dictionary<Tuple<int, int>, int>();
+    public Dictionary<Tuple<int, int>, List<int>> exchangesShown = new Dictionary<Tuple<int, int>, List<int>>();
 
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
         switch (f[0])
         {
+            case "exchange":
+                exchangeDays = int.Parse(f[1]);
+                exchangeRefreshPrice = int.Parse(f[2]);
+                exchangeRefreshHours = int.Parse(f[3]);
+                exchangeShown = int.Parse(f[4]);
+                break;
+            case "exchangegroup":
+                exchangeLimits[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "exchangeoffer":
+                exchangeOffers.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray(), f[4].Split(',').Select(int.Parse).ToArray()));
+                break;
+            case "uniform":
+                uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
+                break;
             case "activity":
                 activities.Add(n[0]);
                 break;
@@ -85,12 +114,117 @@ public partial class StandInServer
     private const int SevenDays = 2002;
     private const int SignPrize = 2003;
     private const int VipGift = 2004;
+    private const int ExchangeGift = 2005;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
     private static core.UniformItem.data Uniform(int _id, int _count)
     {
         return new core.UniformItem.data { itemID = _id, count = _count };
+    }
+
+    /// <summary>
+    /// Gives the player the uniform items (id and count, in pairs) as the world says they are.
+    /// </summary>
+    private void GiveUniforms(Connection conn, params int[] _items)
+    {
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            ItemWorld.Prize prize;
+            if (world.uniforms.TryGetValue(_items[i], out prize))
+            {
+                Give(conn, prize, _items[i + 1]);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Takes the uniform items (id and count, in pairs) from the player when the player holds them
+    /// all; false, taking nothing, when not.
+    /// </summary>
+    private bool TakeUniforms(Connection conn, int[] _items)
+    {
+        World.Role role = RoleOf(conn);
+        Dictionary<int, int> bag = Items.Bag(conn.uid);
+        Func<ItemWorld.Prize, int> held = p => p.type == PrizeType.Gold ? role.money : p.type == PrizeType.Crystal ? role.crystal : bag.ContainsKey(p.id) ? bag[p.id] : 0;
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            ItemWorld.Prize prize;
+            if (!world.uniforms.TryGetValue(_items[i], out prize) || held(prize) < _items[i + 1])
+            {
+                return false;
+            }
+        }
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            ItemWorld.Prize prize = world.uniforms[_items[i]];
+            if (prize.type == PrizeType.Item)
+            {
+                bag[prize.id] -= _items[i + 1];
+                Reply(conn, 8, 0x21, new c2g.S_DelItem.data { itemId = prize.id, count = _items[i + 1] });
+            }
+            else
+            {
+                role.money -= prize.type == PrizeType.Gold ? _items[i + 1] : 0;
+                role.crystal -= prize.type == PrizeType.Crystal ? _items[i + 1] : 0;
+                SendMoney(conn, role);
+            }
+        }
+        return true;
+    }
+
+    private static List<core.UniformItem.data> Uniforms(int[] _items)
+    {
+        List<core.UniformItem.data> list = new List<core.UniformItem.data>();
+        for (int i = 0; i + 1 < _items.Length; i += 2)
+        {
+            list.Add(Uniform(_items[i], _items[i + 1]));
+        }
+        return list;
+    }
+
+    // The offers of a group that the player is shown, picked at random on first sight and on renewal.
+    private List<int> ExchangesShown(Connection conn, int _group, bool _renew)
+    {
+        Tuple<int, int> key = Tuple.Create(conn.uid, _group);
+        if (_renew || !world.exchangesShown.ContainsKey(key))
+        {
+            world.exchangesShown[key] = world.exchangeOffers.Where(o => o.Item1 == _group).OrderBy(o => random.Next()).Take(world.exchangeShown).Select(o => o.Item2).OrderBy(x => x).ToList();
+        }
+        return world.exchangesShown[key];
+    }
+
+    // Seconds until the exchange offers are renewed: every so many hours since the server started.
+    private int ExchangeRefreshRemain()
+    {
+        int period = world.exchangeRefreshHours * 3600;
+        return period - (int)(DateTimeOffset.UtcNow - started).TotalSeconds % period;
+    }
+
+    private void SendExchangePanel(Connection conn)
+    {
+        c2g.S_ExchangePanel.data r = new c2g.S_ExchangePanel.data
+        {
+            beginTime = started.ToUnixTimeSeconds(),
+            endTime = started.AddDays(world.exchangeDays).ToUnixTimeSeconds(),
+            refreshRemain = ExchangeRefreshRemain(),
+        };
+        foreach (KeyValuePair<int, int> group in world.exchangeLimits)
+        {
+            int made;
+            world.exchangesMade.TryGetValue(Tuple.Create(conn.uid, group.Key), out made);
+            core.ExchangeRewardInfo.data info = new core.ExchangeRewardInfo.data { refid = group.Key, recieved = made, recieveLimit = group.Value };
+            foreach (int id in ExchangesShown(conn, group.Key, false))
+            {
+                Tuple<int, int, int[], int[]> offer = world.exchangeOffers.Find(o => o.Item1 == group.Key && o.Item2 == id);
+                core.ExchangeReward.data reward = new core.ExchangeReward.data { exchangeId = id };
+                reward.conditon.AddRange(Uniforms(offer.Item3));
+                reward.rewards.AddRange(Uniforms(offer.Item4));
+                info.exchangeRewards.Add(reward);
+            }
+            r.infos.Add(info);
+        }
+        Reply(conn, 12, 0x80, r);
     }
 
     private int HuntDraws(int _uid)
@@ -149,7 +283,8 @@ public partial class StandInServer
     {
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
             || (_id == SignPrize && !world.signTaken.Contains(conn.uid))
-            || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can);
+            || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can)
+            || _id == ExchangeGift;
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
 
@@ -236,6 +371,7 @@ public partial class StandInServer
         }
         role.crystal -= price;
         SendMoney(conn, role);
+        GiveUniforms(conn, gift[4], gift[5]);
         world.vipTaken.Add(Tuple.Create(conn.uid, _kind));
         SendVipPanel(conn);
         SendActivityIcon(conn, VipGift);
@@ -288,6 +424,45 @@ public partial class StandInServer
                 }
             }
                 return true;
+            case (12 << 16) | 0x80:
+                SendExchangePanel(conn);
+                return true;
+            case (12 << 16) | 0x81:
+            {
+                // An offer shown to the player, while the group's exchanges last and the player
+                // holds what it takes.
+                c2g.C_ExchangeAward.data a = request.GetPacketData<c2g.C_ExchangeAward.data>();
+                Tuple<int, int> key = Tuple.Create(conn.uid, a.refid);
+                Tuple<int, int, int[], int[]> offer = world.exchangeOffers.Find(o => o.Item1 == a.refid && o.Item2 == a.exchangeid);
+                int made;
+                world.exchangesMade.TryGetValue(key, out made);
+                c2g.S_ExchangeAward.data r = new c2g.S_ExchangeAward.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                if (offer != null && world.exchangeLimits.ContainsKey(a.refid) && made < world.exchangeLimits[a.refid] && ExchangesShown(conn, a.refid, false).Contains(a.exchangeid) && TakeUniforms(conn, offer.Item3))
+                {
+                    world.exchangesMade[key] = made + 1;
+                    GiveUniforms(conn, offer.Item4);
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.exchangereward = new core.ExchangeReward.data { exchangeId = offer.Item2 };
+                    r.exchangereward.conditon.AddRange(Uniforms(offer.Item3));
+                    r.exchangereward.rewards.AddRange(Uniforms(offer.Item4));
+                    SendExchangePanel(conn);
+                }
+                Log("exchange " + a.refid + "/" + a.exchangeid + ": " + r.ret);
+                Reply(conn, 12, 0x81, r);
+                return true;
+            }
+            case (12 << 16) | 0x82:
+            {
+                // New offers for the group, for crystal.
+                int group = request.GetPacketData<c2g.C_ExchangeRefresh.data>().refid;
+                if (world.exchangeLimits.ContainsKey(group) && Spend(conn, role, PrizeType.Crystal, world.exchangeRefreshPrice))
+                {
+                    ExchangesShown(conn, group, true);
+                    SendExchangePanel(conn);
+                }
+                Reply(conn, 12, 0x83, new c2g.S_ExchangeRefreshTime.data { refreshRemain = ExchangeRefreshRemain() });
+                return true;
+            }
             case (12 << 16) | 1:
             {
                 // The next reward for time online, once its time is past; the one after it starts then.
@@ -298,6 +473,7 @@ public partial class StandInServer
                 {
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     r.aid = world.onlineAwards[next][0];
+                    GiveUniforms(conn, world.onlineAwards[next].Skip(2).ToArray());
                     world.onlineNext[conn.uid] = next + 1;
                     world.onlineSince[conn.uid] = DateTime.UtcNow;
                 }
@@ -316,6 +492,7 @@ public partial class StandInServer
                 bool ok = world.activities.Contains(SignPrize) && world.signTaken.Add(conn.uid);
                 if (ok)
                 {
+                    GiveUniforms(conn, world.signItems);
                     SendSignPanel(conn);
                     SendActivityIcon(conn, SignPrize);
                 }
@@ -353,6 +530,7 @@ public partial class StandInServer
                     {
                         int[] p = world.huntPrizes[random.Next(world.huntPrizes.Count)];
                         r.itemList.Add(Uniform(p[0], p[1]));
+                        GiveUniforms(conn, p);
                     }
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     SendHuntPanel(conn);
@@ -369,6 +547,8 @@ public partial class StandInServer
                 if (world.huntStages.Any(s => s[0] == num) && HuntStage(conn.uid, num) == FetchStatus.Can)
                 {
                     world.huntTaken.Add(Tuple.Create(conn.uid, num));
+                    int[] stage = world.huntStages.Find(x => x[0] == num);
+                    GiveUniforms(conn, stage[1], stage[2]);
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     SendHuntPanel(conn);
                     SendActivityIcon(conn, TreasureHunt);
