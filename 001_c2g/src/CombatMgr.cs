@@ -193,7 +193,8 @@ public class CombatMgr : Singleton<CombatMgr>
 		c2g.C_BeginFightGuildLevel.data form = new c2g.C_BeginFightGuildLevel.data();
 		form.levelId = _levelId;
 		form.mercenarySid = _mercenary == null ? 0 : _mercenary.sId;
-		SendForm(16, 80, form);
+		// 16/0xb3 and the commit's 16/0xb4 are guesses, after the guild dungeon's 0xb0-0xb2.
+		SendForm(16, 0xb3, form);
 	}
 
 	/// <summary>
@@ -211,7 +212,7 @@ public class CombatMgr : Singleton<CombatMgr>
 			form.mobs.Add(info);
 		}
 		form.checks.AddRange(_checks);
-		SendForm(16, 81, form);
+		SendForm(16, 0xb4, form);
 	}
 
 	public void Send_SearchLevel_EnterLevel(int _palaceId, int _levelId)

@@ -19,6 +19,7 @@ public class GuildDungeonMgr : Singleton<GuildDungeonMgr>
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 0xa1, S10a1_UpdateGuildDungeon, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 0xa6, S10a6_UpdateGuildLevel, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 0xa8, S10a8_QueryDungeonLevelRank, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(16, 0xb3, S10b3_BeginFightGuildLevel, true);
     }
 
     public void Clear()
@@ -27,6 +28,7 @@ public class GuildDungeonMgr : Singleton<GuildDungeonMgr>
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 0xa1, S10a1_UpdateGuildDungeon);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 0xa6, S10a6_UpdateGuildLevel);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 0xa8, S10a8_QueryDungeonLevelRank);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(16, 0xb3, S10b3_BeginFightGuildLevel);
         dungeonList.Clear();
         dungeonLevelList.Clear();
         damageRank.Clear();
@@ -131,6 +133,25 @@ public class GuildDungeonMgr : Singleton<GuildDungeonMgr>
         {
             info.AddMob(new GuildLevelMobInfo(mob.refreshId, mob.curHp, mob.maxHp));
         }
+    }
+
+    /// <summary>
+    /// The level's fight begins with its mobs as the guild's earlier fights left them.
+    /// </summary>
+    private void S10b3_BeginFightGuildLevel(NetworkPacket _msg)
+    {
+        c2g.S_BeginFightGuildLevel.data data = _msg.GetPacketData<c2g.S_BeginFightGuildLevel.data>();
+        if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        {
+            GameMessage.ShowMessage(data.result.ToString());
+            return;
+        }
+        List<GuildLevelMobInfo> mobs = new List<GuildLevelMobInfo>();
+        foreach (List<GuildLevelMobInfo> wave in GetDungeonLevelInfo(data.levelId).mobList.Values)
+        {
+            mobs.AddRange(wave);
+        }
+        Send.SendMsg(SendType.CreateGuildDungeon, data.levelId, true, mobs);
     }
 
     private void S10a8_QueryDungeonLevelRank(NetworkPacket _msg)

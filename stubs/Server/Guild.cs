@@ -57,6 +57,8 @@ public partial class World
     // (RefWorshipCost); and the roles that worshipped today.
     public Dictionary<int, int[]> worshipCost = new Dictionary<int, int[]>();
     public List<uint> worshipped = new List<uint>();
+    // role id -> the guild level it fights now.
+    public Dictionary<uint, int> guildLevelFights = new Dictionary<uint, int>();
 
     // guild|id|name|icon|level|donate|notice ; guildmember|guildId|roleId|jobId
     private void LoadGuild(string[] f)
@@ -761,6 +763,42 @@ public partial class StandInServer
             case 0xb2:
                 // Leaving a level's preparation: nothing is held for the player, nothing answers.
                 return true;
+            case 0xb3:
+            {
+                // A fight of a free level of an open dungeon, counted among the dungeon's attempts.
+                int levelId = request.GetPacketData<c2g.C_BeginFightGuildLevel.data>().levelId;
+                c2g.S_BeginFightGuildLevel.data r = new c2g.S_BeginFightGuildLevel.data { levelId = levelId, result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                if (LevelState(mine, levelId) == GuildLevelState.Free)
+                {
+                    core.GuildDungeonInfo.data d = mine.dungeons[DungeonOfLevel(levelId).id];
+                    d.attempts++;
+                    world.guildLevelFights[myId] = levelId;
+                    r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    Reply(conn, 16, 0xa1, new c2g.S_UpdateGuildDungeon.data { guildDungeon = d });
+                }
+                Reply(conn, 16, 0xb3, r);
+                return true;
+            }
+            case 0xb4:
+            {
+                // The fight's end: its level's mobs keep the hp the fight left them.
+                int levelId;
+                List<core.GuildLevelMob.data> mobs;
+                if (mine != null && world.guildLevelFights.TryGetValue(myId, out levelId) && mine.levelMobs.TryGetValue(levelId, out mobs))
+                {
+                    world.guildLevelFights.Remove(myId);
+                    foreach (core.GuildLevelMob.data left in request.GetPacketData<c2g.C_CommitGuildLevelFight.data>().mobs)
+                    {
+                        core.GuildLevelMob.data mob = mobs.Find(m => m.refreshId == left.refreshId);
+                        if (mob != null)
+                        {
+                            mob.curHp = System.Math.Max(0, System.Math.Min(mob.curHp, left.curHp));
+                        }
+                    }
+                    GuildLevel(conn, mine, levelId);
+                }
+                return true;
+            }
         }
         return false;
     }

@@ -327,7 +327,7 @@ public class GuildJobTests : IDisposable
     }
 
     [Fact]
-    public void ThePresidentOpensAGuildDungeonWithDonationAndAMemberPreparesForALevel()
+    public void ThePresidentOpensAGuildDungeonWithDonationAndFightsItsLevel()
     {
         World.Guild mine = MyGuild(1, 150);
         EnterHall(false);
@@ -346,5 +346,17 @@ public class GuildJobTests : IDisposable
         Play.Click("GuildLevelWindow/LevelPoint/Level1");
         Assert.True(Play.RunUntil(() => Shown("GuildLevelPrepareWindow")), "no preparation");
         Assert.Equal(3, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[0].Count + Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[1].Count);
+
+        // A hero of the list in the team, and the level's fight begins with the level's mobs.
+        Play.Find("GuildLevelPrepareWindow/UISv_CardList/PanelSelf").transform.GetChild(0).gameObject.SendMessage("OnClick");
+        Play.Click("GuildLevelPrepareWindow/Btn_Fight");
+        if (Shown(Accept))
+        {
+            Play.Click(Accept);
+        }
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is GuildDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
+        Assert.Equal(1, mine.dungeons[1].attempts);
+        Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
+        Assert.True(Play.RunUntil(InTheCity), "not back in the city");
     }
 }
