@@ -337,6 +337,7 @@ INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '1', '500', 1, 100), (2, 'Quality_Blue', 1, '1', '1000', 1, 200), (3, 'Quality_Blue', 2, '1', '1500', 2, 300);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RechargeUnpaid', 'The purchase was not paid.'), ('RechargeFailed', 'The purchase failed.'), ('RechargeSuccess', 'The crystal was added.');
 
 INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
  "EndContidion", "EndContidionValue", "GuideType", "DialogueID", "ClickWindow", "ClickWidget") VALUES
@@ -354,3 +355,14 @@ INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
+
+INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
+ (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
+INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
+ (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1', 3, 'Tower_3', '0', 1, 3), (6, 201, '1', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
+INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);
