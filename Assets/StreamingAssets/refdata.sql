@@ -356,3 +356,14 @@ INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
+
+INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
+ (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
+INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
+ (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1', 3, 'Tower_3', '0', 1, 3), (6, 201, '1', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
+INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);
