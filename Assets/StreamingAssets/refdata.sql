@@ -175,6 +175,8 @@ INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", 
 INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, NULL, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AccountMoveOut', 'Your move password is {0}. It works for {1}.'), ('AccountOutTip', 'Keep the password: it works for {0}.'), ('CopySuccess', 'Copied.');
 
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
@@ -349,6 +351,7 @@ INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qual
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
 INSERT INTO "RefEquipWashUpLimit" ("ID", "AttributeType", "Level", "Uplimit") VALUES (1, 'Attack', '0~100', 50), (2, 'Defend', '0~100', 30), (3, 'MaxHp', '0~100', 200);
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('WorldBossInspiringDamagePercent', 500);
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (8, 'Item', 2002, 'Item_2002', 'Item_2002', 0);
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2002, 'Item_2002', 'Quality_Green', 'None', 0, 'Normal');
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2', '1000,10'), (1302, '1,2', '3000,30'), (1311, '1,2,4', '8000,200,2'), (1312, '1,2', '5000,100'), (1313, '1', '2000');
