@@ -38,7 +38,8 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
 
     /// <summary>
     /// The fights that wait for their screen start once it shows them built: the trial's
-    /// count-down, the guild war's battle, the world boss's entrance, the mine attack's camera tour.
+    /// count-down, the guild war's battle, the world boss's entrance, the camera tours of the mine attack and
+    /// of the teaching battle, whose end starts its teaching.
     /// </summary>
     private IEnumerator StartWhenShown(BaseDungeon _dungeon)
     {
@@ -61,6 +62,10 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
         else if (_dungeon is AttackTDDungeon)
         {
             ((AttackTDDungeon)_dungeon).StartTourCamera();
+        }
+        else if (_dungeon is TeachDungeon)
+        {
+            ((TeachDungeon)_dungeon).StartTourCamera();
         }
     }
 

@@ -370,3 +370,18 @@ INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPo
  (70011, 70011, 'Level_70011', 'Level_70011_Intro', 'Level01', '0,0,0', 'pos_100', 0, '', 0, 0, 'Wind', 'None', 0);
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);
+INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
+ "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
+ "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
+ (5001, 'Card_10001', 'Card_10001', 'Hero_10001', '3,5', 'Quality_Orange', 0, 1, 0, '', 0, 1001, '', 0, 1, 'Wind', 'Eastern', 'Male', 'None', 1, 0, 120, 12, 60, 6, 1000, 100, 300),
+ (5011, 'Card_10002', 'Card_10002', 'Hero_10002', '2,4', 'Quality_Purple', 0, 2, 0, '', 0, 1002, '', 0, 0, 'Fire', 'Western', 'Female', 'None', 1, 0, 140, 14, 40, 4, 800, 80, 600),
+ (5012, 'Card_10003', 'Card_10003', 'Hero_10003', '2,4', 'Quality_Blue', 0, 3, 0, '', 0, 1001, '', 0, 0, 'Water', 'Eastern', 'Female', 'None', 1, 0, 80, 8, 50, 5, 900, 90, 500),
+ (5013, 'Card_10004', 'Card_10004', 'Hero_10004', '4,6', 'Quality_Red', 0, 1, 0, '', 0, 1002, '', 0, 1, 'Wind', 'Eastern', 'Male', 'None', 1, 0, 200, 20, 100, 10, 2000, 200, 300),
+ (5025, 'Mob_20001', 'Mob_20001', 'Mob_20001', '1,1', 'Quality_Blue', 0, 11, 0, '', 0, 0, '', 0, 0, 'Wind', 'Eastern', 'Male', 'Boss', 1, 30, 60, 0, 20, 0, 900, 0, 800);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (401, 401, 'Level_401', 'Level_401_Intro', 'Level01', '0,0,8', '0,0,-6', 5025, '5025', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES (40101, 401, 1, 0, '5025', '0,0,6', 0, 0, 0);
+INSERT INTO "RefTeach" ("ID", "TeachGroup", "TeachCommand", "CommandParam", "TriggerType", "TriggerParam", "EndType") VALUES
+ (1, 1, 'Talk', 'Teach_1', 'Auto', 0, 'Click'), (2, 1, 'MoveToLeader', '1', 'Auto', 0, 'MoveEnd'), (3, 1, 'ReturnMain', '', 'Auto', 0, 'None');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Teach_1', 'Your friends are coming: wait for them here.');

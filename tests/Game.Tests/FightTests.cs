@@ -294,4 +294,17 @@ public class FightTests
             }
         }
     }
+
+    [Fact]
+    public void TheTeachingBattleFollowsItsStepsBackToTheCity()
+    {
+        Play.LoginToCity();
+        Send.SendMsg(SendType.CreatTeachDungeon, 401, 1029);
+        // After the camera's tour the teaching begins: its first step speaks and waits for a click.
+        Assert.True(Fight(() => Open("TeachWindow/Btn_Click")));
+        Play.Click("TeachWindow/Btn_Click");
+        // The helpers come to the leader, and the last step takes the player back to the city.
+        Assert.True(Fight(() => CityStage.inst != null && Open("MainWindow") && !Singleton<StageMgr>.Instance.isLoading));
+        Assert.False(Open("TeachWindow"));
+    }
 }
