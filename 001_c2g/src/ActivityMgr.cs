@@ -273,6 +273,20 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		exchangeRefreshAt = PluginSingleton<VersionMgr>.Instance.Now.AddSeconds(_msg.GetPacketData<c2g.S_ExchangeRefreshTime.data>().refreshRemain);
 	}
 
+	/// <summary>
+	/// The trade club (exchange by offer): its dates and offers, as its panel (12/0xf9) sends them.
+	/// </summary>
+	public core.SamTradeInfo.data samTradeInfo = new core.SamTradeInfo.data();
+
+	public List<core.SamTradeReward.data> samTradeRewardList = new List<core.SamTradeReward.data>();
+
+	private void OnSamTradePanel(NetworkPacket _msg)
+	{
+		c2g.S_SamTradePanel.data packetData = _msg.GetPacketData<c2g.S_SamTradePanel.data>();
+		samTradeInfo = packetData.info;
+		samTradeRewardList = packetData.rewards;
+	}
+
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
@@ -283,6 +297,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x96, OnQueryTreasureHuntRank, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x80, OnExchangePanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x83, OnExchangeRefreshTime, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf9, OnSamTradePanel, true);
 	}
 
 	public void Clear()
@@ -295,6 +310,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x96, OnQueryTreasureHuntRank);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x80, OnExchangePanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x83, OnExchangeRefreshTime);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf9, OnSamTradePanel);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();

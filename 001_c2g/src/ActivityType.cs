@@ -23,5 +23,6 @@ public enum ActivityType
 	CrossPromotionSendActivity,
 	SignPrize,
 	VipGift,
-	ExchangeGift
+	ExchangeGift,
+	SamTradeClub
 }

@@ -17,6 +17,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.SignPrize, typeof(ActivityLimitGift) },
         { ActivityType.VipGift, typeof(ActivityVipGift) },
         { ActivityType.ExchangeGift, typeof(ActivityExchangeGift) },
+        { ActivityType.SamTradeClub, typeof(ActivityExchangeEn) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

@@ -56,6 +56,12 @@ public partial class World
     public Dictionary<Tuple<int, int>, int> exchangesMade = new Dictionary<Tuple<int, int>, int>();
     public Dictionary<Tuple<int, int>, List<int>> exchangesShown = new Dictionary<Tuple<int, int>, List<int>>();
 
+    // The trade club (2006): the days it runs, its offers (aid, times a player may make it, what it
+    // takes and gives: uniform item id and count, in pairs), and by player and aid the times made.
+    public int samTradeDays;
+    public List<Tuple<int, int, int[], int[]>> samOffers = new List<Tuple<int, int, int[], int[]>>();
+    public Dictionary<Tuple<int, int>, int> samMade = new Dictionary<Tuple<int, int>, int>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -72,6 +78,12 @@ public partial class World
                 break;
             case "exchangeoffer":
                 exchangeOffers.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray(), f[4].Split(',').Select(int.Parse).ToArray()));
+                break;
+            case "samtrade":
+                samTradeDays = int.Parse(f[1]);
+                break;
+            case "samoffer":
+                samOffers.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray(), f[4].Split(',').Select(int.Parse).ToArray()));
                 break;
             case "uniform":
                 uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
@@ -115,6 +127,7 @@ public partial class StandInServer
     private const int SignPrize = 2003;
     private const int VipGift = 2004;
     private const int ExchangeGift = 2005;
+    private const int SamTrade = 2006;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -227,6 +240,27 @@ public partial class StandInServer
         Reply(conn, 12, 0x80, r);
     }
 
+    private int SamMade(Connection conn, int _aid)
+    {
+        int made;
+        world.samMade.TryGetValue(Tuple.Create(conn.uid, _aid), out made);
+        return made;
+    }
+
+    private void SendSamTradePanel(Connection conn)
+    {
+        c2g.S_SamTradePanel.data r = new c2g.S_SamTradePanel.data();
+        r.info = new core.SamTradeInfo.data { beginTime = started.ToUnixTimeSeconds(), endTime = started.AddDays(world.samTradeDays).ToUnixTimeSeconds() };
+        foreach (Tuple<int, int, int[], int[]> offer in world.samOffers)
+        {
+            core.SamTradeReward.data reward = new core.SamTradeReward.data { aid = offer.Item1, totalTimes = offer.Item2, useTimes = SamMade(conn, offer.Item1) };
+            reward.conditon.AddRange(Uniforms(offer.Item3));
+            reward.rewards.AddRange(Uniforms(offer.Item4));
+            r.rewards.Add(reward);
+        }
+        Reply(conn, 12, 0xf9, r);
+    }
+
     private int HuntDraws(int _uid)
     {
         int n;
@@ -277,6 +311,10 @@ public partial class StandInServer
         {
             SendVipPanel(conn);
         }
+        if (world.activities.Contains(SamTrade))
+        {
+            SendSamTradePanel(conn);
+        }
     }
 
     private void SendActivityIcon(Connection conn, int _id)
@@ -284,7 +322,7 @@ public partial class StandInServer
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
             || (_id == SignPrize && !world.signTaken.Contains(conn.uid))
             || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can)
-            || _id == ExchangeGift;
+            || _id == ExchangeGift || _id == SamTrade;
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
 
@@ -461,6 +499,20 @@ public partial class StandInServer
                     SendExchangePanel(conn);
                 }
                 Reply(conn, 12, 0x83, new c2g.S_ExchangeRefreshTime.data { refreshRemain = ExchangeRefreshRemain() });
+                return true;
+            }
+            case (12 << 16) | 0xfa:
+            {
+                // A trade club offer, while its times last and the player holds what it takes;
+                // the panel follows either way.
+                int aid = request.GetPacketData<c2g.C_SamTradeExchange.data>().aid;
+                Tuple<int, int, int[], int[]> offer = world.samOffers.Find(o => o.Item1 == aid);
+                if (offer != null && SamMade(conn, aid) < offer.Item2 && TakeUniforms(conn, offer.Item3))
+                {
+                    world.samMade[Tuple.Create(conn.uid, aid)] = SamMade(conn, aid) + 1;
+                    GiveUniforms(conn, offer.Item4);
+                }
+                SendSamTradePanel(conn);
                 return true;
             }
             case (12 << 16) | 1:

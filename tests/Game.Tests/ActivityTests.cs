@@ -143,4 +143,21 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void TradeClubOfferIsMadeForItsPrice()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityExchangeEn");
+        core.SamTradeReward.data offer = PluginSingleton<ActivityMgr>.Instance.samTradeRewardList.Find(x => x.aid == 1);
+        int made = offer.useTimes, gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        // Offer 1 (world.txt): 100 gold for one item 2001.
+        Play.Click("ActivityWindow/ActivityExchangeEn/UISv_List/Panel/UIGrid/01/Btn_Exchange");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.samTradeRewardList.Find(x => x.aid == 1).useTimes == made + 1, 5f));
+        Assert.Equal(gold - 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal(items + 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        Assert.Equal((made + 1) + " / 2", Play.Find("ActivityWindow/ActivityExchangeEn/UISv_List/Panel/UIGrid/" + (made + 1 < 2 ? "0" : "1") + "1/Lbl_Times").GetComponent<UILabel>().text);
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
