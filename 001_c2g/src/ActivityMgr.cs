@@ -287,6 +287,42 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		samTradeRewardList = packetData.rewards;
 	}
 
+	/// <summary>
+	/// The partner campaign: its dates and links (12/0xd3), its score and whether the player
+	/// joined (12/0xd4, 23/0x70).
+	/// </summary>
+	public core.CooperationActivity.info cooperationInfo = new core.CooperationActivity.info();
+
+	public core.CooperationActivity.urls cooperationUrls = new core.CooperationActivity.urls();
+
+	public int cooperationScore;
+
+	public bool cooperationJoin;
+
+	public void Send_C0cd4_CAQueryScore()
+	{
+		Launch.session.Send(make_C0cd4_CAQueryScore.Make());
+	}
+
+	private void OnCooperationActivity(NetworkPacket _msg)
+	{
+		c2g.S_CooperationActivity.data packetData = _msg.GetPacketData<c2g.S_CooperationActivity.data>();
+		cooperationInfo = packetData.info;
+		cooperationUrls = packetData.urls;
+	}
+
+	private void OnCAQueryScore(NetworkPacket _msg)
+	{
+		c2g.S_CAQueryScore.data packetData = _msg.GetPacketData<c2g.S_CAQueryScore.data>();
+		cooperationScore = packetData.score;
+		cooperationJoin = packetData.isJoin;
+	}
+
+	private void OnJoinActivity(NetworkPacket _msg)
+	{
+		cooperationJoin = _msg.GetPacketData<c2g.S_JoinActivity.data>().isJoin;
+	}
+
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
@@ -298,6 +334,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x80, OnExchangePanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x83, OnExchangeRefreshTime, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf9, OnSamTradePanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd3, OnCooperationActivity, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd4, OnCAQueryScore, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x70, OnJoinActivity, true);
 	}
 
 	public void Clear()
@@ -311,6 +350,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x80, OnExchangePanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x83, OnExchangeRefreshTime);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf9, OnSamTradePanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd3, OnCooperationActivity);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd4, OnCAQueryScore);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x70, OnJoinActivity);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();

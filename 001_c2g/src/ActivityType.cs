@@ -24,5 +24,6 @@ public enum ActivityType
 	SignPrize,
 	VipGift,
 	ExchangeGift,
-	SamTradeClub
+	SamTradeClub,
+	ThreeKingdom
 }

@@ -18,6 +18,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.VipGift, typeof(ActivityVipGift) },
         { ActivityType.ExchangeGift, typeof(ActivityExchangeGift) },
         { ActivityType.SamTradeClub, typeof(ActivityExchangeEn) },
+        { ActivityType.ThreeKingdom, typeof(ActivityThreeKingdomsJp) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

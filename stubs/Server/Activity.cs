@@ -62,6 +62,11 @@ public partial class World
     public List<Tuple<int, int, int[], int[]>> samOffers = new List<Tuple<int, int, int[], int[]>>();
     public Dictionary<Tuple<int, int>, int> samMade = new Dictionary<Tuple<int, int>, int>();
 
+    // The partner campaign (2007): the days it runs, the points each player who joins adds to its
+    // score, and the players (uid) who joined.
+    public int cooperationDays, cooperationPoints;
+    public HashSet<int> cooperationJoined = new HashSet<int>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -84,6 +89,10 @@ public partial class World
                 break;
             case "samoffer":
                 samOffers.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray(), f[4].Split(',').Select(int.Parse).ToArray()));
+                break;
+            case "cooperation":
+                cooperationDays = int.Parse(f[1]);
+                cooperationPoints = int.Parse(f[2]);
                 break;
             case "uniform":
                 uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
@@ -128,6 +137,7 @@ public partial class StandInServer
     private const int VipGift = 2004;
     private const int ExchangeGift = 2005;
     private const int SamTrade = 2006;
+    private const int Cooperation = 2007;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -315,6 +325,13 @@ public partial class StandInServer
         {
             SendSamTradePanel(conn);
         }
+        if (world.activities.Contains(Cooperation))
+        {
+            c2g.S_CooperationActivity.data r = new c2g.S_CooperationActivity.data();
+            r.info = new core.CooperationActivity.info { aid = Cooperation, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.cooperationDays).ToUnixTimeSeconds() };
+            r.urls = new core.CooperationActivity.urls { downloadUrl = "", adUrl = "", otherRewardUrl = "", selfRewardUrl = "" };
+            Reply(conn, 12, 0xd3, r);
+        }
     }
 
     private void SendActivityIcon(Connection conn, int _id)
@@ -322,7 +339,7 @@ public partial class StandInServer
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
             || (_id == SignPrize && !world.signTaken.Contains(conn.uid))
             || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can)
-            || _id == ExchangeGift || _id == SamTrade;
+            || _id == ExchangeGift || _id == SamTrade || (_id == Cooperation && !world.cooperationJoined.Contains(conn.uid));
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
 
@@ -513,6 +530,21 @@ public partial class StandInServer
                     GiveUniforms(conn, offer.Item4);
                 }
                 SendSamTradePanel(conn);
+                return true;
+            }
+            case (12 << 16) | 0xd4:
+                Reply(conn, 12, 0xd4, new c2g.S_CAQueryScore.data { score = world.cooperationJoined.Count * world.cooperationPoints, isJoin = world.cooperationJoined.Contains(conn.uid) });
+                return true;
+            case (23 << 16) | 0x70:
+            {
+                // Joining the partner campaign, once while it runs; the score follows.
+                bool ok = world.activities.Contains(Cooperation) && world.cooperationJoined.Add(conn.uid);
+                Reply(conn, 23, 0x70, new c2g.S_JoinActivity.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, isJoin = world.cooperationJoined.Contains(conn.uid) });
+                if (ok)
+                {
+                    SendActivityIcon(conn, Cooperation);
+                    Reply(conn, 12, 0xd4, new c2g.S_CAQueryScore.data { score = world.cooperationJoined.Count * world.cooperationPoints, isJoin = true });
+                }
                 return true;
             }
             case (12 << 16) | 1:

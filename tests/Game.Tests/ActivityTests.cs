@@ -160,4 +160,21 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void PartnerCampaignIsJoinedOnceAndScores()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityThreeKingdomsJp");
+        UILabel score = Play.Find("ActivityWindow/ActivityThreeKingdomsJp/Lbl_Content").GetComponent<UILabel>();
+        Assert.True(Play.RunUntil(() => score.text != string.Empty, 5f));
+        int before = int.Parse(score.text);
+        Play.Click("ActivityWindow/ActivityThreeKingdomsJp/Btn_Join");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.cooperationJoin, 5f));
+        Assert.False(Play.Find("ActivityWindow/ActivityThreeKingdomsJp/Btn_Join").GetComponent<UIButton>().isEnabled);
+        // The world's 100 points for a player who joins.
+        Assert.True(Play.RunUntil(() => score.text == (before + 100).ToString(), 5f));
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
