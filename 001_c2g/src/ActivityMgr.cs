@@ -323,6 +323,94 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		cooperationJoin = _msg.GetPacketData<c2g.S_JoinActivity.data>().isJoin;
 	}
 
+	/// <summary>
+	/// The cross promotions with a partner game (25/1 the player's own, 25/3 sending to a friend,
+	/// 25/5 receiving from one): each one's dates, links and link state, and its rewards.
+	/// </summary>
+	public core.CrossPromotion.data crossInfo = new core.CrossPromotion.data();
+
+	public List<InviteFriendAward> crossAwards = new List<InviteFriendAward>();
+
+	public core.CrossPromotion.data crossSendInfo = new core.CrossPromotion.data();
+
+	public List<InviteFriendAward> crossSendAwards = new List<InviteFriendAward>();
+
+	public core.CrossPromotion.data crossReceiveInfo = new core.CrossPromotion.data();
+
+	public void C1901_CrossPromotionPanel()
+	{
+		Launch.session.Send(make_C1901_CrossPromotionPanel.Make());
+	}
+
+	public void C1903_CrossPromotionSendPanel()
+	{
+		Launch.session.Send(make_C1903_CrossPromotionSendPanel.Make());
+	}
+
+	public void C1905_CrossPromotionReceivePanel()
+	{
+		Launch.session.Send(make_C1905_CrossPromotionReceivePanel.Make());
+	}
+
+	/// <summary>
+	/// Tells the server the player linked the partner game; its panel follows.
+	/// </summary>
+	public void C1906_CrossPromotionIsConnect()
+	{
+		Launch.session.Send(make_C1906_CrossPromotionIsConnect.Make());
+	}
+
+	public void C1907_CrossPromotionSendIsConnect()
+	{
+		Launch.session.Send(make_C1907_CrossPromotionSendIsConnect.Make());
+	}
+
+	public void C1908_CrossPromotionReceiveIsConnect()
+	{
+		Launch.session.Send(make_C1908_CrossPromotionReceiveIsConnect.Make());
+	}
+
+	public void C1909_CrossPromotionSendTaskState()
+	{
+		Launch.session.Send(make_C1909_CrossPromotionSendTaskState.Make());
+	}
+
+	public void C190a_CrossPromotionTaskState()
+	{
+		Launch.session.Send(make_C190a_CrossPromotionTaskState.Make());
+	}
+
+	private static List<InviteFriendAward> CrossAwards(List<core.CrossPromotion.achieve> _list)
+	{
+		List<InviteFriendAward> awards = new List<InviteFriendAward>();
+		foreach (core.CrossPromotion.achieve item in _list)
+		{
+			InviteFriendAward award = new InviteFriendAward();
+			award.SetData(item);
+			awards.Add(award);
+		}
+		return awards;
+	}
+
+	private void OnCrossPromotionPanel(NetworkPacket _msg)
+	{
+		c2g.S_CrossPromotionPanel.data packetData = _msg.GetPacketData<c2g.S_CrossPromotionPanel.data>();
+		crossInfo = packetData.info;
+		crossAwards = CrossAwards(packetData.list);
+	}
+
+	private void OnCrossPromotionSendPanel(NetworkPacket _msg)
+	{
+		c2g.S_CrossPromotionSendPanel.data packetData = _msg.GetPacketData<c2g.S_CrossPromotionSendPanel.data>();
+		crossSendInfo = packetData.info;
+		crossSendAwards = CrossAwards(packetData.list);
+	}
+
+	private void OnCrossPromotionReceivePanel(NetworkPacket _msg)
+	{
+		crossReceiveInfo = _msg.GetPacketData<c2g.S_CrossPromotionReceivePanel.data>().info;
+	}
+
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon, true);
@@ -337,6 +425,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd3, OnCooperationActivity, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd4, OnCAQueryScore, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x70, OnJoinActivity, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 1, OnCrossPromotionPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 3, OnCrossPromotionSendPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 5, OnCrossPromotionReceivePanel, true);
 	}
 
 	public void Clear()
@@ -353,6 +444,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd3, OnCooperationActivity);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd4, OnCAQueryScore);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x70, OnJoinActivity);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 1, OnCrossPromotionPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 3, OnCrossPromotionSendPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 5, OnCrossPromotionReceivePanel);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();

@@ -25,5 +25,6 @@ public enum ActivityType
 	VipGift,
 	ExchangeGift,
 	SamTradeClub,
-	ThreeKingdom
+	ThreeKingdom,
+	CrossPromotionReceiveActivity
 }

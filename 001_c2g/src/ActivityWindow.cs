@@ -19,6 +19,9 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.ExchangeGift, typeof(ActivityExchangeGift) },
         { ActivityType.SamTradeClub, typeof(ActivityExchangeEn) },
         { ActivityType.ThreeKingdom, typeof(ActivityThreeKingdomsJp) },
+        { ActivityType.CrossPromotionActivity, typeof(ActivityMutual) },
+        { ActivityType.CrossPromotionSendActivity, typeof(ActivityMutualSend) },
+        { ActivityType.CrossPromotionReceiveActivity, typeof(ActivityMutualSet) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

@@ -67,6 +67,14 @@ public partial class World
     public int cooperationDays, cooperationPoints;
     public HashSet<int> cooperationJoined = new HashSet<int>();
 
+    // The cross promotions (RefActivity id -> days it runs and campaign id), their tasks (activity,
+    // id, FetchStatus as the partner game reports it, what it gives: uniform item id and count),
+    // and by player: the promotions linked and the tasks taken.
+    public Dictionary<int, Tuple<int, string>> crosses = new Dictionary<int, Tuple<int, string>>();
+    public List<Tuple<int, int, int, int[]>> crossAchieves = new List<Tuple<int, int, int, int[]>>();
+    public HashSet<Tuple<int, int>> crossLinked = new HashSet<Tuple<int, int>>();
+    public HashSet<Tuple<int, int, int>> crossTaken = new HashSet<Tuple<int, int, int>>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -93,6 +101,12 @@ public partial class World
             case "cooperation":
                 cooperationDays = int.Parse(f[1]);
                 cooperationPoints = int.Parse(f[2]);
+                break;
+            case "cross":
+                crosses[int.Parse(f[1])] = Tuple.Create(int.Parse(f[2]), f[3]);
+                break;
+            case "crossachieve":
+                crossAchieves.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]), f[4].Split(',').Select(int.Parse).ToArray()));
                 break;
             case "uniform":
                 uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
@@ -271,6 +285,80 @@ public partial class StandInServer
         Reply(conn, 12, 0xf9, r);
     }
 
+    private core.CrossPromotion.data CrossInfo(Connection conn, int _aid)
+    {
+        Tuple<int, string> cross = world.crosses[_aid];
+        return new core.CrossPromotion.data
+        {
+            aid = _aid, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(cross.Item1).ToUnixTimeSeconds(),
+            downloadUrl = "", picUrl = "", notice = "", campID = cross.Item2, rewardUrl = "", isConnect = world.crossLinked.Contains(Tuple.Create(conn.uid, _aid)) ? 2 : 0,
+        };
+    }
+
+    private FetchStatus CrossStatus(Connection conn, Tuple<int, int, int, int[]> _task)
+    {
+        return world.crossTaken.Contains(Tuple.Create(conn.uid, _task.Item1, _task.Item2)) ? FetchStatus.Fetched : (FetchStatus)_task.Item3;
+    }
+
+    private List<core.CrossPromotion.achieve> CrossTasks(Connection conn, int _aid)
+    {
+        List<core.CrossPromotion.achieve> list = new List<core.CrossPromotion.achieve>();
+        foreach (Tuple<int, int, int, int[]> task in world.crossAchieves.Where(t => t.Item1 == _aid))
+        {
+            core.CrossPromotion.achieve a = new core.CrossPromotion.achieve { id = task.Item2, title = "", content = "", status = (int)CrossStatus(conn, task) };
+            a.itemList.AddRange(Uniforms(task.Item4));
+            list.Add(a);
+        }
+        return list;
+    }
+
+    // The panel of a cross promotion: 25/1 the player's own (2008), 25/3 sending (2009), 25/5 receiving (2010).
+    private void SendCrossPanel(Connection conn, int _aid)
+    {
+        core.ProtoEnum.GeneralErrorResult ok = world.crosses.ContainsKey(_aid) ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        core.CrossPromotion.data info = ok == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS ? CrossInfo(conn, _aid) : new core.CrossPromotion.data { title = "" };
+        if (_aid == 2008)
+        {
+            c2g.S_CrossPromotionPanel.data r = new c2g.S_CrossPromotionPanel.data { result = ok, info = info };
+            r.list.AddRange(ok == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS ? CrossTasks(conn, _aid) : new List<core.CrossPromotion.achieve>());
+            Reply(conn, 25, 1, r);
+        }
+        else if (_aid == 2009)
+        {
+            c2g.S_CrossPromotionSendPanel.data r = new c2g.S_CrossPromotionSendPanel.data { result = ok, info = info };
+            r.list.AddRange(ok == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS ? CrossTasks(conn, _aid) : new List<core.CrossPromotion.achieve>());
+            Reply(conn, 25, 3, r);
+        }
+        else
+        {
+            Reply(conn, 25, 5, new c2g.S_CrossPromotionReceivePanel.data { result = ok, info = info });
+        }
+    }
+
+    // Takes a task's reward of a cross promotion once the partner game reports it done.
+    private void FetchCrossTask(Connection conn, int _aid, int _id)
+    {
+        Tuple<int, int, int, int[]> task = world.crossAchieves.Find(t => t.Item1 == _aid && t.Item2 == _id);
+        core.InviteActivity.award award = new core.InviteActivity.award { awardID = _id, title = "", describe = "", status = (int)FetchStatus.Fetched };
+        core.ProtoEnum.GeneralErrorResult ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        if (task != null && CrossStatus(conn, task) == FetchStatus.Can)
+        {
+            world.crossTaken.Add(Tuple.Create(conn.uid, _aid, _id));
+            GiveUniforms(conn, task.Item4);
+            award.itemList.AddRange(Uniforms(task.Item4));
+            ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+        }
+        if (_aid == 2008)
+        {
+            Reply(conn, 25, 2, new c2g.S_FetchCrossPromotionAchieve.data { result = ret, list = award });
+        }
+        else
+        {
+            Reply(conn, 25, 4, new c2g.S_FetchCrossPromotionSendAchieve.data { result = ret, list = award });
+        }
+        SendCrossPanel(conn, _aid);
+    }
+
     private int HuntDraws(int _uid)
     {
         int n;
@@ -324,6 +412,10 @@ public partial class StandInServer
         if (world.activities.Contains(SamTrade))
         {
             SendSamTradePanel(conn);
+        }
+        foreach (int aid in world.crosses.Keys.Where(world.activities.Contains))
+        {
+            SendCrossPanel(conn, aid);
         }
         if (world.activities.Contains(Cooperation))
         {
@@ -545,6 +637,49 @@ public partial class StandInServer
                     SendActivityIcon(conn, Cooperation);
                     Reply(conn, 12, 0xd4, new c2g.S_CAQueryScore.data { score = world.cooperationJoined.Count * world.cooperationPoints, isJoin = true });
                 }
+                return true;
+            }
+            case (25 << 16) | 1:
+                SendCrossPanel(conn, 2008);
+                return true;
+            case (25 << 16) | 3:
+            case (25 << 16) | 9:
+                SendCrossPanel(conn, 2009);
+                return true;
+            case (25 << 16) | 5:
+                SendCrossPanel(conn, 2010);
+                return true;
+            case (25 << 16) | 0xa:
+                SendCrossPanel(conn, 2008);
+                return true;
+            case (25 << 16) | 2:
+                FetchCrossTask(conn, 2008, request.GetPacketData<c2g.C_FetchCrossPromotionAchieve.data>().id);
+                return true;
+            case (25 << 16) | 4:
+                FetchCrossTask(conn, 2009, request.GetPacketData<c2g.C_FetchCrossPromotionSendAchieve.data>().id);
+                return true;
+            case (25 << 16) | 6:
+            case (25 << 16) | 7:
+            case (25 << 16) | 8:
+            {
+                // The player linked the partner game (the channel SDK holds the link): the
+                // promotion is linked from now on.
+                int aid = 2002 + request.Subcode;
+                bool ok = world.crosses.ContainsKey(aid) && world.crossLinked.Add(Tuple.Create(conn.uid, aid));
+                core.ProtoEnum.GeneralErrorResult ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                if (request.Subcode == 6)
+                {
+                    Reply(conn, 25, 6, new c2g.S_CrossPromotionIsConnect.data { result = ret });
+                }
+                else if (request.Subcode == 7)
+                {
+                    Reply(conn, 25, 7, new c2g.S_CrossPromotionSendIsConnect.data { result = ret });
+                }
+                else
+                {
+                    Reply(conn, 25, 8, new c2g.S_CrossPromotionReceiveIsConnect.data { result = ret });
+                }
+                SendCrossPanel(conn, aid);
                 return true;
             }
             case (12 << 16) | 1:

@@ -177,4 +177,26 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void CrossPromotionIsLinkedAndItsTaskRewardTaken()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityMutual");
+        Play.Click("ActivityWindow/ActivityMutual/Btn_Go");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.crossInfo.isConnect == 2, 5f));
+        Assert.False(Play.Find("ActivityWindow/ActivityMutual/Btn_Go").GetComponent<UIButton>().isEnabled);
+        // Task 1 (world.txt) is done in the partner game and gives 30 crystal.
+        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        Play.Click("ActivityWindow/ActivityMutual/Btn_Reward");
+        Assert.True(BaseWindowWrapper<ActivityMutualReward>.instance.hasOpen);
+        Play.Click("ActivityMutualReward/UISv_Reward/Panel/UIGrid/a00000001/Btn_Get");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen, 5f));
+        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.crystal == crystal + 30, 5f));
+        Assert.Equal(FetchStatus.Fetched, PluginSingleton<ActivityMgr>.Instance.crossAwards.Find(x => x.awardId == 1).status);
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        BaseWindowWrapper<ActivityMutualReward>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
