@@ -269,6 +269,7 @@ public partial class StandInServer
                 break;
             }
             case 0xfd:
+                Log("center heartbeat");
                 break;
             default:
                 Log("center: no answer to " + request.Opcode + "/" + request.Subcode);
@@ -436,6 +437,7 @@ public partial class StandInServer
                 break;
             }
             case (0xff << 16) | 0xfe:
+                Log("game heartbeat " + conn.uid);
                 break;
             default:
                 if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request))
