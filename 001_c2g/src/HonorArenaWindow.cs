@@ -136,6 +136,7 @@ public class HonorArenaWindow : BaseWindowWrapper<HonorArenaWindow>
         }
         // Both requests are asynchronous. RefreshWindow and RefreshList below draw whatever is
         // cached now, and run again when the player info reply arrives.
+        HonorArenaMgr.Instance.SendGetGloryArenaInfo();
         HonorArenaMgr.Instance.SendGetGloryArenaPlayerInfo();
         HonorArenaMgr.Instance.SendQueryGloryArenaFightReviewList();
         RefreshWindow();

@@ -2,8 +2,8 @@
 // arena requests of opcode 6: the player's standing, the opponents, the rank lists, the fight
 // records and the bought cool-down resets and fights; the cost arena ("costarena" lines, opcode
 // 33), whose messages are the normal arena's twins on the wire; the honour arena (world.txt "honor" lines)
-// and its requests of opcode 23: the standing with the players to challenge, the records and the
-// rank rewards. Changes stay in memory only.
+// and its requests of opcode 23: its phase, the standing with the players to challenge, the
+// records, the rank rewards, the ranking with its likes and bets. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -40,6 +40,13 @@ public partial class World
     public Dictionary<uint, int> honorRewards = new Dictionary<uint, int>();
     // The honour arena's fights a day, and the rank reward of first place (each place below gets one less).
     public int honorFights = 5, honorFirstReward = 50;
+    // The honour arena's phase: the preliminaries, ending after honorSwitch seconds, bets taken
+    // for honorInvest seconds; the likes a day and what a like gives; a bet's reward is its stake
+    // times honorInvestRate.
+    public int honorSwitch = 86400, honorInvest = 43200, honorLikes = 3, honorLikePrize = 10, honorInvestRate = 2;
+    public Dictionary<uint, int> honorLikesUsed = new Dictionary<uint, int>();
+    // Per player: the player he bet on and his stake's reward.
+    public Dictionary<uint, KeyValuePair<uint, int>> honorBets = new Dictionary<uint, KeyValuePair<uint, int>>();
 
     // arena|roleId|score|rowWin|totalWin (costarena the same) ; costrule|starLimit|levelLimit|multipleNum|
     // equipLevelLimit|banned card ids|required card ids (comma-separated) ; arenarule|fights|refreshes|cd reset price|fight price ;
@@ -454,8 +461,68 @@ public partial class StandInServer
             world.honorRewards[role.id] = 0;
         }
         int rank = world.honorRanking.IndexOf(role.id) + 1;
+        int likesUsed;
+        world.honorLikesUsed.TryGetValue(role.id, out likesUsed);
+        KeyValuePair<uint, int> bet;
+        bool betPlaced = world.honorBets.TryGetValue(role.id, out bet);
         switch (request.Subcode)
         {
+            case 1:
+                Reply(conn, 23, 1, new c2g.S_GetGloryArenaInfo.data { status = core.ProtoEnum.GloryArenaStatus.GloryArena_Preliminaries, switchtime = world.honorSwitch, investtime = world.honorInvest });
+                return true;
+            case 2:
+            {
+                // The ranking now, the player he bet on (none: an empty player) and the likes left.
+                c2g.S_GloryArenaRankList.data r = new c2g.S_GloryArenaRankList.data();
+                for (int i = 0; i < world.honorRanking.Count; i++)
+                {
+                    r.curRankList.Add(ArenaRankInfo(world.ArenaOf(world.honorRanking[i]), i + 1));
+                }
+                r.investPlayer = betPlaced ? r.curRankList.Find(p => p.cid == bet.Key) : new core.PlayerRankInfo.data();
+                r.investReward = betPlaced ? bet.Value : 0;
+                r.likeTimes = world.honorLikes - likesUsed;
+                Reply(conn, 23, 2, r);
+                return true;
+            }
+            case 4:
+            {
+                c2g.S_GloryArenaLike.data r = new c2g.S_GloryArenaLike.data { result = core.ProtoEnum.GloryResult.Glory_NotEnoughLikeTimes };
+                if (likesUsed < world.honorLikes)
+                {
+                    world.honorLikesUsed[role.id] = likesUsed + 1;
+                    r.result = core.ProtoEnum.GloryResult.Glory_Success;
+                    r.prize = world.honorLikePrize;
+                }
+                Reply(conn, 23, 4, r);
+                return true;
+            }
+            case 5:
+            {
+                // One bet a player, on a ranked player, paid in gold or crystal.
+                c2g.C_GloryArenaInvest.data a = request.GetPacketData<c2g.C_GloryArenaInvest.data>();
+                c2g.S_GloryArenaInvest.data r = new c2g.S_GloryArenaInvest.data();
+                PrizeType money = a.moneyType == CurrencyType.Gold ? PrizeType.Gold : PrizeType.Crystal;
+                if (betPlaced)
+                {
+                    r.result = core.ProtoEnum.GloryResult.Glory_AlreadyInvest;
+                }
+                else if (!world.honorRanking.Contains((uint)a.cid))
+                {
+                    r.result = core.ProtoEnum.GloryResult.CanNotFindPlayer;
+                }
+                else if (a.amount <= 0 || !Spend(conn, role, money, a.amount))
+                {
+                    r.result = money == PrizeType.Gold ? core.ProtoEnum.GloryResult.Glory_ArenaNotEnoughGold : core.ProtoEnum.GloryResult.Glory_ArenaNotEnoughCrystal;
+                }
+                else
+                {
+                    r.result = core.ProtoEnum.GloryResult.Glory_Success;
+                    r.prize = a.amount * world.honorInvestRate;
+                    world.honorBets[role.id] = new KeyValuePair<uint, int>((uint)a.cid, r.prize);
+                }
+                Reply(conn, 23, 5, r);
+                return true;
+            }
             case 6:
             {
                 c2g.S_GetGloryArenaPlayerInfo.data r = new c2g.S_GetGloryArenaPlayerInfo.data();

@@ -253,4 +253,42 @@ public class ArenaTests
         Assert.True(Open("MainWindow"));
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
+
+    [Fact]
+    public void TheHonourArenasRankListTakesALikeAndABetOnAPlayer()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        World world = Play.Server.world;
+        World.Role role = world.roles[1001];
+        world.honorBets.Remove(2000001);
+        int likes, money = role.money;
+        world.honorLikesUsed.TryGetValue(2000001, out likes);
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_HonorArena");
+        Assert.True(Play.RunUntil(() => HonorArenaMgr.Instance.arenaInfo != null && Open("HonorArenaWindow/Btn_Rank")));
+        Play.Click("HonorArenaWindow/Btn_Rank");
+        string first = "HonorArenaRankWindow/UISv_RankList/Panel/Item/";
+        Assert.True(Play.RunUntil(() => Text(first + "Prefab_PlayerGroup/Lbl_Name") == "Wolfgang"), OpenWindows());
+
+        Play.Click(first + "Btn_Praise");
+        Assert.True(Play.RunUntil(() => HonorArenaMgr.Instance.todayPariseTime == world.honorLikes - likes - 1));
+        Assert.Equal(likes + 1, world.honorLikesUsed[2000001]);
+
+        // A 64th of the gold a bet may take, on the first place.
+        Play.Click(first + "Btn_Vote");
+        Play.Find("HonorVoteWindow/Container_Gold/Slider_Num").GetComponent<UISlider>().value = 1 / 64f;
+        int stake = PluginSingleton<GeneralDefine>.Instance.GloryArena_InvestMaxGold / 64;
+        Play.Click("HonorVoteWindow/Container_Gold/Btn_Vote");
+        Assert.True(Play.RunUntil(() => !Open("HonorVoteWindow")));
+        Assert.Equal(money - stake, role.money);
+        Assert.Equal(2000002u, world.honorBets[2000001].Key);
+        Assert.Equal(2000002, HonorArenaMgr.Instance.investPlayerInfo.cid);
+
+        Play.Click("HonorArenaRankWindow/Btn_Out");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ChallengeWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
 }
