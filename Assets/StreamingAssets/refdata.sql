@@ -350,3 +350,11 @@ INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
+INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
+ "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
+ (20003, 'Equip_20003', 'Equip_20003', 'Equip_20003', 1, 'Quality_Purple', 'Attack', '80', '8', 0, 20004, 0, 100, ''),
+ (20004, 'Equip_20004', 'Equip_20004', 'Equip_20004', 1, 'Quality_Red', 'Attack', '150', '15', 0, 0, 0, 0, '');
+INSERT INTO "RefEquipRefine" ("ID", "NextId", "Consume", "Count", "AttributeType", "BaseValue", "UpValue") VALUES
+ (1, 2, '1', '100', 'Attack', '10', '1'), (2, 3, '1', '200', 'Attack', '20', '2'), (3, 4, '1', '300', 'Attack', '30', '3'),
+ (4, 5, '1', '400', 'Attack', '40', '4'), (5, 0, '1', '500', 'Attack', '50', '5'), (100, 0, '1', '1000', '', '', '');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), ('Equip_20004', 'Crimson Blade');

@@ -26,6 +26,8 @@ public partial class StandInServer
         public Dictionary<int, int> guardianLevelExp = new Dictionary<int, int>();
         public Dictionary<int, int> guardianFragments = new Dictionary<int, int>();
         public Dictionary<int, KeyValuePair<int, int>> guardianTrain = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, KeyValuePair<int, int>> refine = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, KeyValuePair<int, int>> redEquip = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, int[]> guardianGrow = new Dictionary<int, int[]>();
         public Dictionary<int, int[]> guardianTame = new Dictionary<int, int[]>();
         public Dictionary<int, KeyValuePair<int, int>> washCost = new Dictionary<int, KeyValuePair<int, int>>();
@@ -144,6 +146,12 @@ public partial class StandInServer
                         break;
                     case "guardianlevel":
                         w.guardianLevelExp[int.Parse(f[1])] = int.Parse(f[2]);
+                        break;
+                    case "refine":
+                        w.refine[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
+                        break;
+                    case "redequip":
+                        w.redEquip[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
                         break;
                     case "guardiangrow":
                         w.guardianGrow[int.Parse(f[1])] = Ints(f[2]).ToArray();
@@ -285,6 +293,10 @@ public partial class StandInServer
                 Reply(conn, 17, 17, new c2g.S_WashEquipAccept.data { succ = ok, sid = a.sid });
                 return true;
             }
+            case (17 << 16) | 19:
+            case (17 << 16) | 20:
+                RefineEquip(conn, request.Subcode == 20, request.Subcode == 19 ? request.GetPacketData<c2g.C_RefineEquip.data>().sid : request.GetPacketData<c2g.C_RedEquip.data>().sid);
+                return true;
             case (22 << 16) | 2:
                 GemInfo(conn);
                 return true;
@@ -789,5 +801,39 @@ public partial class StandInServer
         chips[guardian.guardianId] = fragments - grow[3];
         guardian.growLevel++;
         GuardianList(conn);
+    }
+
+    /// <summary>
+    /// A refining takes the piece to its next step; a fully refined piece (no next step) turns
+    /// into its red piece at the first step again. Either is paid in gold; the new equipment list
+    /// goes before the reply.
+    /// </summary>
+    private void RefineEquip(Connection conn, bool _red, long _sid)
+    {
+        core.EquipInfo.data equip = cardWorld.Equips(conn.uid).Find(x => x.sId == _sid);
+        KeyValuePair<int, int> step = new KeyValuePair<int, int>();
+        bool ok = equip != null && (_red ? !cardWorld.refine.ContainsKey(equip.refineId) && cardWorld.redEquip.TryGetValue(equip.refId, out step)
+            : cardWorld.refine.TryGetValue(equip.refineId, out step)) && Spend(conn, RoleOf(conn), PrizeType.Gold, step.Value);
+        if (ok)
+        {
+            if (_red)
+            {
+                equip.refId = step.Key;
+                equip.refineId = 0;
+            }
+            else
+            {
+                equip.refineId = step.Key;
+            }
+            SendEquips(conn);
+        }
+        if (_red)
+        {
+            Reply(conn, 17, 20, new c2g.S_RedEquip.data { result = Result(ok), sid = _sid });
+        }
+        else
+        {
+            Reply(conn, 17, 19, new c2g.S_RefineEquip.data { result = Result(ok), sid = _sid });
+        }
     }
 }

@@ -106,7 +106,7 @@ public class CardsTests
         Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
         Play.Click("EquipWindow/EquipSlots/Btn_OneKeyEquip");
         Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetHeroEquip(1).Count == 2), "nothing put on");
-        Assert.True(equips.TrueForAll(x => x.equipCardId == 1));
+        Assert.Equal(2, equips.FindAll(x => x.equipCardId == 1).Count);
 
         World.Role role = Play.Server.world.roles[1001];
         int money = role.money;
@@ -118,7 +118,7 @@ public class CardsTests
         Play.Click("EquipDetailWindow/EquipSlots/Btn_OneKeyUnequip");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
         Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetHeroEquip(1).Count == 0), "nothing taken off");
-        Assert.True(equips.TrueForAll(x => x.equipCardId == 0));
+        Assert.DoesNotContain(equips, x => x.equipCardId == 1);
         Close("EquipDetailWindow");
         Assert.Empty(Play.TakeErrors());
     }
@@ -286,6 +286,37 @@ public class CardsTests
         Assert.Equal(1, guardian.tameLevel);
         Assert.Equal(money - 500, Play.Server.world.roles[1001].money);
         Play.Click("GuardianWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // A purple piece picked in the weapon list is refined step by step for gold; the last step
+    // opens the red piece's window, whose exchange makes it the red piece.
+    [Fact]
+    public void APieceRefinedFullyBecomesTheRedPiece()
+    {
+        Play.LoginToCity();
+        core.EquipInfo.data piece = Play.Server.cardWorld.Equips(1001).Find(x => x.sId == 103);
+        int money = Play.Server.world.roles[1001].money;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
+        Play.Click("EquipWindow/EquipSlots/Tge_Arm");
+        Transform list = Play.Find("EquipDetailWindow/EquipDetial/Equip/UISv_AllWeapon/Panel").transform;
+        for (int i = 0; i < list.childCount && Play.Find("EquipDetailWindow/EquipDetial/Equip/Lbl_Name").GetComponent<UILabel>().text != "Dusk Blade"; i++)
+        {
+            list.GetChild(i).gameObject.SendMessage("OnClick");
+        }
+        Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Refining");
+        for (int step = 1; step <= 5; step++)
+        {
+            Play.Click("EquipRefiningWindow/Btn_Refining");
+            Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(103).refineLevel == step && !UIEffectControl.Instance.GetShade()), "not refined to " + step);
+        }
+        Assert.Equal(money - 1500, Play.Server.world.roles[1001].money);
+        Assert.True(Play.RunUntil(() => Play.Find("EquipRedEquipWindow").activeSelf), "no red piece offered");
+        Play.Click("EquipRedEquipWindow/RedEquip/Btn_Exchange");
+        Assert.True(Play.RunUntil(() => Play.Find("EquipRedEquipWindow/Success").activeSelf), "not exchanged");
+        Assert.Equal(20004, piece.refId);
+        Assert.Equal("Crimson Blade", Play.Find("EquipRedEquipWindow/Success/Info/Lbl_Name").GetComponent<UILabel>().text);
+        Close("EquipRedEquipWindow");
         Assert.Empty(Play.TakeErrors());
     }
 }
