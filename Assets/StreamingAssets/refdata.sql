@@ -257,6 +257,10 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0);
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ExchangeAct_Category_1', 'Treasures'), ('ExchangeAct_Remain', 'Exchanges left: {0}'),
+ ('ExchangeAct_RemainZero', 'No exchanges left'), ('AutoRefreshTime', 'New offers in {0}'), ('BuyExchangeCoinTip', 'Buy the {1} {2} missing for {0} crystal?');
 INSERT INTO "RefOnlineAward" ("ID", "OnlineTime", "Reward", "IsCycle") VALUES (1, 0, 1001, '0'), (2, 600, 1001, '0');
 INSERT INTO "RefTreasureHunt" ("ID", "ItemIDList", "ItemCountList", "ShowItemID", "Title", "UseClick") VALUES (1, '4,1', '1,500', 4, 'Item_2001', '1');
 
@@ -333,6 +337,7 @@ INSERT INTO "RefGuardianchip" ("ID", "Name", "Quality", "CardID", "BeastSoul", "
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (6, 'GuardianChip', 1, 'Guardian_1', 'Guardian', 10), (7, 'GuardianChip', 2, 'Guardian_2', 'Wolf', 10);
 INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostItemCount", "NeedGrowLevel", "ShieldAddition") VALUES (1, 'Quality_Blue', 0, '1', '500', 1, 100), (2, 'Quality_Blue', 1, '1', '1000', 1, 200), (3, 'Quality_Blue', 2, '1', '1500', 2, 300);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RechargeUnpaid', 'The purchase was not paid.'), ('RechargeFailed', 'The purchase failed.'), ('RechargeSuccess', 'The crystal was added.');
 
 INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
  "EndContidion", "EndContidionValue", "GuideType", "DialogueID", "ClickWindow", "ClickWidget") VALUES
@@ -358,3 +363,14 @@ INSERT INTO "RefEquipRefine" ("ID", "NextId", "Consume", "Count", "AttributeType
  (1, 2, '1', '100', 'Attack', '10', '1'), (2, 3, '1', '200', 'Attack', '20', '2'), (3, 4, '1', '300', 'Attack', '30', '3'),
  (4, 5, '1', '400', 'Attack', '40', '4'), (5, 0, '1', '500', 'Attack', '50', '5'), (100, 0, '1', '1000', '', '', '');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), ('Equip_20004', 'Crimson Blade');
+
+INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
+ (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
+INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
+ (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1', 3, 'Tower_3', '0', 1, 3), (6, 201, '1', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
+INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);
