@@ -227,6 +227,50 @@ public class CardInfo
 		return count;
 	}
 
+	/// <summary>
+	/// The evolve stones the card's quality-ups cost, from its first quality to its own.
+	/// </summary>
+	public int GetEvolveStoneCost()
+	{
+		return SumRebirthFactor("QualityUpEvolveStone", (int)cardData.Quality, quality);
+	}
+
+	/// <summary>
+	/// The gold its leader and passive skills' upgrades cost, from level 1 to their own.
+	/// </summary>
+	public int GetTotalUpgradeSkillCostGold()
+	{
+		int gold = 0;
+		foreach (int lv in new int[] { data.leaderSkillLv, data.passiveSkillLv_1, data.passiveSkillLv_2, data.passiveSkillLv_3, data.passiveSkillLv_4 })
+		{
+			gold += SumRebirthFactor("UpgradeSkillGold", 1, lv);
+		}
+		return gold;
+	}
+
+	/// <summary>
+	/// The myth scrolls its lighten levels cost.
+	/// </summary>
+	public int GetLightenCostMythScrolls()
+	{
+		return SumRebirthFactor("LightenMythScrolls", 0, starLangInfo.lightenLevel);
+	}
+
+	/// <summary>
+	/// The steps _from to _to (not included) of a cost list of the rebirth factors, each step
+	/// costing the list's value at its index.
+	/// </summary>
+	static int SumRebirthFactor(string _key, int _from, int _to)
+	{
+		RefCardrebirthfactor factor = RefCardrebirthfactor.GetRef(_key);
+		int sum = 0;
+		for (int i = Mathf.Max(_from, 0); factor != null && i < _to && i < factor.ValueList.Count; i++)
+		{
+			sum += factor.ValueList[i];
+		}
+		return sum;
+	}
+
 	public CardInfo Clone()
 	{
 		CardInfo card = (CardInfo)MemberwiseClone();

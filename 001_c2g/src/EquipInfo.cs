@@ -152,6 +152,62 @@ public class EquipInfo
 		return row == null || row.NextId == 0 ? -1 : row.NextId;
 	}
 
+	/// <summary>
+	/// What the refine steps made cost, from the first step to the one it stands on.
+	/// </summary>
+	List<RewardStruct> GetRefineCostItems()
+	{
+		List<RewardStruct> items = new List<RewardStruct>();
+		for (int id = curRefineId == 0 ? 0 : GetFirstRefineId(); id != 0; )
+		{
+			RefEquipRefine row = RefEquipRefine.GetRef(id);
+			if (row == null)
+			{
+				break;
+			}
+			items.AddRange(row.GetCostItems());
+			id = id == curRefineId ? 0 : row.NextId;
+		}
+		return items;
+	}
+
+	int GetRefineCost(PrizeType _type)
+	{
+		int count = 0;
+		foreach (RewardStruct item in GetRefineCostItems())
+		{
+			count += item.ItemType == _type ? item.count : 0;
+		}
+		return count;
+	}
+
+	public int GetRefineGoldCost()
+	{
+		return GetRefineCost(PrizeType.Gold);
+	}
+
+	public int GetRefineWashStoneCost()
+	{
+		return GetRefineCost(PrizeType.Item);
+	}
+
+	/// <summary>
+	/// The crystal worth of the equipment the refine steps used up, by its quality.
+	/// </summary>
+	public int GetReturnEquipCostCrystal()
+	{
+		List<int> equipCost = RefCardrebirthfactor.GetRef("EquipCostList").ValueList;
+		int crystal = 0;
+		foreach (RewardStruct item in GetRefineCostItems())
+		{
+			if (item.ItemType == PrizeType.Equip && item.quality >= 1 && item.quality <= equipCost.Count)
+			{
+				crystal += equipCost[item.quality - 1] * item.count;
+			}
+		}
+		return crystal;
+	}
+
 	public int GetRefineMaxLevel()
 	{
 		return RefEquipRefine.GetAll().Count;

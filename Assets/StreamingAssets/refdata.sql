@@ -147,6 +147,12 @@ INSERT INTO "RefTeamexp" ("Level", "UpExp", "MaxEnergy") VALUES
  (11, 2200, 80), (12, 2500, 82), (13, 2800, 84), (14, 3100, 86), (15, 3500, 88), (16, 3900, 90), (17, 4300, 92), (18, 4700, 94),
  (19, 5200, 96), (20, 0, 98);
 
+INSERT INTO "RefCardrebirthfactor" ("Key", "ValueList") VALUES ('QualityCrystalCostList', '10,20,30,40,50,60'), ('StarLevelCardCrystalCost', '0,10,20,40,80,160'),
+ ('RuneCrystalCostList', '5,10,20,40,80'), ('EvolveStoneFactor', '100'), ('UpgradeSkillGoldFactor', '1'), ('ExpFactor', '1'), ('SameCardCostList', '10,50'),
+ ('EquipCostList', '5,10,20,40,80,160'), ('DreamChipCrystalCost', '10000'), ('lightenCrystalCost', '10000'), ('EquipGoldFactor', '10000'),
+ ('AttrRateToStone', '10000'), ('StoneToCrystal', '1'), ('MinCrystalCost', '10'), ('MaxCrystalCost', '1000'), ('PetGrowCrystalCost', '10'),
+ ('PetLeveCrystallCost', '10'), ('PetTameCrystalCost', '10'), ('PetMinCrystalCost', '10'), ('PetMaxCrystalCost', '1000'),
+ ('QualityUpEvolveStone', '0,0,5,10,20,40,80'), ('UpgradeSkillGold', '0,0,100,200,400,800'), ('LightenMythScrolls', '1,2,3,4,5');
 INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "SearchLevelFetchRewardCount", "DailyFrequencyBuyEnergy",
  "DailyFrequencyBuyMoney", "DailyFreeWorldChatCount", "DailyFreeLevelSweep", "CritUpLevelList", "CanCleanSweep",
  "WorldBossEnableAutoFight", "WorldBossEnableAutoRevive", "TJArenaGoldRewardRate") VALUES

@@ -56,6 +56,8 @@ public partial class StandInServer
         public List<CrystalGoods> crystalGoods = new List<CrystalGoods>();
         public List<int> vipExp = new List<int>();
         // Per uid: the crystal recharged so far; per order id: the uid and goods it is for.
+        // Per equipment refId: the gold breaking a piece of it gives.
+        public Dictionary<int, int> breaks = new Dictionary<int, int>();
         public Dictionary<int, int> recharged = new Dictionary<int, int>();
         public Dictionary<string, KeyValuePair<int, CrystalGoods>> orders = new Dictionary<string, KeyValuePair<int, CrystalGoods>>();
 
@@ -131,6 +133,9 @@ public partial class StandInServer
                         break;
                     case "crystal":
                         w.crystalGoods.Add(new CrystalGoods { id = int.Parse(f[1]), title = f[2], price = int.Parse(f[3]), crystal = int.Parse(f[4]) });
+                        break;
+                    case "break":
+                        w.breaks[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
                     case "vipexp":
                         w.vipExp.Add(int.Parse(f[1]));
@@ -342,6 +347,39 @@ public partial class StandInServer
     }
 
     /// <summary>
+    /// Breaks pieces of equipment in the bag, each for the gold its kind gives; a piece that is
+    /// worn, not held or of a kind that does not break refuses the whole break.
+    /// </summary>
+    private void EquipBreak(Connection conn, World.Role role, c2g.C_EquipBreak.data a)
+    {
+        c2g.S_EquipBreak.data r = new c2g.S_EquipBreak.data { recycleItem = new core.RecycleItemInfo.data() };
+        List<core.EquipInfo.data> equips = cardWorld.Equips(conn.uid);
+        r.result = a.equipSIdList.Count == 0 ? core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_ITEM_IS_NULL : core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_SUCCESS;
+        foreach (int sid in a.equipSIdList)
+        {
+            core.EquipInfo.data equip = equips.Find(x => x.sId == sid);
+            int gold = 0;
+            if (equip == null || !Items.breaks.TryGetValue(equip.refId, out gold))
+            {
+                r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_FAILED;
+            }
+            else if (equip.equipCardId != 0)
+            {
+                r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_EQUIP_IN_USE;
+            }
+            r.recycleItem.gold += gold;
+        }
+        if (r.result == core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_SUCCESS)
+        {
+            equips.RemoveAll(x => a.equipSIdList.Contains((int)x.sId));
+            SendEquips(conn);
+            role.money += r.recycleItem.gold;
+            SendMoney(conn, role);
+        }
+        Reply(conn, 3, 0x1f, r);
+    }
+
+    /// <summary>
     /// True when the request is one of the bag's or the gift code's.
     /// </summary>
     private bool AnswerItems(Connection conn, NetworkPacket request)
@@ -429,6 +467,9 @@ public partial class StandInServer
             }
             case (9 << 16) | 0x18:
                 BuyStoreGoods(conn, role, request.GetPacketData<c2g.C_BuyStoreGoods.data>());
+                return true;
+            case (3 << 16) | 0x1f:
+                EquipBreak(conn, role, request.GetPacketData<c2g.C_EquipBreak.data>());
                 return true;
             case (9 << 16) | 0x30:
             {

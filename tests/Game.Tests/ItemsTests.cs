@@ -160,4 +160,26 @@ public class ItemsTests
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("ShopBuyCrystalWindow")));
     }
+
+    [Fact]
+    public void BreakingAPieceOfEquipmentInTheRecyclingTakesItAndGivesItsGold()
+    {
+        Play.LoginToCity();
+        Play.Server.cardWorld.Equips(1001).Add(new core.EquipInfo.data { sId = 901, refId = 20001 });
+        Singleton<ItemMgr>.Instance.Send_EquipList();
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(901) != null));
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
+        Transform rows = Play.Find("RecyleWindow/Container_Break/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
+        rows.GetChild(Singleton<ItemMgr>.Instance.equipList.FindAll(x => x.equipCardId == 0).Count - 1).gameObject.SendMessage("OnClick");
+        Play.Find("RecyleWindow/Container_Break/Tge_ChipAll").GetComponent<UIToggle>().value = false;
+        Play.Click("RecyleWindow/Container_Break/Btn_Soul");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow")));
+        Assert.Null(Singleton<ItemMgr>.Instance.GetEquipInfo(901));
+        Assert.Equal(gold + 300, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        Play.Click("RecyleWindow/Btn_Out");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow")));
+    }
 }
