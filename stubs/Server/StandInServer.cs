@@ -328,6 +328,7 @@ public partial class StandInServer
                 {
                     SendDBConsts(conn);
                     ActivityEnter(conn);
+                    SocialEnter(conn);
                 }
                 List<core.SettingEntry.data> settings;
                 if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))
@@ -433,6 +434,29 @@ public partial class StandInServer
                 Log("commit level " + conn.levelId + ": result " + a.result + ", star " + r.star);
                 conn.levelId = 0;
                 Reply(conn, 5, 2, r);
+                break;
+            }
+            case (2 << 16) | 46:
+            {
+                // Move-out: a password that hands this player's account to the device that moves it in (for a day).
+                c2g.S_AccountMoveOut.data r = new c2g.S_AccountMoveOut.data();
+                r.pwd = random.Next().ToString("x8");
+                r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                r.remain = 86400;
+                world.transfers[r.pwd] = conn.uid;
+                Log("move out " + conn.uid);
+                Reply(conn, 2, 46, r);
+                break;
+            }
+            case (16 << 16) | 80:
+            {
+                // The app-store rating prompt: each role is asked once.
+                World.Role role = RoleOf(conn);
+                Reply(conn, 16, 80, new c2g.S_AppStoreScoreRequest.data { open = role != null && !role.askedRating });
+                if (role != null)
+                {
+                    role.askedRating = true;
+                }
                 break;
             }
             case (0xff << 16) | 0xfe:
