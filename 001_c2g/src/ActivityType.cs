@@ -23,5 +23,8 @@ public enum ActivityType
 	CrossPromotionSendActivity,
 	SignPrize,
 	VipGift,
-	ExchangeGift
+	ExchangeGift,
+	SamTradeClub,
+	ThreeKingdom,
+	CrossPromotionReceiveActivity
 }
