@@ -245,6 +245,8 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         playerInfo.exp = upgradeData.exp;
         playerInfo.activity = upgradeData.activity;
         levelChange = true;
+        // The guide groups that open at a team level, and the screens that read it, are told.
+        WinMsg.SendMsg(WinMsgType.ReachLevel, upgradeData.oldLvl, upgradeData.lvl);
     }
 
     /// <summary>

@@ -345,6 +345,11 @@ INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupConditi
  (32, 0, 31, 0, '', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '32', 'GuideWindow', 0, '', '');
 INSERT INTO "RefNpcGuide" ("ID", "GuideGroupID", "PreID", "BeginCondition", "BeginConditionValue", "Dialogue") VALUES (1, 31, 0, 'GuideBegin', '31', 'Guide_FriendRequests');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Guide_FriendRequests', 'Players who want to be your friends wait here.');
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openHelpSys', 1, 1, 1, 1, 1, 1), ('notificationSetting', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (9, 'TeamExp', 0, 'TeamExp', 'TeamExp', 0);
+INSERT INTO "RefHelpSystem" ("ID", "Title", "Content", "isLable") VALUES (1, 'Help_Game', '', '1'), (2, 'Help_Friends', 'Help_Friends_Text', '0');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SysHelp', 'Help'), ('Help_Game', 'The game'), ('Help_Friends', 'Friends'),
+ ('Help_Friends_Text', 'Friends give each other energy once a day.');
 INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');

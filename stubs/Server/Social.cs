@@ -35,6 +35,9 @@ public partial class StandInServer
         public List<(long, core.AchievementPrize.data)> prizes = new List<(long, core.AchievementPrize.data)>();
         public Dictionary<long, int> renames = new Dictionary<long, int>();
         public Dictionary<long, int> iconChanges = new Dictionary<long, int>();
+        // What a mail's uniform item gives, and the team experience each team level needs (from level 1 up).
+        public Dictionary<int, ItemWorld.Prize> uniforms = new Dictionary<int, ItemWorld.Prize>();
+        public List<int> teamExp = new List<int>();
         public List<(long, core.PlayerIcon.data)> icons = new List<(long, core.PlayerIcon.data)>();
         public Dictionary<long, c2g.C_SaveClientGuide.data> guides = new Dictionary<long, c2g.C_SaveClientGuide.data>();
         public int friendLimit = 50, giftEnergy = 2, worldChatFree = 10;
@@ -104,6 +107,12 @@ public partial class StandInServer
                             m.itemCountList.AddRange(f[8].Split(',').Select(int.Parse));
                         }
                         w.mails.Add(new Mail { owner = long.Parse(f[1]), data = m });
+                        break;
+                    case "uniform":
+                        w.uniforms[int.Parse(f[1])] = new ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]) };
+                        break;
+                    case "teamexp":
+                        w.teamExp.AddRange(f[1].Split(',').Select(int.Parse));
                         break;
                     case "icon":
                         w.icons.Add((long.Parse(f[1]), new core.PlayerIcon.data { type = int.Parse(f[2]), rid = int.Parse(f[3]) }));
@@ -212,6 +221,51 @@ public partial class StandInServer
         Reply(conn, 11, 5, r);
     }
 
+    /// <summary>
+    /// Gives a mail's rewards: team experience here, gold, crystal and items as every prize is given.
+    /// </summary>
+    private void GiveMail(Connection conn, core.MailInfo.data _mail)
+    {
+        for (int i = 0; i < _mail.itemIdList.Count; i++)
+        {
+            ItemWorld.Prize prize;
+            if (!Social.uniforms.TryGetValue(_mail.itemIdList[i], out prize))
+            {
+                continue;
+            }
+            if (prize.type == PrizeType.TeamExp)
+            {
+                GiveTeamExp(conn, _mail.itemCountList[i]);
+            }
+            else
+            {
+                Give(conn, new ItemWorld.Prize { type = prize.type, id = prize.id, amount = _mail.itemCountList[i] }, 1);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Team experience: each level's need reached raises the team level, and a change of level is told (2/37).
+    /// </summary>
+    private void GiveTeamExp(Connection conn, int _exp)
+    {
+        World.Role role = world.roles[conn.uid];
+        c2g.S_TeamLevelChange.data r = new c2g.S_TeamLevelChange.data { oldLvl = role.teamLevel, oldExp = role.exp, OldActivity = role.activity };
+        role.exp += _exp;
+        while (role.teamLevel < Social.teamExp.Count && Social.teamExp[role.teamLevel - 1] > 0 && role.exp >= Social.teamExp[role.teamLevel - 1])
+        {
+            role.exp -= Social.teamExp[role.teamLevel - 1];
+            role.teamLevel++;
+        }
+        if (role.teamLevel != r.oldLvl)
+        {
+            r.lvl = role.teamLevel;
+            r.exp = role.exp;
+            r.activity = role.activity;
+            Reply(conn, 2, 37, r);
+        }
+    }
+
     private bool AnswerSocial(Connection conn, NetworkPacket request)
     {
         if (conn.uid == 0 || !world.roles.ContainsKey(conn.uid))
@@ -240,6 +294,7 @@ public partial class StandInServer
                 {
                     mail.data.pickUpTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                     r.pickUpTime = mail.data.pickUpTime;
+                    GiveMail(conn, mail.data);
                 }
                 Reply(conn, 2, 0x32, r);
                 // A mail with rewards leaves the mailbox once they are taken; one without stays, read.
@@ -258,6 +313,7 @@ public partial class StandInServer
                 r.sIds.AddRange(claimed.Select(m => m.data.sId));
                 r.success = claimed.Count > 0;
                 Social.mails.RemoveAll(claimed.Contains);
+                claimed.ForEach(m => GiveMail(conn, m.data));
                 Reply(conn, 2, 0x34, r);
                 return true;
             }

@@ -45,6 +45,23 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
+    public void AMailsExperienceRaisesTheTeamLevelAndTheHubShowsTheLevelUp()
+    {
+        int level = Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel;
+        Play.Click("MainWindow/Btn_Mail");
+        ClickRow("MailWindow/UISv_MailBox/Panel/UIGrid", "Lbl_Explain", "Experience", "Btn_Function");
+        Play.Click("ActivityRewardWindow/Btn_Get");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<LevelUpWindow>.instance.hasOpen));
+        Assert.Equal(level + 1, Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel);
+        Assert.Equal(level.ToString(), Play.Find("LevelUpWindow/Lbl_Level").GetComponent<UILabel>().text);
+        Assert.Equal((level + 1).ToString(), Play.Find("LevelUpWindow/Lbl_LevelNext").GetComponent<UILabel>().text);
+        BaseWindowWrapper<LevelUpWindow>.Close();
+        Play.Click("GetRewardWindow/Btn_Confirm");
+        Play.Click("MailWindow/Btn_Return");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
     public void AMailsRewardsAreCollectedThenTheRestAtOnceAndTheReadMailStays()
     {
         MailMgr mails = Singleton<MailMgr>.Instance;
@@ -182,6 +199,31 @@ public class SocialTests : System.IDisposable
         Assert.True(Play.RunUntil(() => Play.Find("PlayerDetialWindow/HeadPicture").GetComponent<UISprite>().spriteName == "Hero_10002"));
         Assert.Equal(10002, Singleton<PlayerInforMgr>.Instance.playerInfo.iconId);
         Assert.False(Play.Find("PlayerChangeHeadPicWindow").activeSelf);
+        Play.Click("PlayerDetialWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void TheMusicIsSwitchedOffANotificationDeclinedAndAHelpTopicRead()
+    {
+        Play.Click("MainWindow/Btn_Head");
+        Play.Click("PlayerDetialWindow/Setting/1Music/Tge_Button");
+        Assert.Equal(0, PlayerPrefs.GetInt(ConstValue.MUSIC_SWITCH_KEY, 1));
+        Assert.Equal(0f, SoundManager.instance.audioMusic_Volumn);
+        Play.Click("PlayerDetialWindow/Setting/1Music/Tge_Button");
+        Assert.Equal(1, PlayerPrefs.GetInt(ConstValue.MUSIC_SWITCH_KEY, 0));
+
+        Play.Click("PlayerDetialWindow/Btn_Setting");
+        Play.Click("SettingWindow/Notifications/Tge_Whisper");
+        Assert.Equal(0, PlayerPrefs.GetInt("Notification_Whisper", 1));
+        Play.Click("SettingWindow/Notifications/Tge_Whisper");
+        Play.Click("SettingWindow/Btn_Close");
+
+        Play.Click("PlayerDetialWindow/Btn_HelpSys");
+        Play.Click("HelpSysWindow/UISv_Button/Panel/1/Btn_Temp");
+        Assert.Equal("Friends give each other energy once a day.", Play.Find("RuleWindow/UISv_Rule/Panel/Lbl_Content").GetComponent<UILabel>().text);
+        Play.Click("RuleWindow/Btn_Close");
+        Play.Click("HelpSysWindow/Btn_Out");
         Play.Click("PlayerDetialWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
