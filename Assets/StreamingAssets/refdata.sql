@@ -147,6 +147,12 @@ INSERT INTO "RefTeamexp" ("Level", "UpExp", "MaxEnergy") VALUES
  (11, 2200, 80), (12, 2500, 82), (13, 2800, 84), (14, 3100, 86), (15, 3500, 88), (16, 3900, 90), (17, 4300, 92), (18, 4700, 94),
  (19, 5200, 96), (20, 0, 98);
 
+INSERT INTO "RefCardrebirthfactor" ("Key", "ValueList") VALUES ('QualityCrystalCostList', '10,20,30,40,50,60'), ('StarLevelCardCrystalCost', '0,10,20,40,80,160'),
+ ('RuneCrystalCostList', '5,10,20,40,80'), ('EvolveStoneFactor', '100'), ('UpgradeSkillGoldFactor', '1'), ('ExpFactor', '1'), ('SameCardCostList', '10,50'),
+ ('EquipCostList', '5,10,20,40,80,160'), ('DreamChipCrystalCost', '10000'), ('lightenCrystalCost', '10000'), ('EquipGoldFactor', '10000'),
+ ('AttrRateToStone', '10000'), ('StoneToCrystal', '1'), ('MinCrystalCost', '10'), ('MaxCrystalCost', '1000'), ('PetGrowCrystalCost', '10'),
+ ('PetLeveCrystallCost', '10'), ('PetTameCrystalCost', '10'), ('PetMinCrystalCost', '10'), ('PetMaxCrystalCost', '1000'),
+ ('QualityUpEvolveStone', '0,0,5,10,20,40,80'), ('UpgradeSkillGold', '0,0,100,200,400,800'), ('LightenMythScrolls', '1,2,3,4,5');
 INSERT INTO "RefVIP" ("VIPLevel", "Exp", "SearchLevelFetchTreasureCount", "SearchLevelFetchRewardCount", "DailyFrequencyBuyEnergy",
  "DailyFrequencyBuyMoney", "DailyFreeWorldChatCount", "DailyFreeLevelSweep", "CritUpLevelList", "CanCleanSweep",
  "WorldBossEnableAutoFight", "WorldBossEnableAutoRevive", "TJArenaGoldRewardRate") VALUES
@@ -259,7 +265,9 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
+ (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CrossProConneting', 'Linking...'), ('CrossProConneted', 'Linked');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ExchangeAct_Category_1', 'Treasures'), ('ExchangeAct_Remain', 'Exchanges left: {0}'),
  ('ExchangeAct_RemainZero', 'No exchanges left'), ('AutoRefreshTime', 'New offers in {0}'), ('BuyExchangeCoinTip', 'Buy the {1} {2} missing for {0} crystal?');
@@ -363,6 +371,14 @@ INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
+INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
+ "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
+ (20003, 'Equip_20003', 'Equip_20003', 'Equip_20003', 1, 'Quality_Purple', 'Attack', '80', '8', 0, 20004, 0, 100, ''),
+ (20004, 'Equip_20004', 'Equip_20004', 'Equip_20004', 1, 'Quality_Red', 'Attack', '150', '15', 0, 0, 0, 0, '');
+INSERT INTO "RefEquipRefine" ("ID", "NextId", "Consume", "Count", "AttributeType", "BaseValue", "UpValue") VALUES
+ (1, 2, '1', '100', 'Attack', '10', '1'), (2, 3, '1', '200', 'Attack', '20', '2'), (3, 4, '1', '300', 'Attack', '30', '3'),
+ (4, 5, '1', '400', 'Attack', '40', '4'), (5, 0, '1', '500', 'Attack', '50', '5'), (100, 0, '1', '1000', '', '', '');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), ('Equip_20004', 'Crimson Blade');
 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
