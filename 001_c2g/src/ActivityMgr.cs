@@ -121,6 +121,65 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		public int endTime;
 
 		public int robRate;
+
+		public int rankShow;
+	}
+
+	/// <summary>
+	/// The mine-defence score activity: its score stage rewards (12/0xf5), the player's score and
+	/// rank, the rank list and each span of ranks' reward (12/0xf6).
+	/// </summary>
+	public List<SpecialRewardInfo> stdRewards = new List<SpecialRewardInfo>();
+
+	public int stdMyScore;
+
+	public int stdMyRank;
+
+	public List<ArenaOpponentInfo> stdRankList = new List<ArenaOpponentInfo>();
+
+	public List<RankRewardInfo> stdRankRewards = new List<RankRewardInfo>();
+
+	public void Send_C0cf6_ScoreTDMineRank()
+	{
+		Launch.session.Send(make_C0cf6_ScoreTDMineRank.Make());
+	}
+
+	private void OnScoreTDMineActivity(NetworkPacket _msg)
+	{
+		c2g.S_ScoreTDMineActivity.data packetData = _msg.GetPacketData<c2g.S_ScoreTDMineActivity.data>();
+		stdInfo.endTime = packetData.info.endTime;
+		stdInfo.rankShow = packetData.info.rankShow;
+		stdInfo.robRate = packetData.robRate;
+		scoreCardId = packetData.info.showCardId;
+		stdRewards.Clear();
+		foreach (core.TreasureHuntActivity.huntNumAward item in packetData.scoreAwards)
+		{
+			SpecialRewardInfo info = new SpecialRewardInfo();
+			info.luckyValue = item.num;
+			info.reward = RefReward.GetRewardList(item.itemList);
+			stdRewards.Add(info);
+		}
+	}
+
+	private void OnScoreTDMineRank(NetworkPacket _msg)
+	{
+		c2g.S_ScoreTDMineRank.data packetData = _msg.GetPacketData<c2g.S_ScoreTDMineRank.data>();
+		stdMyScore = packetData.myScore;
+		stdMyRank = packetData.myRank;
+		stdRankList.Clear();
+		foreach (core.PlayerRankInfo.data item in packetData.rankList)
+		{
+			ArenaOpponentInfo info = new ArenaOpponentInfo();
+			info.SetData(item);
+			stdRankList.Add(info);
+		}
+		stdRankRewards.Clear();
+		foreach (core.TreasureHuntActivity.huntRankAward item in packetData.rankAwards)
+		{
+			RankRewardInfo info = new RankRewardInfo();
+			info.SetData(item.itemList, item.minRank, item.maxRank);
+			stdRankRewards.Add(info);
+		}
 	}
 
 	public int DobleDifficultExp;
@@ -426,6 +485,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd4, OnCAQueryScore, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x70, OnJoinActivity, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 1, OnCrossPromotionPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf5, OnScoreTDMineActivity, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf6, OnScoreTDMineRank, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 3, OnCrossPromotionSendPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 5, OnCrossPromotionReceivePanel, true);
 	}
@@ -445,6 +506,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd4, OnCAQueryScore);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x70, OnJoinActivity);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 1, OnCrossPromotionPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf5, OnScoreTDMineActivity);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf6, OnScoreTDMineRank);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 3, OnCrossPromotionSendPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 5, OnCrossPromotionReceivePanel);
 		iconShowList.Clear();

@@ -26,5 +26,6 @@ public enum ActivityType
 	ExchangeGift,
 	SamTradeClub,
 	ThreeKingdom,
-	CrossPromotionReceiveActivity
+	CrossPromotionReceiveActivity,
+	ActivityTD
 }

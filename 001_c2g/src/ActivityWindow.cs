@@ -22,6 +22,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.CrossPromotionActivity, typeof(ActivityMutual) },
         { ActivityType.CrossPromotionSendActivity, typeof(ActivityMutualSend) },
         { ActivityType.CrossPromotionReceiveActivity, typeof(ActivityMutualSet) },
+        { ActivityType.ActivityTD, typeof(ActivityTD) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

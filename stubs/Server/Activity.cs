@@ -75,6 +75,14 @@ public partial class World
     public HashSet<Tuple<int, int>> crossLinked = new HashSet<Tuple<int, int>>();
     public HashSet<Tuple<int, int, int>> crossTaken = new HashSet<Tuple<int, int, int>>();
 
+    // The mine-defence score activity (2011): the days it runs, the ranks shown, the card that
+    // scores more, the rob rate; the players' scores (uid); the score stage rewards (score, uniform
+    // item id, count) and the rank rewards (min rank, max rank, uniform item id, count).
+    public int[] tdActivity;
+    public Dictionary<int, int> tdScores = new Dictionary<int, int>();
+    public List<int[]> tdStages = new List<int[]>();
+    public List<int[]> tdRanks = new List<int[]>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -107,6 +115,18 @@ public partial class World
                 break;
             case "crossachieve":
                 crossAchieves.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]), f[4].Split(',').Select(int.Parse).ToArray()));
+                break;
+            case "tdactivity":
+                tdActivity = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "tdscore":
+                tdScores[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "tdstage":
+                tdStages.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "tdrank":
+                tdRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
                 break;
             case "uniform":
                 uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
@@ -152,6 +172,7 @@ public partial class StandInServer
     private const int ExchangeGift = 2005;
     private const int SamTrade = 2006;
     private const int Cooperation = 2007;
+    private const int ScoreTD = 2011;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -417,6 +438,18 @@ public partial class StandInServer
         {
             SendCrossPanel(conn, aid);
         }
+        if (world.activities.Contains(ScoreTD) && world.tdActivity != null)
+        {
+            c2g.S_ScoreTDMineActivity.data r = new c2g.S_ScoreTDMineActivity.data { robRate = world.tdActivity[3] };
+            r.info = new core.TDCActivityInfo.data { aid = ScoreTD, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.tdActivity[0]).ToUnixTimeSeconds(), rankShow = world.tdActivity[1], showCardId = world.tdActivity[2] };
+            foreach (int[] s in world.tdStages)
+            {
+                core.TreasureHuntActivity.huntNumAward award = new core.TreasureHuntActivity.huntNumAward { num = s[0] };
+                award.itemList.Add(Uniform(s[1], s[2]));
+                r.scoreAwards.Add(award);
+            }
+            Reply(conn, 12, 0xf5, r);
+        }
         if (world.activities.Contains(Cooperation))
         {
             c2g.S_CooperationActivity.data r = new c2g.S_CooperationActivity.data();
@@ -680,6 +713,34 @@ public partial class StandInServer
                     Reply(conn, 25, 8, new c2g.S_CrossPromotionReceiveIsConnect.data { result = ret });
                 }
                 SendCrossPanel(conn, aid);
+                return true;
+            }
+            case (12 << 16) | 0xf6:
+            {
+                // The players by mine-defence score, best first, as many as the list shows.
+                c2g.S_ScoreTDMineRank.data r = new c2g.S_ScoreTDMineRank.data();
+                List<KeyValuePair<int, int>> ranked = world.tdScores.Where(x => world.roles.ContainsKey(x.Key)).OrderByDescending(x => x.Value).ToList();
+                int shown = world.tdActivity == null ? 0 : world.tdActivity[1];
+                for (int i = 0; i < ranked.Count; i++)
+                {
+                    World.Role p = world.roles[ranked[i].Key];
+                    if (i < shown)
+                    {
+                        r.rankList.Add(new core.PlayerRankInfo.data { cid = (int)p.id, name = p.name, score = ranked[i].Value, rank = i + 1, teamLevel = p.teamLevel, vipLv = p.vipLevel });
+                    }
+                    if (ranked[i].Key == conn.uid)
+                    {
+                        r.myScore = ranked[i].Value;
+                        r.myRank = i < shown ? i + 1 : 0;
+                    }
+                }
+                foreach (int[] s in world.tdRanks)
+                {
+                    core.TreasureHuntActivity.huntRankAward award = new core.TreasureHuntActivity.huntRankAward { minRank = s[0], maxRank = s[1] };
+                    award.itemList.Add(Uniform(s[2], s[3]));
+                    r.rankAwards.Add(award);
+                }
+                Reply(conn, 12, 0xf6, r);
                 return true;
             }
             case (12 << 16) | 1:

@@ -199,4 +199,20 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void MineDefenceScoreRankShowsThePlayersPlace()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityTD");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.stdRankList.Count > 0, 5f));
+        // world.txt: the demo player scored 350, another player 500.
+        ActivityMgr mgr = PluginSingleton<ActivityMgr>.Instance;
+        Assert.Equal(2, mgr.stdMyRank);
+        Assert.Equal("350", Play.Find("ActivityWindow/ActivityTD/Information/Lbl_Score").GetComponent<UILabel>().text);
+        Assert.Equal("Rank 2", Play.Find("ActivityWindow/ActivityTD/Information/Lbl_Rank").GetComponent<UILabel>().text);
+        Assert.Equal(2, ActivityMgr.GetRankReward(mgr.stdMyRank, mgr.stdRankRewards).minRank);
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
