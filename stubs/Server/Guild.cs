@@ -1,7 +1,8 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
-// create, join, info, members, requests, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
-// mercenaries, buildings, donation, welfare, the dungeons and their levels; and the guild war's state (opcode 10). Changes stay in
+// create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
+// mercenaries, buildings, donation, welfare, the dungeons and their levels; and the guild war (opcode 10: "guildwar"
+// and "stronghold" lines): its state, strongholds and sign-up. Changes stay in
 // memory only.
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -29,6 +30,7 @@ public partial class World
         public Dictionary<int, core.GuildDungeonInfo.data> dungeons = new Dictionary<int, core.GuildDungeonInfo.data>();
         // level id -> the mobs of the level as the guild's fights left them, since the dungeon opened
         public Dictionary<int, List<core.GuildLevelMob.data>> levelMobs = new Dictionary<int, List<core.GuildLevelMob.data>>();
+        public List<core.GuildLogInfo.data> logs = new List<core.GuildLogInfo.data>();
     }
 
     // A guild dungeon as RefGuildDungeon ships it: what opening it costs the guild, how long it
@@ -57,6 +59,14 @@ public partial class World
     // (RefWorshipCost); and the roles that worshipped today.
     public Dictionary<int, int[]> worshipCost = new Dictionary<int, int[]>();
     public List<uint> worshipped = new List<uint>();
+    // The guild war's state (GuildWarState) and its strongholds.
+    public int guildWarState;
+    public class StrongHold
+    {
+        public int id, guildId, signupCost;
+        public List<int> signups = new List<int>();
+    }
+    public List<StrongHold> strongHolds = new List<StrongHold>();
     // role id -> the guild level it fights now.
     public Dictionary<uint, int> guildLevelFights = new Dictionary<uint, int>();
 
@@ -92,6 +102,12 @@ public partial class World
                 break;
             case "guilddonate":
                 donateItems[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
+                break;
+            case "guildwar":
+                guildWarState = int.Parse(f[1]);
+                break;
+            case "stronghold":
+                strongHolds.Add(new StrongHold { id = int.Parse(f[1]), guildId = int.Parse(f[2]), signupCost = int.Parse(f[3]) });
                 break;
             case "guildwelfare":
                 guildWelfare[int.Parse(f[1])] = int.Parse(f[2]);
@@ -157,6 +173,16 @@ public partial class StandInServer
             }
         }
         return d;
+    }
+
+    /// <summary>
+    /// A line of the guild's log, told to the member whose deed it is (16/20).
+    /// </summary>
+    private void GuildLog(Connection conn, World.Guild g, core.ProtoEnum.GuildLogType type, string param1, string param2 = "")
+    {
+        core.GuildLogInfo.data log = new core.GuildLogInfo.data { time = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds(), type = type, param1 = param1, param2 = param2, param3 = "" };
+        g.logs.Add(log);
+        Reply(conn, 16, 20, new c2g.S_AddGuildLog.data { log = log });
     }
 
     private static core.GuildMemberInfo.data MemberInfo(World.Role role, int job)
@@ -458,8 +484,12 @@ public partial class StandInServer
                 }
                 return true;
             case 0x19:
-                Reply(conn, 16, 0x19, new c2g.S_QueryGuildLogList.data());
+            {
+                c2g.S_QueryGuildLogList.data r = new c2g.S_QueryGuildLogList.data();
+                r.logs.AddRange(mine == null ? new List<core.GuildLogInfo.data>() : mine.logs);
+                Reply(conn, 16, 0x19, r);
                 return true;
+            }
             case 0x21:
             {
                 c2g.C_AcceptRequest.data a = request.GetPacketData<c2g.C_AcceptRequest.data>();
@@ -473,6 +503,7 @@ public partial class StandInServer
                 {
                     mine.members[(uint)a.cid] = 3;
                     world.guilds.ForEach(x => x.requests.Remove((uint)a.cid));
+                    GuildLog(conn, mine, core.ProtoEnum.GuildLogType.PermmitJoin, me.name, world.RoleById((uint)a.cid).name);
                 }
                 Reply(conn, 16, 0x21, new c2g.S_DelJoinRequest.data { cid = a.cid });
                 GuildMembers(conn, mine);
@@ -565,10 +596,12 @@ public partial class StandInServer
                 if (ok && request.Subcode == 0x26)
                 {
                     mine.desc = request.GetPacketData<c2g.C_ChgGuildDesc.data>().desc ?? "";
+                    GuildLog(conn, mine, core.ProtoEnum.GuildLogType.EditDes, me.name);
                 }
                 else if (ok)
                 {
                     mine.icon = request.GetPacketData<c2g.C_ChgGuildIcon.data>().iconID;
+                    GuildLog(conn, mine, core.ProtoEnum.GuildLogType.EditIcon, me.name);
                 }
                 if (request.Subcode == 0x26)
                 {
@@ -652,6 +685,7 @@ public partial class StandInServer
                 {
                     mine.name = name;
                     r.reason = core.ProtoEnum.GuildCreateResult.Success;
+                    GuildLog(conn, mine, core.ProtoEnum.GuildLogType.EditName, me.name, name);
                 }
                 Reply(conn, 16, 0x3c, r);
                 return true;
@@ -803,9 +837,24 @@ public partial class StandInServer
         return false;
     }
 
+    private core.StrongHoldInfo.data StrongHoldInfo(World.StrongHold h)
+    {
+        World.Guild owner = world.guilds.Find(g => g.id == h.guildId);
+        core.StrongHoldInfo.data d = new core.StrongHoldInfo.data { id = h.id, guildID = owner == null ? 0 : owner.id, ownerGuildName = owner == null ? "" : owner.name };
+        d.state = (int)(owner == null ? StrongHoldState.Empty : StrongHoldState.Taken);
+        d.signGuildList.AddRange(h.signups);
+        return d;
+    }
+
+    private void GuildWarInfo(Connection conn, World.Guild mine)
+    {
+        int signed = mine == null ? 0 : world.strongHolds.FindAll(h => h.signups.Contains(mine.id)).Count;
+        Reply(conn, 10, 0x10, new c2g.S_GuildWarInfo.data { state = world.guildWarState, signupCount = signed });
+    }
+
     /// <summary>
-    /// Answers the guild war's state, strongholds and week rank (opcode 10); false for any other
-    /// request. The world holds no war: it is closed, with no stronghold taken and no score.
+    /// Answers the guild war's state, strongholds, sign-up and week rank (opcode 10); false for any
+    /// other request.
     /// </summary>
     private bool GuildWar(Connection conn, NetworkPacket request)
     {
@@ -813,14 +862,57 @@ public partial class StandInServer
         {
             return false;
         }
+        World.Role me;
+        world.roles.TryGetValue(conn.uid, out me);
+        uint myId = me == null ? 0 : me.id;
+        World.Guild mine = world.GuildOf(myId);
         switch (request.Subcode)
         {
             case 0x10:
-                Reply(conn, 10, 0x10, new c2g.S_GuildWarInfo.data { state = (int)GuildWarState.Close });
+                GuildWarInfo(conn, mine);
                 return true;
             case 0x21:
-                Reply(conn, 10, 0x21, new c2g.S_GuildWar_StrongHoldList.data());
+            {
+                c2g.S_GuildWar_StrongHoldList.data r = new c2g.S_GuildWar_StrongHoldList.data();
+                world.strongHolds.ForEach(h => r.holdList.Add(StrongHoldInfo(h)));
+                Reply(conn, 10, 0x21, r);
                 return true;
+            }
+            case 0x36:
+            {
+                int id = request.GetPacketData<c2g.C_GuildWar_SignupInfo.data>().id;
+                World.StrongHold hold = world.strongHolds.Find(h => h.id == id);
+                c2g.S_GuildWar_SignupInfo.data r = new c2g.S_GuildWar_SignupInfo.data { id = id, ret = hold == null ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS };
+                foreach (int guildId in hold == null ? new List<int>() : hold.signups)
+                {
+                    World.Guild g = world.guilds.Find(x => x.id == guildId);
+                    if (g != null)
+                    {
+                        r.guilds.Add(new core.GuildRankInfo.data { sid = g.id, name = g.name, lv = g.level, icon = g.icon });
+                    }
+                }
+                Reply(conn, 10, 0x36, r);
+                return true;
+            }
+            case 0x37:
+            {
+                // A president signs the guild up for another guild's stronghold in the garrison
+                // stage, once, paying its cost from the guild's donation.
+                int id = request.GetPacketData<c2g.C_GuildWar_Signup.data>().id, job;
+                World.StrongHold hold = world.strongHolds.Find(h => h.id == id);
+                bool ok = hold != null && mine != null && world.guildWarState == (int)GuildWarState.Garrison && mine.members.TryGetValue(myId, out job) && job == 1
+                    && hold.guildId != mine.id && !hold.signups.Contains(mine.id) && mine.donate >= hold.signupCost;
+                if (ok)
+                {
+                    mine.donate -= hold.signupCost;
+                    hold.signups.Add(mine.id);
+                    Reply(conn, 10, 0x23, new c2g.S_GuildWar_UpdateStrongHoldInfo.data { holdInfo = StrongHoldInfo(hold) });
+                    GuildWarInfo(conn, mine);
+                    GuildInfo(conn, mine);
+                }
+                Reply(conn, 10, 0x37, new c2g.S_GuildWar_Signup.data { id = id, ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
             case 0x41:
                 Reply(conn, 10, 0x41, new c2g.S_GuildWar_WeekRank.data());
                 return true;

@@ -189,7 +189,7 @@ public class GuildJobTests : IDisposable
     }
 
     [Fact]
-    public void ThePresidentChangesTheNoticeAndUpgradesOnlyWithEnoughDonation()
+    public void ThePresidentChangesTheNoticeSeenInTheLogAndUpgradesOnlyWithEnoughDonation()
     {
         World.Guild mine = MyGuild(1, 400);
         EnterHall();
@@ -199,6 +199,11 @@ public class GuildJobTests : IDisposable
         Play.Click("GuildChangeDescWindow/Btn_Sure");
         Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildInfo.desc == "Fly high"), "notice unchanged");
         Assert.Equal("Fly high", mine.desc);
+        // The change is written in the guild's log, which the management shows when it opens.
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.logList.Count == 1), "no log line");
+        Play.Click("GuildManageWindow/Btn_Close");
+        Play.Click("GuildInfoWindow/Btn_Manage");
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.logList.Count == 1 && Shown("GuildManageWindow/UISv_GuildLog/Panel/UIGrid/LogTemp1")), "no log shown");
 
         // Level 2 costs 1000 of the guild's donation (world.txt): 400 is not enough.
         Play.Click("GuildManageWindow/Btn_GuildUpdate");
@@ -358,5 +363,28 @@ public class GuildJobTests : IDisposable
         Assert.Equal(1, mine.dungeons[1].attempts);
         Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
         Assert.True(Play.RunUntil(InTheCity), "not back in the city");
+    }
+
+    [Fact]
+    public void ThePresidentSignsTheGuildUpForAnotherGuildsStrongholdWithDonation()
+    {
+        World.Guild mine = MyGuild(1, 300);
+        EnterHall(false);
+        ClickBuilding("BD_02");
+        Assert.True(Play.RunUntil(() => Shown("GuildWarWindow") && Singleton<GuildWarMgr>.Instance.guildWarInfo.state == GuildWarState.Garrison), "no guild war");
+        Transform holds = Play.Find("GuildWarWindow/Container_StrongHold/Point_Root").transform;
+        for (int i = 0; i < holds.childCount; i++)
+        {
+            if (holds.GetChild(i).Find("Lbl_Name").GetComponent<UILabel>().text == "Old Mill")
+            {
+                holds.GetChild(i).gameObject.SendMessage("OnClick");
+            }
+        }
+        Assert.True(Play.RunUntil(() => Shown("GuildWarSignWindow/Btn_Sign")), "no sign-up");
+        Play.Click("GuildWarSignWindow/Btn_Sign");
+        Assert.True(Play.RunUntil(() => Singleton<GuildWarMgr>.Instance.GetStrongHoldInfo(2).signGuildList.Contains(mine.id)), "not signed up");
+        // Old Mill (blue) costs 200 of the guild's donation.
+        Assert.Equal(100, mine.donate);
+        Play.Server.world.strongHolds.ForEach(h => h.signups.Remove(mine.id));
     }
 }
