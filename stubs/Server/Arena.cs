@@ -119,6 +119,7 @@ public partial class StandInServer
         World.Guild guild = world.GuildOf(e.roleId);
         core.PlayerRankInfo.data d = new core.PlayerRankInfo.data();
         d.cid = (int)e.roleId;
+        d.icon = role == null ? 0 : HeadOf(UidOf(role));
         d.name = role == null ? "" : role.name;
         d.guildName = guild == null ? "" : guild.name;
         d.score = e.score;
@@ -127,6 +128,14 @@ public partial class StandInServer
         d.rank = rank;
         d.serverID = 1;
         return d;
+    }
+
+    // A player's head: the card first in his normal team (RefCard ID), 0 with none.
+    private int HeadOf(int uid)
+    {
+        c2g.S_GetCardTeam.data team = cardWorld.Team(uid, (int)TeamType.Normal);
+        core.CardInfo.data card = team.battleCards.Count == 0 ? null : cardWorld.Cards(uid).Find(c => c.sId == team.battleCards[0]);
+        return card == null ? 0 : card.refId;
     }
 
     private int UidOf(World.Role role)

@@ -291,4 +291,23 @@ public class ArenaTests
         Assert.True(Open("MainWindow"), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
+
+    [Fact]
+    public void AnotherPlayersTeamOpensFromHisRowOfTheRankList()
+    {
+        OpenArena();
+        Play.Click("ArenaPrepareWindow/Btn_Rank");
+        List<World.ArenaEntry> ranking = Play.Server.world.ArenaRanking();
+        int other = ranking.FindIndex(e => e.roleId == 2000002);
+        Transform grid = Play.Find("ArenaRankWindow/UISv_RankList/Panel/UIGrid").transform;
+        Assert.True(Play.RunUntil(() => grid.childCount > other && grid.GetChild(other).gameObject.activeSelf));
+        grid.GetChild(other).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        Play.Click("ChatInfoWindow/Buttons/Btn_Check");
+        Assert.True(Play.RunUntil(() => Text("CheckOtherTeamWindow/Upper_BGone/Lbl_Name") == "Wolfgang"), string.Join(" | ", Play.TakeErrors()));
+        Assert.True(Play.RunUntil(() => OtherPlayerMgr.Instance.GetCardTeamData(2000002, TeamType.Arena) != null));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => !Open("CheckOtherTeamWindow") && Open("ArenaRankWindow")), OpenWindows());
+        Play.Click("ArenaRankWindow/Btn_Out");
+        CloseArena();
+    }
 }
