@@ -227,7 +227,7 @@ INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "
  (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
 
 INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip", "CostCrystal") VALUES
- (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 100), (4, 5, 30, 0, 0);
+ (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 50), (4, 5, 30, 0, 0);
 INSERT INTO "RefCheerStarBuff" ("StarAmount", "SkillID", "NextAmount") VALUES (0, 0, 5), (5, 1101, 10), (10, 1102, 0);
 
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5'), ('GuessChestReqScore', '3');
@@ -384,3 +384,6 @@ INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPo
  (70011, 70011, 'Level_70011', 'Level_70011_Intro', 'Level01', '0,0,0', 'pos_100', 0, '', 0, 0, 'Wind', 'None', 0);
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);
+INSERT INTO "RefProduce" ("ID", "Desc", "BgIcon", "DungeonType") VALUES (1, 'Produce_1', '', 'Normal');
+UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');

@@ -28,6 +28,8 @@ public partial class StandInServer
         public Dictionary<int, KeyValuePair<int, int>> guardianTrain = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, KeyValuePair<int, int>> refine = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, KeyValuePair<int, int>> redEquip = new Dictionary<int, KeyValuePair<int, int>>();
+        public Dictionary<int, int> cheerCrystal = new Dictionary<int, int>();
+        public Dictionary<int, List<int>> cheersBought = new Dictionary<int, List<int>>();
         public Dictionary<int, int[]> guardianGrow = new Dictionary<int, int[]>();
         public Dictionary<int, int[]> guardianTame = new Dictionary<int, int[]>();
         public Dictionary<int, KeyValuePair<int, int>> washCost = new Dictionary<int, KeyValuePair<int, int>>();
@@ -36,7 +38,7 @@ public partial class StandInServer
         public Dictionary<long, List<core.EquipWashAttr.data>> washPending = new Dictionary<long, List<core.EquipWashAttr.data>>();
         public int nextSid = 1;
 
-        static List<T> Of<T>(Dictionary<int, List<T>> _map, int _uid)
+        public static List<T> Of<T>(Dictionary<int, List<T>> _map, int _uid)
         {
             List<T> list;
             if (!_map.TryGetValue(_uid, out list))
@@ -152,6 +154,9 @@ public partial class StandInServer
                         break;
                     case "redequip":
                         w.redEquip[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
+                        break;
+                    case "cheercrystal":
+                        w.cheerCrystal[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
                     case "guardiangrow":
                         w.guardianGrow[int.Parse(f[1])] = Ints(f[2]).ToArray();
@@ -291,6 +296,18 @@ public partial class StandInServer
                     SendEquips(conn);
                 }
                 Reply(conn, 17, 17, new c2g.S_WashEquipAccept.data { succ = ok, sid = a.sid });
+                return true;
+            }
+            case (14 << 16) | 0:
+            {
+                int no = request.GetPacketData<c2g.C_BuyCheerNo.data>().cheerNo;
+                int price;
+                List<int> bought = CardWorld.Of(cardWorld.cheersBought, uid);
+                if (!bought.Contains(no) && cardWorld.cheerCrystal.TryGetValue(no, out price) && Spend(conn, RoleOf(conn), PrizeType.Crystal, price))
+                {
+                    bought.Add(no);
+                    Reply(conn, 14, 1, new c2g.S_NotifyCheerNoUnlock.data { cheer = new core.CheerCard.data { No = no } });
+                }
                 return true;
             }
             case (17 << 16) | 19:

@@ -319,4 +319,54 @@ public class CardsTests
         Close("EquipRedEquipWindow");
         Assert.Empty(Play.TakeErrors());
     }
+
+    // The team's rule button shows the team rules, which the back key closes; on the cheer page
+    // the place bought with crystal unlocks once the player agrees to the price.
+    [Fact]
+    public void TheTeamsRulesShowAndACheerPlaceIsBoughtWithCrystal()
+    {
+        Play.LoginToCity();
+        int crystal = Play.Server.world.roles[1001].crystal;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
+        Play.Click("CardTeamWindow/Btn_Rule");
+        Assert.True(Play.Find("CardTeamRuleWindow").activeSelf);
+        Input.PressKey(KeyCode.Escape);
+        Assert.True(Play.RunUntil(() => !Play.Find("CardTeamRuleWindow").activeSelf, 2), "the rules stay open");
+
+        Play.Click("CardTeamWindow/Tge_Fighting");
+        Play.Click("CardTeamWindow/TeamPanel/Team/Fighting4/Container_Lock");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => !Play.Find("CardTeamWindow/TeamPanel/Team/Fighting4/Container_Lock").activeSelf), "the place stays locked");
+        Assert.Contains(3, CardTeamMgr.unlockCheer);
+        Assert.Equal(crystal - 50, Play.Server.world.roles[1001].crystal);
+        Play.Click("CardTeamWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf, 2), "not back in the city");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // Where to get a guardian's fragments: the fragment page's go button shows the fragments held
+    // and lists the places that give them.
+    [Fact]
+    public void TheFragmentsSourceLeadsToTheLevels()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
+        if (Play.Find("UpgradeGuardianNameWindow").activeSelf)
+        {
+            Play.Click("UpgradeGuardianNameWindow/Btn_Cancel");
+        }
+        // The placeholder's tabs are in no toggle group: the fragment tab is clicked till it is on.
+        for (int i = 0; i < 2 && !Play.Find("GuardianWindow/Module_Chip").activeSelf; i++)
+        {
+            Play.Click("GuardianWindow/Tge_Chip");
+        }
+        Play.Click("GuardianWindow/Module_Chip/Btn_Go");
+        Assert.StartsWith("(", Play.Find("CardManualAccessWindow/Lbl_RoleName/Lbl_FragmentNumber").GetComponent<UILabel>().text);
+        // The source row is made in the placeholder's hidden template (no table of its own).
+        Assert.Contains(Play.Find("CardManualAccessWindow").GetComponentsInChildren<UILabel>(true), x => x.name == "Lbl_Desc" && x.text == "Dropped in the levels");
+        Play.Click("CardManualAccessWindow/Btn_Close");
+        Play.Click("GuardianWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf, 2), "not back in the city");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
