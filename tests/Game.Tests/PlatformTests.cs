@@ -249,4 +249,29 @@ public class PlatformTests
         });
         Application.logMessageReceived -= onLog;
     }
+
+    // MainWindow's user button lists the channel's user centre (the tests' SDK settings give
+    // Forum,Help); an entry goes to the channel SDK by its index.
+    [Fact]
+    public void TheUserCentreListsTheChannelsEntriesAndHandsTheChosenOneToTheSdk()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Btn_User");
+        Assert.True(Open("UserHomeWindow"));
+        string entry = "UserHomeWindow/UISv_Button/Panel/UIGrid/1/Btu_Butoon";
+        Assert.Equal("Help", Play.Find(entry + "/Lbl_Content").GetComponent<UILabel>().text);
+        System.IO.TextWriter console = Console.Out;
+        System.IO.StringWriter reports = new System.IO.StringWriter();
+        Console.SetOut(reports);
+        try
+        {
+            Play.Click(entry);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Contains("[ChannelSDK] usercenter;1", reports.ToString());
+        Play.Click("UserHomeWindow/Btn_Out");
+    }
 }

@@ -18,6 +18,7 @@ public static class Play
         {
             return;
         }
+        Environment.SetEnvironmentVariable("CHANNELSDK_SETTINGS", Path.Combine(AppContext.BaseDirectory, "sdkconfig.tests.txt"));
         World world = World.Load(Path.Combine(AppContext.BaseDirectory, "world.txt"));
         world.centerPort = 0;
         foreach (World.GameServer s in world.servers)
