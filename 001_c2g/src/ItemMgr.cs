@@ -30,6 +30,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		handler.RegisterHandler(8, 1, OnItemList, true);
 		handler.RegisterHandler(8, 0x20, OnAddItem, true);
 		handler.RegisterHandler(8, 0x21, OnDelItem, true);
+		handler.RegisterHandler(8, 0x24, OnAddItemChip, true);
 		handler.RegisterHandler(8, 3, OnSellItem, true);
 		handler.RegisterHandler(8, 5, OnUseItem, true);
 	}
@@ -49,6 +50,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		handler.UnregisterHandler(8, 1, OnItemList);
 		handler.UnregisterHandler(8, 0x20, OnAddItem);
 		handler.UnregisterHandler(8, 0x21, OnDelItem);
+		handler.UnregisterHandler(8, 0x24, OnAddItemChip);
 		handler.UnregisterHandler(8, 3, OnSellItem);
 		handler.UnregisterHandler(8, 5, OnUseItem);
 	}
@@ -83,6 +85,16 @@ public partial class ItemMgr : Singleton<ItemMgr>
 	{
 		c2g.S_DelItem.data data = _msg.GetPacketData<c2g.S_DelItem.data>();
 		ChangeItem(data.itemId, GetItemCount(data.itemId) - data.count);
+	}
+
+	/// <summary>
+	/// Item chips gained (or, counted below zero, spent), 8/0x24 a guessed number.
+	/// </summary>
+	private void OnAddItemChip(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_AddItemchip.data data = _msg.GetPacketData<c2g.S_AddItemchip.data>();
+		itemChipList[data.chipId] = System.Math.Max(0, GetCount(itemChipList, data.chipId) + data.count);
+		WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.ItemChip, data.chipId);
 	}
 
 	/// <summary>

@@ -93,12 +93,25 @@ public class LotteryMgr : Singleton<LotteryMgr>
 
 	public void Init()
 	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 32, OnDrawRandomCardInfo, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 34, OnDrawRandomCards, true);
 	}
 
+	/// <summary>
+	/// Once the role is known, the draws' state (free draws, the magic draw) is asked for.
+	/// </summary>
+	void OnRoleList(NetworkPacket _msg)
+	{
+		if (_msg.GetPacketData<c2g.S_RoleList.data>().success)
+		{
+			Send_RequireDrawCardInfo();
+		}
+	}
+
 	public void Clear()
 	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 32, OnDrawRandomCardInfo);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 34, OnDrawRandomCards);
 		normalFree = false;

@@ -45,6 +45,8 @@ public partial class StandInServer
         public Dictionary<int, Prize> refreshes = new Dictionary<int, Prize>();
         // Per draw type: what a draw costs and the cards it draws from.
         public Dictionary<int, Pool> pools = new Dictionary<int, Pool>();
+        // The magic draw (draw type 4): its rate shown and the days it stays open from the server's start.
+        public int magicRate, magicDays;
 
         public class CrystalGoods
         {
@@ -56,6 +58,13 @@ public partial class StandInServer
         public List<CrystalGoods> crystalGoods = new List<CrystalGoods>();
         public List<int> vipExp = new List<int>();
         // Per uid: the crystal recharged so far; per order id: the uid and goods it is for.
+        // Per uid: item chip id -> count; per chip id: the item its chips merge into, the chips and the gold one costs.
+        public Dictionary<int, Dictionary<int, int>> chips = new Dictionary<int, Dictionary<int, int>>();
+        public Dictionary<int, int[]> chipMerges = new Dictionary<int, int[]>();
+        // Per equipment refId: the gold melting five pieces of it costs and the refId of the piece made.
+        public Dictionary<int, int[]> melts = new Dictionary<int, int[]>();
+        // The crystal a rebirth of equipment costs.
+        public int rebirthCrystal;
         // Per equipment refId: the gold breaking a piece of it gives.
         public Dictionary<int, int> breaks = new Dictionary<int, int>();
         public Dictionary<int, int> recharged = new Dictionary<int, int>();
@@ -133,6 +142,26 @@ public partial class StandInServer
                         break;
                     case "crystal":
                         w.crystalGoods.Add(new CrystalGoods { id = int.Parse(f[1]), title = f[2], price = int.Parse(f[3]), crystal = int.Parse(f[4]) });
+                        break;
+                    case "magicdraw":
+                        w.magicRate = int.Parse(f[1]);
+                        w.magicDays = int.Parse(f[2]);
+                        break;
+                    case "itemchip":
+                        if (!w.chips.ContainsKey(int.Parse(f[1])))
+                        {
+                            w.chips[int.Parse(f[1])] = new Dictionary<int, int>();
+                        }
+                        w.chips[int.Parse(f[1])][int.Parse(f[2])] = int.Parse(f[3]);
+                        break;
+                    case "chipmerge":
+                        w.chipMerges[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]) };
+                        break;
+                    case "melt":
+                        w.melts[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]) };
+                        break;
+                    case "rebirth":
+                        w.rebirthCrystal = int.Parse(f[1]);
                         break;
                     case "break":
                         w.breaks[int.Parse(f[1])] = int.Parse(f[2]);
@@ -380,6 +409,30 @@ public partial class StandInServer
     }
 
     /// <summary>
+    /// Merges item chips into their item, the count asked, while the chips and the gold are there.
+    /// </summary>
+    private void SynthesisItem(Connection conn, World.Role role, c2g.C_SynthesisItem.data a)
+    {
+        c2g.S_SynthesisItem.data r = new c2g.S_SynthesisItem.data { itemId = a.itemId, count = a.count };
+        Dictionary<int, int> chips;
+        int[] merge;
+        int held = 0;
+        if (a.count > 0 && Items.chipMerges.TryGetValue(a.itemId, out merge) && Items.chips.TryGetValue(conn.uid, out chips) && chips.TryGetValue(a.itemId, out held)
+            && held >= merge[1] * a.count && Spend(conn, role, PrizeType.Gold, merge[2] * a.count))
+        {
+            chips[a.itemId] = held - merge[1] * a.count;
+            Reply(conn, 8, 0x24, new c2g.S_AddItemchip.data { chipId = a.itemId, count = -merge[1] * a.count });
+            Give(conn, new ItemWorld.Prize { type = PrizeType.Item, id = merge[0], amount = a.count }, 1);
+            r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+        }
+        else
+        {
+            r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        }
+        Reply(conn, 8, 0x44, r);
+    }
+
+    /// <summary>
     /// True when the request is one of the bag's or the gift code's.
     /// </summary>
     private bool AnswerItems(Connection conn, NetworkPacket request)
@@ -400,6 +453,14 @@ public partial class StandInServer
                     r.list.Add(new core.ItemInfo.data { itemId = item.Key, count = item.Value });
                 }
                 Reply(conn, 8, 1, r);
+                Dictionary<int, int> chips;
+                if (Items.chips.TryGetValue(conn.uid, out chips))
+                {
+                    foreach (KeyValuePair<int, int> chip in chips)
+                    {
+                        Reply(conn, 8, 0x24, new c2g.S_AddItemchip.data { chipId = chip.Key, count = chip.Value });
+                    }
+                }
                 return true;
             }
             case (8 << 16) | 3:
@@ -471,6 +532,63 @@ public partial class StandInServer
             case (3 << 16) | 0x1f:
                 EquipBreak(conn, role, request.GetPacketData<c2g.C_EquipBreak.data>());
                 return true;
+            case (8 << 16) | 0x44:
+                SynthesisItem(conn, role, request.GetPacketData<c2g.C_SynthesisItem.data>());
+                return true;
+            case (3 << 16) | 0x1b:
+            {
+                // Five pieces of one kind in the bag melt into the piece their kind makes, for its gold.
+                c2g.C_CompositeItem.data a = request.GetPacketData<c2g.C_CompositeItem.data>();
+                List<core.EquipInfo.data> pieces = cardWorld.Equips(conn.uid).FindAll(x => a.equipSIdList.Contains((int)x.sId) && x.equipCardId == 0);
+                c2g.S_CompositeItem.data r = new c2g.S_CompositeItem.data { type = core.ProtoEnum.ItemCompositeType.COMPOSITE_TYPE_EQUIP };
+                int[] melt = null;
+                if (a.equipSIdList.Count != 5 || pieces.Count != 5 || !pieces.TrueForAll(x => x.refId == pieces[0].refId) || !Items.melts.TryGetValue(pieces[0].refId, out melt))
+                {
+                    r.result = core.ProtoEnum.ItemCompositeResult.ITEM_COMPOSITE_ERROR_ARGUMENT;
+                }
+                else if (!Spend(conn, role, PrizeType.Gold, melt[0]))
+                {
+                    r.result = core.ProtoEnum.ItemCompositeResult.ITEM_COMPOSITE_ERROR_NOMONEY;
+                }
+                else
+                {
+                    cardWorld.Equips(conn.uid).RemoveAll(x => pieces.Contains(x));
+                    cardWorld.Equips(conn.uid).Add(new core.EquipInfo.data { sId = pieces[0].sId, refId = melt[1] });
+                    SendEquips(conn);
+                    r.result = core.ProtoEnum.ItemCompositeResult.ITEM_COMPOSITE_SUCCESS;
+                    r.success = true;
+                    r.successobjid = melt[1];
+                }
+                Reply(conn, 3, 0x1b, r);
+                return true;
+            }
+            case (3 << 16) | 0x1e:
+            {
+                // A rebirth takes a piece in the bag back to no enhancement and no refining, and
+                // gives back the gold its enhancing cost, for the rebirth's crystal.
+                int sid = request.GetPacketData<c2g.C_EquipRebirth.data>().sId;
+                core.EquipInfo.data equip = cardWorld.Equips(conn.uid).Find(x => x.sId == sid);
+                c2g.S_EquipRebirth.data r = new c2g.S_EquipRebirth.data { recycleItem = new core.RecycleItemInfo.data() };
+                if (equip == null || equip.equipCardId != 0)
+                {
+                    r.result = equip == null ? core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_ITEM_IS_NULL : core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_EQUIP_IN_USE;
+                }
+                else if (!Spend(conn, role, PrizeType.Crystal, Items.rebirthCrystal))
+                {
+                    r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_NOT_ENOUGH_CRYSTAL;
+                }
+                else
+                {
+                    r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_SUCCESS;
+                    r.recycleItem.gold = equip.enhanceCost;
+                    role.money += equip.enhanceCost;
+                    equip.enhanceLevel = equip.enhanceCost = equip.refineId = 0;
+                    SendMoney(conn, role);
+                    SendEquips(conn);
+                }
+                Reply(conn, 3, 0x1e, r);
+                return true;
+            }
             case (9 << 16) | 0x30:
             {
                 c2g.S_CrystalGoodsList.data r = new c2g.S_CrystalGoodsList.data();
@@ -506,8 +624,20 @@ public partial class StandInServer
                 return true;
             }
             case (3 << 16) | 0x20:
-                Reply(conn, 3, 0x20, new c2g.S_DrawRandomCardInfo.data { randomCardInfo = new core.RandomCardInfo.data() });
+            {
+                // The magic draw is open while its days since the server's start last; it shows its pool's cards.
+                core.RandomCardInfo.data info = new core.RandomCardInfo.data();
+                ItemWorld.Pool magic;
+                if (Items.magicDays > 0 && Items.pools.TryGetValue(4, out magic))
+                {
+                    info.isMagicDrawOpen = true;
+                    info.magicDrawCardRate = Items.magicRate;
+                    info.magicDrawEndDate = (int)started.AddDays(Items.magicDays).ToUnixTimeSeconds();
+                    info.magicDrawCards.AddRange(magic.cards);
+                }
+                Reply(conn, 3, 0x20, new c2g.S_DrawRandomCardInfo.data { randomCardInfo = info });
                 return true;
+            }
             case (3 << 16) | 0x22:
                 DrawRandomCards(conn, role, request.GetPacketData<c2g.C_DrawRandomCards.data>());
                 return true;

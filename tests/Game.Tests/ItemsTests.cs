@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -181,5 +182,133 @@ public class ItemsTests
         BaseWindowWrapper<GetRewardWindow>.Close();
         Play.Click("RecyleWindow/Btn_Out");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow")));
+    }
+
+    [Fact]
+    public void TheMagicDrawOpensFromTheDivinationWhileOpenAndIsPaidInCrystal()
+    {
+        Play.LoginToCity();
+        int crystal = Demo.crystal, cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
+        string go = "DivinationWindow/Grid/Container_Special/Btn_LimitDivination/Panel/Btn/Btn_Go5";
+        Assert.True(Play.RunUntil(() => Open(go)));
+        Play.Click(go);
+        Assert.Equal("100", Text("SpecialDivinationWindow/Lbl_SpendOne"));
+        Play.Click("SpecialDivinationWindow/Btn_DrawOnce");
+        Assert.True(Play.RunUntil(() => Open("DivinationResultWindow")));
+        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.crystal == crystal - 100));
+        Assert.Equal(cards + 1, Singleton<CardListMgr>.Instance.cardList.Count);
+        Assert.Equal((int)DrawCardType.MagicDrawCard, Singleton<LotteryMgr>.Instance.drawType);
+        BaseWindowWrapper<DivinationResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => Open("SpecialDivinationWindow") && !Open("DivinationResultWindow")));
+        Singleton<CardListMgr>.Instance.cardList.RemoveAt(cards);
+        Play.Server.cardWorld.Cards(1001).RemoveAt(Play.Server.cardWorld.Cards(1001).Count - 1);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow") && !Open("SpecialDivinationWindow")));
+    }
+
+    [Fact]
+    public void TheVipGiftRulesListTheWelfareGiftsThenTheHonourGiftsOfEachVipLevel()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Btn_Activity");
+        Assert.True(Play.RunUntil(() => Open("ActivityWindow/Tabs/ActivityVipGift")));
+        Play.Click("ActivityWindow/Tabs/ActivityVipGift");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.vaAward.Count > 0));
+        Play.Click("ActivityWindow/ActivityVipGift/Btn_Rule");
+        string reward = "VipGiftRewardRuleWindow/UISv_RankList/Panel/UIGrid/00000000/Prefab_Reward6/Lbl_Num";
+        Assert.True(Play.RunUntil(() => Open(reward)));
+        Assert.Equal("3", Text(reward));
+        Play.Click("VipGiftRewardRuleWindow/Btn_Daily");
+        Assert.Equal("10", Text(reward));
+        Play.Click("VipGiftRewardRuleWindow/Btn_Out");
+        Assert.True(Play.RunUntil(() => !Open("VipGiftRewardRuleWindow")));
+        Play.Click("ActivityWindow/Btn_Close");
+    }
+
+    [Fact]
+    public void ChipsInTheBagMergeIntoTheirItemForGoldButNotWithoutIt()
+    {
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        int chips = Singleton<ItemMgr>.Instance.itemChipList[1];
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Bag");
+        // The blank prefab's tabs are in no toggle group: the "all" tab is turned off by hand.
+        Play.Click("BagWindow/Container_BG/UISv_Bag/Type/Btn_All");
+        Play.Click("BagWindow/Container_BG/UISv_Bag/Type/Btn_Piece");
+        Play.Click("BagWindow/Container_BG/UISv_Bag/Panel/Item");
+        Play.Click("BagWindow/Container_ItemDetial/Btn_Merge");
+        Assert.True(Play.RunUntil(() => Open("BagMergeWindow")));
+        Singleton<PlayerInforMgr>.Instance.playerInfo.money = 50;
+        Play.Click("BagMergeWindow/Btn_Merge");
+        Singleton<PlayerInforMgr>.Instance.playerInfo.money = gold;
+        Assert.False(Play.RunUntil(() => Singleton<ItemMgr>.Instance.itemChipList[1] != chips, 1f));
+        Play.Click("BagMergeWindow/Btn_Merge");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow")));
+        Assert.Equal(chips - 5, Singleton<ItemMgr>.Instance.itemChipList[1]);
+        Assert.Equal(items + 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        Assert.Equal(gold - 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("BagWindow") && !Open("BagMergeWindow")));
+    }
+
+    [Fact]
+    public void ARebirthOfEquipmentInTheRecyclingUndoesItsEnhancingForCrystal()
+    {
+        Play.LoginToCity();
+        Play.Server.cardWorld.Equips(1001).Add(new core.EquipInfo.data { sId = 902, refId = 20001, enhanceLevel = 2, enhanceCost = 300 });
+        Singleton<ItemMgr>.Instance.Send_EquipList();
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(902) != null));
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
+        Play.Click("RecyleWindow/Tge_Recast");
+        Play.Click("RecyleWindow/Container_Recast/UISv_CardList/Tge_Equip");
+        Transform rows = Play.Find("RecyleWindow/Container_Recast/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
+        rows.GetChild(Singleton<ItemMgr>.Instance.equipList.FindAll(x => x.equipCardId == 0).Count - 1).gameObject.SendMessage("OnClick");
+        Play.Click("RecyleWindow/Container_Recast/Btn_Relive");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("RecyleSuccessWindow")));
+        Assert.Equal(0, Singleton<ItemMgr>.Instance.GetEquipInfo(902).enhanceLevel);
+        Assert.Equal(gold + 300, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal(crystal - 10, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
+        BaseWindowWrapper<RecyleSuccessWindow>.Close();
+        Play.Server.cardWorld.Equips(1001).RemoveAll(x => x.sId == 902);
+        Singleton<ItemMgr>.Instance.Send_EquipList();
+        Play.Click("RecyleWindow/Btn_Out");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow") && Singleton<ItemMgr>.Instance.GetEquipInfo(902) == null));
+    }
+
+    [Fact]
+    public void FivePiecesOfEquipmentMeltIntoOneInTheRecyclingForGold()
+    {
+        Play.LoginToCity();
+        for (int sid = 911; sid <= 915; sid++)
+        {
+            Play.Server.cardWorld.Equips(1001).Add(new core.EquipInfo.data { sId = sid, refId = 20001 });
+        }
+        Singleton<ItemMgr>.Instance.Send_EquipList();
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(915) != null));
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
+        Play.Click("RecyleWindow/Tge_Merge");
+        Transform rows = Play.Find("RecyleWindow/Container_Merge/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
+        List<EquipInfo> inBag = Singleton<ItemMgr>.Instance.equipList.FindAll(x => x.equipCardId == 0);
+        for (int sid = 911; sid <= 915; sid++)
+        {
+            rows.GetChild(inBag.FindIndex(x => x.sId == sid)).gameObject.SendMessage("OnClick");
+        }
+        Play.Find("RecyleWindow/Container_Merge/Tge_TipNoMore").GetComponent<UIToggle>().value = true;
+        Play.Click("RecyleWindow/Container_Merge/Btn_Merge");
+        Assert.True(Play.RunUntil(() => Open("RecyleSuccessWindow")));
+        Assert.Equal(gold - 500, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Null(Singleton<ItemMgr>.Instance.GetEquipInfo(912));
+        Assert.Equal(20002, Singleton<ItemMgr>.Instance.GetEquipInfo(911).refId);
+        BaseWindowWrapper<RecyleSuccessWindow>.Close();
+        Play.Server.cardWorld.Equips(1001).RemoveAll(x => x.sId >= 911 && x.sId <= 915);
+        Singleton<ItemMgr>.Instance.Send_EquipList();
+        Play.Click("RecyleWindow/Btn_Out");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow") && Singleton<ItemMgr>.Instance.GetEquipInfo(911) == null));
     }
 }
