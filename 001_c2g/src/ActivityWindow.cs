@@ -17,6 +17,11 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.SignPrize, typeof(ActivityLimitGift) },
         { ActivityType.VipGift, typeof(ActivityVipGift) },
         { ActivityType.ExchangeGift, typeof(ActivityExchangeGift) },
+        { ActivityType.SamTradeClub, typeof(ActivityExchangeEn) },
+        { ActivityType.ThreeKingdom, typeof(ActivityThreeKingdomsJp) },
+        { ActivityType.CrossPromotionActivity, typeof(ActivityMutual) },
+        { ActivityType.CrossPromotionSendActivity, typeof(ActivityMutualSend) },
+        { ActivityType.CrossPromotionReceiveActivity, typeof(ActivityMutualSet) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

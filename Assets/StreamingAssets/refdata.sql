@@ -268,7 +268,9 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
+ (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CrossProConneting', 'Linking...'), ('CrossProConneted', 'Linked');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ExchangeAct_Category_1', 'Treasures'), ('ExchangeAct_Remain', 'Exchanges left: {0}'),
  ('ExchangeAct_RemainZero', 'No exchanges left'), ('AutoRefreshTime', 'New offers in {0}'), ('BuyExchangeCoinTip', 'Buy the {1} {2} missing for {0} crystal?');
@@ -356,6 +358,11 @@ INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupConditi
  (32, 0, 31, 0, '', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '32', 'GuideWindow', 0, '', '');
 INSERT INTO "RefNpcGuide" ("ID", "GuideGroupID", "PreID", "BeginCondition", "BeginConditionValue", "Dialogue") VALUES (1, 31, 0, 'GuideBegin', '31', 'Guide_FriendRequests');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Guide_FriendRequests', 'Players who want to be your friends wait here.');
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openHelpSys', 1, 1, 1, 1, 1, 1), ('notificationSetting', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (9, 'TeamExp', 0, 'TeamExp', 'TeamExp', 0);
+INSERT INTO "RefHelpSystem" ("ID", "Title", "Content", "isLable") VALUES (1, 'Help_Game', '', '1'), (2, 'Help_Friends', 'Help_Friends_Text', '0');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SysHelp', 'Help'), ('Help_Game', 'The game'), ('Help_Friends', 'Friends'),
+ ('Help_Friends_Text', 'Friends give each other energy once a day.');
 INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
@@ -367,6 +374,14 @@ INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
+INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
+ "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
+ (20003, 'Equip_20003', 'Equip_20003', 'Equip_20003', 1, 'Quality_Purple', 'Attack', '80', '8', 0, 20004, 0, 100, ''),
+ (20004, 'Equip_20004', 'Equip_20004', 'Equip_20004', 1, 'Quality_Red', 'Attack', '150', '15', 0, 0, 0, 0, '');
+INSERT INTO "RefEquipRefine" ("ID", "NextId", "Consume", "Count", "AttributeType", "BaseValue", "UpValue") VALUES
+ (1, 2, '1', '100', 'Attack', '10', '1'), (2, 3, '1', '200', 'Attack', '20', '2'), (3, 4, '1', '300', 'Attack', '30', '3'),
+ (4, 5, '1', '400', 'Attack', '40', '4'), (5, 0, '1', '500', 'Attack', '50', '5'), (100, 0, '1', '1000', '', '', '');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), ('Equip_20004', 'Crimson Blade');
 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);

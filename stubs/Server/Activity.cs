@@ -56,6 +56,25 @@ public partial class World
     public Dictionary<Tuple<int, int>, int> exchangesMade = new Dictionary<Tuple<int, int>, int>();
     public Dictionary<Tuple<int, int>, List<int>> exchangesShown = new Dictionary<Tuple<int, int>, List<int>>();
 
+    // The trade club (2006): the days it runs, its offers (aid, times a player may make it, what it
+    // takes and gives: uniform item id and count, in pairs), and by player and aid the times made.
+    public int samTradeDays;
+    public List<Tuple<int, int, int[], int[]>> samOffers = new List<Tuple<int, int, int[], int[]>>();
+    public Dictionary<Tuple<int, int>, int> samMade = new Dictionary<Tuple<int, int>, int>();
+
+    // The partner campaign (2007): the days it runs, the points each player who joins adds to its
+    // score, and the players (uid) who joined.
+    public int cooperationDays, cooperationPoints;
+    public HashSet<int> cooperationJoined = new HashSet<int>();
+
+    // The cross promotions (RefActivity id -> days it runs and campaign id), their tasks (activity,
+    // id, FetchStatus as the partner game reports it, what it gives: uniform item id and count),
+    // and by player: the promotions linked and the tasks taken.
+    public Dictionary<int, Tuple<int, string>> crosses = new Dictionary<int, Tuple<int, string>>();
+    public List<Tuple<int, int, int, int[]>> crossAchieves = new List<Tuple<int, int, int, int[]>>();
+    public HashSet<Tuple<int, int>> crossLinked = new HashSet<Tuple<int, int>>();
+    public HashSet<Tuple<int, int, int>> crossTaken = new HashSet<Tuple<int, int, int>>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -72,6 +91,22 @@ public partial class World
                 break;
             case "exchangeoffer":
                 exchangeOffers.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray(), f[4].Split(',').Select(int.Parse).ToArray()));
+                break;
+            case "samtrade":
+                samTradeDays = int.Parse(f[1]);
+                break;
+            case "samoffer":
+                samOffers.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray(), f[4].Split(',').Select(int.Parse).ToArray()));
+                break;
+            case "cooperation":
+                cooperationDays = int.Parse(f[1]);
+                cooperationPoints = int.Parse(f[2]);
+                break;
+            case "cross":
+                crosses[int.Parse(f[1])] = Tuple.Create(int.Parse(f[2]), f[3]);
+                break;
+            case "crossachieve":
+                crossAchieves.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]), f[4].Split(',').Select(int.Parse).ToArray()));
                 break;
             case "uniform":
                 uniforms[int.Parse(f[1])] = new StandInServer.ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]), amount = 1 };
@@ -115,6 +150,8 @@ public partial class StandInServer
     private const int SignPrize = 2003;
     private const int VipGift = 2004;
     private const int ExchangeGift = 2005;
+    private const int SamTrade = 2006;
+    private const int Cooperation = 2007;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -227,6 +264,101 @@ public partial class StandInServer
         Reply(conn, 12, 0x80, r);
     }
 
+    private int SamMade(Connection conn, int _aid)
+    {
+        int made;
+        world.samMade.TryGetValue(Tuple.Create(conn.uid, _aid), out made);
+        return made;
+    }
+
+    private void SendSamTradePanel(Connection conn)
+    {
+        c2g.S_SamTradePanel.data r = new c2g.S_SamTradePanel.data();
+        r.info = new core.SamTradeInfo.data { beginTime = started.ToUnixTimeSeconds(), endTime = started.AddDays(world.samTradeDays).ToUnixTimeSeconds() };
+        foreach (Tuple<int, int, int[], int[]> offer in world.samOffers)
+        {
+            core.SamTradeReward.data reward = new core.SamTradeReward.data { aid = offer.Item1, totalTimes = offer.Item2, useTimes = SamMade(conn, offer.Item1) };
+            reward.conditon.AddRange(Uniforms(offer.Item3));
+            reward.rewards.AddRange(Uniforms(offer.Item4));
+            r.rewards.Add(reward);
+        }
+        Reply(conn, 12, 0xf9, r);
+    }
+
+    private core.CrossPromotion.data CrossInfo(Connection conn, int _aid)
+    {
+        Tuple<int, string> cross = world.crosses[_aid];
+        return new core.CrossPromotion.data
+        {
+            aid = _aid, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(cross.Item1).ToUnixTimeSeconds(),
+            downloadUrl = "", picUrl = "", notice = "", campID = cross.Item2, rewardUrl = "", isConnect = world.crossLinked.Contains(Tuple.Create(conn.uid, _aid)) ? 2 : 0,
+        };
+    }
+
+    private FetchStatus CrossStatus(Connection conn, Tuple<int, int, int, int[]> _task)
+    {
+        return world.crossTaken.Contains(Tuple.Create(conn.uid, _task.Item1, _task.Item2)) ? FetchStatus.Fetched : (FetchStatus)_task.Item3;
+    }
+
+    private List<core.CrossPromotion.achieve> CrossTasks(Connection conn, int _aid)
+    {
+        List<core.CrossPromotion.achieve> list = new List<core.CrossPromotion.achieve>();
+        foreach (Tuple<int, int, int, int[]> task in world.crossAchieves.Where(t => t.Item1 == _aid))
+        {
+            core.CrossPromotion.achieve a = new core.CrossPromotion.achieve { id = task.Item2, title = "", content = "", status = (int)CrossStatus(conn, task) };
+            a.itemList.AddRange(Uniforms(task.Item4));
+            list.Add(a);
+        }
+        return list;
+    }
+
+    // The panel of a cross promotion: 25/1 the player's own (2008), 25/3 sending (2009), 25/5 receiving (2010).
+    private void SendCrossPanel(Connection conn, int _aid)
+    {
+        core.ProtoEnum.GeneralErrorResult ok = world.crosses.ContainsKey(_aid) ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        core.CrossPromotion.data info = ok == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS ? CrossInfo(conn, _aid) : new core.CrossPromotion.data { title = "" };
+        if (_aid == 2008)
+        {
+            c2g.S_CrossPromotionPanel.data r = new c2g.S_CrossPromotionPanel.data { result = ok, info = info };
+            r.list.AddRange(ok == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS ? CrossTasks(conn, _aid) : new List<core.CrossPromotion.achieve>());
+            Reply(conn, 25, 1, r);
+        }
+        else if (_aid == 2009)
+        {
+            c2g.S_CrossPromotionSendPanel.data r = new c2g.S_CrossPromotionSendPanel.data { result = ok, info = info };
+            r.list.AddRange(ok == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS ? CrossTasks(conn, _aid) : new List<core.CrossPromotion.achieve>());
+            Reply(conn, 25, 3, r);
+        }
+        else
+        {
+            Reply(conn, 25, 5, new c2g.S_CrossPromotionReceivePanel.data { result = ok, info = info });
+        }
+    }
+
+    // Takes a task's reward of a cross promotion once the partner game reports it done.
+    private void FetchCrossTask(Connection conn, int _aid, int _id)
+    {
+        Tuple<int, int, int, int[]> task = world.crossAchieves.Find(t => t.Item1 == _aid && t.Item2 == _id);
+        core.InviteActivity.award award = new core.InviteActivity.award { awardID = _id, title = "", describe = "", status = (int)FetchStatus.Fetched };
+        core.ProtoEnum.GeneralErrorResult ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+        if (task != null && CrossStatus(conn, task) == FetchStatus.Can)
+        {
+            world.crossTaken.Add(Tuple.Create(conn.uid, _aid, _id));
+            GiveUniforms(conn, task.Item4);
+            award.itemList.AddRange(Uniforms(task.Item4));
+            ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+        }
+        if (_aid == 2008)
+        {
+            Reply(conn, 25, 2, new c2g.S_FetchCrossPromotionAchieve.data { result = ret, list = award });
+        }
+        else
+        {
+            Reply(conn, 25, 4, new c2g.S_FetchCrossPromotionSendAchieve.data { result = ret, list = award });
+        }
+        SendCrossPanel(conn, _aid);
+    }
+
     private int HuntDraws(int _uid)
     {
         int n;
@@ -277,6 +409,21 @@ public partial class StandInServer
         {
             SendVipPanel(conn);
         }
+        if (world.activities.Contains(SamTrade))
+        {
+            SendSamTradePanel(conn);
+        }
+        foreach (int aid in world.crosses.Keys.Where(world.activities.Contains))
+        {
+            SendCrossPanel(conn, aid);
+        }
+        if (world.activities.Contains(Cooperation))
+        {
+            c2g.S_CooperationActivity.data r = new c2g.S_CooperationActivity.data();
+            r.info = new core.CooperationActivity.info { aid = Cooperation, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.cooperationDays).ToUnixTimeSeconds() };
+            r.urls = new core.CooperationActivity.urls { downloadUrl = "", adUrl = "", otherRewardUrl = "", selfRewardUrl = "" };
+            Reply(conn, 12, 0xd3, r);
+        }
     }
 
     private void SendActivityIcon(Connection conn, int _id)
@@ -284,7 +431,7 @@ public partial class StandInServer
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
             || (_id == SignPrize && !world.signTaken.Contains(conn.uid))
             || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can)
-            || _id == ExchangeGift;
+            || _id == ExchangeGift || _id == SamTrade || (_id == Cooperation && !world.cooperationJoined.Contains(conn.uid));
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
 
@@ -461,6 +608,78 @@ public partial class StandInServer
                     SendExchangePanel(conn);
                 }
                 Reply(conn, 12, 0x83, new c2g.S_ExchangeRefreshTime.data { refreshRemain = ExchangeRefreshRemain() });
+                return true;
+            }
+            case (12 << 16) | 0xfa:
+            {
+                // A trade club offer, while its times last and the player holds what it takes;
+                // the panel follows either way.
+                int aid = request.GetPacketData<c2g.C_SamTradeExchange.data>().aid;
+                Tuple<int, int, int[], int[]> offer = world.samOffers.Find(o => o.Item1 == aid);
+                if (offer != null && SamMade(conn, aid) < offer.Item2 && TakeUniforms(conn, offer.Item3))
+                {
+                    world.samMade[Tuple.Create(conn.uid, aid)] = SamMade(conn, aid) + 1;
+                    GiveUniforms(conn, offer.Item4);
+                }
+                SendSamTradePanel(conn);
+                return true;
+            }
+            case (12 << 16) | 0xd4:
+                Reply(conn, 12, 0xd4, new c2g.S_CAQueryScore.data { score = world.cooperationJoined.Count * world.cooperationPoints, isJoin = world.cooperationJoined.Contains(conn.uid) });
+                return true;
+            case (23 << 16) | 0x70:
+            {
+                // Joining the partner campaign, once while it runs; the score follows.
+                bool ok = world.activities.Contains(Cooperation) && world.cooperationJoined.Add(conn.uid);
+                Reply(conn, 23, 0x70, new c2g.S_JoinActivity.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, isJoin = world.cooperationJoined.Contains(conn.uid) });
+                if (ok)
+                {
+                    SendActivityIcon(conn, Cooperation);
+                    Reply(conn, 12, 0xd4, new c2g.S_CAQueryScore.data { score = world.cooperationJoined.Count * world.cooperationPoints, isJoin = true });
+                }
+                return true;
+            }
+            case (25 << 16) | 1:
+                SendCrossPanel(conn, 2008);
+                return true;
+            case (25 << 16) | 3:
+            case (25 << 16) | 9:
+                SendCrossPanel(conn, 2009);
+                return true;
+            case (25 << 16) | 5:
+                SendCrossPanel(conn, 2010);
+                return true;
+            case (25 << 16) | 0xa:
+                SendCrossPanel(conn, 2008);
+                return true;
+            case (25 << 16) | 2:
+                FetchCrossTask(conn, 2008, request.GetPacketData<c2g.C_FetchCrossPromotionAchieve.data>().id);
+                return true;
+            case (25 << 16) | 4:
+                FetchCrossTask(conn, 2009, request.GetPacketData<c2g.C_FetchCrossPromotionSendAchieve.data>().id);
+                return true;
+            case (25 << 16) | 6:
+            case (25 << 16) | 7:
+            case (25 << 16) | 8:
+            {
+                // The player linked the partner game (the channel SDK holds the link): the
+                // promotion is linked from now on.
+                int aid = 2002 + request.Subcode;
+                bool ok = world.crosses.ContainsKey(aid) && world.crossLinked.Add(Tuple.Create(conn.uid, aid));
+                core.ProtoEnum.GeneralErrorResult ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                if (request.Subcode == 6)
+                {
+                    Reply(conn, 25, 6, new c2g.S_CrossPromotionIsConnect.data { result = ret });
+                }
+                else if (request.Subcode == 7)
+                {
+                    Reply(conn, 25, 7, new c2g.S_CrossPromotionSendIsConnect.data { result = ret });
+                }
+                else
+                {
+                    Reply(conn, 25, 8, new c2g.S_CrossPromotionReceiveIsConnect.data { result = ret });
+                }
+                SendCrossPanel(conn, aid);
                 return true;
             }
             case (12 << 16) | 1:
