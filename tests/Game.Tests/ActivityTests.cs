@@ -143,4 +143,60 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void TradeClubOfferIsMadeForItsPrice()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityExchangeEn");
+        core.SamTradeReward.data offer = PluginSingleton<ActivityMgr>.Instance.samTradeRewardList.Find(x => x.aid == 1);
+        int made = offer.useTimes, gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        // Offer 1 (world.txt): 100 gold for one item 2001.
+        Play.Click("ActivityWindow/ActivityExchangeEn/UISv_List/Panel/UIGrid/01/Btn_Exchange");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.samTradeRewardList.Find(x => x.aid == 1).useTimes == made + 1, 5f));
+        Assert.Equal(gold - 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Equal(items + 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        Assert.Equal((made + 1) + " / 2", Play.Find("ActivityWindow/ActivityExchangeEn/UISv_List/Panel/UIGrid/" + (made + 1 < 2 ? "0" : "1") + "1/Lbl_Times").GetComponent<UILabel>().text);
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void PartnerCampaignIsJoinedOnceAndScores()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityThreeKingdomsJp");
+        UILabel score = Play.Find("ActivityWindow/ActivityThreeKingdomsJp/Lbl_Content").GetComponent<UILabel>();
+        Assert.True(Play.RunUntil(() => score.text != string.Empty, 5f));
+        int before = int.Parse(score.text);
+        Play.Click("ActivityWindow/ActivityThreeKingdomsJp/Btn_Join");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.cooperationJoin, 5f));
+        Assert.False(Play.Find("ActivityWindow/ActivityThreeKingdomsJp/Btn_Join").GetComponent<UIButton>().isEnabled);
+        // The world's 100 points for a player who joins.
+        Assert.True(Play.RunUntil(() => score.text == (before + 100).ToString(), 5f));
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void CrossPromotionIsLinkedAndItsTaskRewardTaken()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityMutual");
+        Play.Click("ActivityWindow/ActivityMutual/Btn_Go");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.crossInfo.isConnect == 2, 5f));
+        Assert.False(Play.Find("ActivityWindow/ActivityMutual/Btn_Go").GetComponent<UIButton>().isEnabled);
+        // Task 1 (world.txt) is done in the partner game and gives 30 crystal.
+        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        Play.Click("ActivityWindow/ActivityMutual/Btn_Reward");
+        Assert.True(BaseWindowWrapper<ActivityMutualReward>.instance.hasOpen);
+        Play.Click("ActivityMutualReward/UISv_Reward/Panel/UIGrid/a00000001/Btn_Get");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen, 5f));
+        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.crystal == crystal + 30, 5f));
+        Assert.Equal(FetchStatus.Fetched, PluginSingleton<ActivityMgr>.Instance.crossAwards.Find(x => x.awardId == 1).status);
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        BaseWindowWrapper<ActivityMutualReward>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
