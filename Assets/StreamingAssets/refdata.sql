@@ -178,7 +178,10 @@ INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sel
  (4, 'Item', 2001, 'Item_2001', 'Item_2001', 50), (5, 'Cardchip', 10001, 'Chip_10001', 'Card_10001', 10);
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
 INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", "Price", "Discount", "DiscountType") VALUES (1, '', 'Item', 2001, 'Gold', 100, 0, 'None');
-INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10);
+INSERT INTO "RefItemChip" ("ID", "ItemId", "IconID", "Name", "ChipCount", "CostGold") VALUES (1, 2001, 'Item_2001', 'ItemChip_1', 5, 100);
+INSERT INTO "RefCompositeitem" ("ID", "MergeType", "Quality", "CostMoney", "SuccRate") VALUES (1, 9, 3, 500, 100);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (301, 'Equip', 20001, 'Equip_20001', 'Equip_20001', 3, 0), (302, 'Equip', 20002, 'Equip_20002', 'Equip_20002', 3, 0);
+INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, NULL, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
@@ -265,7 +268,9 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
  (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
+ (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CrossProConneting', 'Linking...'), ('CrossProConneted', 'Linked');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ExchangeAct_Category_1', 'Treasures'), ('ExchangeAct_Remain', 'Exchanges left: {0}'),
  ('ExchangeAct_RemainZero', 'No exchanges left'), ('AutoRefreshTime', 'New offers in {0}'), ('BuyExchangeCoinTip', 'Buy the {1} {2} missing for {0} crystal?');
@@ -353,6 +358,11 @@ INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupConditi
  (32, 0, 31, 0, '', '', '', '0', 'WindowOpen', 'FriendWindow', 'GuideEnd', '32', 'GuideWindow', 0, '', '');
 INSERT INTO "RefNpcGuide" ("ID", "GuideGroupID", "PreID", "BeginCondition", "BeginConditionValue", "Dialogue") VALUES (1, 31, 0, 'GuideBegin', '31', 'Guide_FriendRequests');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Guide_FriendRequests', 'Players who want to be your friends wait here.');
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openHelpSys', 1, 1, 1, 1, 1, 1), ('notificationSetting', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (9, 'TeamExp', 0, 'TeamExp', 'TeamExp', 0);
+INSERT INTO "RefHelpSystem" ("ID", "Title", "Content", "isLable") VALUES (1, 'Help_Game', '', '1'), (2, 'Help_Friends', 'Help_Friends_Text', '0');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SysHelp', 'Help'), ('Help_Game', 'The game'), ('Help_Friends', 'Friends'),
+ ('Help_Friends_Text', 'Friends give each other energy once a day.');
 INSERT INTO "RefEquipWashConditions" ("WashType", "VipLevel", "TeamLevel", "Qualities") VALUES ('WashTypeNormal', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'),
  ('WashTypeAdvance', 0, 1, 'Quality_Blue,Quality_Purple,Quality_Orange'), ('WashTypeExtreme', 1, 10, 'Quality_Purple,Quality_Orange');
 INSERT INTO "RefEquipWashCost" ("WashType", "Gold", "Crystal", "Items") VALUES ('WashTypeNormal', 100, 0, ''), ('WashTypeAdvance', 0, 10, '2001:1'), ('WashTypeExtreme', 0, 30, '');
