@@ -211,7 +211,7 @@ public partial class StandInServer
     }
 
     /// <summary>
-    /// On entering the game: the heads the player owns.
+    /// On entering the game: the heads the player owns, then the task lists.
     /// </summary>
     private void SocialEnter(Connection conn)
     {
@@ -219,6 +219,31 @@ public partial class StandInServer
         c2g.S_PlayerIconList.data r = new c2g.S_PlayerIconList.data();
         r.pilst.AddRange(Social.icons.Where(i => i.Item1 == self).Select(i => i.Item2));
         Reply(conn, 11, 5, r);
+        // The tasks, achievements and waiting prizes, which the hub's badge counts.
+        SendTasks(conn, self);
+        SendAchieves(conn, self);
+        SendAchievePrizes(conn, self);
+    }
+
+    private void SendTasks(Connection conn, long _self)
+    {
+        c2g.S_LoadTaskList.data r = new c2g.S_LoadTaskList.data();
+        r.taskList.AddRange(Social.tasks.Where(k => k.Item1 == _self).Select(k => k.Item2));
+        Reply(conn, 2, 0x46, r);
+    }
+
+    private void SendAchieves(Connection conn, long _self)
+    {
+        c2g.S_LoadAchieveList.data r = new c2g.S_LoadAchieveList.data();
+        r.achieveList.AddRange(Social.achieves.Where(k => k.Item1 == _self).Select(k => k.Item2));
+        Reply(conn, 2, 0x49, r);
+    }
+
+    private void SendAchievePrizes(Connection conn, long _self)
+    {
+        c2g.S_LoadAchievePrizeList.data r = new c2g.S_LoadAchievePrizeList.data();
+        r.achievePrizeList.AddRange(Social.prizes.Where(k => k.Item1 == _self).Select(k => k.Item2));
+        Reply(conn, 2, 0x4b, r);
     }
 
     /// <summary>
@@ -375,12 +400,8 @@ public partial class StandInServer
                 Social.guides[self] = request.GetPacketData<c2g.C_SaveClientGuide.data>();
                 return true;
             case (2 << 16) | 0x46:
-            {
-                c2g.S_LoadTaskList.data r = new c2g.S_LoadTaskList.data();
-                r.taskList.AddRange(Social.tasks.Where(k => k.Item1 == self).Select(k => k.Item2));
-                Reply(conn, 2, 0x46, r);
+                SendTasks(conn, self);
                 return true;
-            }
             case (2 << 16) | 0x48:
             {
                 // Only a reached task is collected.
@@ -441,19 +462,11 @@ public partial class StandInServer
                 conn.uid = 0;
                 return true;
             case (2 << 16) | 0x49:
-            {
-                c2g.S_LoadAchieveList.data r = new c2g.S_LoadAchieveList.data();
-                r.achieveList.AddRange(Social.achieves.Where(k => k.Item1 == self).Select(k => k.Item2));
-                Reply(conn, 2, 0x49, r);
+                SendAchieves(conn, self);
                 return true;
-            }
             case (2 << 16) | 0x4b:
-            {
-                c2g.S_LoadAchievePrizeList.data r = new c2g.S_LoadAchievePrizeList.data();
-                r.achievePrizeList.AddRange(Social.prizes.Where(k => k.Item1 == self).Select(k => k.Item2));
-                Reply(conn, 2, 0x4b, r);
+                SendAchievePrizes(conn, self);
                 return true;
-            }
             case (2 << 16) | 0x4c:
             {
                 // A prize waiting for this player is picked up once.

@@ -45,6 +45,13 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
+    public void AReachedTaskShowsOnTheHubsBadgeBeforeTheTaskScreenIsOpened()
+    {
+        Assert.True(PluginSingleton<TaskMgr>.Instance.GetReachCnt() > 0);
+        Assert.True(Play.Find("MainWindow/Tge_Function/PanelVertical/Function/Btn_Task/Lbl_Tag").activeSelf);
+    }
+
+    [Fact]
     public void AMailsExperienceRaisesTheTeamLevelAndTheHubShowsTheLevelUp()
     {
         int level = Singleton<PlayerInforMgr>.Instance.playerInfo.teamLevel;
