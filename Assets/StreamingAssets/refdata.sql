@@ -230,7 +230,7 @@ INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "
  (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
 
 INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip", "CostCrystal") VALUES
- (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 100), (4, 5, 30, 0, 0);
+ (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 50), (4, 5, 30, 0, 0);
 INSERT INTO "RefCheerStarBuff" ("StarAmount", "SkillID", "NextAmount") VALUES (0, 0, 5), (5, 1101, 10), (10, 1102, 0);
 
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('RoleNameLength', '7'), ('GuardianNameLength', '7'), ('ActivityMaxReward', '100'), ('HeroStoryLevelNum', '5'), ('GuessChestReqScore', '3');
@@ -269,7 +269,8 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
- (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0);
+ (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_InRank', 'Rank {0}'), ('OutofTenRank', 'Not in the first {0}');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CrossProConneting', 'Linking...'), ('CrossProConneted', 'Linked');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ExchangeAct_Category_1', 'Treasures'), ('ExchangeAct_Remain', 'Exchanges left: {0}'),
@@ -394,3 +395,6 @@ INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPo
  (70011, 70011, 'Level_70011', 'Level_70011_Intro', 'Level01', '0,0,0', 'pos_100', 0, '', 0, 0, 'Wind', 'None', 0);
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (30101, 301, 1, 0, '20002', '0,0,12', 0, 0, 0), (30102, 301, 1, 1, '20002', '0,0,12', 0, 0, 0);
+INSERT INTO "RefProduce" ("ID", "Desc", "BgIcon", "DungeonType") VALUES (1, 'Produce_1', '', 'Normal');
+UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');
