@@ -88,9 +88,9 @@ public class ItemsTests
         Play.Click(row);
         Play.Click("BuyWindow/Slider_Num/Btn_Less");
         Play.Click("BuyWindow/Btn_Sell");
-        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetItemCount(2001) == items + 9));
-        Assert.Equal(gold - 900, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
-        Assert.Equal("1", Text(row + "/Item/Lbl_Num"));
+        // The items, the gold and the stock come in their own messages.
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetItemCount(2001) == items + 9
+            && Singleton<PlayerInforMgr>.Instance.playerInfo.money == gold - 900 && Text(row + "/Item/Lbl_Num") == "1"));
         Play.Click(row);
         Play.Click("BuyWindow/Slider_Num/Btn_More");
         Play.Click("BuyWindow/Btn_Sell");
@@ -114,8 +114,8 @@ public class ItemsTests
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
         Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
         Assert.True(Play.RunUntil(() => Open("DivinationResultWindow")));
-        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.money == gold - 1000));
-        Assert.Equal(cards + 1, Singleton<CardListMgr>.Instance.cardList.Count);
+        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.money == gold - 1000
+            && Singleton<CardListMgr>.Instance.cardList.Count == cards + 1));
         Assert.Single(Singleton<LotteryMgr>.Instance.drawCardResult);
         BaseWindowWrapper<DivinationResultWindow>.instance.OnReturn();
         Assert.True(Play.RunUntil(() => Open("DivinationWindow") && !Open("DivinationResultWindow")));
