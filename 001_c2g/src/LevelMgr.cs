@@ -9,21 +9,41 @@ public class LevelMgr : Singleton<LevelMgr>
 
 	public void Init()
 	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x12, OnCleanSweeping, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x15, OnBuySweepTimes, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x16, OnResetLevelChallengeCount, true);
 	}
 
 	public void Clear()
 	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x12, OnCleanSweeping);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x15, OnBuySweepTimes);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x16, OnResetLevelChallengeCount);
 		levelProgress.Clear();
+		SweepAmount = 0;
+		boughtSweeps = 0;
 	}
 
 	/// <summary>
-	/// Sweeps made today, the free sweeps a day (bought ones added), and sweeping without limit.
+	/// Sweeps made today, the free sweeps a day (the VIP's, bought ones added), and sweeping without
+	/// limit (a VIP level whose free sweeps are -1).
 	/// </summary>
 	public int SweepAmount;
 
-	public int FreeSweepAmount;
+	public int FreeSweepAmount
+	{
+		get { return PlayerInforMgr.Instance.GetVipInfo().DailyFreeLevelSweep + boughtSweeps; }
+	}
 
-	public bool UnlimitedSweep;
+	public bool UnlimitedSweep
+	{
+		get { return PlayerInforMgr.Instance.GetVipInfo().DailyFreeLevelSweep < 0; }
+	}
+
+	private int boughtSweeps;
+
+	// The sweeps asked for by the purchase that waits for its reply.
+	private int buyingSweeps;
 
 	/// <summary>
 	/// The map a level is on: the boss levels make the elite map.
@@ -64,6 +84,7 @@ public class LevelMgr : Singleton<LevelMgr>
 	{
 		c2g.C_BuySweepTimes.data form = new c2g.C_BuySweepTimes.data();
 		form.times = _times;
+		buyingSweeps = _times;
 		Launch.session.Send(LoginMgr.MakePacket(5, 0x15, form));
 	}
 
@@ -85,5 +106,45 @@ public class LevelMgr : Singleton<LevelMgr>
 		LevelProgressInfo value;
 		levelProgress.TryGetValue(_levelId, out value);
 		return value;
+	}
+
+	/// <summary>
+	/// A sweep made: each sweep counts against the day's sweeps, the level's fights today and the
+	/// energy are the server's.
+	/// </summary>
+	private void OnCleanSweeping(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_CleanSweeping.data data = _msg.GetPacketData<c2g.S_CleanSweeping.data>();
+		LevelProgressInfo progress = GetLevelProgress(data.levelID);
+		if (!data.sucess || progress == null)
+		{
+			return;
+		}
+		SweepAmount += data.sweepPrizeList.Count;
+		progress.attempts = data.attempts;
+		PlayerInforMgr.Instance.playerInfo.activity = data.activity;
+	}
+
+	private void OnBuySweepTimes(CrystalNetClient.NetworkPacket _msg)
+	{
+		if (_msg.GetPacketData<c2g.S_BuySweepTimes.data>().res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			boughtSweeps += buyingSweeps;
+		}
+		buyingSweeps = 0;
+	}
+
+	/// <summary>
+	/// An elite level's fights bought back: none made today, one more reset bought.
+	/// </summary>
+	private void OnResetLevelChallengeCount(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_ResetLevelChallengeCount.data data = _msg.GetPacketData<c2g.S_ResetLevelChallengeCount.data>();
+		LevelProgressInfo progress = GetLevelProgress(data.levelID);
+		if (data.success && progress != null)
+		{
+			progress.attempts = 0;
+			progress.resetCount++;
+		}
 	}
 }

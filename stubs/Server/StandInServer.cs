@@ -419,6 +419,7 @@ public partial class StandInServer
                     if (a.result == (int)core.ProtoEnum.FightResult.FightResult_Win)
                     {
                         r.star = Math.Max(1, Math.Min(3, a.star));
+                        r.attempts = RecordWin(conn.uid, conn.levelId, r.star);
                         role.activity -= level.energy;
                         role.money += level.gold;
                         role.exp += level.exp;
@@ -438,7 +439,7 @@ public partial class StandInServer
             case (0xff << 16) | 0xfe:
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request))
+                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request) || Pve(conn, request))
                 {
                     break;
                 }

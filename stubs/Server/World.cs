@@ -111,6 +111,7 @@ public partial class World
                     w.LoadGuild(f);
                     w.LoadArena(f);
                     w.LoadActivity(f);
+                    w.LoadPve(f);
                     break;
                 case "version":
                     w.rev = int.Parse(f[1]);
