@@ -17,6 +17,22 @@ public class EndlessLevelInfo
 		get { return data.isDead != 0; }
 	}
 
+	/// <summary>
+	/// No floor follows the current one.
+	/// </summary>
+	public virtual bool IsReachLastLevel
+	{
+		get { return RefEndlessLevel.GetRef(data.currentLevel + 1) == null; }
+	}
+
+	/// <summary>
+	/// The floor a sweep climbs to: the last of the groups of five below the best floor's.
+	/// </summary>
+	public int SweapMaxLevel
+	{
+		get { return data.level / 5 * 5; }
+	}
+
 	public void SetData(core.EndlessLevelInfo.data _data)
 	{
 		data = _data;

@@ -16,6 +16,11 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 	public int levelID;
 
 	/// <summary>
+	/// The anniversary tower's last fight was lost: it goes on only once paid for.
+	/// </summary>
+	public bool isLose;
+
+	/// <summary>
 	/// The prize (a RefReward id) of each anniversary level, by level ID.
 	/// </summary>
 	public Dictionary<int, int> levelPrizeDic = new Dictionary<int, int>();
@@ -62,6 +67,11 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 	public void QueryThirdAnniversaryReset()
 	{
 		Launch.session.Send(make_C2305_ThirdAnniversaryReset.Make());
+	}
+
+	public void QueryThirdAnniversaryContinue()
+	{
+		Launch.session.Send(make_C2307_ThirdAnniversaryContinue.Make());
 	}
 
 	public void QueryThirdAnniversarySettingTeam(core.ThirdAnniversary.team _team)

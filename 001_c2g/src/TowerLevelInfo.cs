@@ -6,7 +6,7 @@ public class TowerLevelInfo : EndlessLevelInfo
     /// <summary>
     /// The tower's last floor is cleared: no floor follows the current one.
     /// </summary>
-    public bool IsReachLastLevel
+    public override bool IsReachLastLevel
     {
         get { return RefLevelTower.GetRef(data.currentLevel + 1) == null; }
     }

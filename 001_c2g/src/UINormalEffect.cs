@@ -11,7 +11,8 @@ public class UINormalEffect : UIEffect
     public static UINormalEffect BeginEffect(BaseWindow _window, string _name, GameObject _parent, float _delay = 0f, float _lifeTime = 0f, bool isLoop = false)
     {
         UINormalEffect effect = Create<UINormalEffect>(_window, _name, _parent);
-        effect.StartCoroutine(effect.Play(_delay, _lifeTime, isLoop));
+        // Timed on the delegator: an effect put on a widget still hidden (a door about to open) ends too.
+        CoDelegator.Coroutine(effect.Play(_delay, _lifeTime, isLoop));
         return effect;
     }
 

@@ -1,7 +1,8 @@
 // Part of the server stand-in: the player's levels (stars, fights today, resets bought) as his
 // fights leave them, and the level requests of opcode 5 beside entering and committing a fight:
 // sweeping a level won with three stars, buying sweeps and buying back an elite level's fights,
-// by the rules of world.txt's "levelrule", "levelprice" and "elite" lines. Changes stay in memory only.
+// by the rules of world.txt's "levelrule", "levelprice" and "elite" lines; the endless tower ("endless",
+// "endlessrule" lines): its floors, daily resets and timed sweep. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -28,19 +29,49 @@ public partial class World
     // By the times bought before: the crystals of a sweep, of an elite level's reset.
     public Dictionary<int, int[]> levelPrices = new Dictionary<int, int[]>();
 
-    // levelrule|VIP level|free sweeps|elite fights|elite resets ; levelprice|times|sweep|reset ; elite|levelId
+    public class EndlessRecord
+    {
+        public int best, current, resetsUsed;
+        public bool dead, sweeping, rewardWaiting;
+        public int sweepBegin, sweepEnd;
+        public DateTime sweepStart;
+    }
+
+    // The endless tower by uid; a sweep's seconds a floor and the gold a floor swept gives.
+    public Dictionary<int, EndlessRecord> endless = new Dictionary<int, EndlessRecord>();
+    public int endlessFloorSeconds = 60, endlessFloorGold = 100;
+
+    public EndlessRecord EndlessOf(int uid)
+    {
+        if (!endless.ContainsKey(uid))
+        {
+            endless[uid] = new EndlessRecord();
+        }
+        return endless[uid];
+    }
+
+    // levelrule|VIP level|free sweeps|elite fights|elite resets|tower resets ; levelprice|times|sweep|reset ; elite|levelId ;
+    // endless|uid|best floor|current floor ; endlessrule|seconds a floor's sweep|gold a floor swept
     private void LoadPve(string[] f)
     {
         switch (f[0])
         {
             case "levelrule":
-                levelRules[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]) };
+                levelRules[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]), int.Parse(f[5]) };
                 break;
             case "levelprice":
                 levelPrices[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]) };
                 break;
             case "elite":
                 eliteLevels.Add(int.Parse(f[1]));
+                break;
+            case "endless":
+                EndlessOf(int.Parse(f[1])).best = int.Parse(f[2]);
+                EndlessOf(int.Parse(f[1])).current = int.Parse(f[3]);
+                break;
+            case "endlessrule":
+                endlessFloorSeconds = int.Parse(f[1]);
+                endlessFloorGold = int.Parse(f[2]);
                 break;
         }
     }
@@ -70,7 +101,7 @@ public partial class World
     public int[] LevelRule(Role role)
     {
         int[] rule;
-        return levelRules.TryGetValue(role.vipLevel, out rule) ? rule : new int[] { 0, 0, 0 };
+        return levelRules.TryGetValue(role.vipLevel, out rule) ? rule : new int[] { 0, 0, 0, 0 };
     }
 
     // The first price tier of the sweeps not free: those made past the free and the bought ones.
@@ -108,6 +139,44 @@ public partial class StandInServer
         return world.eliteLevels.Contains(levelId) ? world.LevelRule(role)[1] : 0;
     }
 
+    // A sweep past its time, or ended at once, has climbed its floors and given their gold.
+    private void EndSweep(Connection conn, World.Role role, World.EndlessRecord e)
+    {
+        role.money += (e.sweepEnd - e.sweepBegin) * world.endlessFloorGold;
+        SendMoney(conn, role);
+        e.current = e.sweepEnd;
+        e.sweeping = false;
+        e.rewardWaiting = true;
+    }
+
+    private int SweepSecondsLeft(World.EndlessRecord e)
+    {
+        return Math.Max(0, (e.sweepEnd - e.sweepBegin) * world.endlessFloorSeconds - (int)(DateTime.Now - e.sweepStart).TotalSeconds);
+    }
+
+    // The tower as the client shows it; a sweep's prize waits in it once.
+    private void ReplyEndlessInfo(Connection conn, World.Role role, World.EndlessRecord e)
+    {
+        if (e.sweeping && SweepSecondsLeft(e) == 0)
+        {
+            EndSweep(conn, role, e);
+        }
+        c2g.S_QueryEndlessInfo.data r = new c2g.S_QueryEndlessInfo.data();
+        r.info = new core.EndlessLevelInfo.data();
+        r.info.level = e.best;
+        r.info.currentLevel = e.current;
+        r.info.resetCount = Math.Max(0, world.LevelRule(role)[3] - e.resetsUsed);
+        r.info.isDead = e.dead ? 1 : 0;
+        r.info.sweepStatus = e.sweeping;
+        r.info.sweepRemainTime = e.sweeping ? SweepSecondsLeft(e) : 0;
+        r.info.beginSweepLevel = e.sweepBegin;
+        r.info.endSweepLevel = e.sweepEnd;
+        r.info.currentSweepLevel = e.sweeping ? e.sweepBegin + (int)(DateTime.Now - e.sweepStart).TotalSeconds / world.endlessFloorSeconds : e.current;
+        r.info.waitSweepReward = e.rewardWaiting;
+        e.rewardWaiting = false;
+        Reply(conn, 5, 0x40, r);
+    }
+
     private bool Pve(Connection conn, NetworkPacket request)
     {
         World.Role role = RoleOf(conn);
@@ -115,8 +184,54 @@ public partial class StandInServer
         {
             return false;
         }
+        World.EndlessRecord tower = world.EndlessOf(conn.uid);
         switch (request.Subcode)
         {
+            case 0x40:
+                ReplyEndlessInfo(conn, role, tower);
+                return true;
+            case 0x43:
+            {
+                // A reset starts the tower again from its first floor, once for each reset of the day.
+                c2g.S_ResetEndlessLevel.data r = new c2g.S_ResetEndlessLevel.data();
+                r.success = !tower.sweeping && tower.resetsUsed < world.LevelRule(role)[3];
+                if (r.success)
+                {
+                    tower.resetsUsed++;
+                    tower.current = 0;
+                    tower.dead = false;
+                }
+                Reply(conn, 5, 0x43, r);
+                return true;
+            }
+            case 0x47:
+            {
+                // A sweep climbs to the last floor of the groups below the best floor's, a floor a while.
+                c2g.S_SweepEndless.data r = new c2g.S_SweepEndless.data();
+                r.success = !tower.sweeping && !tower.dead && tower.current < tower.best / 5 * 5;
+                if (r.success)
+                {
+                    tower.sweeping = true;
+                    tower.sweepBegin = tower.current;
+                    tower.sweepEnd = tower.best / 5 * 5;
+                    tower.sweepStart = DateTime.Now;
+                    r.useTime = SweepSecondsLeft(tower);
+                }
+                Reply(conn, 5, 0x47, r);
+                return true;
+            }
+            case 0x48:
+            {
+                // Ended at once for a crystal a minute begun of the time left.
+                c2g.S_FinishSweepEndless.data r = new c2g.S_FinishSweepEndless.data();
+                r.success = tower.sweeping && Spend(conn, role, PrizeType.Crystal, (SweepSecondsLeft(tower) + 59) / 60);
+                if (r.success)
+                {
+                    EndSweep(conn, role, tower);
+                }
+                Reply(conn, 5, 0x48, r);
+                return true;
+            }
             case 0x12:
             {
                 c2g.C_CleanSweeping.data a = request.GetPacketData<c2g.C_CleanSweeping.data>();

@@ -101,4 +101,59 @@ public class PveTests
         Assert.Equal(3, Play.Server.world.RecordOf(1001, 102).attempts);
         LeaveLevel();
     }
+
+    static EndlessLevelInfo Tower { get { return EndlessLevelMgr.Instance.progressInfo; } }
+
+    static void OpenTower()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_Endless");
+        World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
+        // The floor after the current one is open, the ones above it locked.
+        Assert.True(Play.RunUntil(() => Tower.data.level == tower.best && Tower.data.currentLevel == tower.current
+            && Open(string.Format("ClimbTowerInforWindow/LevelPoint/Level{0}/Spt_Open", tower.current % 5 + 1))));
+        Assert.True(Open(string.Format("ClimbTowerInforWindow/LevelPoint/Level{0}/Spt_Lock", tower.current % 5 + 2)));
+    }
+
+    static void LeaveTower()
+    {
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ChallengeWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void TheTowerFromTheChallengeHubShowsItsFloorsAndAResetStartsItAgain()
+    {
+        OpenTower();
+        int left = Tower.data.resetCount;
+        Play.Click("ClimbTowerInforWindow/Btn_Again");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Tower.data.resetCount == left - 1 && Tower.data.currentLevel == 0));
+        Assert.True(Play.RunUntil(() => Open("ClimbTowerInforWindow/LevelPoint/Level1/Spt_Open")));
+        Assert.Equal(string.Format("{0}/{1}", left - 1, EndlessLevelMgr.Instance.DailyChallengeTimes), Play.Find("ClimbTowerInforWindow/Lbl_ResidueTime").GetComponent<UILabelEx>().text);
+        LeaveTower();
+    }
+
+    [Fact]
+    public void ATowerSweepClimbsToTheLastWholeGroupAndEndsAtOnceForCrystals()
+    {
+        OpenTower();
+        World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
+        int from = tower.current, money = Demo.money, crystal = Demo.crystal;
+        Play.Click("ClimbTowerInforWindow/Btn_WipeOut");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("ClimbTowerInforWindow/Btn_Done")));
+        // A minute a floor: a crystal a minute left ends it now, and each floor gives its gold.
+        Play.Click("ClimbTowerInforWindow/Btn_Done");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("ClimbTowerReward")));
+        Assert.Equal(5, Tower.data.currentLevel);
+        Assert.Equal(crystal - (5 - from), Demo.crystal);
+        Assert.Equal(money + (5 - from) * 100, Demo.money);
+        Play.Click("ClimbTowerReward/Btn_Close");
+        LeaveTower();
+    }
 }
