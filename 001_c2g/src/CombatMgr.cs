@@ -33,6 +33,8 @@ public class CombatMgr : Singleton<CombatMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 1, OnEnterLevel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 2, OnCommitFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x41, OnEnterEndless, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x42, OnCommitEndlessFight, true);
 		WinMsg.RegisterMsg(WinMsgType.EndPlotGuide, OnEndPlotGuide);
 	}
 
@@ -40,6 +42,8 @@ public class CombatMgr : Singleton<CombatMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 1, OnEnterLevel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 2, OnCommitFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x41, OnEnterEndless);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x42, OnCommitEndlessFight);
 		WinMsg.UnregisterMsg(WinMsgType.EndPlotGuide, OnEndPlotGuide);
 		currentLevelID = 0;
 		isSearchLevel = false;
@@ -102,6 +106,36 @@ public class CombatMgr : Singleton<CombatMgr>
 		else
 		{
 			BaseWindowWrapper<LoseWindow>.instance.OpenLoseWindow();
+		}
+	}
+
+	/// <summary>
+	/// The server let the player onto the tower's next floor: its dungeon is built.
+	/// </summary>
+	private void OnEnterEndless(NetworkPacket _msg)
+	{
+		c2g.S_EnterEndless.data data = _msg.GetPacketData<c2g.S_EnterEndless.data>();
+		if (data.res != core.ProtoEnum.EndlessResult.EndlessLEVEL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		dungeonType = DungeonType.Endless;
+		global::Send.SendMsg(SendType.CreatEndless, data.level, (int)TowerEntranceType.Normal);
+	}
+
+	/// <summary>
+	/// The floor's result taken: a won floor's prizes shown, then back to the screens before the fight.
+	/// </summary>
+	private void OnCommitEndlessFight(NetworkPacket _msg)
+	{
+		c2g.S_CommitEndlessFight.data data = _msg.GetPacketData<c2g.S_CommitEndlessFight.data>();
+		if (data.success)
+		{
+			BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(data.prizeList, () =>
+			{
+				global::Send.SendMsg(SendType.ReturnCity, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<CombatWindow>));
+			});
 		}
 	}
 

@@ -40,6 +40,8 @@ public partial class World
     // The endless tower by uid; a sweep's seconds a floor and the gold a floor swept gives.
     public Dictionary<int, EndlessRecord> endless = new Dictionary<int, EndlessRecord>();
     public int endlessFloorSeconds = 60, endlessFloorGold = 100;
+    // The floors that can be fought (endlessfloor lines).
+    public HashSet<int> endlessFloors = new HashSet<int>();
 
     public EndlessRecord EndlessOf(int uid)
     {
@@ -51,7 +53,7 @@ public partial class World
     }
 
     // levelrule|VIP level|free sweeps|elite fights|elite resets|tower resets ; levelprice|times|sweep|reset ; elite|levelId ;
-    // endless|uid|best floor|current floor ; endlessrule|seconds a floor's sweep|gold a floor swept
+    // endless|uid|best floor|current floor ; endlessfloor|floor ; endlessrule|seconds a floor's sweep|gold a floor swept or won
     private void LoadPve(string[] f)
     {
         switch (f[0])
@@ -68,6 +70,9 @@ public partial class World
             case "endless":
                 EndlessOf(int.Parse(f[1])).best = int.Parse(f[2]);
                 EndlessOf(int.Parse(f[1])).current = int.Parse(f[3]);
+                break;
+            case "endlessfloor":
+                endlessFloors.Add(int.Parse(f[1]));
                 break;
             case "endlessrule":
                 endlessFloorSeconds = int.Parse(f[1]);
@@ -190,6 +195,38 @@ public partial class StandInServer
             case 0x40:
                 ReplyEndlessInfo(conn, role, tower);
                 return true;
+            case 0x41:
+            {
+                // The floor after the current one, while the tower is not lost, swept or climbed.
+                c2g.S_EnterEndless.data r = new c2g.S_EnterEndless.data();
+                r.res = tower.dead || tower.sweeping || !world.endlessFloors.Contains(tower.current + 1)
+                    ? core.ProtoEnum.EndlessResult.EndlessLEVEL_FAILED : core.ProtoEnum.EndlessResult.EndlessLEVEL_SUCCESS;
+                r.level = tower.current + 1;
+                Reply(conn, 5, 0x41, r);
+                return true;
+            }
+            case 0x42:
+            {
+                // A won floor is climbed and gives its gold; a lost one ends the climb until a reset.
+                c2g.C_CommitEndlessFight.data a = request.GetPacketData<c2g.C_CommitEndlessFight.data>();
+                c2g.S_CommitEndlessFight.data r = new c2g.S_CommitEndlessFight.data();
+                r.success = !tower.dead && !tower.sweeping;
+                r.useTime = a.time;
+                if (r.success && a.result == 0)
+                {
+                    tower.current++;
+                    tower.best = Math.Max(tower.best, tower.current);
+                    role.money += world.endlessFloorGold;
+                    SendMoney(conn, role);
+                    r.prizeList.Add(new core.FightPrize.data { prizeType = (int)PrizeType.Gold, amount = world.endlessFloorGold });
+                }
+                else
+                {
+                    tower.dead = true;
+                }
+                Reply(conn, 5, 0x42, r);
+                return true;
+            }
             case 0x43:
             {
                 // A reset starts the tower again from its first floor, once for each reset of the day.

@@ -138,6 +138,44 @@ public class PveTests
     }
 
     [Fact]
+    public void ATowerFloorIsFoughtFromItsDoorAndItsWinClimbsIt()
+    {
+        Play.LoginToCity();
+        World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
+        tower.current = 0;
+        tower.dead = false;
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.endlessTeam;
+        System.Collections.Generic.List<CardInfo> saved = new System.Collections.Generic.List<CardInfo>(team.recordBattle);
+        team.SetBattle(new System.Collections.Generic.List<int> { 1 });
+        try
+        {
+            OpenTower();
+            int money = Demo.money;
+            Play.Click("ClimbTowerInforWindow/LevelPoint/Level1");
+            Play.Click("ClimbTowerPrepareWindow/Btn_Fight");
+            Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is EndlessDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started && Open("CombatWindow")));
+            Play.Click("CombatWindow/Tge_Auto");
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!Open("OpenChestsWindow/Btn_Confirm") && clock.Elapsed.TotalSeconds < 20)
+            {
+                EngineLoop.RunFrame();
+            }
+            Assert.Equal(1, tower.current);
+            Assert.Equal(money + 100, Demo.money);
+            Play.Click("OpenChestsWindow/Btn_Confirm");
+            // Back in the city on the floor's team screen, ready for the next; from there to the tower, one floor higher.
+            Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ClimbTowerPrepareWindow")));
+            Play.Click("PlayerResourceBarWindow/Btn_Return");
+            Assert.True(Play.RunUntil(() => Open("ClimbTowerInforWindow") && Tower.data.currentLevel == 1));
+            LeaveTower();
+        }
+        finally
+        {
+            team.SetBattle(saved);
+        }
+    }
+
+    [Fact]
     public void ATowerSweepClimbsToTheLastWholeGroupAndEndsAtOnceForCrystals()
     {
         OpenTower();
