@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -183,5 +184,69 @@ public class PlatformTests
         });
         Play.Server.world.accounts["jp0001-token"].uid = 1002;
         Play.Server.world.transfers["move1001"] = 1001;
+    }
+
+    // A Japanese build's player detail asks the server for a move-out password for this account;
+    // closing it reminds of the password, and the reminder can show it again.
+    [Fact]
+    public void AMoveOutPasswordIsKeptForThisAccountAndShownAgainFromTheReminder()
+    {
+        SignInToYahoo();
+        AsChannel(ThirdPlatformAccessType.JPForAndroid, () =>
+        {
+            Assert.True(Open("JpGameLoginWindow"));
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0));
+            Play.Click("JpGameLoginWindow/Btn_Login");
+            Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.name == "Wolfgang" && CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading));
+            Assert.True(Open("MainWindow"));
+            Play.Click("MainWindow/Btn_Head");
+            Assert.True(Open("PlayerDetialWindow"));
+
+            Play.Click("PlayerDetialWindow/Btn_UserChange");
+            string pwd = null;
+            Assert.True(Play.RunUntil(() => (pwd = Play.Server.world.transfers.FirstOrDefault(t => t.Value == 1002).Key) != null, 5f));
+            Accept(pwd);
+            Assert.True(Play.RunUntil(() => Play.Find("SystemPromptWindow").activeSelf && Play.Find("SystemPromptWindow/Lbl_Content").GetComponent<UILabel>().text.Contains("Keep the password"), 5f));
+            Play.Click("SystemPromptWindow/Grid_Btn/1Button_Cancel");
+            Accept(pwd);
+            Accept("Keep the password");
+            Play.Click("PlayerDetialWindow/Btn_Close");
+            Play.Server.world.transfers.Remove(pwd);
+            Play.BackToLogin();
+        });
+    }
+
+    // A Japanese build asks the server whether to show the app-store rating each time MainWindow
+    // opens: the first time it shows, its good button opens the store, and it is not shown again.
+    [Fact]
+    public void TheRatingPromptShowsOnceAndItsGoodButtonOpensTheStore()
+    {
+        SignInToYahoo();
+        string opened = null;
+        Application.LogCallback onLog = (text, stack, type) => { if (text.StartsWith("OpenURL: ")) opened = text.Substring(9); };
+        Application.logMessageReceived += onLog;
+        Play.Server.world.roles[1002].askedRating = false;
+        AsChannel(ThirdPlatformAccessType.JPForAndroid, () =>
+        {
+            Assert.True(Open("JpGameLoginWindow"));
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.severList.Count > 0));
+            Play.Click("JpGameLoginWindow/Btn_Login");
+            Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.name == "Wolfgang" && CityStage.inst != null && !Singleton<StageMgr>.Instance.isLoading));
+            for (int open = 0; open < 2; open++)
+            {
+                BaseWindowWrapper<MainWindow>.Close();
+                DefaultOpen.OpenMainWindow();
+                Assert.Equal(open == 0, Play.RunUntil(() => Play.Find("AppStoreScoreWindow") != null && Play.Find("AppStoreScoreWindow").activeSelf, 2f));
+                if (open == 0)
+                {
+                    Play.Click("AppStoreScoreWindow/Btn_Good");
+                    Assert.Equal(GameMessage.GetLang("androidUrl"), opened);
+                    Play.Click("AppStoreScoreWindow/Btn_Close");
+                    Assert.True(Play.RunUntil(() => !Play.Find("AppStoreScoreWindow").activeSelf, 2f));
+                }
+            }
+            Play.BackToLogin();
+        });
+        Application.logMessageReceived -= onLog;
     }
 }
