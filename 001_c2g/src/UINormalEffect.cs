@@ -11,8 +11,15 @@ public class UINormalEffect : UIEffect
     public static UINormalEffect BeginEffect(BaseWindow _window, string _name, GameObject _parent, float _delay = 0f, float _lifeTime = 0f, bool isLoop = false)
     {
         UINormalEffect effect = Create<UINormalEffect>(_window, _name, _parent);
-        // Timed on the delegator: an effect put on a widget still hidden (a door about to open) ends too.
-        CoDelegator.Coroutine(effect.Play(_delay, _lifeTime, isLoop));
+        // One put on a widget still hidden (a door about to open) is timed on the delegator, so it ends too.
+        if (effect.gameObject.activeInHierarchy)
+        {
+            effect.StartCoroutine(effect.Play(_delay, _lifeTime, isLoop));
+        }
+        else
+        {
+            CoDelegator.Coroutine(effect.Play(_delay, _lifeTime, isLoop));
+        }
         return effect;
     }
 

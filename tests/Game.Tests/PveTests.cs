@@ -112,8 +112,8 @@ public class PveTests
         World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
         // The floor after the current one is open, the ones above it locked.
         Assert.True(Play.RunUntil(() => Tower.data.level == tower.best && Tower.data.currentLevel == tower.current
-            && Open(string.Format("ClimbTowerInforWindow/LevelPoint/Level{0}/Spt_Open", tower.current % 5 + 1))));
-        Assert.True(Open(string.Format("ClimbTowerInforWindow/LevelPoint/Level{0}/Spt_Lock", tower.current % 5 + 2)));
+            && Open(string.Format("ClimbTowerInforWindow/LevelPoint/Level{0}/Spt_Open", tower.current % 5 + 1))
+            && Open(string.Format("ClimbTowerInforWindow/LevelPoint/Level{0}/Spt_Lock", tower.current % 5 + 2))));
     }
 
     static void LeaveTower()
