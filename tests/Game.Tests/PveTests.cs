@@ -104,12 +104,15 @@ public class PveTests
 
     static EndlessLevelInfo Tower { get { return EndlessLevelMgr.Instance.progressInfo; } }
 
-    static void OpenTower()
+    // The tower climbed to a floor, not lost, as the server holds it.
+    static void OpenTower(int current)
     {
         Play.LoginToCity();
+        World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
+        tower.current = current;
+        tower.dead = false;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
         Play.Click("ChallengeWindow/Btn_Endless");
-        World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
         // The floor after the current one is open, the ones above it locked.
         Assert.True(Play.RunUntil(() => Tower.data.level == tower.best && Tower.data.currentLevel == tower.current
             && Open(string.Format("ClimbTowerInforWindow/LevelPoint/Level{0}/Spt_Open", tower.current % 5 + 1))
@@ -127,7 +130,7 @@ public class PveTests
     [Fact]
     public void TheTowerFromTheChallengeHubShowsItsFloorsAndAResetStartsItAgain()
     {
-        OpenTower();
+        OpenTower(3);
         int left = Tower.data.resetCount;
         Play.Click("ClimbTowerInforWindow/Btn_Again");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
@@ -142,14 +145,12 @@ public class PveTests
     {
         Play.LoginToCity();
         World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
-        tower.current = 0;
-        tower.dead = false;
         CardTeamData team = Singleton<CardTeamMgr>.Instance.endlessTeam;
         System.Collections.Generic.List<CardInfo> saved = new System.Collections.Generic.List<CardInfo>(team.recordBattle);
         team.SetBattle(new System.Collections.Generic.List<int> { 1 });
         try
         {
-            OpenTower();
+            OpenTower(0);
             int money = Demo.money;
             Play.Click("ClimbTowerInforWindow/LevelPoint/Level1");
             Play.Click("ClimbTowerPrepareWindow/Btn_Fight");
@@ -178,7 +179,7 @@ public class PveTests
     [Fact]
     public void ATowerSweepClimbsToTheLastWholeGroupAndEndsAtOnceForCrystals()
     {
-        OpenTower();
+        OpenTower(3);
         World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
         int from = tower.current, money = Demo.money, crystal = Demo.crystal;
         Play.Click("ClimbTowerInforWindow/Btn_WipeOut");
