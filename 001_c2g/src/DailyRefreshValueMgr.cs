@@ -56,6 +56,14 @@ public class DailyRefreshValueMgr : Singleton<DailyRefreshValueMgr>
         return index < values.Count ? values[index] : 0;
     }
 
+    /// <summary>
+    /// True for the daily value of the element fights made.
+    /// </summary>
+    public bool CheckElementChallengeValue(DailyRefresh_ValueType _type)
+    {
+        return _type == DailyRefresh_ValueType.ElementChallengeCount;
+    }
+
     private void S0290_AllRefreshDailyValue(NetworkPacket _msg)
     {
         values = new List<int>(_msg.GetPacketData<c2g.S_AllRefreshDailyValue.data>().values);

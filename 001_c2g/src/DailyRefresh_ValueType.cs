@@ -13,5 +13,6 @@ public enum DailyRefresh_ValueType
     SearchLevelFetchRewardCount,
     SearchLevelFetchTreasureCount,
     ThirdAnniversaryChallengeCount,
-    TreasureSelectNum
+    TreasureSelectNum,
+    ElementChallengeCount
 }

@@ -66,7 +66,7 @@ public static partial class DefaultOpen
 
     public static void OpenWorldBossWindow() { Open("WorldBossWindow"); }
 
-    public static void OpenElementLevel() { Open("ElementWindow"); }
+    public static void OpenElementLevel() { Singleton<ElementLevelMgr>.Instance.Send_C0560_QueryElemLevelInfo(true); }
 
     public static void OpenClimbTowerWindow() { Open("ClimbTowerInforWindow"); }
 

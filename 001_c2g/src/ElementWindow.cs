@@ -173,8 +173,7 @@ public class ElementWindow : BaseWindowWrapper<ElementWindow>
         EventDelegate.Set(changeTeam.onClick, DefaultOpen.OpenNormalTeamWindow);
 
         #region 积分排行榜控件初始化
-        // Leaderboard controls are looked up and built only in builds with this flag, yet
-        // RefreshLevelInfoWindow calls OnRefreshpPointRank on every open regardless of the flag.
+        // Leaderboard controls are looked up and built only in builds with this flag.
         if (PluginSingleton<VersionMgr>.Instance.jpElementRank)
         {
             scrollView = uiPrefab.GetChildControl<UIScrollViewEx>("UISv_Rank/Panel");
@@ -295,9 +294,11 @@ public class ElementWindow : BaseWindowWrapper<ElementWindow>
         //队伍信息
         RefreshTeamInfo();
 
-        // Called on every open; in builds without the leaderboard flag, lbl_Score, lbl_Rank and
-        // table_PointRank are never assigned.
-        OnRefreshpPointRank();
+        // The leaderboard's controls exist only in builds with its flag.
+        if (PluginSingleton<VersionMgr>.Instance.jpElementRank)
+        {
+            OnRefreshpPointRank();
+        }
     }
 
     private void RefreshLevelInfo()

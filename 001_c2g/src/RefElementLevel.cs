@@ -9,6 +9,8 @@ public class RefElementLevel : SQLDataBase<int, RefElementLevel>
     public int ID;
     public ElementType Element;
     public int LevelID;
+    // The rewards a win offers to choose from.
+    public List<int> RewardList;
 
     public override string GetFirstKeyName()
     {
@@ -21,5 +23,6 @@ public class RefElementLevel : SQLDataBase<int, RefElementLevel>
         ID = GetInt("ID");
         Element = (ElementType)GetEnum("Element", typeof(ElementType));
         LevelID = GetInt("LevelID");
+        RewardList = GetList<int>("RewardList", typeof(int));
     }
 }

@@ -23,7 +23,7 @@ CREATE TABLE "RefCompositeitem" ("ID" INTEGER PRIMARY KEY, "MergeType" INTEGER, 
 CREATE TABLE "RefCrystalPrice" ("Times" INTEGER PRIMARY KEY, "BuyEliteLevelChallengeCost" INTEGER, "BuyGWChallengeTimePrice" INTEGER, "BuyGloryArenaFight" INTEGER, "BuyLevelSweep" INTEGER, "BuyRichRiskDicePrice" INTEGER, "FateAwardRefresh" INTEGER, "FateDrawAward" INTEGER, "NormalGuardianCostGold" INTEGER, "RefreshArenaFightCDPrice" INTEGER, "RefreshArenaFightCountPrice" INTEGER, "RefreshGloryArenaFightCD" INTEGER, "SearchLevelFetchRewardPrice" INTEGER, "SearchLevelFetchTreasurePrice" INTEGER, "SpecialGuardianCostCrystal" INTEGER, "WorldBossInspiringPrice" INTEGER, "WorldBossInstantlyMassRevivePrice" INTEGER, "WorldBossInstantlyRevivePrice" INTEGER, "ThirdAnniversaryResetCost" INTEGER, "ThirdAnniversaryContinueCost" INTEGER, "BuyPuzzleLinkTimes" INTEGER);
 CREATE TABLE "RefDecomposition" ("ID" INTEGER PRIMARY KEY, "ConsumptionID" TEXT, "ConsumptionNum" TEXT);
 CREATE TABLE "RefDownloadTip" ("ID" INTEGER PRIMARY KEY, "Tip" TEXT);
-CREATE TABLE "RefElementLevel" ("ID" INTEGER PRIMARY KEY, "Element" TEXT, "LevelID" INTEGER);
+CREATE TABLE "RefElementLevel" ("ID" INTEGER PRIMARY KEY, "Element" TEXT, "LevelID" INTEGER, "RewardList" TEXT);
 CREATE TABLE "RefEndlessLevel" ("ID" INTEGER PRIMARY KEY, "LevelID" INTEGER, "ConditionIDList" TEXT, "Group" INTEGER, "GroupName" TEXT, "IsBoss" TEXT, "Difficulty" INTEGER, "Level" INTEGER);
 CREATE TABLE "RefEndlessPrize" ("ID" INTEGER PRIMARY KEY, "RankLowerLimit" INTEGER, "RankUpperLimit" INTEGER, "MailID" INTEGER);
 CREATE TABLE "RefEndlessStarSkill" ("ID" INTEGER PRIMARY KEY, "SkillId" INTEGER, "Star" INTEGER, "Name" TEXT, "Desc" TEXT, "Icon" TEXT, "BgIcon" TEXT);
@@ -417,3 +417,9 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefTeach" ("ID", "TeachGroup", "TeachCommand", "CommandParam", "TriggerType", "TriggerParam", "EndType") VALUES
  (1, 1, 'Talk', 'Teach_1', 'Auto', 0, 'Click'), (2, 1, 'MoveToLeader', '1', 'Auto', 0, 'MoveEnd'), (3, 1, 'ReturnMain', '', 'Auto', 0, 'None');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Teach_1', 'Your friends are coming: wait for them here.');
+INSERT INTO "RefElementLevel" ("ID", "Element", "LevelID", "RewardList") VALUES (1, 'Fire', 501, '1301,1302');
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (501, 501, 'Level_501', 'Level_501_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES (50101, 501, 1, 0, '20003', '0,0,4', 0, 0, 0);
+UPDATE "RefVIP" SET "ElementLevelCount" = 2;

@@ -2,7 +2,8 @@
 // fights leave them, and the level requests of opcode 5 beside entering and committing a fight:
 // sweeping a level won with three stars, buying sweeps and buying back an elite level's fights,
 // by the rules of world.txt's "levelrule", "levelprice" and "elite" lines; the endless tower ("endless",
-// "endlessrule" lines): its floors, daily resets and timed sweep. Changes stay in memory only.
+// "endlessrule" lines): its floors, daily resets and timed sweep; the element levels ("elementgroup", "elementlevel"
+// lines): the group of the week and the day's element fights. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -43,6 +44,13 @@ public partial class World
     // The floors that can be fought (endlessfloor lines).
     public HashSet<int> endlessFloors = new HashSet<int>();
 
+    // The element levels' group of the week and its elements open; element level ID to level ID; the element
+    // fights made today by uid.
+    public int elementGroup;
+    public List<int> elementsOpen = new List<int>();
+    public Dictionary<int, int> elementLevels = new Dictionary<int, int>();
+    public Dictionary<int, int> elementFights = new Dictionary<int, int>();
+
     public EndlessRecord EndlessOf(int uid)
     {
         if (!endless.ContainsKey(uid))
@@ -52,14 +60,14 @@ public partial class World
         return endless[uid];
     }
 
-    // levelrule|VIP level|free sweeps|elite fights|elite resets|tower resets ; levelprice|times|sweep|reset ; elite|levelId ;
+    // levelrule|VIP level|free sweeps|elite fights|elite resets|tower resets|element fights ; levelprice|times|sweep|reset ; elite|levelId ;
     // endless|uid|best floor|current floor ; endlessfloor|floor ; endlessrule|seconds a floor's sweep|gold a floor swept or won
     private void LoadPve(string[] f)
     {
         switch (f[0])
         {
             case "levelrule":
-                levelRules[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]), int.Parse(f[5]) };
+                levelRules[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]), int.Parse(f[5]), int.Parse(f[6]) };
                 break;
             case "levelprice":
                 levelPrices[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]) };
@@ -73,6 +81,13 @@ public partial class World
                 break;
             case "endlessfloor":
                 endlessFloors.Add(int.Parse(f[1]));
+                break;
+            case "elementgroup":
+                elementGroup = int.Parse(f[1]);
+                elementsOpen = new List<int>(Array.ConvertAll(f[2].Split(','), int.Parse));
+                break;
+            case "elementlevel":
+                elementLevels[int.Parse(f[1])] = int.Parse(f[2]);
                 break;
             case "endlessrule":
                 endlessFloorSeconds = int.Parse(f[1]);
@@ -106,7 +121,7 @@ public partial class World
     public int[] LevelRule(Role role)
     {
         int[] rule;
-        return levelRules.TryGetValue(role.vipLevel, out rule) ? rule : new int[] { 0, 0, 0, 0 };
+        return levelRules.TryGetValue(role.vipLevel, out rule) ? rule : new int[] { 0, 0, 0, 0, 0 };
     }
 
     // The first price tier of the sweeps not free: those made past the free and the bought ones.
@@ -182,6 +197,18 @@ public partial class StandInServer
         Reply(conn, 5, 0x40, r);
     }
 
+    // The element group and the element fights made today (daily value ElementChallengeCount).
+    private void ReplyElementInfo(Connection conn)
+    {
+        int made;
+        world.elementFights.TryGetValue(conn.uid, out made);
+        Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.ElementChallengeCount, value = made });
+        c2g.S_QueryElemLevelInfo.data r = new c2g.S_QueryElemLevelInfo.data();
+        r.group = world.elementGroup;
+        r.elements.AddRange(world.elementsOpen);
+        Reply(conn, 5, 0x60, r);
+    }
+
     private bool Pve(Connection conn, NetworkPacket request)
     {
         World.Role role = RoleOf(conn);
@@ -192,6 +219,29 @@ public partial class StandInServer
         World.EndlessRecord tower = world.EndlessOf(conn.uid);
         switch (request.Subcode)
         {
+            case 0x60:
+                ReplyElementInfo(conn);
+                return true;
+            case 0x61:
+            {
+                // An element level of an open element, while fights are left today and the energy
+                // of its level is had: the fight counts on entering.
+                c2g.C_EnterElemLevel.data a = request.GetPacketData<c2g.C_EnterElemLevel.data>();
+                int levelId, made;
+                World.Level level = null;
+                world.elementFights.TryGetValue(conn.uid, out made);
+                c2g.S_EnterElemLevel.data r = new c2g.S_EnterElemLevel.data { id = a.id };
+                r.success = world.elementLevels.TryGetValue(a.id, out levelId) && world.levels.TryGetValue(levelId, out level)
+                    && made < world.LevelRule(role)[4] && role.activity >= level.energy;
+                if (r.success)
+                {
+                    world.elementFights[conn.uid] = made + 1;
+                    conn.levelId = levelId;
+                    Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.ElementChallengeCount, value = made + 1 });
+                }
+                Reply(conn, 5, 0x61, r);
+                return true;
+            }
             case 0x40:
                 ReplyEndlessInfo(conn, role, tower);
                 return true;

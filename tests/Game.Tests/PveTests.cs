@@ -195,4 +195,35 @@ public class PveTests
         Play.Click("ClimbTowerReward/Btn_Close");
         LeaveTower();
     }
+
+    [Fact]
+    public void AnElementLevelFromTheChallengeHubIsEnteredWhileTheDaysFightsLast()
+    {
+        Play.LoginToCity();
+        Play.Server.world.elementFights[1001] = 0;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_Element");
+        // The group's open element (fire) at its level, with the VIP's two fights a day.
+        Assert.True(Play.RunUntil(() => Open("ElementWindow")));
+        Assert.Equal(501, Singleton<ElementLevelMgr>.Instance.current.LevelID);
+        Assert.Equal("2", Play.Find("ElementWindow/Lbl_HowMany").GetComponent<UILabelEx>().text);
+        Play.Click("ElementWindow/Btn_Fight");
+        if (Open("SystemPromptWindow"))
+        {
+            Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        }
+        Assert.True(Play.RunUntil(() => Play.Find("ElementWindow/Lbl_HowMany").GetComponent<UILabelEx>().text == "1"));
+        Assert.Equal(1, Play.Server.world.elementFights[1001]);
+
+        // The day's fights made: the player is told, nothing is asked of the server.
+        Play.Server.world.elementFights[1001] = 2;
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ChallengeWindow/Btn_Element");
+        Assert.True(Play.RunUntil(() => Open("ElementWindow") && Play.Find("ElementWindow/Lbl_HowMany").GetComponent<UILabelEx>().text == "0"));
+        Play.Click("ElementWindow/Btn_Fight");
+        Assert.True(Open("CenterTipsWindow"));
+        Assert.Equal(2, Play.Server.world.elementFights[1001]);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        LeaveTower();
+    }
 }
