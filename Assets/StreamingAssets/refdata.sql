@@ -290,6 +290,8 @@ INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Durat
 CREATE TABLE "RefGuildDungeonLevel" ("ID" INTEGER PRIMARY KEY, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
 INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180);
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('TD_SearchMineCost_Base', 100), ('TD_SearchMineCost_Adv', 50), ('TD_SearchMineCost_UpLim', 500);
+UPDATE "RefVIP" SET "OpenMine_LimitNum" = 2 + "VIPLevel";
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
  (1, 'GBType_CopySchool', 1, 500, 1, 0, 0), (2, 'GBType_ArenaSchool', 1, 500, 1, 0, 0), (3, 'GBType_WelfareHouse', 1, 500, 1, 0, 0), (4, 'GBType_Shop', 1, 500, 1, 0, 0),
  (5, 'GBType_CopySchool', 2, 1000, 2, 0, 0), (6, 'GBType_ArenaSchool', 2, 1000, 2, 0, 0), (7, 'GBType_WelfareHouse', 2, 1000, 2, 0, 0), (8, 'GBType_Shop', 2, 1000, 2, 0, 0);

@@ -67,6 +67,12 @@ public partial class World
         public List<int> signups = new List<int>();
     }
     public List<StrongHold> strongHolds = new List<StrongHold>();
+    // Mine defence: the mines a search finds (RefTDMine id and income), what a search costs (base, more for each
+    // search made, at most: RefFactor's TD_SearchMineCost_*), and each role's searches and the mine it found.
+    public List<int[]> tdMines = new List<int[]>();
+    public int[] tdSearchCost = new int[3];
+    public Dictionary<uint, int> tdSearches = new Dictionary<uint, int>();
+    public Dictionary<uint, core.TDMineInfo.data> tdFound = new Dictionary<uint, core.TDMineInfo.data>();
     // role id -> the guild level it fights now.
     public Dictionary<uint, int> guildLevelFights = new Dictionary<uint, int>();
 
@@ -108,6 +114,12 @@ public partial class World
                 break;
             case "stronghold":
                 strongHolds.Add(new StrongHold { id = int.Parse(f[1]), guildId = int.Parse(f[2]), signupCost = int.Parse(f[3]) });
+                break;
+            case "tdmine":
+                tdMines.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]) });
+                break;
+            case "tdsearch":
+                tdSearchCost = new int[] { int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]) };
                 break;
             case "guildwelfare":
                 guildWelfare[int.Parse(f[1])] = int.Parse(f[2]);
@@ -368,7 +380,7 @@ public partial class StandInServer
     {
         if (request.Opcode != 16)
         {
-            return false;
+            return request.Opcode == 18 && MineDefence(conn, request);
         }
         World.Role me;
         world.roles.TryGetValue(conn.uid, out me);
@@ -850,6 +862,62 @@ public partial class StandInServer
     {
         int signed = mine == null ? 0 : world.strongHolds.FindAll(h => h.signups.Contains(mine.id)).Count;
         Reply(conn, 10, 0x10, new c2g.S_GuildWarInfo.data { state = world.guildWarState, signupCount = signed });
+    }
+
+    /// <summary>
+    /// Answers mine defence (opcode 18): the player's mines and searches, its defence records and
+    /// the search for a mine to collect, paid in gold, dearer with each search.
+    /// </summary>
+    private bool MineDefence(Connection conn, NetworkPacket request)
+    {
+        World.Role me;
+        if (!world.roles.TryGetValue(conn.uid, out me))
+        {
+            return false;
+        }
+        int searches;
+        world.tdSearches.TryGetValue(me.id, out searches);
+        core.TDMineInfo.data found;
+        world.tdFound.TryGetValue(me.id, out found);
+        switch (request.Subcode)
+        {
+            case 0x10:
+                // No mine is held: none has been collected from a search yet.
+                Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
+                return true;
+            case 0x16:
+                // No other player's mine stands open to plunder.
+                Reply(conn, 18, 0x16, new c2g.S_GuildTD_SearchAtkMine.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            case 0x17:
+            {
+                c2g.S_GuildTD_SearchOpenMine.data r = new c2g.S_GuildTD_SearchOpenMine.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = found ?? new core.TDMineInfo.data { refid = -1 } };
+                int cost = System.Math.Min(world.tdSearchCost[0] + world.tdSearchCost[1] * searches, world.tdSearchCost[2]);
+                if (!request.GetPacketData<c2g.C_GuildTD_SearchOpenMine.data>().reload)
+                {
+                    if (me.money < cost || world.tdMines.Count == 0)
+                    {
+                        r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                    }
+                    else
+                    {
+                        me.money -= cost;
+                        SendMoney(conn, me);
+                        int[] mine = world.tdMines[searches % world.tdMines.Count];
+                        world.tdSearches[me.id] = ++searches;
+                        world.tdFound[me.id] = r.info = new core.TDMineInfo.data { refid = mine[0], mineID = searches, status = (int)TDMineStatus.Collectable, income = mine[1] };
+                        Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
+                    }
+                }
+                Reply(conn, 18, 0x17, r);
+                return true;
+            }
+            case 0x23:
+                // No defence has been fought.
+                Reply(conn, 18, 0x23, new c2g.S_GuildTD_QueryDefenceRecordList.data());
+                return true;
+        }
+        return false;
     }
 
     /// <summary>

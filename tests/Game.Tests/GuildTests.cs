@@ -387,4 +387,19 @@ public class GuildJobTests : IDisposable
         Assert.Equal(100, mine.donate);
         Play.Server.world.strongHolds.ForEach(h => h.signups.Remove(mine.id));
     }
+
+    [Fact]
+    public void AMineDefenceSearchFindsAMineForGoldDearerEachTime()
+    {
+        World.Role me = Play.Server.world.RoleById(Me);
+        int money = me.money, searches;
+        Play.Server.world.tdSearches.TryGetValue(Me, out searches);
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_TD");
+        Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/Find/Btn_Find") && Singleton<GuildTDMgr>.Instance.query), "no mine defence");
+        Play.Click("TDInfoWindow/Find/Btn_Find");
+        Assert.True(Play.RunUntil(() => Singleton<GuildTDMgr>.Instance.GetChallengeMine(TDMapViewType.Collect).refTDMine != null && Singleton<GuildTDMgr>.Instance.useTdTimes == searches + 1), "no mine found");
+        // 100 gold, 50 more for each search made before (world.txt tdsearch).
+        Assert.Equal(money - System.Math.Min(100 + 50 * searches, 500), me.money);
+    }
 }
