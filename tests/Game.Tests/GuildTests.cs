@@ -401,5 +401,8 @@ public class GuildJobTests : IDisposable
         Assert.True(Play.RunUntil(() => Singleton<GuildTDMgr>.Instance.GetChallengeMine(TDMapViewType.Collect).refTDMine != null && Singleton<GuildTDMgr>.Instance.useTdTimes == searches + 1), "no mine found");
         // 100 gold, 50 more for each search made before (world.txt tdsearch).
         Assert.Equal(money - System.Math.Min(100 + 50 * searches, 500), me.money);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ChallengeWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Shown("MainWindow") && !Shown("ChallengeWindow")), "not back in the city");
     }
 }
