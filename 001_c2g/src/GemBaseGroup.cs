@@ -96,7 +96,7 @@ public class GemGroup : GemBaseGroup
 /// A gem in the signet window's list. Selected while a slot is chosen, it offers to set the gem
 /// in that slot, to take it out, or to put it in place of the slot's gem; the change is local
 /// until the window saves the signet, and is told to the window by WinMsgType.GemSetting
-/// (the setting type, then the card's sid and the gem when one was set).
+/// (the setting type, then the sid of the gem it replaced and the gem when one was set).
 /// </summary>
 public class GemGroupEx : GemBaseGroup
 {
@@ -181,6 +181,6 @@ public class GemGroupEx : GemBaseGroup
         slot.gemRefId = gem.gemRefId;
         gem.equipedCardSid = card.sId;
         gem.equipedIdx = slot.index;
-        WinMsg.SendMsg(WinMsgType.GemSetting, (int)_type, (long)card.sId, gem);
+        WinMsg.SendMsg(WinMsgType.GemSetting, (int)_type, old == null ? 0L : old.gemSid, gem);
     }
 }

@@ -65,6 +65,20 @@ public class CardsTests
         return -1;
     }
 
+    // True once the client has taken the server's next message of that number.
+    static Func<bool> Replied(int _opcode, int _subcode)
+    {
+        bool taken = false;
+        ProtolHandler.NetMessageHandler handler = null;
+        handler = _msg =>
+        {
+            taken = true;
+            PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(_opcode, _subcode, handler);
+        };
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(_opcode, _subcode, handler);
+        return () => taken;
+    }
+
     // The resource bar's back button, until the window is closed and the city is open again.
     static void Close(string _window)
     {
@@ -85,8 +99,10 @@ public class CardsTests
         List<int> saved = Play.Server.cardWorld.Team(1001, (int)TeamType.Normal).battleCards;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
         int place = ClickItem("CardTeamWindow/UISv_CardList/Panel", "1", () => team.recordBattle[1] != null);
+        Func<bool> replied = Replied(3, 9);
         Play.Click("CardTeamWindow/Btn_SaveTeam");
-        Assert.True(Play.RunUntil(() => Play.Find("MainWindow/TeamRoleInfo_1/Lbl_Lv").GetComponent<UILabel>().text == "1"), "the team is not saved");
+        // The team the server answers is set again: it is waited for before the team is changed.
+        Assert.True(Play.RunUntil(() => replied() && Play.Find("MainWindow/TeamRoleInfo_1/Lbl_Lv").GetComponent<UILabel>().text == "1"), "the team is not saved");
         int sid = team.recordBattle[1].sId;
         Assert.True(Play.RunUntil(() => saved.Contains(sid)), "the server has not the card");
 
@@ -221,8 +237,13 @@ public class CardsTests
         Transform item = Play.Find("SignetEquipWindow/UISv_ElementStone/Panel").transform.GetChild(0);
         item.gameObject.SendMessage("OnClick");
         Play.Click("SignetEquipWindow/UISv_ElementStone/Panel/Item/Btn_Equip");
+        // Once the gem's effect has played, the change of the card's attributes shows for a while.
+        Assert.True(Play.RunUntil(() => Play.Find("SignetEffectChangeWindow") != null && Play.Find("SignetEffectChangeWindow").activeSelf, 5), "no change shown");
+        Assert.Contains(Play.Find("SignetEffectChangeWindow/Container/Effect").GetComponentsInChildren<UILabel>(), x => x.text.Contains("+"));
+        Assert.True(Play.RunUntil(() => !Play.Find("SignetEffectChangeWindow").activeSelf, 5), "the change stays shown");
+        Func<bool> replied = Replied(22, 2);
         Play.Click("SignetEquipWindow/Btn_Close");
-        Assert.True(Play.RunUntil(() => (gem = Play.Server.cardWorld.Gems(1001).Find(x => x.cardSid == 1)) != null), "no gem set");
+        Assert.True(Play.RunUntil(() => replied() && (gem = Play.Server.cardWorld.Gems(1001).Find(x => x.cardSid == 1)) != null), "no gem set");
         Assert.Equal(1, gem.equipIndex);
 
         Play.Click("EquipDetailWindow/EquipDetial/Signet/Btn_SignetEffect");
@@ -367,6 +388,30 @@ public class CardsTests
         Play.Click("CardManualAccessWindow/Btn_Close");
         Play.Click("GuardianWindow/Btn_Close");
         Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf, 2), "not back in the city");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // A hero the cost arena asks for shows in the codex's detail, whose button tells where its card is got.
+    [Fact]
+    public void ACostArenaHeroShowsInTheCodexWithWhereItIsGot()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        Play.Click("ArenaSelectWindow/Btn_CostArena");
+        Assert.True(Play.RunUntil(() => Singleton<CostArenaMgr>.Instance.heroAssignShowList.Count > 0 && Play.Find("CostArenaPrepareWindow").activeSelf), "no hero asked for");
+        Play.Click("CostArenaPrepareWindow/Btn_HeroBan");
+        Play.Find("CostArenaHeroBanWindow/UISv_HeroAssign/Panel/UIGrid").transform.GetChild(0).gameObject.SendMessage("OnClick");
+        EngineLoop.RunFrame();
+        RefCard card = Singleton<CostArenaMgr>.Instance.heroAssignShowList[0];
+        Assert.Equal(card.GetName(), Play.Find("CardManualDetailWindow/Lbl_Name").GetComponent<UILabel>().text);
+        Play.Click("CardManualDetailWindow/Btn_AcquiringWay");
+        Assert.Equal(card.GetName(), Play.Find("CardManualAccessWindow/Lbl_RoleName").GetComponent<UILabel>().text);
+        Play.Click("CardManualAccessWindow/Btn_Close");
+        Play.Click("CardManualDetailWindow/Btn_Close");
+        Play.Click("CostArenaHeroBanWindow/Btn_Close");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ArenaSelectWindow/Btn_Return");
+        Assert.True(Play.Find("MainWindow").activeSelf);
         Assert.Empty(Play.TakeErrors());
     }
 }
