@@ -4,7 +4,7 @@ using CrystalNetClient;
 
 /// <summary>
 /// The market: the goods of each store as the server last sent them (asked for the first time a
-/// store is shown), buying, refreshing a store, which tabs have something new, and whether a new
+/// store is shown after a login), buying, refreshing a store, which tabs have something new, and whether a new
 /// gift waits to be seen.
 /// </summary>
 public class ShopMarketMgr : Singleton<ShopMarketMgr>
@@ -24,12 +24,14 @@ public class ShopMarketMgr : Singleton<ShopMarketMgr>
 
     public void Init()
     {
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(1, 3, OnRoleList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(9, 0x10, OnStoreGoodsList, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(9, 0x19, OnUpdateStoreGoodsInfo, true);
     }
 
     public void Clear()
     {
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(1, 3, OnRoleList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(9, 0x10, OnStoreGoodsList);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(9, 0x19, OnUpdateStoreGoodsInfo);
         viewNewGift = false;
@@ -84,18 +86,14 @@ public class ShopMarketMgr : Singleton<ShopMarketMgr>
     }
 
     /// <summary>
-    /// The limited-time offers still on sale, of both limited stores.
+    /// The limited-time offers still on sale, of both limited stores (asked for the first time).
     /// </summary>
     public List<StoreGoods> GetAllLimitGoods()
     {
         List<StoreGoods> list = new List<StoreGoods>();
         foreach (StoreType type in new StoreType[] { StoreType.LimitedStore, StoreType.LimitedLevelStore })
         {
-            List<StoreGoods> goods;
-            if (stores.TryGetValue(type, out goods))
-            {
-                list.AddRange(goods.FindAll(g => !g.isSoldout && g.GetRemainTime() > 0));
-            }
+            list.AddRange(GetStoreGoodsList(type).FindAll(g => !g.isSoldout && g.GetRemainTime() > 0));
         }
         return list;
     }
@@ -134,6 +132,14 @@ public class ShopMarketMgr : Singleton<ShopMarketMgr>
         Launch.session.Send(make_C0918_BuyStoreGoods.Make((int)_storeType, _goodsIdx, _count, _uniqueId));
     }
 
+    /// <summary>
+    /// A role logged in: the stores' goods are asked for again as they are next shown.
+    /// </summary>
+    private void OnRoleList(NetworkPacket _msg)
+    {
+        stores.Clear();
+    }
+
     private void OnStoreGoodsList(NetworkPacket _msg)
     {
         c2g.S_StoreGoodsList.data data = _msg.GetPacketData<c2g.S_StoreGoodsList.data>();
@@ -143,7 +149,24 @@ public class ShopMarketMgr : Singleton<ShopMarketMgr>
         {
             list.Add(new StoreGoods(storeType, i, data.list[i]));
         }
+        List<StoreGoods> old;
+        stores.TryGetValue(storeType, out old);
         stores[storeType] = list;
+        if (storeType != StoreType.LimitedStore && storeType != StoreType.LimitedLevelStore)
+        {
+            return;
+        }
+        // A limited-time offer not seen before: the merchant shows it, unless one is on view; its tab is marked.
+        StoreGoods offer = list.Find(g => !g.isSoldout && g.GetRemainTime() > 0 && (old == null || !old.Exists(o => o.uniqueId == g.uniqueId)));
+        if (offer != null)
+        {
+            SetRedTagState(MarketTab.Limited, true);
+            if (viewGoods == null)
+            {
+                viewGoods = offer;
+                BaseWindowWrapper<ShoperAppearWindow>.instance.OpenWindow(offer);
+            }
+        }
     }
 
     private void OnUpdateStoreGoodsInfo(NetworkPacket _msg)

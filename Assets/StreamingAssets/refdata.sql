@@ -177,7 +177,7 @@ INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sel
  (1, 'Gold', 0, 'Gold', 'Gold', 0), (2, 'Crystal', 0, 'Crystal', 'Crystal', 0), (3, 'Card', 10001, 'Hero_10001', 'Card_10001', 0),
  (4, 'Item', 2001, 'Item_2001', 'Item_2001', 50), (5, 'Cardchip', 10001, 'Chip_10001', 'Card_10001', 10);
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
-INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", "Price", "Discount", "DiscountType") VALUES (1, '', 'Item', 2001, 'Gold', 100, 0, 'None');
+INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", "Price", "Discount", "DiscountType") VALUES (1, '', 'Item', 2001, 'Gold', 100, 0, 'None'), (2, '', 'Item', 2002, 'Gold', 20, 0, 'None');
 INSERT INTO "RefItemChip" ("ID", "ItemId", "IconID", "Name", "ChipCount", "CostGold") VALUES (1, 2001, 'Item_2001', 'ItemChip_1', 5, 100);
 INSERT INTO "RefCompositeitem" ("ID", "MergeType", "Quality", "CostMoney", "SuccRate") VALUES (1, 9, 3, 500, 100);
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (301, 'Equip', 20001, 'Equip_20001', 'Equip_20001', 3, 0), (302, 'Equip', 20002, 'Equip_20002', 'Equip_20002', 3, 0);

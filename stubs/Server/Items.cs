@@ -28,6 +28,8 @@ public partial class StandInServer
         {
             public int goodsId, itemId, count, price;
             public PrizeType moneyType;
+            // A limited-time offer's seconds on sale from when the player is first shown it; 0 for goods always on sale.
+            public int seconds;
         }
 
         public class Pool
@@ -41,6 +43,8 @@ public partial class StandInServer
         public Dictionary<int, List<Goods>> stores = new Dictionary<int, List<Goods>>();
         // Per uid and store type: what is left of each goods.
         public Dictionary<string, List<int>> stock = new Dictionary<string, List<int>>();
+        // Per uid, store type and goods index: when a limited-time offer was first shown to the player.
+        public Dictionary<string, DateTime> offered = new Dictionary<string, DateTime>();
         // Per store type: what renewing its goods costs.
         public Dictionary<int, Prize> refreshes = new Dictionary<int, Prize>();
         // Per draw type: what a draw costs and the cards it draws from.
@@ -76,12 +80,13 @@ public partial class StandInServer
             if (!stock.TryGetValue(_uid + "|" + _storeType, out left))
             {
                 left = new List<int>();
-                List<Goods> goods;
-                if (stores.TryGetValue(_storeType, out goods))
-                {
-                    left = goods.ConvertAll(g => g.count);
-                }
                 stock[_uid + "|" + _storeType] = left;
+            }
+            // Goods put on offer since the player's stock was counted come in full.
+            List<Goods> goods;
+            if (stores.TryGetValue(_storeType, out goods))
+            {
+                left.AddRange(goods.GetRange(left.Count, goods.Count - left.Count).ConvertAll(g => g.count));
             }
             return left;
         }
@@ -134,7 +139,7 @@ public partial class StandInServer
                         {
                             w.stores[store] = new List<Goods>();
                         }
-                        w.stores[store].Add(new Goods { goodsId = int.Parse(f[2]), itemId = int.Parse(f[3]), count = int.Parse(f[4]), moneyType = (PrizeType)Enum.Parse(typeof(PrizeType), f[5]), price = int.Parse(f[6]) });
+                        w.stores[store].Add(new Goods { goodsId = int.Parse(f[2]), itemId = int.Parse(f[3]), count = int.Parse(f[4]), moneyType = (PrizeType)Enum.Parse(typeof(PrizeType), f[5]), price = int.Parse(f[6]), seconds = f.Length > 7 ? int.Parse(f[7]) : 0 });
                         break;
                     }
                     case "refresh":
@@ -273,14 +278,33 @@ public partial class StandInServer
             List<int> left = Items.Stock(uid, storeType);
             for (int i = 0; i < goods.Count; i++)
             {
-                r.list.Add(new core.StoreGoodsInfo.data { id = goods[i].goodsId, count = left[i], isSoldout = left[i] == 0, uniqueId = i + 1 });
+                r.list.Add(new core.StoreGoodsInfo.data { id = goods[i].goodsId, count = left[i], isSoldout = left[i] == 0, uniqueId = storeType * 100 + i + 1, timeLeft = TimeLeft(uid, storeType, i) });
             }
         }
         return r;
     }
 
     /// <summary>
-    /// Buys goods of a store: the count asked, while in stock and paid for.
+    /// A limited-time offer's seconds left, counted from when the player was first shown it; 0 for other goods.
+    /// </summary>
+    private int TimeLeft(int uid, int storeType, int index)
+    {
+        int seconds = Items.stores[storeType][index].seconds;
+        if (seconds == 0)
+        {
+            return 0;
+        }
+        DateTime shown;
+        if (!Items.offered.TryGetValue(uid + "|" + storeType + "|" + index, out shown))
+        {
+            shown = DateTime.Now;
+            Items.offered[uid + "|" + storeType + "|" + index] = shown;
+        }
+        return Math.Max(0, seconds - (int)(DateTime.Now - shown).TotalSeconds);
+    }
+
+    /// <summary>
+    /// Buys goods of a store: the count asked, while in stock, on sale and paid for.
     /// </summary>
     private void BuyStoreGoods(Connection conn, World.Role role, c2g.C_BuyStoreGoods.data a)
     {
@@ -289,7 +313,8 @@ public partial class StandInServer
         r.goodsIdx = a.goodsIdx;
         List<ItemWorld.Goods> goods;
         List<int> left = Items.Stock(conn.uid, a.storeType);
-        if (!Items.stores.TryGetValue(a.storeType, out goods) || a.goodsIdx < 0 || a.goodsIdx >= goods.Count || a.goodsCount <= 0 || left[a.goodsIdx] < a.goodsCount)
+        if (!Items.stores.TryGetValue(a.storeType, out goods) || a.goodsIdx < 0 || a.goodsIdx >= goods.Count || a.goodsCount <= 0 || left[a.goodsIdx] < a.goodsCount
+            || (goods[a.goodsIdx].seconds > 0 && TimeLeft(conn.uid, a.storeType, a.goodsIdx) == 0))
         {
             r.res = core.ProtoEnum.StoreBuyResult.SSB_GOODS_SOLDOUT;
         }
@@ -306,7 +331,7 @@ public partial class StandInServer
             c2g.S_UpdateStoreGoodsInfo.data u = new c2g.S_UpdateStoreGoodsInfo.data();
             u.storeType = a.storeType;
             u.goodsIdx = a.goodsIdx;
-            u.uniqueId = a.goodsIdx + 1;
+            u.uniqueId = a.storeType * 100 + a.goodsIdx + 1;
             u.info = StoreList(conn.uid, a.storeType).list[a.goodsIdx];
             Reply(conn, 9, 0x19, u);
         }
@@ -512,8 +537,19 @@ public partial class StandInServer
                 return true;
             }
             case (9 << 16) | 0x10:
+            {
                 Reply(conn, 9, 0x10, StoreList(conn.uid, request.GetPacketData<c2g.C_StoreGoodsList.data>().storeType));
+                // Limited-time offers the player was not shown yet (the newest is last) appear as the player looks in the shop.
+                foreach (int limited in new int[] { (int)StoreType.LimitedStore, (int)StoreType.LimitedLevelStore })
+                {
+                    List<ItemWorld.Goods> goods;
+                    if (Items.stores.TryGetValue(limited, out goods) && goods.Count > 0 && !Items.offered.ContainsKey(conn.uid + "|" + limited + "|" + (goods.Count - 1)))
+                    {
+                        Reply(conn, 9, 0x10, StoreList(conn.uid, limited));
+                    }
+                }
                 return true;
+            }
             case (9 << 16) | 0x11:
             {
                 // Renewing a store, when paid for, puts its goods back in stock and sends the list.

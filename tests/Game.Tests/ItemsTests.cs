@@ -107,6 +107,30 @@ public class ItemsTests
     }
 
     [Fact]
+    public void ALimitedOfferAppearsAsTheShopIsOpenedAndIsBoughtWhole()
+    {
+        Play.LoginToCity();
+        Play.Server.itemWorld.stores[(int)StoreType.LimitedStore] = new List<StandInServer.ItemWorld.Goods>
+        {
+            new StandInServer.ItemWorld.Goods { goodsId = 2, itemId = 2002, count = 3, moneyType = PrizeType.Gold, price = 20, seconds = 3600 }
+        };
+        // The shop asks for its stores' goods once a login: the offer appears on the first look after one.
+        Play.BackToLogin();
+        Play.LoginToCity();
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2002);
+        Play.Click("MainWindow/Btn_Mall");
+        Assert.True(Play.RunUntil(() => Open("ShoperAppearWindow")));
+        Assert.Equal("60", Text("ShoperAppearWindow/Lbl_Cost"));
+        Play.Click("ShoperAppearWindow/Btn_Buy");
+        Assert.True(Play.RunUntil(() => !Open("ShoperAppearWindow") && Singleton<ItemMgr>.Instance.GetItemCount(2002) == items + 3));
+        Assert.Equal(gold - 60, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.Empty(Singleton<ShopMarketMgr>.Instance.GetAllLimitGoods());
+        Play.Server.itemWorld.stores.Remove((int)StoreType.LimitedStore);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("ShopMarketWindow")));
+    }
+
+    [Fact]
     public void ADrawIsPaidAndItsCardJoinsTheCardsButNotWithoutTheGold()
     {
         Play.LoginToCity();
