@@ -182,6 +182,53 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		}
 	}
 
+	/// <summary>
+	/// The sprint level race: its dates and limits and the player's reward (12/0x12, updated by
+	/// 12/0x14), the rank list and the player's rank (12/0x15). The reward may be taken while its
+	/// status is ES_READY.
+	/// </summary>
+	public core.QLUActivityInfo.data sprintLvInfo = new core.QLUActivityInfo.data();
+
+	public core.QLUActivityAward.data sprintLvReward = new core.QLUActivityAward.data();
+
+	public List<core.QLUActivityRank.data> sprintLvRankList = new List<core.QLUActivityRank.data>();
+
+	public int playerSprintLvCurRank;
+
+	public static class ActivityEvent_Status
+	{
+		public const int ES_READY = 2;
+	}
+
+	public void Send_QuickenLevelUpRankList()
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x15, new c2g.C_QuickenLevelUpRankList.data()));
+	}
+
+	public void Send_FetchQuickenLevelUpGift(int _award)
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x13, new c2g.C_FetchQuickenLevelUpGift.data { award = _award }));
+	}
+
+	private void OnQuickenLevelUpGiftPanel(NetworkPacket _msg)
+	{
+		c2g.S_QuickenLevelUpGiftPanel.data packetData = _msg.GetPacketData<c2g.S_QuickenLevelUpGiftPanel.data>();
+		sprintLvInfo = packetData.info ?? sprintLvInfo;
+		sprintLvReward = packetData.award ?? sprintLvReward;
+	}
+
+	private void OnUpdateQuickenLevelUpGift(NetworkPacket _msg)
+	{
+		sprintLvReward = _msg.GetPacketData<c2g.S_UpdateQuickenLevelUpGift.data>().award ?? sprintLvReward;
+	}
+
+	private void OnQuickenLevelUpRankList(NetworkPacket _msg)
+	{
+		c2g.S_QuickenLevelUpRankList.data packetData = _msg.GetPacketData<c2g.S_QuickenLevelUpRankList.data>();
+		sprintLvRankList = packetData.rankList;
+		playerSprintLvCurRank = packetData.myRank;
+	}
+
 	public int DobleDifficultExp;
 
 	/// <summary>
@@ -489,6 +536,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf6, OnScoreTDMineRank, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 3, OnCrossPromotionSendPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 5, OnCrossPromotionReceivePanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x15, OnQuickenLevelUpRankList, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel, true);
 	}
 
 	public void Clear()
@@ -510,6 +560,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf6, OnScoreTDMineRank);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 3, OnCrossPromotionSendPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 5, OnCrossPromotionReceivePanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x15, OnQuickenLevelUpRankList);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();

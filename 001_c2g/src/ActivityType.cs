@@ -27,5 +27,6 @@ public enum ActivityType
 	SamTradeClub,
 	ThreeKingdom,
 	CrossPromotionReceiveActivity,
-	ActivityTD
+	ActivityTD,
+	SprintLevel
 }

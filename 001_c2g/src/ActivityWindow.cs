@@ -23,6 +23,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.CrossPromotionSendActivity, typeof(ActivityMutualSend) },
         { ActivityType.CrossPromotionReceiveActivity, typeof(ActivityMutualSet) },
         { ActivityType.ActivityTD, typeof(ActivityTD) },
+        { ActivityType.SprintLevel, typeof(ActivityQuickLevel) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

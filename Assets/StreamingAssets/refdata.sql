@@ -270,6 +270,9 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_ActivityDesc', 'The first {0} players of team level {1} or more win the prize.'), ('SprintLevel_OutRank', 'Not in the first {0}'),
+ ('SprintLevel_GetRwdSuccess', 'Prize taken.'), ('SprintLevel_GetRwdFail', 'The prize cannot be taken.');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_InRank', 'Rank {0}'), ('OutofTenRank', 'Not in the first {0}');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CrossProConneting', 'Linking...'), ('CrossProConneted', 'Linked');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);

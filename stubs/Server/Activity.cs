@@ -83,6 +83,12 @@ public partial class World
     public List<int[]> tdStages = new List<int[]>();
     public List<int[]> tdRanks = new List<int[]>();
 
+    // The sprint level race (2012): the days it runs, the ranks its list shows, the ranks that win
+    // and the team level they need, its award id and what it gives (uniform item id and count, in
+    // pairs); the players (uid) who took it.
+    public int[] sprint;
+    public HashSet<int> sprintTaken = new HashSet<int>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -124,6 +130,9 @@ public partial class World
                 break;
             case "tdstage":
                 tdStages.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "sprint":
+                sprint = f.Skip(1).Select(int.Parse).ToArray();
                 break;
             case "tdrank":
                 tdRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
@@ -173,6 +182,7 @@ public partial class StandInServer
     private const int SamTrade = 2006;
     private const int Cooperation = 2007;
     private const int ScoreTD = 2011;
+    private const int SprintLevel = 2012;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -450,6 +460,11 @@ public partial class StandInServer
             }
             Reply(conn, 12, 0xf5, r);
         }
+        if (world.activities.Contains(SprintLevel) && world.sprint != null)
+        {
+            core.QLUActivityInfo.data info = new core.QLUActivityInfo.data { aid = SprintLevel, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.sprint[0]).ToUnixTimeSeconds(), rankShow = world.sprint[1], rankLimit = world.sprint[2], tlvLimit = world.sprint[3] };
+            Reply(conn, 12, 0x12, new c2g.S_QuickenLevelUpGiftPanel.data { info = info, award = SprintAward(conn) });
+        }
         if (world.activities.Contains(Cooperation))
         {
             c2g.S_CooperationActivity.data r = new c2g.S_CooperationActivity.data();
@@ -457,6 +472,24 @@ public partial class StandInServer
             r.urls = new core.CooperationActivity.urls { downloadUrl = "", adUrl = "", otherRewardUrl = "", selfRewardUrl = "" };
             Reply(conn, 12, 0xd3, r);
         }
+    }
+
+    // The players by team level, highest first (the earlier role first among equals).
+    private List<World.Role> SprintRanked()
+    {
+        return world.roles.Values.OrderByDescending(r => r.teamLevel).ThenBy(r => r.id).ToList();
+    }
+
+    // The sprint level reward of the player: 3 taken, 2 to take (among the ranks that win, with
+    // the team level they need), 1 not yet.
+    private core.QLUActivityAward.data SprintAward(Connection conn)
+    {
+        World.Role role = RoleOf(conn);
+        int rank = SprintRanked().IndexOf(role) + 1;
+        int status = world.sprintTaken.Contains(conn.uid) ? 3 : rank <= world.sprint[2] && role.teamLevel >= world.sprint[3] ? 2 : 1;
+        core.QLUActivityAward.data award = new core.QLUActivityAward.data { awardID = world.sprint[4], status = status };
+        award.itemList.AddRange(Uniforms(world.sprint.Skip(5).ToArray()));
+        return award;
     }
 
     private void SendActivityIcon(Connection conn, int _id)
@@ -713,6 +746,32 @@ public partial class StandInServer
                     Reply(conn, 25, 8, new c2g.S_CrossPromotionReceiveIsConnect.data { result = ret });
                 }
                 SendCrossPanel(conn, aid);
+                return true;
+            }
+            case (12 << 16) | 0x15:
+            {
+                c2g.S_QuickenLevelUpRankList.data r = new c2g.S_QuickenLevelUpRankList.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS };
+                List<World.Role> ranked = SprintRanked();
+                for (int i = 0; i < ranked.Count && i < world.sprint[1]; i++)
+                {
+                    r.rankList.Add(new core.QLUActivityRank.data { rank = i + 1, cid = ranked[i].id, name = ranked[i].name, icon = 0, teamLv = ranked[i].teamLevel });
+                }
+                r.myRank = ranked.IndexOf(RoleOf(conn)) + 1;
+                Reply(conn, 12, 0x15, r);
+                return true;
+            }
+            case (12 << 16) | 0x13:
+            {
+                // The sprint level reward, once, while the player may take it.
+                core.QLUActivityAward.data award = SprintAward(conn);
+                bool ok = award.status == 2 && request.GetPacketData<c2g.C_FetchQuickenLevelUpGift.data>().award == award.awardID;
+                if (ok)
+                {
+                    world.sprintTaken.Add(conn.uid);
+                    GiveUniforms(conn, world.sprint.Skip(5).ToArray());
+                }
+                Reply(conn, 12, 0x13, new c2g.S_FetchQuickenLevelUpGift.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, award = award.awardID });
+                Reply(conn, 12, 0x14, new c2g.S_UpdateQuickenLevelUpGift.data { award = SprintAward(conn) });
                 return true;
             }
             case (12 << 16) | 0xf6:

@@ -215,4 +215,24 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void SprintLevelPrizeIsTakenOnceByAWinningRank()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityQuickLevel");
+        ActivityMgr mgr = PluginSingleton<ActivityMgr>.Instance;
+        Assert.True(Play.RunUntil(() => mgr.sprintLvRankList.Count > 0, 5f));
+        // world.txt: the first 3 by team level win from level 10; the demo player (12) is among them.
+        Assert.Equal("Rank " + mgr.playerSprintLvCurRank, Play.Find("ActivityWindow/ActivityQuickLevel/Lbl_Rank").GetComponent<UILabel>().text);
+        UIButton get = Play.Find("ActivityWindow/ActivityQuickLevel/Btn_Green").GetComponent<UIButton>();
+        Assert.True(get.isEnabled);
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int gold = player.money;
+        Play.Click("ActivityWindow/ActivityQuickLevel/Btn_Green");
+        Assert.True(Play.RunUntil(() => !get.isEnabled && player.money == gold + 800, 5f));
+        Assert.NotEqual(ActivityMgr.ActivityEvent_Status.ES_READY, mgr.sprintLvReward.status);
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
