@@ -417,3 +417,11 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefTeach" ("ID", "TeachGroup", "TeachCommand", "CommandParam", "TriggerType", "TriggerParam", "EndType") VALUES
  (1, 1, 'Talk', 'Teach_1', 'Auto', 0, 'Click'), (2, 1, 'MoveToLeader', '1', 'Auto', 0, 'MoveEnd'), (3, 1, 'ReturnMain', '', 'Auto', 0, 'None');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Teach_1', 'Your friends are coming: wait for them here.');
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('FriendMaxFriendListNum', '50');
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openWorldChatFlag', 1, 1, 1, 1, 1, 1), ('openPrivateChatFlag', 1, 1, 1, 1, 1, 1), ('openGuildChatFlag', 1, 1, 1, 1, 1, 1), ('openSystemChatFlag', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AddFriendError', 'That is your own name.'), ('AddBlackAlready', 'Already on your blacklist.'),
+ ('OverMaxBlackListNum', 'Your blacklist holds at most {0} players.'), ('IsConfirmDelete', 'Delete {0} from your friends?'), ('LastLoginTime', 'Last seen {0}'),
+ ('WallWndSenderName', '[b]{0} to you[-]'), ('WallWndSenderName2', '[b]You to {0}[-]'), ('GiveFriendFull', 'No more gifts today.'), ('GiveFriendFull1', 'No more gifts today.'),
+ ('TodayPhysicalUpLimit', 'No more energy from friends today.'), ('FRIENDRESULT_SUCCESS', 'Friend request sent.'), ('PLAYER_NOT_EXISTS', 'No player by that name.'),
+ ('PLAYER_IN_BLACKLIST', 'That player is on a blacklist.'), ('PLAYER_ALREADY_FRIEND', 'Already your friend.'), ('SELF_FRIENDS_FULL', 'Your friend list is full.'),
+ ('PLAYER_FRIENDS_FULL', 'That player''s friend list is full.');

@@ -21,10 +21,10 @@ public class SocialTests : System.IDisposable
     }
 
     /// <summary>
-    /// Clicks _button in the row under the grid at _grid whose label at _label shows _text (rows
-    /// may share a name, so they are told apart by the label).
+    /// The row under the grid at _grid whose label at _label shows _text (rows may share a name,
+    /// so they are told apart by the label), once it is there.
     /// </summary>
-    static void ClickRow(string _grid, string _label, string _text, string _button)
+    static Transform Row(string _grid, string _label, string _text)
     {
         Transform found = null;
         Play.RunUntil(() =>
@@ -34,14 +34,26 @@ public class SocialTests : System.IDisposable
                 Transform label = row.Find(_label);
                 if (row.gameObject.activeSelf && label != null && label.GetComponent<UILabel>().text == _text)
                 {
-                    found = _button == null ? row : row.Find(_button);
+                    found = row;
                 }
             }
             return found != null;
         });
         Assert.True(found != null, "no row showing " + _text);
-        found.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        return found;
+    }
+
+    static void ClickRow(string _grid, string _label, string _text, string _button)
+    {
+        Transform row = Row(_grid, _label, _text);
+        (_button == null ? row : row.Find(_button)).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         EngineLoop.RunFrame();
+    }
+
+    static bool Tip(string _text)
+    {
+        GameObject tips = Play.Find("CenterTipsWindow");
+        return tips != null && System.Array.Exists(tips.GetComponentsInChildren<UILabel>(), l => l.text == _text);
     }
 
     [Fact]
@@ -232,6 +244,67 @@ public class SocialTests : System.IDisposable
         Play.Click("RuleWindow/Btn_Close");
         Play.Click("HelpSysWindow/Btn_Out");
         Play.Click("PlayerDetialWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void APrivateLineIsWrittenToAFriendFromHisRowAndShownOnTheHubsWallpaper()
+    {
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        ClickRow("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid", "Lbl_info", "Lv.10 Aki", "Btn_Chat");
+        Assert.Equal("Aki", Play.Find("ChatWindow/Input_Target").GetComponent<UIInput>().value);
+        Play.Type("ChatWindow/Input_Content", "see you at the gate");
+        Play.Click("ChatWindow/Btn_Send");
+        UILabel line = Play.Find("ChatWindow/Tge_Private/Lbl_Chat").GetComponent<UILabel>();
+        Assert.True(Play.RunUntil(() => line.text.EndsWith("Demo: see you at the gate")));
+        Assert.Contains(Play.Server.social.chats, c => c.Item1 == 2000102 && c.Item2.message == "see you at the gate");
+        Play.Click("ChatWindow/Btn_Close");
+        Play.Click("FriendWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").activeSelf));
+        Assert.EndsWith("[b]You to Aki[-]: [b]see you at the gate", Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text);
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void AFriendIsGivenEnergyOnceADayThenDeletedFromTheEditedList()
+    {
+        FriendMgr friends = Singleton<FriendMgr>.Instance;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        string grid = "FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid";
+        Row(grid, "Lbl_info", "Lv.20 Dee");
+        int sent = friends.todayTotalSend;
+        ClickRow(grid, "Lbl_info", "Lv.20 Dee", "Btn_Give");
+        Assert.True(Play.RunUntil(() => friends.todayTotalSend == sent + 1));
+        // Given today: the button is off until tomorrow.
+        Assert.False(Row(grid, "Lbl_info", "Lv.20 Dee").Find("Btn_Give").GetComponent<UIButton>().isEnabled);
+
+        int count = friends.friendList.Count;
+        Play.Click("FriendWindow/Container_Friends/Btn_Edit");
+        ClickRow(grid, "Lbl_info", "Lv.20 Dee", "Btn_Delete");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => friends.friendList.Count == count - 1 && !friends.IsFriend(2000105)));
+        Assert.DoesNotContain((2000001L, 2000105L), Play.Server.social.friends);
+        Play.Click("FriendWindow/Btn_Return");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void APlayerIsBlacklistedByNameButNotTheSelfAndTakenOffAgain()
+    {
+        FriendMgr friends = Singleton<FriendMgr>.Instance;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        Play.Click("FriendWindow/Tabs/Btn_Black");
+        Play.Type("FriendWindow/Container_Black/Input/Ipt_FriendName", "Demo");
+        Play.Click("FriendWindow/Container_Black/Input/Btn_AddBlack");
+        Assert.True(Tip("That is your own name."));
+
+        Play.Type("FriendWindow/Container_Black/Input/Ipt_FriendName", "Eve");
+        Play.Click("FriendWindow/Container_Black/Input/Btn_AddBlack");
+        Assert.True(Play.RunUntil(() => friends.InBlack("Eve")));
+        ClickRow("FriendWindow/Container_Black/UIElsSv_AddBlack/Panel/UIGrid", "Lbl_Info", "Lv.6 Eve", "Btn_Delete");
+        Assert.True(Play.RunUntil(() => !friends.InBlack("Eve")));
+        Assert.DoesNotContain((2000001L, 2000106L), Play.Server.social.blacks);
+        Play.Click("FriendWindow/Btn_Return");
         Assert.Empty(Play.TakeErrors());
     }
 
