@@ -35,6 +35,10 @@ public class CombatMgr : Singleton<CombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 2, OnCommitFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x41, OnEnterEndless, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x42, OnCommitEndlessFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 80, OnEnterTrialLevel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 81, OnCommitTrialFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 32, OnEnterBossLevel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x61, OnEnterElemLevel, true);
 		WinMsg.RegisterMsg(WinMsgType.EndPlotGuide, OnEndPlotGuide);
 	}
 
@@ -44,6 +48,10 @@ public class CombatMgr : Singleton<CombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 2, OnCommitFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x41, OnEnterEndless);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x42, OnCommitEndlessFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 80, OnEnterTrialLevel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 81, OnCommitTrialFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 32, OnEnterBossLevel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x61, OnEnterElemLevel);
 		WinMsg.UnregisterMsg(WinMsgType.EndPlotGuide, OnEndPlotGuide);
 		currentLevelID = 0;
 		isSearchLevel = false;
@@ -86,16 +94,19 @@ public class CombatMgr : Singleton<CombatMgr>
 		{
 			return;
 		}
-		// The level's stars keep the best won; its fights today are the server's count.
-		LevelProgressInfo progress = LevelMgr.Instance.GetLevelProgress(data.levelID);
-		if (progress == null)
+		// A map level's stars keep the best won; its fights today are the server's count.
+		if (dungeonType == DungeonType.Normal)
 		{
-			progress = new LevelProgressInfo();
-			progress.levelId = data.levelID;
-			LevelMgr.Instance.levelProgress[data.levelID] = progress;
+			LevelProgressInfo progress = LevelMgr.Instance.GetLevelProgress(data.levelID);
+			if (progress == null)
+			{
+				progress = new LevelProgressInfo();
+				progress.levelId = data.levelID;
+				LevelMgr.Instance.levelProgress[data.levelID] = progress;
+			}
+			progress.evaluate = System.Math.Max(progress.evaluate, data.star);
+			progress.attempts = data.attempts;
 		}
-		progress.evaluate = System.Math.Max(progress.evaluate, data.star);
-		progress.attempts = data.attempts;
 		if (data.res == (int)core.ProtoEnum.FightResult.FightResult_Win)
 		{
 			BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(data.prizeList, () =>
@@ -132,11 +143,80 @@ public class CombatMgr : Singleton<CombatMgr>
 		c2g.S_CommitEndlessFight.data data = _msg.GetPacketData<c2g.S_CommitEndlessFight.data>();
 		if (data.success)
 		{
-			BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(data.prizeList, () =>
-			{
-				global::Send.SendMsg(SendType.ReturnCity, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<CombatWindow>));
-			});
+			ShowPrizesAndReturn(data.prizeList);
 		}
+	}
+
+	/// <summary>
+	/// The server let the player into a trial: its mode's level is built.
+	/// </summary>
+	private void OnEnterTrialLevel(NetworkPacket _msg)
+	{
+		c2g.S_EnterTrialLevel.data data = _msg.GetPacketData<c2g.S_EnterTrialLevel.data>();
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		RefLevel level = Singleton<ChallengeMgr>.Instance.GetTrialLevelType((TrialLevelType)data.trialTypeId).refLevel;
+		currentLevelID = level.LevelID;
+		dungeonType = DungeonType.Trail;
+		global::Send.SendMsg(SendType.CreatTrail, level.LevelID, data.trialTypeId);
+	}
+
+	/// <summary>
+	/// The trial's score taken: its prizes shown, then back to the screens before the fight.
+	/// </summary>
+	private void OnCommitTrialFight(NetworkPacket _msg)
+	{
+		c2g.S_CommitTrialFight.data data = _msg.GetPacketData<c2g.S_CommitTrialFight.data>();
+		if (data.sucess)
+		{
+			ShowPrizesAndReturn(data.prizeList);
+		}
+	}
+
+	/// <summary>
+	/// The server let the player fight a boss that appeared to him: the boss's level is built with
+	/// the HP the boss has left.
+	/// </summary>
+	private void OnEnterBossLevel(NetworkPacket _msg)
+	{
+		c2g.S_EnterBossLevel.data data = _msg.GetPacketData<c2g.S_EnterBossLevel.data>();
+		BossLevelInfo info = Singleton<BossLevelMgr>.Instance.GetBossInfo(data.sId);
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS || info == null)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		currentLevelID = info.refData.ID;
+		bossLevel = data.bossGrade;
+		dungeonType = DungeonType.Boss;
+		global::Send.SendMsg(SendType.CreatBoss, info.refData.ID, data.bossHp, 0);
+	}
+
+	/// <summary>
+	/// The server let the player into an element level: the level of its row is built.
+	/// </summary>
+	private void OnEnterElemLevel(NetworkPacket _msg)
+	{
+		c2g.S_EnterElemLevel.data data = _msg.GetPacketData<c2g.S_EnterElemLevel.data>();
+		if (!data.success)
+		{
+			return;
+		}
+		RefLevel level = RefLevel.GetRefLevel(RefElementLevel.GetDataByKey(data.id).LevelID);
+		currentLevelID = level.LevelID;
+		dungeonType = DungeonType.Element;
+		global::Send.SendMsg(SendType.CreatElement, level);
+	}
+
+	private static void ShowPrizesAndReturn(List<core.FightPrize.data> _prizes)
+	{
+		BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(_prizes, () =>
+		{
+			global::Send.SendMsg(SendType.ReturnCity, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<CombatWindow>));
+		});
 	}
 
 	private static void SendForm(int _opcode, int _subcode, ProtoBuf.IExtensible _form)

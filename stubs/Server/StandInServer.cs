@@ -433,6 +433,7 @@ public partial class StandInServer
                     }
                     r.activity = role.activity;
                 }
+                BossFought(conn, a);
                 Log("commit level " + conn.levelId + ": result " + a.result + ", star " + r.star);
                 conn.levelId = 0;
                 Reply(conn, 5, 2, r);
@@ -465,7 +466,7 @@ public partial class StandInServer
                 Log("game heartbeat " + conn.uid);
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request) || Pve(conn, request))
+                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request) || Pve(conn, request) || Fight(conn, request))
                 {
                     break;
                 }

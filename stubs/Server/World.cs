@@ -113,6 +113,7 @@ public partial class World
                     w.LoadArena(f);
                     w.LoadActivity(f);
                     w.LoadPve(f);
+                    w.LoadFight(f);
                     break;
                 case "version":
                     w.rev = int.Parse(f[1]);

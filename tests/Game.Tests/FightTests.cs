@@ -247,11 +247,46 @@ public class FightTests
     }
 
     [Fact]
-    public void ATrialAndAGuildWarBattleStartOnceTheirScreenShowsThem()
+    public void AGuildWarBattleStartsOnceItsScreenShowsIt()
     {
-        // The trial's count-down, then its mobs killed for their experience.
-        Assert.True(((TrailExpDungeon)FightToItsEnd(() => Send.SendMsg(SendType.CreatTrail, 101, (int)TrialLevelType.Nightmare))).Score > 0);
         Assert.True(FightToItsEnd(() => Send.SendMsg(SendType.CreatGuildBattlePve, 101)).battleTime > 0);
+    }
+
+    // The fight a request enters, fought in auto battle to its prizes, then back to the city.
+    static BaseDungeon FightForPrizes(Action enter)
+    {
+        enter();
+        Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
+        BaseDungeon dungeon = Singleton<DungeonMgr>.Instance.CurDungeon;
+        Win();
+        Play.Click("OpenChestsWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
+        return dungeon;
+    }
+
+    [Fact]
+    public void ATrialsScoreIsItsPrize()
+    {
+        Play.LoginToCity();
+        // The nightmare trial's mode as the trial screen is given it: fought on level 101.
+        Singleton<ChallengeMgr>.Instance.trialInfos[TrialLevelType.Nightmare] = new TrialInfo { refLevel = RefLevel.GetRefLevel(101) };
+        int money = Demo.money, activity = Demo.activity;
+        // After its count-down, its chests killed for their gold.
+        TrailExpDungeon trial = (TrailExpDungeon)FightForPrizes(() => Singleton<CombatMgr>.Instance.Send_EnterTrialLevel(TrialLevelType.Nightmare, 1));
+        Assert.True(trial.Score > 0);
+        Assert.Equal(money + (int)trial.Score, Demo.money);
+        Assert.Equal(activity - 6, Demo.activity);
+    }
+
+    [Fact]
+    public void ABossIsFoughtWithTheHPItHasLeftAndGoneOnceKilled()
+    {
+        Play.LoginToCity();
+        // The boss of sId 1 as the boss list shows it; the world's boss has 100 HP left.
+        Singleton<BossLevelMgr>.Instance.bossInfos[1] = new BossLevelInfo { sId = 1, refData = RefBossLevel.GetRefBossLevel(1), bossGrade = 1 };
+        BossDungeon boss = (BossDungeon)FightForPrizes(() => Singleton<CombatMgr>.Instance.SendEnterBossLevel(1));
+        Assert.Equal(100f, boss.curBossHp);
+        Assert.False(Play.Server.world.bossLevels[1001].ContainsKey(1));
     }
 
     [Fact]
@@ -272,8 +307,6 @@ public class FightTests
             teams.GetTeam(TeamType.TDTower_1).SetBattle(new List<int> { 1 });
             teams.GetTeam(TeamType.TDTower_2).SetBattle(new List<int> { 2 });
             teams.GetTeam(TeamType.TDTower_3).SetBattle(new List<int>());
-            // A boss level: its boss shown, then fought.
-            Assert.IsType<BossDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatBoss, 1, 0, 1)));
             Assert.IsType<ElementDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatElement, RefLevel.GetRefLevel(101))));
             Assert.IsType<GuildDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreateGuildDungeon, 101, true, mobs)));
             Assert.IsType<SearchDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatSearch, 101, mobs, 900, 900)));
