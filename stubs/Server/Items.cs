@@ -67,7 +67,7 @@ public partial class StandInServer
         public Dictionary<int, int[]> chipMerges = new Dictionary<int, int[]>();
         // Per equipment refId: the gold melting five pieces of it costs and the refId of the piece made.
         public Dictionary<int, int[]> melts = new Dictionary<int, int[]>();
-        // The crystal a rebirth of equipment costs.
+        // The crystal a rebirth in the recycling costs.
         public int rebirthCrystal;
         // Per equipment refId: the gold breaking a piece of it gives.
         public Dictionary<int, int> breaks = new Dictionary<int, int>();
@@ -623,6 +623,66 @@ public partial class StandInServer
                     SendEquips(conn);
                 }
                 Reply(conn, 3, 0x1e, r);
+                return true;
+            }
+            case (3 << 16) | 0x19:
+            {
+                // A card's rebirth takes it back to its first level, for the rebirth's crystal; with
+                // the experience dust asked back, the experience of its levels comes back as dust.
+                c2g.C_CardRebirth.data a = request.GetPacketData<c2g.C_CardRebirth.data>();
+                core.CardInfo.data card = cardWorld.Cards(conn.uid).Find(x => x.sId == a.sId);
+                c2g.S_CardRebirth.data r = new c2g.S_CardRebirth.data { recycleItem = new core.RecycleItemInfo.data() };
+                if (card == null)
+                {
+                    r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_ITEM_IS_NULL;
+                }
+                else if (!Spend(conn, role, PrizeType.Crystal, Items.rebirthCrystal))
+                {
+                    r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_NOT_ENOUGH_CRYSTAL;
+                }
+                else
+                {
+                    r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_SUCCESS;
+                    if ((a.gotTypes & (int)core.ProtoEnum.CardRebirthType.CardRebirthType_GotExpDust) != 0)
+                    {
+                        r.recycleItem.expDust = card.exp;
+                        for (int level = 1; level < card.level; level++)
+                        {
+                            r.recycleItem.expDust += cardWorld.levelExp.ContainsKey(level) ? cardWorld.levelExp[level] : 0;
+                        }
+                    }
+                    card.level = 1;
+                    card.exp = 0;
+                    Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
+                }
+                Reply(conn, 3, 0x19, r);
+                return true;
+            }
+            case (0x11 << 16) | 0xb3:
+            {
+                // A guardian's rebirth, for the rebirth's crystal, takes it back to its first level,
+                // untamed and ungrown; its experience comes back as the gold its gold training costs.
+                // One that fights with the team refuses.
+                long sid = request.GetPacketData<c2g.C_GuardianRebirth.data>().sId;
+                core.GuardianInfo.data guardian = cardWorld.Guardians(conn.uid).Find(x => x.sid == sid);
+                c2g.S_GuardianRebirth.data r = new c2g.S_GuardianRebirth.data { recycleItem = new core.RecycleItemInfo.data(), result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                KeyValuePair<int, int> train;
+                if (guardian != null && guardian.status != 1 && cardWorld.guardianTrain.TryGetValue(1, out train) && Spend(conn, role, PrizeType.Crystal, Items.rebirthCrystal))
+                {
+                    int exp = guardian.exp;
+                    for (int level = 1; level < guardian.level; level++)
+                    {
+                        exp += cardWorld.guardianLevelExp.ContainsKey(level) ? cardWorld.guardianLevelExp[level] : 0;
+                    }
+                    r.recycleItem.gold = exp * train.Value / train.Key;
+                    role.money += r.recycleItem.gold;
+                    guardian.level = 1;
+                    guardian.exp = guardian.tameLevel = guardian.growLevel = 0;
+                    r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    SendMoney(conn, role);
+                    GuardianList(conn);
+                }
+                Reply(conn, 0x11, 0xb3, r);
                 return true;
             }
             case (9 << 16) | 0x30:

@@ -134,7 +134,8 @@ public class ItemsTests
     public void ADrawIsPaidAndItsCardJoinsTheCardsButNotWithoutTheGold()
     {
         Play.LoginToCity();
-        int gold = Demo.money, cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        // The draw's gold, whatever the other tests spent.
+        int gold = Demo.money = Singleton<PlayerInforMgr>.Instance.playerInfo.money = Demo.money + 1000, cards = Singleton<CardListMgr>.Instance.cardList.Count;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
         Play.Click("DivinationWindow/Grid/Container_Normal/Btn_Reverse/Panel/Btn_DrawOnce");
         Assert.True(Play.RunUntil(() => Open("DivinationResultWindow")));
@@ -302,6 +303,56 @@ public class ItemsTests
         Singleton<ItemMgr>.Instance.Send_EquipList();
         Play.Click("RecyleWindow/Btn_Out");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow") && Singleton<ItemMgr>.Instance.GetEquipInfo(902) == null));
+    }
+
+    [Fact]
+    public void ARebirthOfACardInTheRecyclingTakesItBackToItsFirstLevelForCrystal()
+    {
+        Play.LoginToCity();
+        core.CardInfo.data onServer = new core.CardInfo.data { sId = 960, refId = 10003, level = 3, starLevel = 1, quality = 1 };
+        Play.Server.cardWorld.Cards(1001).Add(onServer);
+        CardInfo card = CardListMgr.AddCard(Singleton<CardListMgr>.Instance.cardList, onServer);
+        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
+        Play.Click("RecyleWindow/Tge_Recast");
+        Transform rows = Play.Find("RecyleWindow/Container_Recast/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
+        rows.GetChild(Singleton<CardListMgr>.Instance.cardList.IndexOf(card)).gameObject.SendMessage("OnClick");
+        Play.Click("RecyleWindow/Container_Recast/Btn_Relive");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("RecyleSuccessWindow")));
+        Assert.Equal(1, Singleton<CardListMgr>.Instance.GetPlayerCardInfo(960).level);
+        Assert.Equal(crystal - Play.Server.itemWorld.rebirthCrystal, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
+        BaseWindowWrapper<RecyleSuccessWindow>.Close();
+        Play.Server.cardWorld.Cards(1001).Remove(onServer);
+        Singleton<CardListMgr>.Instance.cardList.Remove(Singleton<CardListMgr>.Instance.GetPlayerCardInfo(960));
+        Play.Click("RecyleWindow/Btn_Out");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow")));
+    }
+
+    [Fact]
+    public void ARebirthOfAGuardianInTheRecyclingGivesItsTrainingBackAsGold()
+    {
+        Play.LoginToCity();
+        core.GuardianInfo.data onServer = Play.Server.cardWorld.Guardians(1001).Find(x => x.sid == 301);
+        onServer.level = 2;
+        onServer.exp = 0;
+        PluginSingleton<GuardianMgr>.Instance.Send_C11a1_GuardianList();
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.GetGuardianInfoBySid(301).data.level == 2));
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
+        Play.Click("RecyleWindow/Tge_Recast");
+        Play.Click("RecyleWindow/Container_Recast/UISv_CardList/Tge_Guardian");
+        Transform rows = Play.Find("RecyleWindow/Container_Recast/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
+        rows.GetChild(PluginSingleton<GuardianMgr>.Instance.guardianList.FindIndex(x => x.data.sid == 301)).gameObject.SendMessage("OnClick");
+        Play.Click("RecyleWindow/Container_Recast/Btn_Relive");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("RecyleSuccessWindow")));
+        Assert.Equal(1, PluginSingleton<GuardianMgr>.Instance.GetGuardianInfoBySid(301).data.level);
+        // The 100 experience of its first level, trained with gold at 10 experience for 1000 gold.
+        Assert.Equal(gold + 10000, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        BaseWindowWrapper<RecyleSuccessWindow>.Close();
+        Play.Click("RecyleWindow/Btn_Out");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow")));
     }
 
     [Fact]
