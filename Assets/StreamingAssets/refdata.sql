@@ -325,7 +325,8 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (1, 201, '1,2', 1, 'Tower_1', '0', 1, 1), (2, 201, '1,3', 2, 'Tower_2', '0', 1, 1);
 INSERT INTO "RefLevelCondition" ("ID", "Condition", "ArgumentList", "Comment", "FailCondition", "GiveStar", "TeamLevel", "VipLevel") VALUES
- (1, 'Kill', '1', '', '0', '1', 0, 0), (2, 'LimitTime', '60', '', '0', '1', 0, 0), (3, 'Kill', '5', '', '1', '0', 0, 0);
+ (1, 'Kill', '1', '', '0', '1', 0, 0), (2, 'LimitTime', '60', '', '0', '1', 0, 0), (3, 'Kill', '5', '', '1', '0', 0, 0),
+ (4, 'Gender', 'Male,1101', '', '0', '0', 0, 0), (5, 'ProtectHpMore', '5000,10002', '', '0', '1', 0, 0);
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
@@ -391,7 +392,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
- (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1', 3, 'Tower_3', '0', 1, 3), (6, 201, '1', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
+ (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES

@@ -228,6 +228,17 @@ public class FightTests
         Assert.False(FightEndless(2).Key);
     }
 
+    [Fact]
+    public void TheGenderAndProtectFloorsAreWonByTheirRules()
+    {
+        // A gender floor within 60 s: its stars come from the time left (its first limit is the
+        // whole time, its second 2 s left).
+        Assert.Equal(new KeyValuePair<bool, int>(true, 2), FightEndless(5));
+        // A protect floor: the escorted hero kept above half its HP gives a star, the kill another.
+        Assert.Equal(new KeyValuePair<bool, int>(true, 2), FightEndless(6));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
     // The fight a Creat message makes, as the screens send it, fought in auto battle to its end,
     // then back to the city.
     static BaseDungeon FightToItsEnd(Action start)
