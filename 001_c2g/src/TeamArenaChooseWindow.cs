@@ -142,7 +142,7 @@ public class ChooseCardGroup : UITeamCardGroup
             PluginSingleton<LadderArenaMgr>.Instance.Send_SelectFreeCard( sid );
         } );
 
-        BaseWindowWrapper<SelectedItemTipWindow>.instance.SetItemReward( new RewardStruct( card.cardData, 0 ) );
+        BaseWindowWrapper<SelectedItemTipWindow>.instance.SetItemReward( new RewardStruct( PrizeType.Card, card.cardData.ID, 0 ) );
 
     }
 }

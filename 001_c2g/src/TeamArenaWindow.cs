@@ -272,7 +272,7 @@ public class TeamArenaWindow : BaseWindowWrapper<TeamArenaWindow>
     {
         // endTime is in seconds; it is scaled to milliseconds for FromUTC and compared with server
         // time.
-        var endTime = TimeUtil.FromUTC(PluginSingleton<ActivityMgr>.Instance.ladderInfo.endTime * 1000L);
+        var endTime = TimeUtil.FromUTC(PluginSingleton<LadderArenaMgr>.Instance.ladderInfo.endTime * 1000L);
         if ((endTime - PluginSingleton<VersionMgr>.Instance.Now).TotalHours < 0)
         {
             GameMessage.ShowMessage("ActivityTimeOut");

@@ -65,6 +65,11 @@ public class WrapCardListViewer<T> where T : UIBaseCardGroup, new()
         wrapData.RemoveAll(card => (campType != CampType.None && card.cardData.CampType != campType)
             || (elementType != ElementType.None && card.cardData.ElementID != elementType)
             || (Predicate != null && Predicate(card)));
+        if (viewCardType == OwnCardType.LadderCards)
+        {
+            // The team arena's free cards the player picked join his own, whatever their level.
+            wrapData.AddRange(PluginSingleton<LadderArenaMgr>.Instance.selectFreeCard);
+        }
         if (Sort != null)
         {
             wrapData.Sort(Sort);

@@ -378,6 +378,13 @@ INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
+INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('LadderArena', 10, 1);
+INSERT INTO "RefLadderLevelLimit" ("Type", "LevelLowerLimit", "LevelUpperLimit") VALUES ('Easy', 1, 20), ('Normal', 21, 40), ('Hard', 41, 999);
+INSERT INTO "RefLadderGrade" ("ID", "LadderLevel", "Type", "Season", "Name", "Icon", "Material", "DailyReward") VALUES
+ (1, 1, 'Easy', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1301), (2, 2, 'Easy', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1302), (3, 3, 'Easy', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1312),
+ (4, 1, 'Normal', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1302), (5, 2, 'Normal', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1312), (6, 3, 'Normal', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1311),
+ (7, 1, 'Hard', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1312), (8, 2, 'Hard', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1311), (9, 3, 'Hard', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1311);
+INSERT INTO "RefLadderSeasonPrize" ("ID", "Season", "Type", "RewardName", "MailID") VALUES (1, 1, 'Easy', 'LadderSeasonPrize_1', 1312), (2, 1, 'Normal', 'LadderSeasonPrize_1', 1311), (3, 1, 'Hard', 'LadderSeasonPrize_1', 1311);
 UPDATE "RefVIP" SET "EndlessRefreshCount" = 1 + "VIPLevel", "CanEndlessCleanSweep" = '1', "ImmediateEndlessCleanSweep" = '1';
 INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
  "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES

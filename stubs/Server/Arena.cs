@@ -3,7 +3,9 @@
 // records and the bought cool-down resets and fights; the cost arena ("costarena" lines, opcode
 // 33), whose messages are the normal arena's twins on the wire; the honour arena (world.txt "honor" lines)
 // and its requests of opcode 23: its phase, the standing with the players to challenge, the
-// records, the rank rewards, the ranking with its likes and bets. Changes stay in memory only.
+// records, the rank rewards, the ranking with its likes and bets; the team (ladder) arena ("ladder"
+// lines) and its requests of opcode 11 (0xa0-0xc4): the standing and season, the free cards, the
+// three teams, the records and the rankings. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -48,13 +50,55 @@ public partial class World
     // Per player: the player he bet on and his stake's reward.
     public Dictionary<uint, KeyValuePair<uint, int>> honorBets = new Dictionary<uint, KeyValuePair<uint, int>>();
 
+    public class LadderEntry
+    {
+        public uint roleId;
+        public int score, gradeProgress, totalWin, lastScore;
+        // The free cards picked (RefCard ids) and the three teams as last saved.
+        public List<int> freeCards = new List<int>();
+        public List<core.LadderArenaTeam.data> teams = new List<core.LadderArenaTeam.data>();
+        public List<core.FightReviewInfo.summary> reviews = new List<core.FightReviewInfo.summary>();
+    }
+
+    // The team arena: its players, the free cards offered (RefCard ids) and how many a player
+    // picks, the season, its state (1 running) and its end, and the highest team levels of its
+    // easy and normal difficulty (RefLadderLevelLimit's, above them hard).
+    public List<LadderEntry> ladder = new List<LadderEntry>();
+    public List<int> ladderFreeOffer = new List<int>();
+    public int ladderFreeCount = 3, ladderSeason = 1, ladderState = 1;
+    public DateTimeOffset ladderEnd = DateTimeOffset.UtcNow.AddDays(7);
+    public int[] ladderLevels = { 20, 40 };
+
+    public LadderEntry LadderOf(uint roleId)
+    {
+        LadderEntry e = ladder.Find(l => l.roleId == roleId);
+        if (e == null)
+        {
+            e = new LadderEntry { roleId = roleId };
+            ladder.Add(e);
+        }
+        return e;
+    }
+
+    public LadderDifficultyType LadderDifficulty(int teamLevel)
+    {
+        return teamLevel <= ladderLevels[0] ? LadderDifficultyType.Easy : teamLevel <= ladderLevels[1] ? LadderDifficultyType.Normal : LadderDifficultyType.Hard;
+    }
+
     // arena|roleId|score|rowWin|totalWin (costarena the same) ; costrule|starLimit|levelLimit|multipleNum|
     // equipLevelLimit|banned card ids|required card ids (comma-separated) ; arenarule|fights|refreshes|cd reset price|fight price ;
-    // honor|roleId|rank rewards not taken, in the order of the ranking
+    // honor|roleId|rank rewards not taken, in the order of the ranking ; ladder|roleId|score|gradeProgress|
+    // totalWin|last season's score ; ladderfree|card ids offered (comma-separated)
     private void LoadArena(string[] f)
     {
         switch (f[0])
         {
+            case "ladder":
+                ladder.Add(new LadderEntry { roleId = uint.Parse(f[1]), score = int.Parse(f[2]), gradeProgress = int.Parse(f[3]), totalWin = int.Parse(f[4]), lastScore = int.Parse(f[5]) });
+                break;
+            case "ladderfree":
+                ladderFreeOffer.AddRange(Array.ConvertAll(f[1].Split(','), int.Parse));
+                break;
             case "arena":
                 arena.Add(new ArenaEntry { roleId = uint.Parse(f[1]), score = int.Parse(f[2]), rowWin = int.Parse(f[3]), totalWin = int.Parse(f[4]), fightsLeft = arenaFights });
                 break;
@@ -221,6 +265,10 @@ public partial class StandInServer
         if (request.Opcode == 23)
         {
             return HonorArena(conn, request, role);
+        }
+        if (request.Opcode == 11)
+        {
+            return Ladder(conn, request, role);
         }
         int op = request.Opcode, code = request.Subcode;
         List<World.ArenaEntry> players = world.arena;
@@ -560,6 +608,151 @@ public partial class StandInServer
             {
                 // The stand-in fights no honour arena fights, so no player has a record.
                 Reply(conn, 23, 8, new c2g.S_QueryGloryArenaFightReviewList.data());
+                return true;
+            }
+        }
+        return false;
+    }
+
+    private core.LadderArenaInfo.data LadderInfo(World.LadderEntry e, int rank, int score)
+    {
+        World.Role role = world.RoleById(e.roleId);
+        return new core.LadderArenaInfo.data
+        {
+            cid = e.roleId, ranking = rank, score = score, gradeProgress = e.gradeProgress, totalWin = e.totalWin,
+            endTime = world.ladderEnd.ToUnixTimeSeconds(), name = role == null ? "" : role.name, icon = role == null ? 0 : HeadOf(UidOf(role)),
+            teamLevel = role == null ? 0 : role.teamLevel, vipLevel = role == null ? 0 : role.vipLevel, serverID = 1,
+        };
+    }
+
+    // The players of a difficulty (by team level) with a score this season (or last), highest first.
+    private List<World.LadderEntry> LadderRanking(LadderDifficultyType diff, bool last)
+    {
+        List<World.LadderEntry> list = world.ladder.FindAll(l =>
+        {
+            World.Role r = world.RoleById(l.roleId);
+            return r != null && world.LadderDifficulty(r.teamLevel) == diff && (last ? l.lastScore : l.score) > 0;
+        });
+        list.Sort((a, b) => last ? b.lastScore.CompareTo(a.lastScore) : b.score.CompareTo(a.score));
+        return list;
+    }
+
+    private List<int> LadderOffer(World.LadderEntry me)
+    {
+        return me.freeCards.Count >= world.ladderFreeCount ? new List<int>() : world.ladderFreeOffer.FindAll(c => !me.freeCards.Contains(c));
+    }
+
+    // A saved team is the player's own: each own card (type 1) his, each free one (type 2) picked,
+    // none twice.
+    private bool LadderTeamsValid(Connection conn, World.LadderEntry me, List<core.LadderArenaTeam.data> teams)
+    {
+        HashSet<long> seen = new HashSet<long>();
+        foreach (core.LadderArenaTeam.data t in teams)
+        {
+            List<core.LadderArenaTeam.cardType> cards = new List<core.LadderArenaTeam.cardType>(t.battleCards);
+            cards.AddRange(t.reserveCards);
+            foreach (core.LadderArenaTeam.cardType c in cards)
+            {
+                bool own = c.type == 1 && cardWorld.Cards(conn.uid).Exists(x => x.sId == c.cardSid);
+                bool free = c.type == 2 && me.freeCards.Contains(c.cardSid);
+                if (c.cardSid > 0 && (!(own || free) || !seen.Add(c.type * 100000000L + c.cardSid)))
+                {
+                    return false;
+                }
+            }
+        }
+        return teams.Count == 3 && teams.TrueForAll(t => t.teamIndex >= 1 && t.teamIndex <= 3);
+    }
+
+    // The team arena's season, as the server tells it on entering (11/0xa2).
+    private void ArenaEnter(Connection conn)
+    {
+        Reply(conn, 11, 0xa2, new c2g.S_LadderArena_StateChange.data { ladderInfo = LadderSeason() });
+    }
+
+    private core.LadderSeason.data LadderSeason()
+    {
+        return new core.LadderSeason.data { season = world.ladderSeason, state = world.ladderState, endTime = world.ladderEnd.ToUnixTimeSeconds() };
+    }
+
+    private bool Ladder(Connection conn, NetworkPacket request, World.Role role)
+    {
+        World.LadderEntry me = world.LadderOf(role.id);
+        switch (request.Subcode)
+        {
+            case 0xa0:
+            {
+                List<World.LadderEntry> ranking = LadderRanking(world.LadderDifficulty(role.teamLevel), false);
+                c2g.S_LadderArena_QueryInfo.data r = new c2g.S_LadderArena_QueryInfo.data();
+                r.selfInfo = LadderInfo(me, ranking.IndexOf(me) + 1, me.score);
+                r.curCardList.AddRange(me.freeCards);
+                r.nextFreeList.AddRange(LadderOffer(me));
+                r.ladderInfo = LadderSeason();
+                Reply(conn, 11, 0xa0, r);
+                return true;
+            }
+            case 0xa6:
+            {
+                // A card offered, while the player has picks left; else the lists as they are.
+                int card = request.GetPacketData<c2g.C_LadderArena_SelectFreeCard.data>().freeId;
+                if (LadderOffer(me).Contains(card))
+                {
+                    me.freeCards.Add(card);
+                }
+                c2g.S_LadderArena_SelectFreeCard.data r = new c2g.S_LadderArena_SelectFreeCard.data();
+                r.curCardList.AddRange(me.freeCards);
+                r.nextFreeList.AddRange(LadderOffer(me));
+                Reply(conn, 11, 0xa6, r);
+                return true;
+            }
+            case 0xb0:
+            {
+                c2g.S_LadderArena_TeamList.data r = new c2g.S_LadderArena_TeamList.data();
+                r.teamList.AddRange(me.teams);
+                Reply(conn, 11, 0xb0, r);
+                return true;
+            }
+            case 0xb1:
+            {
+                List<core.LadderArenaTeam.data> teams = request.GetPacketData<c2g.C_LadderArena_SaveTeamList.data>().teamList;
+                c2g.S_LadderArena_SaveTeamList.data r = new c2g.S_LadderArena_SaveTeamList.data();
+                r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                if (LadderTeamsValid(conn, me, teams))
+                {
+                    me.teams = teams;
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.teamList.AddRange(teams);
+                }
+                Reply(conn, 11, 0xb1, r);
+                return true;
+            }
+            case 0xba:
+            {
+                c2g.S_LadderArena_FightRecordList.data r = new c2g.S_LadderArena_FightRecordList.data();
+                r.reviewList.AddRange(me.reviews);
+                Reply(conn, 11, 0xba, r);
+                return true;
+            }
+            case 0xc0:
+            case 0xc4:
+            {
+                // This season's ranking of a difficulty, or the last season's.
+                bool last = request.Subcode == 0xc4;
+                LadderDifficultyType diff = (LadderDifficultyType)(last ? request.GetPacketData<c2g.C_LadderBeforeArena_PlayerRank.data>().diff : request.GetPacketData<c2g.C_LadderArena_PlayerRank.data>().diff);
+                List<World.LadderEntry> ranking = LadderRanking(diff, last);
+                List<core.LadderArenaInfo.data> rows = ranking.ConvertAll(l => LadderInfo(l, ranking.IndexOf(l) + 1, last ? l.lastScore : l.score));
+                if (last)
+                {
+                    c2g.S_LadderBeforeArena_PlayerRank.data r = new c2g.S_LadderBeforeArena_PlayerRank.data();
+                    r.beforeRankList.AddRange(rows);
+                    Reply(conn, 11, 0xc4, r);
+                }
+                else
+                {
+                    c2g.S_LadderArena_PlayerRank.data r = new c2g.S_LadderArena_PlayerRank.data();
+                    r.rankList.AddRange(rows);
+                    Reply(conn, 11, 0xc0, r);
+                }
                 return true;
             }
         }

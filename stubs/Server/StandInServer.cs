@@ -330,6 +330,7 @@ public partial class StandInServer
                     SendDBConsts(conn);
                     ActivityEnter(conn);
                     SocialEnter(conn);
+                    ArenaEnter(conn);
                 }
                 List<core.SettingEntry.data> settings;
                 if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))

@@ -310,4 +310,54 @@ public class ArenaTests
         Play.Click("ArenaRankWindow/Btn_Out");
         CloseArena();
     }
+
+    // The team arena from the PvP hub: the week's free cards are offered until three are picked,
+    // and the three teams, each led by one of them, are saved on the server; closing with a team
+    // without its leader is refused.
+    [Fact]
+    public void TheTeamArenasFreeCardsArePickedAndLeadItsThreeTeams()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        World.LadderEntry me = Play.Server.world.LadderOf(2000001);
+        me.freeCards.Clear();
+        me.teams.Clear();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        Play.Click("ArenaSelectWindow/Btn_Arena");
+        Play.Click("PvpWindow/Btn_LadderArena");
+        Assert.True(Play.RunUntil(() => Open("TeamArenaChooseWindow")), string.Join(" | ", Play.TakeErrors()));
+        for (int picked = 0; picked < 3; picked++)
+        {
+            Assert.Equal(picked + "/3", Play.Find("TeamArenaChooseWindow/Spt_Bg/Lbl_Tips").GetComponent<UILabel>().text);
+            Play.Click("TeamArenaChooseWindow/Card1");
+            Play.Click("SelectedItemTipWindow/Btn_Confirm");
+            Assert.True(Play.RunUntil(() => LadderArenaMgr.Instance.selectFreeCard.Count == picked + 1 && !Open("SelectedItemTipWindow")), string.Join(" | ", Play.TakeErrors()));
+        }
+        Assert.Equal(Play.Server.world.ladderFreeOffer, me.freeCards);
+        Assert.True(Play.RunUntil(() => !Open("TeamArenaChooseWindow")));
+
+        Play.Click("TeamArenaWindow/Btn_Change");
+        Play.Click("TeamArenaTeamWindow/Btn_EnterFight");
+        Assert.True(Open("SystemPromptWindow"));
+        Assert.Empty(me.teams);
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Transform list = Play.Find("TeamArenaTeamWindow/UISv_CardList/Panel").transform;
+        for (int team = 0; team < 3; team++)
+        {
+            list.GetChild(team).gameObject.SendMessage("OnClick");
+            if (team < 2)
+            {
+                Play.Click("TeamArenaTeamWindow/Btn_Right");
+            }
+        }
+        Play.Click("TeamArenaTeamWindow/Btn_EnterFight");
+        Assert.True(Play.RunUntil(() => me.teams.Count == 3), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(me.freeCards, me.teams.ConvertAll(t => t.battleCards[0].cardSid));
+        Assert.True(Play.RunUntil(() => Open("TeamArenaWindow") && LadderArenaMgr.Instance.ladderTeamList[2].recordBattle[0] is FreeCardInfo));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PvpWindow/Btn_Return");
+        Play.Click("ArenaSelectWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
 }
