@@ -270,6 +270,9 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_ActivityDesc', 'The first {0} players of team level {1} or more win the prize.'), ('SprintLevel_OutRank', 'Not in the first {0}'),
+ ('SprintLevel_GetRwdSuccess', 'Prize taken.'), ('SprintLevel_GetRwdFail', 'The prize cannot be taken.');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_InRank', 'Rank {0}'), ('OutofTenRank', 'Not in the first {0}');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CrossProConneting', 'Linking...'), ('CrossProConneted', 'Linked');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ExchangeGiftRefreshPrice', 20), ('ExchangeCoin_Buy', 15000);
@@ -424,3 +427,11 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefTeach" ("ID", "TeachGroup", "TeachCommand", "CommandParam", "TriggerType", "TriggerParam", "EndType") VALUES
  (1, 1, 'Talk', 'Teach_1', 'Auto', 0, 'Click'), (2, 1, 'MoveToLeader', '1', 'Auto', 0, 'MoveEnd'), (3, 1, 'ReturnMain', '', 'Auto', 0, 'None');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Teach_1', 'Your friends are coming: wait for them here.');
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('FriendMaxFriendListNum', '50');
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openWorldChatFlag', 1, 1, 1, 1, 1, 1), ('openPrivateChatFlag', 1, 1, 1, 1, 1, 1), ('openGuildChatFlag', 1, 1, 1, 1, 1, 1), ('openSystemChatFlag', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AddFriendError', 'That is your own name.'), ('AddBlackAlready', 'Already on your blacklist.'),
+ ('OverMaxBlackListNum', 'Your blacklist holds at most {0} players.'), ('IsConfirmDelete', 'Delete {0} from your friends?'), ('LastLoginTime', 'Last seen {0}'),
+ ('WallWndSenderName', '[b]{0} to you[-]'), ('WallWndSenderName2', '[b]You to {0}[-]'), ('GiveFriendFull', 'No more gifts today.'), ('GiveFriendFull1', 'No more gifts today.'),
+ ('TodayPhysicalUpLimit', 'No more energy from friends today.'), ('FRIENDRESULT_SUCCESS', 'Friend request sent.'), ('PLAYER_NOT_EXISTS', 'No player by that name.'),
+ ('PLAYER_IN_BLACKLIST', 'That player is on a blacklist.'), ('PLAYER_ALREADY_FRIEND', 'Already your friend.'), ('SELF_FRIENDS_FULL', 'Your friend list is full.'),
+ ('PLAYER_FRIENDS_FULL', 'That player''s friend list is full.');
