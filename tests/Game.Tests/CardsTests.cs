@@ -88,7 +88,7 @@ public class CardsTests
         Play.Click("CardTeamWindow/Btn_SaveTeam");
         Assert.True(Play.RunUntil(() => Play.Find("MainWindow/TeamRoleInfo_1/Lbl_Lv").GetComponent<UILabel>().text == "1"), "the team is not saved");
         int sid = team.recordBattle[1].sId;
-        Assert.True(Play.RunUntil(() => saved.Contains(sid)), "the server has not the card");
+        Assert.True(Play.RunUntil(() => saved.Contains(sid) && !team.CheckTeamChanged()), "the server has not the card");
 
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
         Play.Find("CardTeamWindow/UISv_CardList/Panel").transform.GetChild(place).gameObject.SendMessage("OnClick");
