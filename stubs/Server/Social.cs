@@ -211,7 +211,7 @@ public partial class StandInServer
     }
 
     /// <summary>
-    /// On entering the game: the heads the player owns, then the task lists.
+    /// On entering the game: the heads the player owns, the world chat, then the task lists.
     /// </summary>
     private void SocialEnter(Connection conn)
     {
@@ -219,6 +219,10 @@ public partial class StandInServer
         c2g.S_PlayerIconList.data r = new c2g.S_PlayerIconList.data();
         r.pilst.AddRange(Social.icons.Where(i => i.Item1 == self).Select(i => i.Item2));
         Reply(conn, 11, 5, r);
+        // The world lines said so far, unread until the chat window shows them.
+        c2g.S_ChatListNotify.data lines = new c2g.S_ChatListNotify.data();
+        lines.chatInfo.AddRange(Social.chats.Where(c => c.Item2.chatType == (int)core.ProtoEnum.ChatType.CHATTYPE_WORLD).Select(c => Line(c.Item2)));
+        Reply(conn, 2, 0x17, lines);
         // The tasks, achievements and waiting prizes, which the hub's badge counts.
         SendTasks(conn, self);
         SendAchieves(conn, self);

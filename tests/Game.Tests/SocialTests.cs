@@ -102,9 +102,12 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
-    public void AWorldLineIsSentAndShownAfterTheLinesSaidBefore()
+    public void AWorldLineIsSentAndShownAfterTheUnreadLinesSaidBefore()
     {
+        ChatMgr chats = Singleton<ChatMgr>.Instance;
+        Assert.True(chats.GetNewChatCount(core.ProtoEnum.ChatType.CHATTYPE_WORLD) > 0);
         Play.Click("MainWindow/Btn_Chat");
+        Assert.Equal(0, chats.GetNewChatCount(core.ProtoEnum.ChatType.CHATTYPE_WORLD));
         UILabel world = Play.Find("ChatWindow/Tge_World/Lbl_Chat").GetComponent<UILabel>();
         Assert.True(Play.RunUntil(() => world.text.Contains("Aki: Good morning!")));
         Play.Type("ChatWindow/Input_Content", "hello all");
@@ -304,6 +307,23 @@ public class SocialTests : System.IDisposable
         ClickRow("FriendWindow/Container_Black/UIElsSv_AddBlack/Panel/UIGrid", "Lbl_Info", "Lv.6 Eve", "Btn_Delete");
         Assert.True(Play.RunUntil(() => !friends.InBlack("Eve")));
         Assert.DoesNotContain((2000001L, 2000106L), Play.Server.social.blacks);
+        Play.Click("FriendWindow/Btn_Return");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void APlayerIsAskedToBeAFriendFromTheRecommendedRowButAFriendNotByName()
+    {
+        FriendMgr friends = Singleton<FriendMgr>.Instance;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        Play.Click("FriendWindow/Tabs/Btn_AddFriends");
+        ClickRow("FriendWindow/Container_AddFriends/UIElsSv_AddFriends/Panel/UIGrid", "Lbl_Info", "Lv.8 Cy", "Btn_Add");
+        Assert.True(Play.RunUntil(() => Tip("Friend request sent.") && !friends.recommendedFriendList.Exists(p => p.name == "Cy")));
+        Assert.Contains((2000104L, 2000001L), Play.Server.social.requests);
+
+        Play.Type("FriendWindow/Container_AddFriends/Input/Ipt_FriendName", "Aki");
+        Play.Click("FriendWindow/Container_AddFriends/Input/Btn_AddFriend");
+        Assert.True(Play.RunUntil(() => Tip("Already your friend.")));
         Play.Click("FriendWindow/Btn_Return");
         Assert.Empty(Play.TakeErrors());
     }
