@@ -239,6 +239,11 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public int mulDamageCardId;
 
 	/// <summary>
+	/// While that card's damage event runs: the lowest and highest multiple of its damage.
+	/// </summary>
+	public FlameGoldInfo flameGoldInfo = new FlameGoldInfo();
+
+	/// <summary>
 	/// The mine-defence activity points the player may use.
 	/// </summary>
 	public int stdActivity;

@@ -55,10 +55,70 @@ public class ChallengeMgr : Singleton<ChallengeMgr>
 
 	public void Init()
 	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x52, OnRefreshTrialChallengeCount, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x53, OnPickUpTrialScorePrize, true);
+	}
+
+	/// <summary>
+	/// Asks for each trial mode at its first difficulty (5/0x52, a guessed number).
+	/// </summary>
+	public void Query_TrialInfo()
+	{
+		for (TrialLevelType type = TrialLevelType.HideAndSeek; type < TrialLevelType.Max; type++)
+		{
+			c2g.C_RefreshTrialChallengeCount.data form = new c2g.C_RefreshTrialChallengeCount.data();
+			form.trialTypeId = (int)type;
+			form.difficulty = 1;
+			Launch.session.Send(LoginMgr.MakePacket(5, 0x52, form));
+		}
+	}
+
+	/// <summary>
+	/// Fetches a trial mode's score prizes (RefTrialScoreRankPrize IDs), one request (5/0x53) each.
+	/// </summary>
+	public void PickUpTrialScorePrize(TrialLevelType _type, List<int> _prizeIds)
+	{
+		foreach (int id in _prizeIds)
+		{
+			c2g.C_PickUpTrialScorePrize.data form = new c2g.C_PickUpTrialScorePrize.data();
+			form.trialTypeId = (int)_type;
+			form.trialScoreId = id;
+			Launch.session.Send(LoginMgr.MakePacket(5, 0x53, form));
+		}
+	}
+
+	private void OnRefreshTrialChallengeCount(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_RefreshTrialChallengeCount.data data = _msg.GetPacketData<c2g.S_RefreshTrialChallengeCount.data>();
+		TrialLevelType type = (TrialLevelType)data.trialTypeId;
+		TrialInfo info = GetTrialLevelType(type) ?? (trialInfos[type] = new TrialInfo());
+		RefTrialLevel row = RefTrialLevel.GetTrialLevel(type, data.difficulty);
+		info.refInfo = RefReward.GetReward(row.RewardID);
+		info.refLevel = RefLevel.GetRefLevel(row.LevelID);
+		info.open = data.success;
+		info.challengeCount = data.challengeCount;
+		info.totalScore = data.totalScore;
+		info.prizeStatusList = new List<int>(data.prizeStatusList);
+	}
+
+	/// <summary>
+	/// A score prize fetched: its status (at its row's place in RefTrialScoreRankPrize) is Fetched.
+	/// </summary>
+	private void OnPickUpTrialScorePrize(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_PickUpTrialScorePrize.data data = _msg.GetPacketData<c2g.S_PickUpTrialScorePrize.data>();
+		TrialInfo info = GetTrialLevelType((TrialLevelType)data.trialTypeId);
+		int index = SQLDataBase<int, RefTrialScoreRankPrize>.GetAll().FindIndex(x => x.ID == data.trialScoreId);
+		if (data.success && info != null && index >= 0 && index < info.prizeStatusList.Count)
+		{
+			info.prizeStatusList[index] = (int)FetchStatus.Fetched;
+		}
 	}
 
 	public void Clear()
 	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x52, OnRefreshTrialChallengeCount);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x53, OnPickUpTrialScorePrize);
 		trialHeroInfo = new core.TrialHeroInfo.data();
 		trialInfos.Clear();
 	}

@@ -9,6 +9,7 @@ public class LevelMgr : Singleton<LevelMgr>
 
 	public void Init()
 	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 3, OnLevelProgressList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x12, OnCleanSweeping, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x15, OnBuySweepTimes, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x16, OnResetLevelChallengeCount, true);
@@ -16,6 +17,7 @@ public class LevelMgr : Singleton<LevelMgr>
 
 	public void Clear()
 	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 3, OnLevelProgressList);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x12, OnCleanSweeping);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x15, OnBuySweepTimes);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x16, OnResetLevelChallengeCount);
@@ -106,6 +108,23 @@ public class LevelMgr : Singleton<LevelMgr>
 		LevelProgressInfo value;
 		levelProgress.TryGetValue(_levelId, out value);
 		return value;
+	}
+
+	/// <summary>
+	/// The levels fought, as the server sends them on entering the game (5/3, a guessed number).
+	/// </summary>
+	private void OnLevelProgressList(CrystalNetClient.NetworkPacket _msg)
+	{
+		levelProgress.Clear();
+		foreach (core.LevelInfo.data info in _msg.GetPacketData<c2g.S_LevelProgressList.data>().infos)
+		{
+			LevelProgressInfo progress = new LevelProgressInfo();
+			progress.levelId = info.refId;
+			progress.evaluate = info.evaluate;
+			progress.attempts = info.attempts;
+			progress.resetCount = info.resetCount;
+			levelProgress[info.refId] = progress;
+		}
 	}
 
 	/// <summary>

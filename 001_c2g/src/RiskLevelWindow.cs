@@ -36,6 +36,7 @@ public class RiskLevelWindow : BaseWindowWrapper<RiskLevelWindow>
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 2, OnRefreshLevelList, false);
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
         base.OnPreOpen();
+        BaseWindowWrapper<PlayerResourceBarWindow>.instance.SwitchWindow(ToggleWindow.Level);
         RefreshLevelList();
     }
 

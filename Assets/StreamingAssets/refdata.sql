@@ -444,3 +444,11 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AddFriendError', 'That is you
  ('TodayPhysicalUpLimit', 'No more energy from friends today.'), ('FRIENDRESULT_SUCCESS', 'Friend request sent.'), ('PLAYER_NOT_EXISTS', 'No player by that name.'),
  ('PLAYER_IN_BLACKLIST', 'That player is on a blacklist.'), ('PLAYER_ALREADY_FRIEND', 'Already your friend.'), ('SELF_FRIENDS_FULL', 'Your friend list is full.'),
  ('PLAYER_FRIENDS_FULL', 'That player''s friend list is full.');
+CREATE TABLE "RefTrialLevel" ("ID" INTEGER PRIMARY KEY, "TrialType" TEXT, "Difficulty" INTEGER, "LevelID" INTEGER, "RewardID" INTEGER);
+INSERT INTO "RefTrialLevel" ("ID", "TrialType", "Difficulty", "LevelID", "RewardID") VALUES (1, 'HideAndSeek', 1, 101, 1301), (2, 'Nightmare', 1, 101, 1302);
+INSERT INTO "RefTrialScoreRankPrize" ("ID", "ExpScore", "Exp", "GoldScore", "Gold") VALUES (1, 100, 50, 1000, 500), (2, 300, 100, 3000, 1000);
+UPDATE "RefVIP" SET "DailyTrialLevelRepeatLimit" = 3;
+INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES
+ (12, 'Mob_20002', 'Mob_20002', '0', 1.0, 1.0, '', '', '', '', '', '', '');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('TrialRule1', 'Find the hidden ones before the time ends: each found scores.'),
+ ('TrialRule2', 'Hurt the nightmare as much as you can: its damage scores.'), ('$TrialAtkTime', 'Fights left today: {0}');

@@ -128,6 +128,7 @@ public partial class StandInServer
                     r.trialTypeId = type;
                     r.useTime = a.time;
                     r.score = r.totalReward = Math.Max(0, a.score);
+                    world.TrialScoreOf(conn.uid, type).score += r.score;
                     PrizeType prize = type == (int)TrialLevelType.Nightmare ? PrizeType.Gold : PrizeType.TeamExp;
                     if (prize == PrizeType.Gold)
                     {

@@ -3,7 +3,10 @@
 // sweeping a level won with three stars, buying sweeps and buying back an elite level's fights,
 // by the rules of world.txt's "levelrule", "levelprice" and "elite" lines; the endless tower ("endless",
 // "endlessrule" lines): its floors, daily resets and timed sweep; the element levels ("elementgroup", "elementlevel"
-// lines): the group of the week and the day's element fights. Changes stay in memory only.
+// lines): the group of the week and the day's element fights; a trial's score made and its score prizes fetched
+// ("trialprize" lines; its fights are Fight.cs's); the world boss (opcode 7, the "worldboss" line): its HP, whether its
+// fight is open, each player's fights, damage and inspirings; the bosses that appeared to a player (Fight.cs's bosslevel
+// lines) listed with their RefBossLevel rows ("bossrow" lines). Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -51,6 +54,60 @@ public partial class World
     public Dictionary<int, int> elementLevels = new Dictionary<int, int>();
     public Dictionary<int, int> elementFights = new Dictionary<int, int>();
 
+    public class TrialScore
+    {
+        public int score;
+        public HashSet<int> fetched = new HashSet<int>();
+    }
+
+    // The trials' scores by uid, then mode (TrialLevelType); the score prizes (ID, exp score, exp, gold score,
+    // gold) in ID order.
+    public Dictionary<int, Dictionary<int, TrialScore>> trialScores = new Dictionary<int, Dictionary<int, TrialScore>>();
+    public List<int[]> trialPrizes = new List<int[]>();
+
+    public class WorldBoss
+    {
+        public int refId, hp, fightSeconds, damage, inspirePercent;
+        public bool open;
+        public int[] inspirePrices;
+    }
+
+    public class WorldBossFighter
+    {
+        public int fights, damage, inspirings;
+        public DateTime nextFight;
+        public bool killer;
+    }
+
+    // The world boss; the players who fought it by uid.
+    public WorldBoss worldBoss = new WorldBoss { refId = -1 };
+    public Dictionary<int, WorldBossFighter> worldBossFighters = new Dictionary<int, WorldBossFighter>();
+
+    public WorldBossFighter WorldBossFighterOf(int uid)
+    {
+        if (!worldBossFighters.ContainsKey(uid))
+        {
+            worldBossFighters[uid] = new WorldBossFighter();
+        }
+        return worldBossFighters[uid];
+    }
+
+    // A boss level's RefBossLevel ID by its level ID.
+    public Dictionary<int, int> bossRows = new Dictionary<int, int>();
+
+    public TrialScore TrialScoreOf(int uid, int type)
+    {
+        if (!trialScores.ContainsKey(uid))
+        {
+            trialScores[uid] = new Dictionary<int, TrialScore>();
+        }
+        if (!trialScores[uid].ContainsKey(type))
+        {
+            trialScores[uid][type] = new TrialScore();
+        }
+        return trialScores[uid][type];
+    }
+
     public EndlessRecord EndlessOf(int uid)
     {
         if (!endless.ContainsKey(uid))
@@ -60,6 +117,8 @@ public partial class World
         return endless[uid];
     }
 
+    // bossrow|RefBossLevel ID|level ID ; worldboss|RefWorldBoss ID|HP|fight open (1/0)|seconds between fights|damage a fight|damage an inspiring adds
+    // (hundredths of a percent)|crystals of each inspiring ; trialprize|RefTrialScoreRankPrize ID|exp score|exp|gold score|gold ;
     // levelrule|VIP level|free sweeps|elite fights|elite resets|tower resets|element fights ; levelprice|times|sweep|reset ; elite|levelId ;
     // endless|uid|best floor|current floor ; endlessfloor|floor ; endlessrule|seconds a floor's sweep|gold a floor swept or won
     private void LoadPve(string[] f)
@@ -88,6 +147,16 @@ public partial class World
                 break;
             case "elementlevel":
                 elementLevels[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "bossrow":
+                bossRows[int.Parse(f[2])] = int.Parse(f[1]);
+                break;
+            case "worldboss":
+                worldBoss = new WorldBoss { refId = int.Parse(f[1]), hp = int.Parse(f[2]), open = f[3] == "1", fightSeconds = int.Parse(f[4]),
+                    damage = int.Parse(f[5]), inspirePercent = int.Parse(f[6]), inspirePrices = Array.ConvertAll(f[7].Split(','), int.Parse) };
+                break;
+            case "trialprize":
+                trialPrizes.Add(Array.ConvertAll(new string[] { f[1], f[2], f[3], f[4], f[5] }, int.Parse));
                 break;
             case "endlessrule":
                 endlessFloorSeconds = int.Parse(f[1]);
@@ -209,9 +278,165 @@ public partial class StandInServer
         Reply(conn, 5, 0x60, r);
     }
 
+    // A trial mode as the client shows it: open (a trial of the world), its fights made today, the score made
+    // and each score prize's FetchStatus (the exp score for hide and seek, the gold score for nightmare).
+    private c2g.S_RefreshTrialChallengeCount.data TrialState(int uid, int type, int difficulty)
+    {
+        World.TrialScore t = world.TrialScoreOf(uid, type);
+        c2g.S_RefreshTrialChallengeCount.data r = new c2g.S_RefreshTrialChallengeCount.data();
+        r.success = world.trials.ContainsKey(type);
+        r.trialTypeId = type;
+        r.difficulty = difficulty;
+        r.challengeCount = world.TrialFights(uid, type);
+        r.totalScore = t.score;
+        foreach (int[] prize in world.trialPrizes)
+        {
+            int score = type == (int)TrialLevelType.Nightmare ? prize[3] : prize[1];
+            r.prizeStatusList.Add((int)(t.fetched.Contains(prize[0]) ? FetchStatus.Fetched : t.score >= score ? FetchStatus.Can : FetchStatus.Cannot));
+        }
+        return r;
+    }
+
+    // On entering the game: the levels the player has fought.
+    private void PveEnter(Connection conn)
+    {
+        c2g.S_LevelProgressList.data r = new c2g.S_LevelProgressList.data();
+        Dictionary<int, World.LevelRecord> records;
+        if (world.levelRecords.TryGetValue(conn.uid, out records))
+        {
+            foreach (KeyValuePair<int, World.LevelRecord> level in records)
+            {
+                r.infos.Add(new core.LevelInfo.data { refId = level.Key, evaluate = level.Value.stars, attempts = level.Value.attempts, resetCount = level.Value.resets });
+            }
+        }
+        Reply(conn, 5, 3, r);
+        ReplyBossLevels(conn);
+    }
+
+    // The bosses that appeared to the player, each gone a day from now.
+    private void ReplyBossLevels(Connection conn)
+    {
+        c2g.S_BossLevelList.data r = new c2g.S_BossLevelList.data();
+        Dictionary<int, World.BossLevel> bosses;
+        if (world.bossLevels.TryGetValue(conn.uid, out bosses))
+        {
+            foreach (KeyValuePair<int, World.BossLevel> boss in bosses)
+            {
+                r.infos.Add(new core.BossLevelInfo.data { sId = boss.Key, ownerId = conn.uid, refId = world.bossRows[boss.Value.levelId], hp = boss.Value.hp,
+                    bossGrade = boss.Value.grade, expiredTime = DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds() });
+            }
+        }
+        Reply(conn, 5, 0x21, r);
+    }
+
+    // The boss as the client shows it: open for half an hour from a minute ago, or in an hour.
+    private void ReplyWorldBossInfo(Connection conn)
+    {
+        World.WorldBoss boss = world.worldBoss;
+        long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        core.WorldBossInfo.data info = new core.WorldBossInfo.data();
+        info.refId = boss.refId;
+        info.bossHp = Math.Max(0, boss.hp);
+        info.isBossDead = boss.hp <= 0;
+        info.fightBeginTimeSec = boss.open ? now - 60 : now + 3600;
+        info.closeFightTimeSec = info.fightBeginTimeSec + 1800;
+        info.serverTime = now;
+        info.liveDays = 1;
+        Reply(conn, 7, 1, new c2g.S_QueryWorldBossInfo.data { bossInfo = info });
+    }
+
+    // The player's fights, damage, inspirings and the seconds to his next fight.
+    private void ReplyWorldBossFighter(Connection conn)
+    {
+        World.WorldBossFighter fighter = world.WorldBossFighterOf(conn.uid);
+        c2g.S_UpdatePlayerWorldBossStatus.data r = new c2g.S_UpdatePlayerWorldBossStatus.data();
+        r.challengeTimes = fighter.fights;
+        r.totalDamage = fighter.damage;
+        r.inspiringTimes = fighter.inspirings;
+        r.getFightCD = Math.Max(0, (int)Math.Ceiling((fighter.nextFight - DateTime.Now).TotalSeconds));
+        r.instantlyReviveTimes = 1;
+        Reply(conn, 7, 6, r);
+    }
+
+    private bool WorldBossRequest(Connection conn, World.Role role, NetworkPacket request)
+    {
+        World.WorldBoss boss = world.worldBoss;
+        World.WorldBossFighter fighter = world.WorldBossFighterOf(conn.uid);
+        switch (request.Subcode)
+        {
+            case 1:
+                ReplyWorldBossInfo(conn);
+                ReplyWorldBossFighter(conn);
+                return true;
+            case 2:
+            {
+                // A fight of the open, living boss, after the wait since the last: the damage a fight,
+                // raised by each inspiring; the last blow kills it.
+                c2g.S_FightWorldBoss.data r = new c2g.S_FightWorldBoss.data();
+                r.res = !boss.open ? core.ProtoEnum.GeneralErrorResult.WORLDBOSS_FIGHT_NOT_START
+                    : boss.hp <= 0 ? core.ProtoEnum.GeneralErrorResult.WORLDBOSS_BOSSISDEAD
+                    : fighter.nextFight > DateTime.Now ? core.ProtoEnum.GeneralErrorResult.WORLDBOSS_FIGHT_CHALLENGE_IN_CD
+                    : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                if (r.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+                {
+                    r.damage = (int)Math.Min(boss.hp, (long)boss.damage * (10000 + boss.inspirePercent * fighter.inspirings) / 10000);
+                    boss.hp -= r.damage;
+                    r.gotKiller = fighter.killer = boss.hp <= 0;
+                    fighter.fights++;
+                    fighter.damage += r.damage;
+                    fighter.nextFight = DateTime.Now.AddSeconds(boss.fightSeconds);
+                    r.fightCD = boss.fightSeconds;
+                }
+                Reply(conn, 7, 2, r);
+                if (r.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+                {
+                    Reply(conn, 7, 4, new c2g.S_UpdateWorldBossStatus.data { refId = boss.refId, currentHp = Math.Max(0, boss.hp), isBossDead = boss.hp <= 0 });
+                    ReplyWorldBossFighter(conn);
+                }
+                return true;
+            }
+            case 3:
+            {
+                // An inspiring while the boss's fight is open, for the crystals of the inspirings bought before.
+                c2g.S_WorldBossInspiring.data r = new c2g.S_WorldBossInspiring.data();
+                int price = boss.inspirePrices[Math.Min(fighter.inspirings, boss.inspirePrices.Length - 1)];
+                r.res = !boss.open || boss.hp <= 0 ? core.ProtoEnum.WorldBossInspiringResult.WBI_FIGHT_NOT_START
+                    : !Spend(conn, role, PrizeType.Crystal, price) ? core.ProtoEnum.WorldBossInspiringResult.WBI_NOT_ENOUGH_CRYSTAL
+                    : core.ProtoEnum.WorldBossInspiringResult.WBI_SUCCESS;
+                if (r.res == core.ProtoEnum.WorldBossInspiringResult.WBI_SUCCESS)
+                {
+                    fighter.inspirings++;
+                    r.cost = price;
+                }
+                r.inspiringTimes = fighter.inspirings;
+                Reply(conn, 7, 3, r);
+                return true;
+            }
+            case 8:
+            {
+                // The players who hurt the boss, most damage first.
+                c2g.S_WorldBossDamageList.data r = new c2g.S_WorldBossDamageList.data();
+                List<KeyValuePair<int, World.WorldBossFighter>> fighters = new List<KeyValuePair<int, World.WorldBossFighter>>(world.worldBossFighters);
+                fighters.RemoveAll(x => x.Value.damage == 0 || !world.roles.ContainsKey(x.Key));
+                fighters.Sort((a, b) => b.Value.damage.CompareTo(a.Value.damage));
+                foreach (KeyValuePair<int, World.WorldBossFighter> f in fighters)
+                {
+                    r.list.Add(new core.WorldBossDamageInfo.data { playername = world.roles[f.Key].name, damage = f.Value.damage, isKiller = f.Value.killer });
+                }
+                Reply(conn, 7, 8, r);
+                return true;
+            }
+        }
+        return false;
+    }
+
     private bool Pve(Connection conn, NetworkPacket request)
     {
         World.Role role = RoleOf(conn);
+        if (role != null && request.Opcode == 7)
+        {
+            return WorldBossRequest(conn, role, request);
+        }
         if (role == null || request.Opcode != 5)
         {
             return false;
@@ -219,6 +444,36 @@ public partial class StandInServer
         World.EndlessRecord tower = world.EndlessOf(conn.uid);
         switch (request.Subcode)
         {
+            case 0x21:
+                ReplyBossLevels(conn);
+                return true;
+            case 0x52:
+            {
+                c2g.C_RefreshTrialChallengeCount.data a = request.GetPacketData<c2g.C_RefreshTrialChallengeCount.data>();
+                Reply(conn, 5, 0x52, TrialState(conn.uid, a.trialTypeId, a.difficulty));
+                return true;
+            }
+            case 0x53:
+            {
+                // A prize its score reached and not fetched yet: nightmare's gives gold (hide and seek's exp dust is not kept here).
+                c2g.C_PickUpTrialScorePrize.data a = request.GetPacketData<c2g.C_PickUpTrialScorePrize.data>();
+                World.TrialScore t = world.TrialScoreOf(conn.uid, a.trialTypeId);
+                int[] prize = world.trialPrizes.Find(x => x[0] == a.trialScoreId);
+                bool nightmare = a.trialTypeId == (int)TrialLevelType.Nightmare;
+                c2g.S_PickUpTrialScorePrize.data r = new c2g.S_PickUpTrialScorePrize.data { trialTypeId = a.trialTypeId, trialScoreId = a.trialScoreId };
+                r.success = prize != null && !t.fetched.Contains(prize[0]) && t.score >= (nightmare ? prize[3] : prize[1]);
+                if (r.success)
+                {
+                    t.fetched.Add(prize[0]);
+                    if (nightmare)
+                    {
+                        role.money += prize[4];
+                        SendMoney(conn, role);
+                    }
+                }
+                Reply(conn, 5, 0x53, r);
+                return true;
+            }
             case 0x60:
                 ReplyElementInfo(conn);
                 return true;

@@ -331,6 +331,7 @@ public partial class StandInServer
                     ActivityEnter(conn);
                     SocialEnter(conn);
                     ArenaEnter(conn);
+                    PveEnter(conn);
                 }
                 List<core.SettingEntry.data> settings;
                 if (conn.uid != 0 && world.settings.TryGetValue(conn.uid, out settings))

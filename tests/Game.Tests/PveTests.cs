@@ -226,4 +226,132 @@ public class PveTests
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         LeaveTower();
     }
+
+    [Fact]
+    public void ATrialsScorePrizesAreFetchedFromItsTeamScreenWhileItsFightsLast()
+    {
+        Play.LoginToCity();
+        World.TrialScore trial = Play.Server.world.TrialScoreOf(1001, (int)TrialLevelType.Nightmare);
+        trial.score = 1500;
+        trial.fetched.Clear();
+        Play.Server.world.TrialFights(1001, 2);
+        Play.Server.world.trialFights[1001][2] = 0;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_Trial");
+        TrialInfo info = null;
+        Assert.True(Play.RunUntil(() => Open("TrialWindow") && (info = Singleton<ChallengeMgr>.Instance.GetTrialLevelType(TrialLevelType.Nightmare)) != null
+            && info.totalScore == 1500 && info.prizeStatusList.Count == 2 && info.prizeStatusList[0] == (int)FetchStatus.Can));
+        Play.Click("TrialWindow/Btn_Trial2/Btn_Notice");
+        Assert.True(Open("TrailSelectNoticeWindow/Container_Notice2"));
+        BaseWindowWrapper<TrailSelectNoticeWindow>.Close();
+        Play.Click("TrialWindow/Btn_Trial2");
+        Assert.Equal(GameMessage.GetLang("$TrialAtkTime", 3), Play.Find("TrialReadyWindow/Lbl_AtkTime").GetComponent<UILabel>().text);
+        // 1500 of nightmare's damage reached its first prize (1000): its 500 gold.
+        int money = Demo.money;
+        Play.Click("TrialReadyWindow/Reward/Btn_Get");
+        Assert.True(Play.RunUntil(() => Demo.money == money + 500 && info.prizeStatusList[0] == (int)FetchStatus.Fetched));
+        Assert.False(Play.Find("TrialReadyWindow/Reward/Btn_Get").GetComponent<UIButton>().isEnabled);
+        Play.Click("GetRewardWindow/Btn_Confirm");
+
+        // The day's fights made: the player is told, nothing is asked of the server.
+        Play.Server.world.trialFights[1001][2] = 3;
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("TrialWindow") && info.GetRemainTimes() == 0));
+        Play.Click("TrialWindow/Btn_Trial2");
+        Play.Click("TrialReadyWindow/Btn_Fight");
+        Assert.True(Open("CenterTipsWindow"));
+        Assert.False(Play.Server.world.trialEntered.ContainsKey(1001));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        LeaveTower();
+    }
+
+    [Fact]
+    public void TheLevelsFoughtComeWithTheirStarsOnEnteringTheGame()
+    {
+        Play.LoginToCity();
+        Play.Server.world.RecordOf(1001, 101).stars = 2;
+        Play.BackToLogin();
+        Play.LoginToCity();
+        Assert.Equal(2, LevelMgr.Instance.GetLevelProgress(101).evaluate);
+        Play.Click("MainWindow/Btn_GuanQia");
+        Play.Click("RiskLevelWindow/Btn_Normal");
+        Assert.True(Open("RiskLevelWindow/LevelList/Grid/Btn_Level_101/StarList/Spt_Star2"));
+        Assert.False(Open("RiskLevelWindow/LevelList/Grid/Btn_Level_101/StarList/Spt_Star3"));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void TheWorldBossIsInspiredAndFoughtFromTheChallengeHubOnceAWait()
+    {
+        Play.LoginToCity();
+        World.WorldBossFighter fighter = Play.Server.world.WorldBossFighterOf(1001);
+        fighter.nextFight = System.DateTime.Now;
+        WorldBossMgr boss = Singleton<WorldBossMgr>.Instance;
+        // Fought as a VIP's auto fight: its damage without its scene.
+        bool auto = Singleton<PlayerInforMgr>.Instance.playerInfo.worldBossAutoFight;
+        Singleton<PlayerInforMgr>.Instance.playerInfo.worldBossAutoFight = true;
+        try
+        {
+            Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+            Play.Click("ChallengeWindow/Btn_WorldBoss");
+            Assert.True(Play.RunUntil(() => Open("WorldBossWindow") && boss.GetWorldBossState() == WorldBossState.Open && boss.ReviveRemainSec == 0));
+            int hp = Play.Server.world.worldBoss.hp, crystal = Demo.crystal, inspirings = fighter.inspirings;
+            // An inspiring for the price of those bought before: each adds 5% to the damage.
+            Play.Click("WorldBossWindow/Btn_Inspire");
+            Assert.True(Play.RunUntil(() => boss.InspiringTime == inspirings + 1));
+            Assert.Equal(crystal - Play.Server.world.worldBoss.inspirePrices[inspirings], Demo.crystal);
+            int damage = 1000 * (10000 + 500 * (inspirings + 1)) / 10000;
+            Play.Click("WorldBossWindow/Btn_Fight");
+            Assert.True(Play.RunUntil(() => boss.worldBossInfo.bossHp == hp - damage && Play.Find("WorldBossWindow/Lbl_Rank").GetComponent<UILabelEx>().text == "1"));
+            Assert.Equal(damage, boss.currentDamage);
+
+            // Again before its wait is over: the player is told, nothing is asked of the server.
+            Play.Click("WorldBossWindow/Btn_Fight");
+            Assert.True(Open("CenterTipsWindow"));
+            Assert.Equal(hp - damage, Play.Server.world.worldBoss.hp);
+            LeaveTower();
+        }
+        finally
+        {
+            Singleton<PlayerInforMgr>.Instance.playerInfo.worldBossAutoFight = auto;
+        }
+    }
+
+    [Fact]
+    public void ABossThatAppearedIsShownFromTheCityWithItsHpLeftAndNeedsItsEnergy()
+    {
+        Play.LoginToCity();
+        // A boss that appeared to the player, and the boss guide done (the city's boss button waits for it), before entering the game.
+        if (!Play.Server.world.bossLevels.ContainsKey(1001))
+        {
+            Play.Server.world.bossLevels[1001] = new System.Collections.Generic.Dictionary<int, World.BossLevel>();
+        }
+        Play.Server.world.bossLevels[1001][7] = new World.BossLevel { levelId = 101, hp = 80, grade = 2 };
+        Singleton<GameGuideMgr>.Instance.ForceFinishGuide(54);
+        Singleton<GameGuideMgr>.Instance.Send_SaveGuideData();
+        Play.BackToLogin();
+        Play.LoginToCity();
+        Play.Click("MainWindow/Btn_Boss");
+        Assert.True(Play.RunUntil(() => Open("BossLevelWindow/BossList/Grid/Btn_Boss_7")));
+        Assert.Equal("80", Play.Find("BossLevelWindow/BossList/Grid/Btn_Boss_7/Lbl_Hp").GetComponent<UILabelEx>().text);
+        Play.Click("BossLevelWindow/BossList/Grid/Btn_Boss_7");
+        Assert.StartsWith("80/", Play.Find("BossLevelInfoWindow/UIPrg_BossHp/Lbl_Content").GetComponent<UILabelEx>().text);
+
+        // Short of the level's energy: the player is told, nothing is asked of the server.
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int activity = player.activity;
+        player.activity = 0;
+        Play.Click("BossLevelInfoWindow/Btn_Fight");
+        player.activity = activity;
+        Assert.True(Open("CenterTipsWindow"));
+        Assert.False(Play.Server.world.bossEntered.ContainsKey(1001));
+        Play.Server.world.bossLevels[1001].Remove(7);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Empty(Play.TakeErrors());
+    }
 }
