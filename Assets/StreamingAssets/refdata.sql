@@ -433,8 +433,8 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Teach_1', 'Your friends are c
 INSERT INTO "RefElementLevel" ("ID", "Element", "LevelID", "RewardList") VALUES (1, 'Fire', 501, '1301,1302');
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
- (501, 501, 'Level_501', 'Level_501_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'None', 0);
-INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES (50101, 501, 1, 0, '20003', '0,0,4', 0, 0, 0);
+ (501, 501, 'Level_501', 'Level_501_Intro', 'Level01', '0,0,8', '0,0,-6', 20002, '20002', 6, 1001, 'Fire', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES (50101, 501, 1, 0, '20002', '0,0,4', 0, 0, 0);
 UPDATE "RefVIP" SET "ElementLevelCount" = 2;
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('FriendMaxFriendListNum', '50');
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openWorldChatFlag', 1, 1, 1, 1, 1, 1), ('openPrivateChatFlag', 1, 1, 1, 1, 1, 1), ('openGuildChatFlag', 1, 1, 1, 1, 1, 1), ('openSystemChatFlag', 1, 1, 1, 1, 1, 1);

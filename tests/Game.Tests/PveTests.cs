@@ -212,7 +212,18 @@ public class PveTests
         {
             Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
         }
-        Assert.True(Play.RunUntil(() => Play.Find("ElementWindow/Lbl_HowMany").GetComponent<UILabelEx>().text == "1"));
+        // Its fight, won by the team on its own: the level's gold, and back on the element screen with a fight less.
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is ElementDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started && Open("CombatWindow")));
+        int money = Demo.money;
+        Play.Click("CombatWindow/Tge_Auto");
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!Open("OpenChestsWindow/Btn_Confirm") && clock.Elapsed.TotalSeconds < 20)
+        {
+            EngineLoop.RunFrame();
+        }
+        Assert.Equal(money + 300, Demo.money);
+        Play.Click("OpenChestsWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ElementWindow") && Play.Find("ElementWindow/Lbl_HowMany").GetComponent<UILabelEx>().text == "1"));
         Assert.Equal(1, Play.Server.world.elementFights[1001]);
 
         // The day's fights made: the player is told, nothing is asked of the server.
