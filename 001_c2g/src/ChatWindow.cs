@@ -37,6 +37,8 @@ public class ChatWindow : BaseWindowWrapper<ChatWindow>
 
 	private UIInput inputTarget;
 
+	private string privateTarget;
+
 	private UIButton btnSend;
 
 	private UIButton btnClose;
@@ -94,6 +96,11 @@ public class ChatWindow : BaseWindowWrapper<ChatWindow>
 	protected override void OnOpen()
 	{
 		base.OnOpen();
+		if (privateTarget != null)
+		{
+			inputTarget.value = privateTarget;
+			privateTarget = null;
+		}
 		Singleton<ChatMgr>.Instance.Send_ChatInfo();
 		SwitchChatType(chatType);
 	}
@@ -121,14 +128,13 @@ public class ChatWindow : BaseWindowWrapper<ChatWindow>
 	}
 
 	/// <summary>
-	/// Opens the private tab with the name to write to filled in.
+	/// Sets the private tab and the name to write to for the window's next opening, which the
+	/// caller does.
 	/// </summary>
 	public void SwitchToPrivateChat(string _name)
 	{
 		chatType = core.ProtoEnum.ChatType.CHATTYPE_COMPANY;
-		BaseWindowWrapper<ChatWindow>.Open();
-		inputTarget.value = _name;
-		SwitchChatType(core.ProtoEnum.ChatType.CHATTYPE_COMPANY);
+		privateTarget = _name;
 	}
 
 	private void OnAddChatContent(ChatInfo _chatInfo)

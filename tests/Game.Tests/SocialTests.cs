@@ -177,12 +177,26 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
-    public void TheCardCountRankingShowsThePlayersPlace()
+    public void TheCardCountRankingShowsThePlayersPlaceAndAnotherPlayersCardFromHisRow()
     {
         Play.Click("MainWindow/Btn_Rank");
         ClickRow("AllRankWindow/UISv_ActivityList/Panel/UIGrid", "Background/Lbl_NewName", "RankGroup_Player", null);
         Assert.True(Play.RunUntil(() => PluginSingleton<RankDataMgr>.Instance.atlasCountList.Count == 3));
         Assert.Equal(3, PluginSingleton<RankDataMgr>.Instance.atlasCountList.Find(p => p.isSelf).ranking);
+
+        string rows = "AllRankWindow/UISv_Rank/Panel/RankSystem_CardTJ";
+        ClickRow(rows, "Prefab_PlayerGroup/Lbl_Name", "Demo", "Prefab_PlayerGroup");
+        Assert.False(Play.Find("ChatInfoWindow/Buttons").activeSelf);
+        Play.Click("ChatInfoWindow/Btn_Close");
+        ClickRow(rows, "Prefab_PlayerGroup/Lbl_Name", "Aki", "Prefab_PlayerGroup");
+        Assert.Equal("Lv.10 Aki", Play.Find("ChatInfoWindow/Lbl_Name").GetComponent<UILabel>().text);
+        Play.Click("ChatInfoWindow/Buttons/Btn_AddFriend");
+        Assert.True(Tip("Already your friend."));
+        Play.Click("ChatInfoWindow/Buttons/Btn_Chat");
+        Assert.False(BaseWindowWrapper<ChatInfoWindow>.instance.hasOpen);
+        Assert.Equal("Aki", Play.Find("ChatWindow/Input_Target").GetComponent<UIInput>().value);
+        Play.Click("ChatWindow/Btn_Close");
+        Assert.False(BaseWindowWrapper<ChatWindow>.instance.hasOpen);
         Play.Click("AllRankWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
@@ -312,7 +326,7 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
-    public void APlayerIsAskedToBeAFriendFromTheRecommendedRowButAFriendNotByName()
+    public void APlayerIsAskedToBeAFriendFromTheRecommendedRowButNotAnUnknownName()
     {
         FriendMgr friends = Singleton<FriendMgr>.Instance;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
@@ -321,9 +335,9 @@ public class SocialTests : System.IDisposable
         Assert.True(Play.RunUntil(() => Tip("Friend request sent.") && !friends.recommendedFriendList.Exists(p => p.name == "Cy")));
         Assert.Contains((2000104L, 2000001L), Play.Server.social.requests);
 
-        Play.Type("FriendWindow/Container_AddFriends/Input/Ipt_FriendName", "Aki");
+        Play.Type("FriendWindow/Container_AddFriends/Input/Ipt_FriendName", "Nobody");
         Play.Click("FriendWindow/Container_AddFriends/Input/Btn_AddFriend");
-        Assert.True(Play.RunUntil(() => Tip("Already your friend.")));
+        Assert.True(Play.RunUntil(() => Tip("No player by that name.")));
         Play.Click("FriendWindow/Btn_Return");
         Assert.Empty(Play.TakeErrors());
     }
