@@ -1,10 +1,11 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
-// mercenaries, buildings, donation, welfare, the dungeons and their levels; and the guild war (opcode 10: "guildwar"
+// mercenaries, buildings, donation, welfare, the dungeons and their levels; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
 // and "stronghold" lines): its state, strongholds and sign-up. Changes stay in
 // memory only.
 using System.Collections.Generic;
+using System.Linq;
 using CrystalNetClient;
 
 public partial class World
@@ -380,7 +381,7 @@ public partial class StandInServer
     {
         if (request.Opcode != 16)
         {
-            return request.Opcode == 18 && MineDefence(conn, request);
+            return request.Opcode == 18 && MineDefence(conn, request) || request.Opcode == 23 && GuildInvite(conn, request);
         }
         World.Role me;
         world.roles.TryGetValue(conn.uid, out me);
@@ -862,6 +863,83 @@ public partial class StandInServer
     {
         int signed = mine == null ? 0 : world.strongHolds.FindAll(h => h.signups.Contains(mine.id)).Count;
         Reply(conn, 10, 0x10, new c2g.S_GuildWarInfo.data { state = world.guildWarState, signupCount = signed });
+    }
+
+    /// <summary>
+    /// A guild's invitation in a player's mailbox: a message mail of RefGeneral's
+    /// InvitationJoinGuildMailId (1001) whose last argument is the guild's id.
+    /// </summary>
+    public void InviteMail(World.Guild g, World.Role from, long to)
+    {
+        core.MailInfo.data m = new core.MailInfo.data
+        {
+            sId = Social.mails.Count == 0 ? 1 : Social.mails.Max(x => x.data.sId) + 1, mailId = 1001, mailType = "Message", title = "GuildInviteMail",
+            messageContent = "GuildInviteMail_Content", senderName = from.name, pickUpTimeLimit = 72, readRemainTime = 24, sendTime = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+        };
+        m.args.AddRange(new[] { from.name, g.name, g.id.ToString() });
+        Social.mails.Add(new SocialWorld.Mail { owner = to, data = m });
+    }
+
+    /// <summary>
+    /// Answers the guild invitation (23/113: a president or elder invites a player of no guild, who
+    /// finds it in the mailbox) and its answer from the mail (23/114: agreed, the player joins as a member).
+    /// </summary>
+    private bool GuildInvite(Connection conn, NetworkPacket request)
+    {
+        World.Role me;
+        if (!world.roles.TryGetValue(conn.uid, out me) || request.Subcode != 113 && request.Subcode != 114)
+        {
+            return false;
+        }
+        World.Guild mine = world.GuildOf(me.id);
+        if (request.Subcode == 113)
+        {
+            World.Role target = world.RoleById((uint)request.GetPacketData<c2g.C_GuildInvite.data>().cid);
+            int job = 0;
+            bool ok = mine != null && mine.members.TryGetValue(me.id, out job) && job != 3 && target != null && world.GuildOf(target.id) == null;
+            if (ok)
+            {
+                InviteMail(mine, me, target.id);
+            }
+            Reply(conn, 23, 113, new c2g.S_GuildInvite.data { result = ok ? core.ProtoEnum.GuildInviteResult.Success : core.ProtoEnum.GuildInviteResult.Failed });
+            return true;
+        }
+        c2g.C_GuildInviteAgree.data a = request.GetPacketData<c2g.C_GuildInviteAgree.data>();
+        SocialWorld.Mail mail = Social.mails.Find(m => m.owner == me.id && m.data.sId == a.mailSId && m.data.mailId == 1001);
+        World.Guild g = mail == null ? null : world.guilds.Find(x => x.id.ToString() == mail.data.args[mail.data.args.Count - 1]);
+        core.ProtoEnum.GuildJoinResult result = core.ProtoEnum.GuildJoinResult.GuildJoin_Success;
+        if (mail == null)
+        {
+            result = core.ProtoEnum.GuildJoinResult.GuildJoin_Error;
+        }
+        else if (!a.isAgree)
+        {
+            result = core.ProtoEnum.GuildJoinResult.GuildJoin_RejectSuccess;
+        }
+        else if (mine != null)
+        {
+            result = core.ProtoEnum.GuildJoinResult.GuildJoin_AlreadyJoin;
+        }
+        else if (g == null)
+        {
+            result = core.ProtoEnum.GuildJoinResult.GuildJoin_GuildNotExists;
+        }
+        else if (g.members.Count >= MaxMembers(g.level))
+        {
+            result = core.ProtoEnum.GuildJoinResult.GuildJoin_GuildMemberFull;
+        }
+        else
+        {
+            g.members[me.id] = 3;
+            world.guilds.ForEach(x => x.requests.Remove(me.id));
+            GuildLog(conn, g, core.ProtoEnum.GuildLogType.Invite, mail.data.senderName, me.name);
+        }
+        if (result == core.ProtoEnum.GuildJoinResult.GuildJoin_Success || result == core.ProtoEnum.GuildJoinResult.GuildJoin_RejectSuccess)
+        {
+            mail.data.isAgree = (int)result;
+        }
+        Reply(conn, 23, 114, new c2g.S_GuildInviteAgree.data { result = result, mailSId = a.mailSId, isAgree = mail == null ? 0 : mail.data.isAgree });
+        return true;
     }
 
     /// <summary>

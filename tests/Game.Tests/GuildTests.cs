@@ -405,4 +405,62 @@ public class GuildJobTests : IDisposable
         Play.Click("ChallengeWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Shown("MainWindow") && !Shown("ChallengeWindow")), "not back in the city");
     }
+
+    // A row of a list whose label reads the text, clicked where the player touches it.
+    static void ClickRow(string grid, string label, string text, string button)
+    {
+        Transform found = null;
+        Assert.True(Play.RunUntil(() =>
+        {
+            foreach (Transform row in Play.Find(grid).transform)
+            {
+                Transform l = row.Find(label);
+                found = row.gameObject.activeSelf && l != null && l.GetComponent<UILabel>().text == text ? row.Find(button) : found;
+            }
+            return found != null;
+        }), "no row " + text);
+        found.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+    }
+
+    [Fact]
+    public void AnInvitationFromTheMailboxIsAgreedAndThePlayerJoinsTheGuild()
+    {
+        Play.Server.InviteMail(IronWolves, Play.Server.world.RoleById(2000002), Me);
+        Play.Click("MainWindow/Btn_Mail");
+        ClickRow("MailWindow/UISv_MailBox/Panel/UIGrid", "Lbl_Explain", "A guild invitation", "Btn_Function");
+        Assert.Equal("Wolfgang invites you into the guild Iron Wolves.", Play.Find("SystemInforWindow/UISv_Info/Panel/Lbl_Information").GetComponent<UILabel>().text);
+        Play.Click("SystemInforWindow/Btn_OK");
+        Assert.True(Play.RunUntil(() => IronWolves.members.ContainsKey(Me) && Play.Server.social.mails.Exists(m => m.owner == Me && m.data.mailId == 1001 && m.data.pickUpTime != 0)), "not joined");
+        Assert.Equal(core.ProtoEnum.GuildLogType.Invite, IronWolves.logs[IronWolves.logs.Count - 1].type);
+        Play.Server.social.mails.RemoveAll(m => m.data.mailId == 1001);
+        Play.Click("MailWindow/Btn_Return");
+    }
+
+    [Fact]
+    public void ThePresidentInvitesAPlayerOfNoGuildFromHisTeamAndTheInvitationReachesHisMailbox()
+    {
+        MyGuild(1, 0);
+        IronWolves.members.Remove(2000002);
+        try
+        {
+            Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+            Play.Click("ArenaSelectWindow/Btn_Arena");
+            Play.Click("PvpWindow/Btn_Arena");
+            Play.Click("ArenaPrepareWindow/Btn_Rank");
+            int other = Play.Server.world.ArenaRanking().FindIndex(e => e.roleId == 2000002);
+            Transform grid = Play.Find("ArenaRankWindow/UISv_RankList/Panel/UIGrid").transform;
+            Assert.True(Play.RunUntil(() => grid.childCount > other && grid.GetChild(other).gameObject.activeSelf), "no rank list");
+            grid.GetChild(other).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+            Play.Click("ChatInfoWindow/Buttons/Btn_Check");
+            Assert.True(Play.RunUntil(() => Play.Find("CheckOtherTeamWindow/Upper_BGone/Lbl_Name").GetComponent<UILabel>().text == "Wolfgang" && Shown("CheckOtherTeamWindow/Btn_Invite")), "no invite button");
+            Play.Click("CheckOtherTeamWindow/Btn_Invite");
+            Play.Click(Accept);
+            Assert.True(Play.RunUntil(() => Play.Server.social.mails.Exists(m => m.owner == 2000002 && m.data.args.Contains("Stormcrows"))), "no invitation");
+        }
+        finally
+        {
+            Play.Server.social.mails.RemoveAll(m => m.data.mailId == 1001);
+            IronWolves.members[2000002] = 1;
+        }
+    }
 }

@@ -8,5 +8,7 @@ namespace core.ProtoEnum
     {
         [ProtoBuf.ProtoEnum(Name="Success", Value=0)]
         Success = 0,
+        [ProtoBuf.ProtoEnum(Name="Failed", Value=1)]
+        Failed = 1,
     }
 }
