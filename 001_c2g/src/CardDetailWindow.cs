@@ -1,7 +1,10 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// One of the player's cards in detail, opened on its hero or skill page.
+/// One of the player's cards in detail, opened on its hero or skill page. The arrows step
+/// through the player's cards; a card that has an awakened form is awakened here, and the
+/// awakening's show (CardAwakeEffectController) ends on the success window.
 /// </summary>
 public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 {
@@ -24,6 +27,15 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 
 	private UIButton btnClose;
 
+	private UIButton btnAwaken;
+
+	/// <summary>
+	/// The card as it was when its awakening was asked for.
+	/// </summary>
+	private CardInfo beforeAwaken;
+
+	private CardAwakeEffectController awakeEffect;
+
 	protected override void OnInitUIControlLogic()
 	{
 		base.OnInitUIControlLogic();
@@ -32,7 +44,11 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 		tglHero = uiPrefab.GetChildControl<UIToggle>("Tge_Hero");
 		tglSkill = uiPrefab.GetChildControl<UIToggle>("Tge_Skill");
 		btnClose = uiPrefab.GetChildControl<UIButton>("Btn_Close");
+		btnAwaken = uiPrefab.GetChildControl<UIButton>("Btn_Awaken");
 		EventDelegate.Set(btnClose.onClick, DoClose);
+		EventDelegate.Set(btnAwaken.onClick, OnClickAwaken);
+		EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Left").onClick, () => StepCard(-1));
+		EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Right").onClick, () => StepCard(1));
 	}
 
 	public void OpenWindow(CardInfo _card, CardDetailType _type)
@@ -40,15 +56,85 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 		lastCard = currentCard;
 		currentCard = _card;
 		detailType = _type;
+		if (hasOpen)
+		{
+			Refresh();
+		}
 		BaseWindowWrapper<CardDetailWindow>.Open();
+	}
+
+	protected override void OnPreOpen()
+	{
+		base.OnPreOpen();
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 0x3b, OnCardAwaken);
 	}
 
 	protected override void OnOpen()
 	{
 		base.OnOpen();
+		Refresh();
+	}
+
+	protected override void OnPreClose()
+	{
+		base.OnPreClose();
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 0x3b, OnCardAwaken);
+	}
+
+	private void Refresh()
+	{
 		lblName.text = (currentCard == null) ? string.Empty : currentCard.cardData.GetName();
 		lblLevel.text = (currentCard == null) ? string.Empty : currentCard.level.ToString();
 		tglHero.value = detailType == CardDetailType.Hero;
 		tglSkill.value = detailType == CardDetailType.Skill;
+		btnAwaken.gameObject.SetActive(currentCard != null && !currentCard.cardData.IsAwaken && currentCard.cardData.ConnectionID != 0);
+	}
+
+	/// <summary>
+	/// The player's card before or after the one on show; the list wraps round.
+	/// </summary>
+	private void StepCard(int _step)
+	{
+		List<CardInfo> cards = Singleton<CardListMgr>.Instance.cardList;
+		if (cards.Count > 0)
+		{
+			OpenWindow(cards[(cards.IndexOf(currentCard) + _step + cards.Count) % cards.Count], detailType);
+		}
+	}
+
+	private void OnClickAwaken()
+	{
+		beforeAwaken = new CardInfo();
+		beforeAwaken.SetData(currentCard.data);
+		Singleton<CardListMgr>.Instance.Send_C033b_CardAwaken(currentCard.sId);
+	}
+
+	/// <summary>
+	/// The awakened card came before the reply; the show runs from the card as it was to the card
+	/// as it is now.
+	/// </summary>
+	private void OnCardAwaken(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_CardAwaken.data data = _msg.GetPacketData<c2g.S_CardAwaken.data>();
+		if (data.result != core.ProtoEnum.CardAwakenResult.CARD_AWAKEN_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.result.ToString());
+			return;
+		}
+		currentCard = Singleton<CardListMgr>.Instance.GetPlayerCardInfo((int)data.sId);
+		lastCard = beforeAwaken;
+		Refresh();
+		bool first = awakeEffect == null;
+		if (first)
+		{
+			// The first show starts with the behaviour's Start.
+			awakeEffect = uiWindow.gameObject.AddComponent<CardAwakeEffectController>();
+		}
+		awakeEffect.beforeAwakeCardData = lastCard.cardData;
+		awakeEffect.afterAwakeCardData = currentCard.cardData;
+		if (!first)
+		{
+			awakeEffect.stateMachine.Start();
+		}
 	}
 }

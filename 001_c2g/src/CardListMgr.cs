@@ -475,6 +475,16 @@ public class CardListMgr : Singleton<CardListMgr>
     }
 
     /// <summary>
+    /// Awakens the card into its awakened form (3, 0x3b: a guessed number).
+    /// </summary>
+    public void Send_C033b_CardAwaken(int _sid)
+    {
+        c2g.C_CardAwaken.data data = new c2g.C_CardAwaken.data();
+        data.sId = _sid;
+        Launch.session.Send(LoginMgr.MakePacket(3, 0x3b, data));
+    }
+
+    /// <summary>
     /// "cards held/card bag size".
     /// </summary>
     public string CardCountView()

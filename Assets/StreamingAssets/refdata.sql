@@ -405,6 +405,9 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefProduce" ("ID", "Desc", "BgIcon", "DungeonType") VALUES (1, 'Produce_1', '', 'Normal');
 UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BeforeAwakeModelHideMillisecond', 500), ('AfterAwakeModelShowMillisecond', 1000),
+ ('AfterAwakeModelHideMillisecond', 500);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.');
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
  "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES

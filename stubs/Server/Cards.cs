@@ -29,6 +29,7 @@ public partial class StandInServer
         public Dictionary<int, KeyValuePair<int, int>> refine = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, KeyValuePair<int, int>> redEquip = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, int> cheerCrystal = new Dictionary<int, int>();
+        public Dictionary<int, KeyValuePair<int, int>> awaken = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, List<int>> cheersBought = new Dictionary<int, List<int>>();
         public Dictionary<int, int[]> guardianGrow = new Dictionary<int, int[]>();
         public Dictionary<int, int[]> guardianTame = new Dictionary<int, int[]>();
@@ -155,6 +156,9 @@ public partial class StandInServer
                     case "redequip":
                         w.redEquip[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
                         break;
+                    case "awaken":
+                        w.awaken[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
+                        break;
                     case "cheercrystal":
                         w.cheerCrystal[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
@@ -219,6 +223,9 @@ public partial class StandInServer
                 return true;
             case (3 << 16) | 0x11:
                 CardRankUp(conn, request.GetPacketData<c2g.C_CardRankUp.data>());
+                return true;
+            case (3 << 16) | 0x3b:
+                CardAwaken(conn, request.GetPacketData<c2g.C_CardAwaken.data>());
                 return true;
             case (3 << 16) | 0x31:
             {
@@ -686,6 +693,32 @@ public partial class StandInServer
             Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
         }
         Reply(conn, 3, 0x11, r);
+    }
+
+    /// <summary>
+    /// A card that has an awakened form becomes it for the gold of its awaken row; the changed card
+    /// goes before the reply.
+    /// </summary>
+    private void CardAwaken(Connection conn, c2g.C_CardAwaken.data a)
+    {
+        core.CardInfo.data card = cardWorld.Cards(conn.uid).Find(x => x.sId == a.sId);
+        KeyValuePair<int, int> awaken = default(KeyValuePair<int, int>);
+        c2g.S_CardAwaken.data r = new c2g.S_CardAwaken.data { sId = a.sId };
+        if (card == null || !cardWorld.awaken.TryGetValue(card.refId, out awaken))
+        {
+            r.result = core.ProtoEnum.CardAwakenResult.CARD_AWAKEN_FAILED;
+        }
+        else if (!Spend(conn, RoleOf(conn), PrizeType.Gold, awaken.Value))
+        {
+            r.result = core.ProtoEnum.CardAwakenResult.CARD_AWAKEN_NOT_ENOUGH_GOLD;
+        }
+        else
+        {
+            card.refId = awaken.Key;
+            r.result = core.ProtoEnum.CardAwakenResult.CARD_AWAKEN_SUCCESS;
+            Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
+        }
+        Reply(conn, 3, 0x3b, r);
     }
 
     /// <summary>

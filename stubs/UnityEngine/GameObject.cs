@@ -75,6 +75,8 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(componentType, true);
             Attach(c);
             if (placeholder && c is MonoBehaviour) FillBlankReferences(c);
+            // A placeholder model's renderer draws with a blank material.
+            if (placeholder && c is Renderer r) r.sharedMaterial = new Material();
             if (c is MonoBehaviour mb) mb.RefreshState(activeInHierarchy);
             return c;
         }

@@ -414,4 +414,36 @@ public class CardsTests
         Assert.True(Play.Find("MainWindow").activeSelf);
         Assert.Empty(Play.TakeErrors());
     }
+
+    // The hero's arrows lead to a card that has an awakened form. Without the gold the server
+    // refuses and the player is told; with it the card awakens, and the show ends on the success
+    // window with the awakened card's figures.
+    [Fact]
+    public void ACardIsAwakenedForGold()
+    {
+        Play.LoginToCity();
+        World.Role role = Play.Server.world.roles[1001];
+        core.CardInfo.data card = Play.Server.cardWorld.Cards(1001).Find(x => x.sId == 5);
+        CardDetailWindow detail = BaseWindowWrapper<CardDetailWindow>.instance;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Hero");
+        for (int i = 0; i < 10 && detail.currentCard.sId != 5; i++)
+        {
+            Play.Click("CardDetailWindow/Btn_Right");
+        }
+        int money = role.money;
+        role.money = 0;
+        Play.Click("CardDetailWindow/Btn_Awaken");
+        Assert.True(Play.RunUntil(() => Play.Find("CenterTipsWindow") != null && Array.Exists(Play.Find("CenterTipsWindow").GetComponentsInChildren<UILabel>(), x => x.text == "Not enough gold to awaken the card."), 5), "no refusal");
+        role.money = money;
+
+        Play.Click("CardDetailWindow/Btn_Awaken");
+        Assert.True(Play.RunUntil(() => Play.Find("WakeUpSuccessWindow") != null && Play.Find("WakeUpSuccessWindow").activeSelf, 20), "no awakening shown");
+        Assert.Equal(10004, card.refId);
+        Assert.Equal(money - 100, role.money);
+        Assert.Equal(detail.currentCard.GetBasicHp().ToString("F0"), Play.Find("WakeUpSuccessWindow/Container_Num/Lbl_HpNext").GetComponent<UILabel>().text);
+        Assert.Equal("Awakened Swordsman", Play.Find("CardDetailWindow/Lbl_Name").GetComponent<UILabel>().text);
+        BaseWindowWrapper<WakeUpSuccessWindow>.instance.DoClose();
+        Play.Click("CardDetailWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }

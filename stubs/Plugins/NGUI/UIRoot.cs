@@ -7,6 +7,15 @@ using UnityEngine;
 public class UIRoot : MonoBehaviour
 {
     public int manualHeight = 720;
+
+    // As NGUI makes a UI root: with a child camera that draws it and takes the touches.
+    void Awake()
+    {
+        GameObject camera = new GameObject("Camera");
+        camera.transform.parent = transform;
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+    }
 }
 
 public class UICamera : MonoBehaviour
