@@ -333,7 +333,8 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (1, 201, '1,2', 1, 'Tower_1', '0', 1, 1), (2, 201, '1,3', 2, 'Tower_2', '0', 1, 1);
 INSERT INTO "RefLevelCondition" ("ID", "Condition", "ArgumentList", "Comment", "FailCondition", "GiveStar", "TeamLevel", "VipLevel") VALUES
- (1, 'Kill', '1', '', '0', '1', 0, 0), (2, 'LimitTime', '60', '', '0', '1', 0, 0), (3, 'Kill', '5', '', '1', '0', 0, 0);
+ (1, 'Kill', '1', '', '0', '1', 0, 0), (2, 'LimitTime', '60', '', '0', '1', 0, 0), (3, 'Kill', '5', '', '1', '0', 0, 0),
+ (4, 'Gender', 'Male,1101', '', '0', '0', 0, 0), (5, 'ProtectHpMore', '5000,10002', '', '0', '1', 0, 0);
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
@@ -386,6 +387,13 @@ INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
+INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('LadderArena', 10, 1);
+INSERT INTO "RefLadderLevelLimit" ("Type", "LevelLowerLimit", "LevelUpperLimit") VALUES ('Easy', 1, 20), ('Normal', 21, 40), ('Hard', 41, 999);
+INSERT INTO "RefLadderGrade" ("ID", "LadderLevel", "Type", "Season", "Name", "Icon", "Material", "DailyReward") VALUES
+ (1, 1, 'Easy', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1301), (2, 2, 'Easy', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1302), (3, 3, 'Easy', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1312),
+ (4, 1, 'Normal', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1302), (5, 2, 'Normal', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1312), (6, 3, 'Normal', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1311),
+ (7, 1, 'Hard', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1312), (8, 2, 'Hard', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1311), (9, 3, 'Hard', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1311);
+INSERT INTO "RefLadderSeasonPrize" ("ID", "Season", "Type", "RewardName", "MailID") VALUES (1, 1, 'Easy', 'LadderSeasonPrize_1', 1312), (2, 1, 'Normal', 'LadderSeasonPrize_1', 1311), (3, 1, 'Hard', 'LadderSeasonPrize_1', 1311);
 UPDATE "RefVIP" SET "EndlessRefreshCount" = 1 + "VIPLevel", "CanEndlessCleanSweep" = '1', "ImmediateEndlessCleanSweep" = '1';
 INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
  "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
@@ -399,7 +407,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
- (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1', 3, 'Tower_3', '0', 1, 3), (6, 201, '1', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
+ (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
@@ -410,6 +418,9 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefProduce" ("ID", "Desc", "BgIcon", "DungeonType") VALUES (1, 'Produce_1', '', 'Normal');
 UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BeforeAwakeModelHideMillisecond', 500), ('AfterAwakeModelShowMillisecond', 1000),
+ ('AfterAwakeModelHideMillisecond', 500);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.');
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
  "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
