@@ -294,6 +294,9 @@ INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Durat
 CREATE TABLE "RefGuildDungeonLevel" ("ID" INTEGER PRIMARY KEY, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
 INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180);
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('GuildInviteMail', 'A guild invitation'), ('GuildInviteMail_Content', '{0} invites you into the guild {1}.'),
+ ('Guild_Invite_Sure', 'Invite this player into your guild?'), ('GuildInviteSuccess', 'The invitation was sent.'), ('GuildInviteFail', 'The invitation could not be sent.'),
+ ('GuildAcceptJoin_Success', 'You joined the guild.'), ('InviteToGuildLog', '{0} invited {1} into the guild.');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('TD_SearchMineCost_Base', 100), ('TD_SearchMineCost_Adv', 50), ('TD_SearchMineCost_UpLim', 500);
 UPDATE "RefVIP" SET "OpenMine_LimitNum" = 2 + "VIPLevel";
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
@@ -330,7 +333,8 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (1, 201, '1,2', 1, 'Tower_1', '0', 1, 1), (2, 201, '1,3', 2, 'Tower_2', '0', 1, 1);
 INSERT INTO "RefLevelCondition" ("ID", "Condition", "ArgumentList", "Comment", "FailCondition", "GiveStar", "TeamLevel", "VipLevel") VALUES
- (1, 'Kill', '1', '', '0', '1', 0, 0), (2, 'LimitTime', '60', '', '0', '1', 0, 0), (3, 'Kill', '5', '', '1', '0', 0, 0);
+ (1, 'Kill', '1', '', '0', '1', 0, 0), (2, 'LimitTime', '60', '', '0', '1', 0, 0), (3, 'Kill', '5', '', '1', '0', 0, 0),
+ (4, 'Gender', 'Male,1101', '', '0', '0', 0, 0), (5, 'ProtectHpMore', '5000,10002', '', '0', '1', 0, 0);
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
@@ -403,7 +407,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
- (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1', 3, 'Tower_3', '0', 1, 3), (6, 201, '1', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
+ (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
@@ -414,6 +418,9 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefProduce" ("ID", "Desc", "BgIcon", "DungeonType") VALUES (1, 'Produce_1', '', 'Normal');
 UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BeforeAwakeModelHideMillisecond', 500), ('AfterAwakeModelShowMillisecond', 1000),
+ ('AfterAwakeModelHideMillisecond', 500);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.');
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
  "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
