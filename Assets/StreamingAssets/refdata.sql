@@ -294,6 +294,9 @@ INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Durat
 CREATE TABLE "RefGuildDungeonLevel" ("ID" INTEGER PRIMARY KEY, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
 INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180);
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('GuildInviteMail', 'A guild invitation'), ('GuildInviteMail_Content', '{0} invites you into the guild {1}.'),
+ ('Guild_Invite_Sure', 'Invite this player into your guild?'), ('GuildInviteSuccess', 'The invitation was sent.'), ('GuildInviteFail', 'The invitation could not be sent.'),
+ ('GuildAcceptJoin_Success', 'You joined the guild.'), ('InviteToGuildLog', '{0} invited {1} into the guild.');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('TD_SearchMineCost_Base', 100), ('TD_SearchMineCost_Adv', 50), ('TD_SearchMineCost_UpLim', 500);
 UPDATE "RefVIP" SET "OpenMine_LimitNum" = 2 + "VIPLevel";
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
@@ -415,6 +418,9 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
 INSERT INTO "RefProduce" ("ID", "Desc", "BgIcon", "DungeonType") VALUES (1, 'Produce_1', '', 'Normal');
 UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BeforeAwakeModelHideMillisecond', 500), ('AfterAwakeModelShowMillisecond', 1000),
+ ('AfterAwakeModelHideMillisecond', 500);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.');
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
  "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
