@@ -2,7 +2,7 @@
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
 // mercenaries, buildings, donation, welfare, the dungeons and their levels; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
-// and "stronghold" lines): its state, strongholds and sign-up. Changes stay in
+// "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, ranks and logs. Changes stay in
 // memory only.
 using System.Collections.Generic;
 using System.Linq;
@@ -68,6 +68,9 @@ public partial class World
         public List<int> signups = new List<int>();
     }
     public List<StrongHold> strongHolds = new List<StrongHold>();
+    // The guild war's scores (role id -> score; a guild's is its members' sum) and its logs (guild id -> lines).
+    public Dictionary<uint, int> guildWarScores = new Dictionary<uint, int>();
+    public Dictionary<int, List<core.GuildWarLogInfo.data>> guildWarLogs = new Dictionary<int, List<core.GuildWarLogInfo.data>>();
     // Mine defence: the mines a search finds (RefTDMine id and income), what a search costs (base, more for each
     // search made, at most: RefFactor's TD_SearchMineCost_*), and each role's searches and the mine it found.
     public List<int[]> tdMines = new List<int[]>();
@@ -115,6 +118,19 @@ public partial class World
                 break;
             case "stronghold":
                 strongHolds.Add(new StrongHold { id = int.Parse(f[1]), guildId = int.Parse(f[2]), signupCost = int.Parse(f[3]) });
+                break;
+            case "guildwarscore":
+                guildWarScores[uint.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "guildwarlog":
+                if (!guildWarLogs.ContainsKey(int.Parse(f[1])))
+                {
+                    guildWarLogs[int.Parse(f[1])] = new List<core.GuildWarLogInfo.data>();
+                }
+                guildWarLogs[int.Parse(f[1])].Add(new core.GuildWarLogInfo.data
+                {
+                    type = (core.ProtoEnum.GuildWarLogType)int.Parse(f[2]), time = (int)System.DateTimeOffset.UtcNow.AddHours(-int.Parse(f[3])).ToUnixTimeSeconds(), param1 = f[4], param2 = f[5], param3 = "",
+                });
                 break;
             case "tdmine":
                 tdMines.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]) });
@@ -1062,6 +1078,64 @@ public partial class StandInServer
             case 0x41:
                 Reply(conn, 10, 0x41, new c2g.S_GuildWar_WeekRank.data());
                 return true;
+            case 0x33:
+            {
+                // The guilds by their members' war scores, those of no score left out.
+                c2g.S_GuildWar_GuildRankList.data r = new c2g.S_GuildWar_GuildRankList.data();
+                foreach (World.Guild g in world.guilds)
+                {
+                    int score = 0, s;
+                    foreach (uint id in g.members.Keys)
+                    {
+                        score += world.guildWarScores.TryGetValue(id, out s) ? s : 0;
+                    }
+                    if (score > 0)
+                    {
+                        r.guilds.Add(new core.GuildRankInfo.data { sid = g.id, name = g.name, lv = g.level, icon = g.icon, score = score, serverID = 1 });
+                    }
+                }
+                r.guilds.Sort((a, b) => b.score.CompareTo(a.score));
+                for (int i = 0; i < r.guilds.Count; i++)
+                {
+                    r.guilds[i].rank = i + 1;
+                    r.selfRank = mine != null && r.guilds[i].sid == mine.id ? i + 1 : r.selfRank;
+                }
+                Reply(conn, 10, 0x33, r);
+                return true;
+            }
+            case 0x34:
+            {
+                c2g.S_GuildWar_PlayerRankList.data r = new c2g.S_GuildWar_PlayerRankList.data();
+                foreach (KeyValuePair<uint, int> e in world.guildWarScores)
+                {
+                    World.Role role = world.RoleById(e.Key);
+                    World.Guild g = world.GuildOf(e.Key);
+                    if (role != null)
+                    {
+                        r.players.Add(new core.GuildWarPlayerRank.data { cid = (int)role.id, name = role.name, lv = role.teamLevel, guildName = g == null ? "" : g.name, score = e.Value, serverID = 1 });
+                    }
+                }
+                r.players.Sort((a, b) => b.score.CompareTo(a.score));
+                for (int i = 0; i < r.players.Count; i++)
+                {
+                    r.players[i].rank = i + 1;
+                    r.selfRank = r.players[i].cid == myId ? i + 1 : r.selfRank;
+                }
+                Reply(conn, 10, 0x34, r);
+                return true;
+            }
+            case 0x35:
+            {
+                // The war's lines of the player's guild.
+                c2g.S_GuildWar_Logs.data r = new c2g.S_GuildWar_Logs.data();
+                List<core.GuildWarLogInfo.data> logs;
+                if (mine != null && world.guildWarLogs.TryGetValue(mine.id, out logs))
+                {
+                    r.logs.AddRange(logs);
+                }
+                Reply(conn, 10, 0x35, r);
+                return true;
+            }
         }
         return false;
     }

@@ -463,4 +463,32 @@ public class GuildJobTests : IDisposable
             IronWolves.members[2000002] = 1;
         }
     }
+
+    [Fact]
+    public void TheGuildWarShowsItsGuildsLogAndRanksGuildsAndPlayersByScore()
+    {
+        IronWolves.members[Me] = 3;
+        Play.Server.world.guildWarScores[Me] = 100;
+        try
+        {
+            EnterHall(false);
+            ClickBuilding("BD_02");
+            Assert.True(Play.RunUntil(() => Shown("GuildWarWindow")), "no guild war");
+            Play.Click("GuildWarWindow/Container_Button/Btn_Log");
+            GameObject logs = Play.Find("GuildWarLogWindow/UISv_GuildLog/Panel/UIGrid");
+            Assert.True(Play.RunUntil(() => System.Array.Exists(logs.GetComponentsInChildren<UILabel>(), l => l.text.EndsWith("Iron Wolves took Old Mill."))), "no log");
+            Play.Click("GuildWarLogWindow/Btn_Out");
+            Play.Click("GuildWarWindow/Container_Button/Btn_Rank");
+            GuildWarMgr war = Singleton<GuildWarMgr>.Instance;
+            // Iron Wolves: Wolfgang's 300 and the player's 100 (world.txt guildwarscore).
+            Assert.True(Play.RunUntil(() => war.myGuildSelfRank == 1 && war.mySingleSelfRank == 2), "no ranks");
+            Assert.Equal(400, war.guildRankList[0].score);
+            Assert.Equal("Iron Wolves", Play.Find("GuildWarRankWindow/UISv_RankList/Panel/UIGuildGrid").transform.GetChild(0).Find("Lbl_PlayerName").GetComponent<UILabel>().text);
+            Play.Click("GuildWarRankWindow/Btn_Out");
+        }
+        finally
+        {
+            Play.Server.world.guildWarScores.Remove(Me);
+        }
+    }
 }
