@@ -1,7 +1,7 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
-// mercenaries, buildings, donation, welfare, the dungeons and their levels; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
+// mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank ("guilddamage" lines); the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
 // "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, ranks and logs. Changes stay in
 // memory only.
 using System.Collections.Generic;
@@ -32,6 +32,8 @@ public partial class World
         // level id -> the mobs of the level as the guild's fights left them, since the dungeon opened
         public Dictionary<int, List<core.GuildLevelMob.data>> levelMobs = new Dictionary<int, List<core.GuildLevelMob.data>>();
         public List<core.GuildLogInfo.data> logs = new List<core.GuildLogInfo.data>();
+        // level id -> role id -> the damage the role's fights did the level's mobs since the dungeon opened
+        public Dictionary<int, Dictionary<uint, int>> damage = new Dictionary<int, Dictionary<uint, int>>();
     }
 
     // A guild dungeon as RefGuildDungeon ships it: what opening it costs the guild, how long it
@@ -91,6 +93,17 @@ public partial class World
             case "guildmember":
                 guilds.Find(g => g.id == int.Parse(f[1])).members[uint.Parse(f[2])] = int.Parse(f[3]);
                 break;
+            case "guilddamage":
+            {
+                // guilddamage|guild id|level id|role id|damage
+                Guild g = guilds.Find(x => x.id == int.Parse(f[1]));
+                if (!g.damage.ContainsKey(int.Parse(f[2])))
+                {
+                    g.damage[int.Parse(f[2])] = new Dictionary<uint, int>();
+                }
+                g.damage[int.Parse(f[2])][uint.Parse(f[3])] = int.Parse(f[4]);
+                break;
+            }
             case "guildlevel":
                 guildLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
                 break;
@@ -328,6 +341,7 @@ public partial class StandInServer
                 List<int[]> mobs;
                 world.guildLevelMobs.TryGetValue(levelId, out mobs);
                 mine.levelMobs[levelId] = (mobs ?? new List<int[]>()).ConvertAll(m => new core.GuildLevelMob.data { refreshId = m[0], curHp = m[1], maxHp = m[1] });
+                mine.damage.Remove(levelId);
             }
             Reply(conn, 16, 0xa1, new c2g.S_UpdateGuildDungeon.data { guildDungeon = d });
             GuildInfo(conn, mine);
@@ -809,6 +823,31 @@ public partial class StandInServer
                 Reply(conn, 16, 0xa0, r);
                 return true;
             }
+            case 0xa8:
+            {
+                // The members by the damage their fights did the level since the dungeon opened.
+                int levelId = request.GetPacketData<c2g.C_QueryDungeonLevelRank.data>().levelId;
+                c2g.S_QueryDungeonLevelRank.data r = new c2g.S_QueryDungeonLevelRank.data();
+                Dictionary<uint, int> damage;
+                if (mine != null && mine.damage.TryGetValue(levelId, out damage))
+                {
+                    foreach (KeyValuePair<uint, int> e in damage)
+                    {
+                        World.Role role = world.RoleById(e.Key);
+                        if (role != null)
+                        {
+                            r.ranks.Add(new core.GuildWarPlayerRank.data { cid = (int)role.id, name = role.name, lv = role.teamLevel, score = e.Value, serverID = 1 });
+                        }
+                    }
+                }
+                r.ranks.Sort((a, b) => b.score.CompareTo(a.score));
+                for (int i = 0; i < r.ranks.Count; i++)
+                {
+                    r.ranks[i].rank = i + 1;
+                }
+                Reply(conn, 16, 0xa8, r);
+                return true;
+            }
             case 0xa6:
                 GuildLevel(conn, mine, request.GetPacketData<c2g.C_QueryGuildLevelInfo.data>().levelId);
                 return true;
@@ -855,7 +894,14 @@ public partial class StandInServer
                         core.GuildLevelMob.data mob = mobs.Find(m => m.refreshId == left.refreshId);
                         if (mob != null)
                         {
-                            mob.curHp = System.Math.Max(0, System.Math.Min(mob.curHp, left.curHp));
+                            int hp = System.Math.Max(0, System.Math.Min(mob.curHp, left.curHp)), done;
+                            if (!mine.damage.ContainsKey(levelId))
+                            {
+                                mine.damage[levelId] = new Dictionary<uint, int>();
+                            }
+                            mine.damage[levelId].TryGetValue(myId, out done);
+                            mine.damage[levelId][myId] = done + mob.curHp - hp;
+                            mob.curHp = hp;
                         }
                     }
                     GuildLevel(conn, mine, levelId);

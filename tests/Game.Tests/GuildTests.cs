@@ -491,4 +491,22 @@ public class GuildJobTests : IDisposable
             Play.Server.world.guildWarScores.Remove(Me);
         }
     }
+
+    [Fact]
+    public void TheGuildDungeonsDamageRankListsTheMembersByTheDamageTheyDidItsBoss()
+    {
+        IronWolves.members[Me] = 3;
+        EnterHall(false);
+        ClickBuilding("BD_00");
+        Assert.True(Play.RunUntil(() => Shown("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go")), "no dungeons");
+        Play.Click("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go");
+        Assert.True(Play.RunUntil(() => Shown("GuildLevelWindow/LevelPoint/Level1")), "no levels");
+        Play.Click("GuildLevelWindow/Btn_DpsRank");
+        // Wolfgang's 900 on the boss level (world.txt guilddamage).
+        Assert.True(Play.RunUntil(() => Shown("GuildLevelRankWindow") && Singleton<GuildDungeonMgr>.Instance.damageRank.Count == 1), "no rank");
+        Transform row = Play.Find("GuildLevelRankWindow/UISv_RankList/Panel/UIGrid").transform.GetChild(0);
+        Assert.Equal("Wolfgang", row.Find("Lbl_PlayerName").GetComponent<UILabel>().text);
+        Assert.Equal("900", row.Find("Slider_Dps/Lbl_Dps").GetComponent<UILabel>().text);
+        Play.Click("GuildLevelRankWindow/Btn_Return");
+    }
 }
