@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// One of the player's cards in detail, opened on its hero or skill page. The arrows step
 /// through the player's cards; a card that has an awakened form is awakened here, and the
-/// awakening's show (CardAwakeEffectController) ends on the success window.
+/// awakening's show (CardAwakeEffectController) ends on the success window. A skill of the skill
+/// page shows in detail when clicked.
 /// </summary>
 public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 {
@@ -36,6 +37,11 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 
 	private CardAwakeEffectController awakeEffect;
 
+	/// <summary>
+	/// The skill page: the active skill first, then the passive ones.
+	/// </summary>
+	private SkillGroup[] skillGroups = new SkillGroup[5];
+
 	protected override void OnInitUIControlLogic()
 	{
 		base.OnInitUIControlLogic();
@@ -49,6 +55,13 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 		EventDelegate.Set(btnAwaken.onClick, OnClickAwaken);
 		EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Left").onClick, () => StepCard(-1));
 		EventDelegate.Set(uiPrefab.GetChildControl<UIButton>("Btn_Right").onClick, () => StepCard(1));
+		for (int i = 0; i < skillGroups.Length; i++)
+		{
+			GameObject slot = uiPrefab.GetChildControl<Transform>(i == 0 ? "Skill/Spt_ActiveSkill" : "Skill/Spt_PassiveSkill_" + i).gameObject;
+			skillGroups[i] = new SkillGroup(slot);
+			int index = i;
+			EventDelegate.Set(slot.GetComponent<UIEventTrigger>().onClick, () => OnClickSkill(index));
+		}
 	}
 
 	public void OpenWindow(CardInfo _card, CardDetailType _type)
@@ -88,6 +101,44 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 		tglHero.value = detailType == CardDetailType.Hero;
 		tglSkill.value = detailType == CardDetailType.Skill;
 		btnAwaken.gameObject.SetActive(currentCard != null && !currentCard.cardData.IsAwaken && currentCard.cardData.ConnectionID != 0);
+		for (int i = 0; i < skillGroups.Length; i++)
+		{
+			skillGroups[i].SetGroupValue(GetSkill(i));
+		}
+	}
+
+	/// <summary>
+	/// The card's active skill (0) or one of its passive skills (1 to 4); null when it has none there.
+	/// </summary>
+	private RefSkillInfo GetSkill(int _index)
+	{
+		if (currentCard == null)
+		{
+			return null;
+		}
+		if (_index == 0)
+		{
+			return currentCard.cardData.ActiveSkillID == 0 ? null : RefSkillInfo.GetRefSkillInfo(currentCard.cardData.ActiveSkillID);
+		}
+		List<int> passives = currentCard.cardData.PassiveSkillID;
+		return _index > passives.Count || passives[_index - 1] == 0 ? null : RefSkillInfo.GetRefSkillInfo(passives[_index - 1]);
+	}
+
+	/// <summary>
+	/// A skill in detail: the active one with its break stages, a passive one at its level.
+	/// </summary>
+	private void OnClickSkill(int _index)
+	{
+		RefSkillInfo skill = GetSkill(_index);
+		if (_index == 0)
+		{
+			BaseWindowWrapper<CardSkillWindow>.instance.OpenBreakSkillDetail(skill, currentCard.activeSkillLv);
+		}
+		else
+		{
+			int[] levels = { currentCard.data.passiveSkillLv_1, currentCard.data.passiveSkillLv_2, currentCard.data.passiveSkillLv_3, currentCard.data.passiveSkillLv_4 };
+			BaseWindowWrapper<CardSkillWindow>.instance.OpenNormalSkillDetail(skill, levels[_index - 1], _index - 1);
+		}
 	}
 
 	/// <summary>

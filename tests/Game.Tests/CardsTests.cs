@@ -173,14 +173,21 @@ public class CardsTests
         Assert.Empty(Play.TakeErrors());
     }
 
-    // The hero button shows the first card of the team in detail.
+    // The hero button shows the first card of the team in detail; its active skill shows with the
+    // stages its break-throughs add, a passive one at its level.
     [Fact]
-    public void TheHeroButtonShowsTheTeamsFirstCard()
+    public void TheHeroButtonShowsTheTeamsFirstCardAndItsSkills()
     {
         Play.LoginToCity();
         Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Hero");
         Assert.Equal("Swordsman", Play.Find("CardDetailWindow/Lbl_Name").GetComponent<UILabel>().text);
         Assert.Equal("5", Play.Find("CardDetailWindow/Lbl_Lv").GetComponent<UILabel>().text);
+        Play.Click("CardDetailWindow/Skill/Spt_ActiveSkill");
+        Assert.Equal("Slash", Play.Find("CardSkillWindow/Lbl_Name").GetComponent<UILabel>().text);
+        Assert.Equal("1/3", Play.Find("CardSkillWindow/Lbl_Lv").GetComponent<UILabel>().text);
+        Play.Click("CardDetailWindow/Skill/Spt_PassiveSkill_1");
+        Assert.Equal("Passive skill 1", Play.Find("CardSkillWindow/Lbl_1").GetComponent<UILabel>().text);
+        BaseWindowWrapper<CardSkillWindow>.instance.DoClose();
         Play.Click("CardDetailWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }

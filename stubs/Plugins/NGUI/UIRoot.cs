@@ -8,11 +8,11 @@ public class UIRoot : MonoBehaviour
 {
     public int manualHeight = 720;
 
-    // As NGUI makes a UI root: with a child camera that draws it and takes the touches.
+    // As NGUI makes a UI root: with a camera that draws it and takes the touches (here beside the
+    // root, whose children stay its windows).
     void Awake()
     {
-        GameObject camera = new GameObject("Camera");
-        camera.transform.parent = transform;
+        GameObject camera = new GameObject("UI Camera");
         camera.AddComponent<Camera>();
         camera.AddComponent<UICamera>();
     }
