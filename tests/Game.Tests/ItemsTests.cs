@@ -306,7 +306,7 @@ public class ItemsTests
     }
 
     [Fact]
-    public void ARebirthOfACardInTheRecyclingTakesItBackToItsFirstLevelForCrystal()
+    public void TheRecastRulesShowAndARebirthOfACardTakesItBackToItsFirstLevelForCrystal()
     {
         Play.LoginToCity();
         core.CardInfo.data onServer = new core.CardInfo.data { sId = 960, refId = 10003, level = 3, starLevel = 1, quality = 1 };
@@ -315,6 +315,9 @@ public class ItemsTests
         int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
         Play.Click("RecyleWindow/Tge_Recast");
+        Play.Click("RecyleWindow/Container_Recast/Btn_Rule");
+        Assert.True(Open("RecyleRuleWindow/Lbl_ReliveRule") && !Open("RecyleRuleWindow/Lbl_MergeRule"));
+        Play.Click("RecyleRuleWindow/Btn_Out");
         Transform rows = Play.Find("RecyleWindow/Container_Recast/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
         rows.GetChild(Singleton<CardListMgr>.Instance.cardList.IndexOf(card)).gameObject.SendMessage("OnClick");
         Play.Click("RecyleWindow/Container_Recast/Btn_Relive");
