@@ -229,6 +229,39 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		playerSprintLvCurRank = packetData.myRank;
 	}
 
+	/// <summary>
+	/// The recharge card: its dates and the crystal recharged during it (12/0x40, 12/0x43), and
+	/// its reward, one card of those offered once the recharge reaches its stage (12/0x40, 12/0x42).
+	/// </summary>
+	public core.ARActivityInfo.data arGetCardInfo = new core.ARActivityInfo.data();
+
+	public StageRewardInfo arGetCardRwdInfo = new StageRewardInfo();
+
+	public void Send_C0c41_FetchAccumRechargeCardAward(int _award, int _item)
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x41, new c2g.C_FetchAccumRechargeCardAward.data { award = _award, item = _item }));
+	}
+
+	private void OnAccumRechargeCardPanel(NetworkPacket _msg)
+	{
+		c2g.S_AccumRechargeCardPanel.data packetData = _msg.GetPacketData<c2g.S_AccumRechargeCardPanel.data>();
+		arGetCardInfo = packetData.info ?? arGetCardInfo;
+		if (packetData.award != null)
+		{
+			arGetCardRwdInfo.SetData(packetData.award);
+		}
+	}
+
+	private void OnUpdateAccumRechargeCardAward(NetworkPacket _msg)
+	{
+		arGetCardRwdInfo.SetData(_msg.GetPacketData<c2g.S_UpdateAccumRechargeCardAward.data>().award);
+	}
+
+	private void OnUpdateAccumRechargeCardNum(NetworkPacket _msg)
+	{
+		arGetCardInfo.recharge = _msg.GetPacketData<c2g.S_UpdateAccumRechargeCardNum.data>().recharge;
+	}
+
 	public int DobleDifficultExp;
 
 	/// <summary>
@@ -536,6 +569,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf6, OnScoreTDMineRank, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 3, OnCrossPromotionSendPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 5, OnCrossPromotionReceivePanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x43, OnUpdateAccumRechargeCardNum, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x42, OnUpdateAccumRechargeCardAward, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x40, OnAccumRechargeCardPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x15, OnQuickenLevelUpRankList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel, true);
@@ -560,6 +596,9 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf6, OnScoreTDMineRank);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 3, OnCrossPromotionSendPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 5, OnCrossPromotionReceivePanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x43, OnUpdateAccumRechargeCardNum);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x42, OnUpdateAccumRechargeCardAward);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x40, OnAccumRechargeCardPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x15, OnQuickenLevelUpRankList);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel);

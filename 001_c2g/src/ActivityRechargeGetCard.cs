@@ -78,10 +78,10 @@ public class ActivityRechargeGetCard : ActivitySubWindow
     {
         base.OnPreOpen();
         // 注册消息
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.ar, (int)SubARType.S0c40_AccumRechargeCardPanel, S0c40_AccumRechargeCardPanel);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.ar, (int)SubARType.S0c41_FetchAccumRechargeCardAward, S0c41_FetchAccumRechargeCardAward);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.ar, (int)SubARType.S0c42_UpdateAccumRechargeCardAward, S0c42_UpdateAccumRechargeCardAward);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)Protol.ar, (int)SubARType.S0c43_UpdateAccumRechargeCardNum, S0c43_UpdateAccumRechargeCardNum);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x40, S0c40_AccumRechargeCardPanel);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x41, S0c41_FetchAccumRechargeCardAward);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x42, S0c42_UpdateAccumRechargeCardAward);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x43, S0c43_UpdateAccumRechargeCardNum);
     }
 
     protected override void OnPreClose()
@@ -89,10 +89,10 @@ public class ActivityRechargeGetCard : ActivitySubWindow
         base.OnPreClose();
 
         //销毁消息
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.ar, (int)SubARType.S0c40_AccumRechargeCardPanel, S0c40_AccumRechargeCardPanel);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.ar, (int)SubARType.S0c41_FetchAccumRechargeCardAward, S0c41_FetchAccumRechargeCardAward);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.ar, (int)SubARType.S0c42_UpdateAccumRechargeCardAward, S0c42_UpdateAccumRechargeCardAward);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)Protol.ar, (int)SubARType.S0c43_UpdateAccumRechargeCardNum, S0c43_UpdateAccumRechargeCardNum);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x40, S0c40_AccumRechargeCardPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x41, S0c41_FetchAccumRechargeCardAward);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x42, S0c42_UpdateAccumRechargeCardAward);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x43, S0c43_UpdateAccumRechargeCardNum);
     }
 
     protected override void Refresh()

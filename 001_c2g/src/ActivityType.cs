@@ -28,5 +28,6 @@ public enum ActivityType
 	ThreeKingdom,
 	CrossPromotionReceiveActivity,
 	ActivityTD,
-	SprintLevel
+	SprintLevel,
+	AccumRechargeGetCard
 }

@@ -24,6 +24,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.CrossPromotionReceiveActivity, typeof(ActivityMutualSet) },
         { ActivityType.ActivityTD, typeof(ActivityTD) },
         { ActivityType.SprintLevel, typeof(ActivityQuickLevel) },
+        { ActivityType.AccumRechargeGetCard, typeof(ActivityRechargeGetCard) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

@@ -89,6 +89,11 @@ public partial class World
     public int[] sprint;
     public HashSet<int> sprintTaken = new HashSet<int>();
 
+    // The recharge card (2013): the days it runs, its award id, the crystal recharged that it
+    // takes and the cards it offers (uniform item ids); the players (uid) who took their card.
+    public int[] arCard;
+    public HashSet<int> arCardTaken = new HashSet<int>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -133,6 +138,9 @@ public partial class World
                 break;
             case "sprint":
                 sprint = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "arcard":
+                arCard = f.Skip(1).Select(int.Parse).ToArray();
                 break;
             case "tdrank":
                 tdRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
@@ -183,6 +191,7 @@ public partial class StandInServer
     private const int Cooperation = 2007;
     private const int ScoreTD = 2011;
     private const int SprintLevel = 2012;
+    private const int RechargeCard = 2013;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -465,6 +474,11 @@ public partial class StandInServer
             core.QLUActivityInfo.data info = new core.QLUActivityInfo.data { aid = SprintLevel, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.sprint[0]).ToUnixTimeSeconds(), rankShow = world.sprint[1], rankLimit = world.sprint[2], tlvLimit = world.sprint[3] };
             Reply(conn, 12, 0x12, new c2g.S_QuickenLevelUpGiftPanel.data { info = info, award = SprintAward(conn) });
         }
+        if (world.activities.Contains(RechargeCard) && world.arCard != null)
+        {
+            core.ARActivityInfo.data info = new core.ARActivityInfo.data { aid = RechargeCard, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.arCard[0]).ToUnixTimeSeconds(), recharge = Recharged(conn) };
+            Reply(conn, 12, 0x40, new c2g.S_AccumRechargeCardPanel.data { info = info, award = RechargeCardAward(conn) });
+        }
         if (world.activities.Contains(Cooperation))
         {
             c2g.S_CooperationActivity.data r = new c2g.S_CooperationActivity.data();
@@ -489,6 +503,23 @@ public partial class StandInServer
         int status = world.sprintTaken.Contains(conn.uid) ? 3 : rank <= world.sprint[2] && role.teamLevel >= world.sprint[3] ? 2 : 1;
         core.QLUActivityAward.data award = new core.QLUActivityAward.data { awardID = world.sprint[4], status = status };
         award.itemList.AddRange(Uniforms(world.sprint.Skip(5).ToArray()));
+        return award;
+    }
+
+    // The crystal the player recharged (paid orders) since the server started.
+    private int Recharged(Connection conn)
+    {
+        int total;
+        Items.recharged.TryGetValue(conn.uid, out total);
+        return total;
+    }
+
+    // The recharge card's reward: its cards, taken once the recharge reaches its stage.
+    private core.ARActivityAward.data RechargeCardAward(Connection conn)
+    {
+        FetchStatus status = world.arCardTaken.Contains(conn.uid) ? FetchStatus.Fetched : Recharged(conn) >= world.arCard[2] ? FetchStatus.Can : FetchStatus.Cannot;
+        core.ARActivityAward.data award = new core.ARActivityAward.data { awardID = world.arCard[1], status = (int)status, recharge = world.arCard[2] };
+        award.itemList.AddRange(world.arCard.Skip(3).Select(id => Uniform(id, 1)));
         return award;
     }
 
@@ -772,6 +803,24 @@ public partial class StandInServer
                 }
                 Reply(conn, 12, 0x13, new c2g.S_FetchQuickenLevelUpGift.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, award = award.awardID });
                 Reply(conn, 12, 0x14, new c2g.S_UpdateQuickenLevelUpGift.data { award = SprintAward(conn) });
+                return true;
+            }
+            case (12 << 16) | 0x41:
+            {
+                // One of the recharge card's cards, once, when its recharge is reached.
+                c2g.C_FetchAccumRechargeCardAward.data a = request.GetPacketData<c2g.C_FetchAccumRechargeCardAward.data>();
+                ItemWorld.Prize prize;
+                bool ok = world.arCard != null && a.award == world.arCard[1] && world.arCard.Skip(3).Contains(a.item) && RechargeCardAward(conn).status == (int)FetchStatus.Can
+                    && world.uniforms.TryGetValue(a.item, out prize) && prize.type == PrizeType.Card;
+                if (ok)
+                {
+                    world.arCardTaken.Add(conn.uid);
+                    core.CardInfo.data card = new core.CardInfo.data { sId = cardWorld.nextSid++, refId = world.uniforms[a.item].id, level = 1, starLevel = 1, quality = 1 };
+                    cardWorld.Cards(conn.uid).Add(card);
+                    Reply(conn, 3, 4, new c2g.S_AddCard.data { card = card });
+                }
+                Reply(conn, 12, 0x41, new c2g.S_FetchAccumRechargeCardAward.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, award = a.award, item = a.item });
+                Reply(conn, 12, 0x42, new c2g.S_UpdateAccumRechargeCardAward.data { award = RechargeCardAward(conn) });
                 return true;
             }
             case (12 << 16) | 0xf6:

@@ -235,4 +235,35 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void RechargeCardIsChosenOnceItsRechargeIsReached()
+    {
+        // world.txt: 300 crystal recharged takes one of three cards; the page is sent on entering.
+        Play.LoginToCity();
+        int recharged;
+        Play.Server.itemWorld.recharged.TryGetValue(1001, out recharged);
+        Play.Server.itemWorld.recharged[1001] = 300;
+        Play.BackToLogin();
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityRechargeGetCard");
+        ActivityMgr mgr = PluginSingleton<ActivityMgr>.Instance;
+        Assert.Equal(FetchStatus.Can, mgr.arGetCardRwdInfo.status);
+        string page = "ActivityWindow/ActivityRechargeGetCard/";
+        // No card chosen: the page says so and sends nothing.
+        Play.Click(page + "Btn_GetReward");
+        Assert.False(BaseWindowWrapper<SelectedItemTipWindow>.instance.hasOpen);
+        int cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        Play.Click(page + "Reward/Container_Select/Tge_Reward2");
+        Play.Click(page + "Btn_GetReward");
+        Play.Click("SelectedItemTipWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => mgr.arGetCardRwdInfo.status == FetchStatus.Fetched && Singleton<CardListMgr>.Instance.cardList.Count == cards + 1, 5f));
+        Assert.Equal(10002, Singleton<CardListMgr>.Instance.cardList[cards].cardData.ID);
+        Assert.True(Play.Find(page + "Btn_GetDone").activeSelf);
+        Singleton<CardListMgr>.Instance.cardList.RemoveAt(cards);
+        Play.Server.cardWorld.Cards(1001).RemoveAt(Play.Server.cardWorld.Cards(1001).Count - 1);
+        Play.Server.itemWorld.recharged[1001] = recharged;
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
