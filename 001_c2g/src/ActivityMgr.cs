@@ -262,6 +262,79 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		arGetCardInfo.recharge = _msg.GetPacketData<c2g.S_UpdateAccumRechargeCardNum.data>().recharge;
 	}
 
+	/// <summary>
+	/// The group buy: its packages, their sales and bonuses (12/0xa0, sold counts 12/0xa3), the
+	/// bonus being taken (12/0xa2); a package bought (12/0xa1) shows what it held.
+	/// </summary>
+	public LimitGroupInfo limitGroupBuyInfo = new LimitGroupInfo();
+
+	public BonusItem limitGroupBuyBonus;
+
+	public void Send_C0ca2_GroupBuyingReceiveBonus(int _gid, int _count)
+	{
+		Launch.session.Send(make_C0ca2_GroupBuyingReceiveBonus.Make(_gid, _count));
+	}
+
+	public void Send_C0ca3_GroupBuyingCurrentSold()
+	{
+		Launch.session.Send(make_C0ca3_GroupBuyingCurrentSold.Make());
+	}
+
+	/// <summary>
+	/// Flashes the group buy's icon while one of its bonuses may be taken.
+	/// </summary>
+	public void SetLimitGroupBuyActivityRecord(bool _canGet)
+	{
+		foreach (int id in new List<int>(iconShowList.Keys))
+		{
+			RefActivity refActivity = RefActivity.GetRef(id);
+			if (refActivity != null && refActivity.Type == ActivityType.GroupBuy && iconShowList[id] != core.ProtoEnum.IconShowType.HIDE)
+			{
+				iconShowList[id] = _canGet ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT;
+			}
+		}
+		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
+	}
+
+	private void OnGroupBuyingPanel(NetworkPacket _msg)
+	{
+		c2g.S_GroupBuyingPanel.data packetData = _msg.GetPacketData<c2g.S_GroupBuyingPanel.data>();
+		limitGroupBuyInfo.SetData(packetData.endTime, packetData.list);
+	}
+
+	private void OnGroupBuyingPurchase(NetworkPacket _msg)
+	{
+		int count = _msg.GetPacketData<c2g.S_GroupBuyingPurchase.data>().count;
+		if (count > 0)
+		{
+			List<RewardStruct> rewards = limitGroupBuyRewardList.ConvertAll(x => new RewardStruct(x.ItemType, x.ItemID, x.count * count));
+			BaseWindowWrapper<GetRewardWindow>.Open();
+			BaseWindowWrapper<GetRewardWindow>.instance.SetData(rewards.ToArray());
+		}
+	}
+
+	private void OnGroupBuyingReceiveBonus(NetworkPacket _msg)
+	{
+		if (_msg.GetPacketData<c2g.S_GroupBuyingReceiveBonus.data>().ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && limitGroupBuyBonus != null)
+		{
+			limitGroupBuyBonus.hasGot = 1;
+			BaseWindowWrapper<GetRewardWindow>.Open();
+			BaseWindowWrapper<GetRewardWindow>.instance.SetData(limitGroupBuyBonus.bonuslist.ToArray());
+		}
+	}
+
+	private void OnGroupBuyingCurrentSold(NetworkPacket _msg)
+	{
+		foreach (core.GroupBuyingActivity.data item in _msg.GetPacketData<c2g.S_GroupBuyingCurrentSold.data>().list)
+		{
+			GiftPackageItem gift = limitGroupBuyInfo.giftPackageItemList.Find(x => x.gid == item.gid);
+			if (gift != null)
+			{
+				gift.sold = item.sold;
+			}
+		}
+	}
+
 	public int DobleDifficultExp;
 
 	/// <summary>
@@ -569,6 +642,10 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf6, OnScoreTDMineRank, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 3, OnCrossPromotionSendPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 5, OnCrossPromotionReceivePanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa3, OnGroupBuyingCurrentSold, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa2, OnGroupBuyingReceiveBonus, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa1, OnGroupBuyingPurchase, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa0, OnGroupBuyingPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x43, OnUpdateAccumRechargeCardNum, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x42, OnUpdateAccumRechargeCardAward, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x40, OnAccumRechargeCardPanel, true);
@@ -596,6 +673,10 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf6, OnScoreTDMineRank);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 3, OnCrossPromotionSendPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 5, OnCrossPromotionReceivePanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa3, OnGroupBuyingCurrentSold);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa2, OnGroupBuyingReceiveBonus);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa1, OnGroupBuyingPurchase);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa0, OnGroupBuyingPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x43, OnUpdateAccumRechargeCardNum);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x42, OnUpdateAccumRechargeCardAward);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x40, OnAccumRechargeCardPanel);

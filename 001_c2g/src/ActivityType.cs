@@ -29,5 +29,6 @@ public enum ActivityType
 	CrossPromotionReceiveActivity,
 	ActivityTD,
 	SprintLevel,
-	AccumRechargeGetCard
+	AccumRechargeGetCard,
+	GroupBuy
 }

@@ -25,6 +25,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.ActivityTD, typeof(ActivityTD) },
         { ActivityType.SprintLevel, typeof(ActivityQuickLevel) },
         { ActivityType.AccumRechargeGetCard, typeof(ActivityRechargeGetCard) },
+        { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

@@ -270,7 +270,10 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('$Win_Act_LimitGroupBuyCondition', 'When {0} are sold'), ('LimitGroupBuyInfo', 'Group buy'),
+ ('LimitGroupBuy_NowBuy', 'Sold: {0}'), ('LimitGroupBuy_CanBuy', 'Bought {1} of {0}'), ('ActName_eAT_GroupBuyingActivity', 'Group buy'),
+ ('Item_108_BoxName', 'Gold box'), ('Item_107_BoxName', 'Silver box'), ('Item_104_BoxName', 'Bronze box');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (1501, 'Card', 10002, 'Hero_10002', 'Card_10002', 0), (1502, 'Card', 10003, 'Hero_10003', 'Card_10003', 0);
 INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES (3, 'Hero_10003', 'Hero_10003', '0', 1.0, 1.0, '', '', '', '', '', '', '');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SelectCardFirst', 'Choose a card first.'), ('SelectCard_Tip', 'Take {0}?'), ('$Win_ActDivine_Tip', 'Recharge more to take a card.');

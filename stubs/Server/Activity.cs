@@ -94,6 +94,17 @@ public partial class World
     public int[] arCard;
     public HashSet<int> arCardTaken = new HashSet<int>();
 
+    // The group buy (2014): the days it runs; its packages (gid, crystal price, packages a player
+    // may buy, what one holds: uniform item id and count, in pairs) and their bonuses (gid, the
+    // packages sold it takes, what it gives); packages sold by gid (all players), bought and
+    // bonuses taken by player.
+    public int groupBuyDays;
+    public List<Tuple<int, int, int, int[]>> groupGifts = new List<Tuple<int, int, int, int[]>>();
+    public List<Tuple<int, int, int[]>> groupBonuses = new List<Tuple<int, int, int[]>>();
+    public Dictionary<int, int> groupSold = new Dictionary<int, int>();
+    public Dictionary<Tuple<int, int>, int> groupBought = new Dictionary<Tuple<int, int>, int>();
+    public HashSet<Tuple<int, int, int>> groupBonusTaken = new HashSet<Tuple<int, int, int>>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -141,6 +152,16 @@ public partial class World
                 break;
             case "arcard":
                 arCard = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "groupbuy":
+                groupBuyDays = int.Parse(f[1]);
+                break;
+            case "groupgift":
+                groupGifts.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]), f[4].Split(',').Select(int.Parse).ToArray()));
+                groupSold[int.Parse(f[1])] = int.Parse(f[5]);
+                break;
+            case "groupbonus":
+                groupBonuses.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray()));
                 break;
             case "tdrank":
                 tdRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
@@ -192,6 +213,7 @@ public partial class StandInServer
     private const int ScoreTD = 2011;
     private const int SprintLevel = 2012;
     private const int RechargeCard = 2013;
+    private const int GroupBuy = 2014;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -479,6 +501,12 @@ public partial class StandInServer
             core.ARActivityInfo.data info = new core.ARActivityInfo.data { aid = RechargeCard, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.arCard[0]).ToUnixTimeSeconds(), recharge = Recharged(conn) };
             Reply(conn, 12, 0x40, new c2g.S_AccumRechargeCardPanel.data { info = info, award = RechargeCardAward(conn) });
         }
+        if (world.activities.Contains(GroupBuy))
+        {
+            c2g.S_GroupBuyingPanel.data r = new c2g.S_GroupBuyingPanel.data { endTime = started.AddDays(world.groupBuyDays).ToUnixTimeSeconds() };
+            r.list.AddRange(world.groupGifts.Select(g => GroupGift(conn, g)));
+            Reply(conn, 12, 0xa0, r);
+        }
         if (world.activities.Contains(Cooperation))
         {
             c2g.S_CooperationActivity.data r = new c2g.S_CooperationActivity.data();
@@ -521,6 +549,28 @@ public partial class StandInServer
         core.ARActivityAward.data award = new core.ARActivityAward.data { awardID = world.arCard[1], status = (int)status, recharge = world.arCard[2] };
         award.itemList.AddRange(world.arCard.Skip(3).Select(id => Uniform(id, 1)));
         return award;
+    }
+
+    private int GroupBought(Connection conn, int _gid)
+    {
+        int bought;
+        world.groupBought.TryGetValue(Tuple.Create(conn.uid, _gid), out bought);
+        return bought;
+    }
+
+    // A group-buy package as the player sees it: sold by all, bought by the player, its bonuses
+    // (hasGot 1 when taken).
+    private core.GroupBuyingActivity.data GroupGift(Connection conn, Tuple<int, int, int, int[]> _gift)
+    {
+        core.GroupBuyingActivity.data info = new core.GroupBuyingActivity.data { gid = _gift.Item1, name = "", price = _gift.Item2, sold = world.groupSold[_gift.Item1], max = _gift.Item3, purchase = GroupBought(conn, _gift.Item1), icon = "" };
+        info.goods.AddRange(Uniforms(_gift.Item4));
+        foreach (Tuple<int, int, int[]> b in world.groupBonuses.Where(b => b.Item1 == _gift.Item1))
+        {
+            core.GroupBuyingBonus.data bonus = new core.GroupBuyingBonus.data { count = b.Item2, hasGot = world.groupBonusTaken.Contains(Tuple.Create(conn.uid, b.Item1, b.Item2)) ? 1 : 0 };
+            bonus.bonusGoods.AddRange(Uniforms(b.Item3));
+            info.bonus.Add(bonus);
+        }
+        return info;
     }
 
     private void SendActivityIcon(Connection conn, int _id)
@@ -821,6 +871,44 @@ public partial class StandInServer
                 }
                 Reply(conn, 12, 0x41, new c2g.S_FetchAccumRechargeCardAward.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, award = a.award, item = a.item });
                 Reply(conn, 12, 0x42, new c2g.S_UpdateAccumRechargeCardAward.data { award = RechargeCardAward(conn) });
+                return true;
+            }
+            case (12 << 16) | 0xa1:
+            {
+                // Packages bought for their crystal while the player may buy that many.
+                c2g.C_GroupBuyingPurchase.data a = request.GetPacketData<c2g.C_GroupBuyingPurchase.data>();
+                Tuple<int, int, int, int[]> gift = world.groupGifts.Find(g => g.Item1 == a.gid);
+                bool ok = gift != null && a.count > 0 && GroupBought(conn, a.gid) + a.count <= gift.Item3 && Spend(conn, role, PrizeType.Crystal, gift.Item2 * a.count);
+                if (ok)
+                {
+                    world.groupBought[Tuple.Create(conn.uid, a.gid)] = GroupBought(conn, a.gid) + a.count;
+                    world.groupSold[a.gid] += a.count;
+                    for (int i = 0; i < a.count; i++)
+                    {
+                        GiveUniforms(conn, gift.Item4);
+                    }
+                }
+                Reply(conn, 12, 0xa1, new c2g.S_GroupBuyingPurchase.data { count = ok ? a.count : 0 });
+                return true;
+            }
+            case (12 << 16) | 0xa2:
+            {
+                // A bonus of a package, once, when that many are sold and the player bought one.
+                c2g.C_GroupBuyingReceiveBonus.data a = request.GetPacketData<c2g.C_GroupBuyingReceiveBonus.data>();
+                Tuple<int, int, int[]> bonus = world.groupBonuses.Find(b => b.Item1 == a.gid && b.Item2 == a.count);
+                bool ok = bonus != null && world.groupSold[a.gid] >= a.count && GroupBought(conn, a.gid) > 0 && world.groupBonusTaken.Add(Tuple.Create(conn.uid, a.gid, a.count));
+                if (ok)
+                {
+                    GiveUniforms(conn, bonus.Item3);
+                }
+                Reply(conn, 12, 0xa2, new c2g.S_GroupBuyingReceiveBonus.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, gid = a.gid, count = a.count });
+                return true;
+            }
+            case (12 << 16) | 0xa3:
+            {
+                c2g.S_GroupBuyingCurrentSold.data r = new c2g.S_GroupBuyingCurrentSold.data();
+                r.list.AddRange(world.groupGifts.Select(g => new core.GroupBuyingActivity.data { gid = g.Item1, sold = world.groupSold[g.Item1] }));
+                Reply(conn, 12, 0xa3, r);
                 return true;
             }
             case (12 << 16) | 0xf6:

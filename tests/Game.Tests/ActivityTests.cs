@@ -266,4 +266,53 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void GroupBuyPackageIsBoughtForCrystalThenItsReachedBonusTaken()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityLimitTuan");
+        // world.txt: package 1 costs 30 crystal, holds 500 gold, 9 sold; its bonus at 10 sold gives 20 crystal.
+        GiftPackageItem gift = PluginSingleton<ActivityMgr>.Instance.limitGroupBuyInfo.giftPackageItemList[0];
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal, gold = player.money, sold = gift.sold;
+        string page = "ActivityWindow/ActivityLimitTuan/";
+        Play.Click(page + "Btn_Buy");
+        Assert.True(BaseWindowWrapper<BuyWindow>.instance.hasOpen);
+        // The buy window offers the 3 the player may buy; one is enough for the bonus.
+        Play.Click("BuyWindow/Slider_Num/Btn_Less");
+        Play.Click("BuyWindow/Slider_Num/Btn_Less");
+        Play.Click("BuyWindow/Btn_Sell");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen && gift.sold == sold + 1 && gift.purchase == 1, 5f));
+        Assert.True(Play.RunUntil(() => player.crystal == crystal - 30 && player.money == gold + 500, 5f));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        int bonusCrystal = player.crystal;
+        Play.Click(page + "Container_Gift/UISv_RewardOther/Panel/UIGrid/000000010/Btn_Get");
+        Assert.True(Play.RunUntil(() => gift.bonusList[0].hasGot == 1 && player.crystal == bonusCrystal + 20, 5f));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void GroupBuyLastPackageIsConfirmedAloneAndNeedsTheCrystal()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityLimitTuan");
+        // world.txt: package 2 may be bought once, for 60 crystal.
+        Play.Click("ActivityWindow/ActivityLimitTuan/Container_Btn/Prefab_Tge2");
+        GiftPackageItem gift = PluginSingleton<ActivityMgr>.Instance.limitGroupBuyInfo.giftPackageItemList[1];
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal;
+        player.crystal = 0;
+        Play.Click("ActivityWindow/ActivityLimitTuan/Btn_Buy");
+        Play.Click("SureBuyWindow/Btn_Buy");
+        player.crystal = crystal;
+        Assert.True(BaseWindowWrapper<SystemPromptWindow>.instance.hasOpen);
+        Assert.True(BaseWindowWrapper<SureBuyWindow>.instance.hasOpen);
+        Assert.Equal(0, gift.purchase);
+        BaseWindowWrapper<SystemPromptWindow>.Close();
+        Play.Click("SureBuyWindow/Btn_Close");
+        Play.Click("ActivityWindow/Btn_Close");
+    }
 }
