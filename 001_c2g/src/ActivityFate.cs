@@ -71,7 +71,7 @@ public class ActivityFate : ActivitySubWindow
         // Go only shuffles on the client; no request is sent here.
         EventDelegate.Add(goBtn.onClick, delegate ()
         {
-            this.CoDelegator.Coroutine(ShuffleTheCards());
+            CoDelegator.Coroutine(ShuffleTheCards());
         });
         sptAdd = uiPrefab.GetChildControl<UISprite>("Btn_Select/Spt_Add");
         refreshCost = uiPrefab.GetChildControl<UILabelEx>("Container_Btn/Btn_Refresh/Lbl_Cost");
@@ -112,10 +112,10 @@ public class ActivityFate : ActivitySubWindow
         base.OnPreOpen();
         // Handlers are registered before the info request goes out so the reply cannot arrive with
         // no handler.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, (int)c2g.FateDrawInfo.ID, S0cb0_FateDrawInfo);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, (int)c2g.RequestFateAwardList.ID, S0cad_RequestFateAwardList);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, (int)c2g.FateDrawCard.ID, S0cae_FateDrawCard);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, (int)c2g.EndFateDrawCard.ID, S0caf_EndFateDrawCard);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, 0xb0, S0cb0_FateDrawInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, 0xad, S0cad_RequestFateAwardList);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, 0xae, S0cae_FateDrawCard);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, 0xaf, S0caf_EndFateDrawCard);
         // Keep each register here matched with an unregister in OnPreClose, or a closed window
         // would still get packets.
         WinMsg.RegisterMsg(WinMsgType.UpdateFateHero, OnSelectedCardChanged);
@@ -124,10 +124,10 @@ public class ActivityFate : ActivitySubWindow
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, (int)c2g.FateDrawInfo.ID, S0cb0_FateDrawInfo);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, (int)c2g.RequestFateAwardList.ID, S0cad_RequestFateAwardList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, (int)c2g.FateDrawCard.ID, S0cae_FateDrawCard);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, (int)c2g.EndFateDrawCard.ID, S0caf_EndFateDrawCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, 0xb0, S0cb0_FateDrawInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, 0xad, S0cad_RequestFateAwardList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, 0xae, S0cae_FateDrawCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, 0xaf, S0caf_EndFateDrawCard);
         WinMsg.UnregisterMsg(WinMsgType.UpdateFateHero, OnSelectedCardChanged);
     }
 

@@ -335,6 +335,70 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		}
 	}
 
+	/// <summary>
+	/// The fate draw (12/0xb0): the hero drawn for (its sid, 0 for none), the cards flipped, the
+	/// draws left today, the refreshes made, and its eight rewards (each item's limit is the slot
+	/// it was flipped at, 0 while face down); awardIndex is the reward the last flip gave.
+	/// </summary>
+	public int currDrawCardSid;
+
+	public int drawNum;
+
+	public int remainDrawNum;
+
+	public int currentRefreshNum;
+
+	public List<RewardStruct> fateAwards = new List<RewardStruct>();
+
+	public List<core.UniformItem.data> fateUniformItems = new List<core.UniformItem.data>();
+
+	public List<int> fateAwardStatus = new List<int>();
+
+	public int awardIndex;
+
+	private int fateClickPos;
+
+	public void Send_C0cb0_FateDrawInfo()
+	{
+		Launch.session.Send(make_C0cb0_FateDrawInfo.Make());
+	}
+
+	public void Send_C0cad_RequestFateAwardList(int _cardSid, bool _isRefresh, bool _isReStart = false)
+	{
+		Launch.session.Send(make_C0cad_RequestFateAwardList.Make(_cardSid, _isRefresh, _isReStart));
+	}
+
+	public void Send_C0cae_FateDrawCard(int _clickPos)
+	{
+		fateClickPos = _clickPos;
+		Launch.session.Send(make_C0cae_FateDrawCard.Make(_clickPos));
+	}
+
+	public void Send_C0caf_EndFateDrawCard()
+	{
+		Launch.session.Send(make_C0caf_EndFateDrawCard.Make());
+	}
+
+	private void OnFateDrawInfo(NetworkPacket _msg)
+	{
+		c2g.S_FateDrawInfo.data packetData = _msg.GetPacketData<c2g.S_FateDrawInfo.data>();
+		currDrawCardSid = packetData.cardSid;
+		drawNum = packetData.drawNum;
+		remainDrawNum = packetData.remainNum;
+		currentRefreshNum = packetData.refreshNum;
+		fateUniformItems = packetData.items;
+		fateAwards = packetData.items.ConvertAll(x => new RewardStruct(RefUniformItem.GetRef(x.itemID), x.count));
+		fateAwardStatus = packetData.items.ConvertAll(x => x.limit);
+	}
+
+	private void OnFateDrawCard(NetworkPacket _msg)
+	{
+		if (_msg.GetPacketData<c2g.S_FateDrawCard.data>().ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			awardIndex = fateUniformItems.FindIndex(x => x.limit == fateClickPos);
+		}
+	}
+
 	public int DobleDifficultExp;
 
 	/// <summary>
@@ -642,6 +706,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf6, OnScoreTDMineRank, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 3, OnCrossPromotionSendPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 5, OnCrossPromotionReceivePanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xae, OnFateDrawCard, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xb0, OnFateDrawInfo, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa3, OnGroupBuyingCurrentSold, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa2, OnGroupBuyingReceiveBonus, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa1, OnGroupBuyingPurchase, true);
@@ -673,6 +739,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf6, OnScoreTDMineRank);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 3, OnCrossPromotionSendPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 5, OnCrossPromotionReceivePanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xae, OnFateDrawCard);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xb0, OnFateDrawInfo);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa3, OnGroupBuyingCurrentSold);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa2, OnGroupBuyingReceiveBonus);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa1, OnGroupBuyingPurchase);

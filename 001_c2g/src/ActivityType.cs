@@ -30,5 +30,6 @@ public enum ActivityType
 	ActivityTD,
 	SprintLevel,
 	AccumRechargeGetCard,
-	GroupBuy
+	GroupBuy,
+	FateDraw
 }

@@ -26,6 +26,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.SprintLevel, typeof(ActivityQuickLevel) },
         { ActivityType.AccumRechargeGetCard, typeof(ActivityRechargeGetCard) },
         { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
+        { ActivityType.FateDraw, typeof(ActivityFate) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

@@ -105,6 +105,18 @@ public partial class World
     public Dictionary<Tuple<int, int>, int> groupBought = new Dictionary<Tuple<int, int>, int>();
     public HashSet<Tuple<int, int, int>> groupBonusTaken = new HashSet<Tuple<int, int, int>>();
 
+    // The fate draw (2015): the days it runs, the draws a player may start a day; the rewards a
+    // draw may hold (uniform item id and count), the crystal a refresh and a card's turn cost
+    // after that many (by times). By player: the hero drawn for, its eight rewards with the slot
+    // each was turned at (0 face down), the refreshes made and the draws started.
+    public int[] fate;
+    public List<int[]> fateAwards = new List<int[]>();
+    public Dictionary<int, int[]> fatePrices = new Dictionary<int, int[]>();
+    public Dictionary<int, int> fateSid = new Dictionary<int, int>();
+    public Dictionary<int, List<core.UniformItem.data>> fateItems = new Dictionary<int, List<core.UniformItem.data>>();
+    public Dictionary<int, int> fateRefreshes = new Dictionary<int, int>();
+    public Dictionary<int, int> fateStarts = new Dictionary<int, int>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -163,6 +175,15 @@ public partial class World
             case "groupbonus":
                 groupBonuses.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray()));
                 break;
+            case "fate":
+                fate = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "fateaward":
+                fateAwards.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "fateprice":
+                fatePrices[int.Parse(f[1])] = f.Skip(2).Select(int.Parse).ToArray();
+                break;
             case "tdrank":
                 tdRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
                 break;
@@ -214,6 +235,7 @@ public partial class StandInServer
     private const int SprintLevel = 2012;
     private const int RechargeCard = 2013;
     private const int GroupBuy = 2014;
+    private const int FateDraw = 2015;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -573,6 +595,81 @@ public partial class StandInServer
         return info;
     }
 
+    private static int Count(Dictionary<int, int> _counts, int _uid)
+    {
+        int n;
+        _counts.TryGetValue(_uid, out n);
+        return n;
+    }
+
+    private void SendFateInfo(Connection conn)
+    {
+        List<core.UniformItem.data> items;
+        world.fateItems.TryGetValue(conn.uid, out items);
+        c2g.S_FateDrawInfo.data r = new c2g.S_FateDrawInfo.data
+        {
+            cardSid = Count(world.fateSid, conn.uid), drawNum = items == null ? 0 : items.Count(x => x.limit > 0),
+            remainNum = Math.Max(0, world.fate[1] - Count(world.fateStarts, conn.uid)), refreshNum = Count(world.fateRefreshes, conn.uid),
+        };
+        r.items.AddRange(items ?? new List<core.UniformItem.data>());
+        Reply(conn, 12, 0xb0, r);
+    }
+
+    // Eight of the fate draw's rewards, picked at random, all face down.
+    private List<core.UniformItem.data> FateDeal()
+    {
+        return world.fateAwards.OrderBy(x => random.Next()).Take(8).Select(x => Uniform(x[0], x[1])).ToList();
+    }
+
+    // Starts a fate draw for one of the player's heroes (a draw of the day), or deals its rewards
+    // anew for a refresh's crystal before a card is turned.
+    private bool FateRequest(Connection conn, World.Role role, c2g.C_RequestFateAwardList.data _a)
+    {
+        List<core.UniformItem.data> items;
+        world.fateItems.TryGetValue(conn.uid, out items);
+        if (_a.isRefresh)
+        {
+            int times = Count(world.fateRefreshes, conn.uid);
+            if (items == null || items.Any(x => x.limit > 0) || Count(world.fateSid, conn.uid) != _a.cardSid || !world.fatePrices.ContainsKey(times) || !Spend(conn, role, PrizeType.Crystal, world.fatePrices[times][0]))
+            {
+                return false;
+            }
+            world.fateRefreshes[conn.uid] = times + 1;
+        }
+        else
+        {
+            if (Count(world.fateStarts, conn.uid) >= world.fate[1] || !cardWorld.Cards(conn.uid).Any(c => c.sId == _a.cardSid))
+            {
+                return false;
+            }
+            world.fateStarts[conn.uid] = Count(world.fateStarts, conn.uid) + 1;
+            world.fateSid[conn.uid] = _a.cardSid;
+        }
+        world.fateItems[conn.uid] = FateDeal();
+        return true;
+    }
+
+    // Turns the card at a slot for the crystal the draws so far set: one of the rewards still face
+    // down, at random, is the player's.
+    private bool FateTurn(Connection conn, World.Role role, int _pos)
+    {
+        List<core.UniformItem.data> items;
+        if (!world.fateItems.TryGetValue(conn.uid, out items) || _pos < 1 || _pos > items.Count || items.Any(x => x.limit == _pos))
+        {
+            return false;
+        }
+        int drawn = items.Count(x => x.limit > 0);
+        List<core.UniformItem.data> down = items.Where(x => x.limit == 0).ToList();
+        if (!world.fatePrices.ContainsKey(drawn) || !Spend(conn, role, PrizeType.Crystal, world.fatePrices[drawn][1]))
+        {
+            return false;
+        }
+        core.UniformItem.data got = down[random.Next(down.Count)];
+        got.limit = _pos;
+        GiveUniforms(conn, got.itemID, got.count);
+        return true;
+    }
+
     private void SendActivityIcon(Connection conn, int _id)
     {
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
@@ -911,6 +1008,29 @@ public partial class StandInServer
                 Reply(conn, 12, 0xa3, r);
                 return true;
             }
+            case (12 << 16) | 0xb0:
+                SendFateInfo(conn);
+                return true;
+            case (12 << 16) | 0xad:
+            {
+                bool ok = world.fate != null && FateRequest(conn, role, request.GetPacketData<c2g.C_RequestFateAwardList.data>());
+                SendFateInfo(conn);
+                Reply(conn, 12, 0xad, new c2g.S_RequestFateAwardList.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
+            case (12 << 16) | 0xae:
+            {
+                bool ok = world.fate != null && FateTurn(conn, role, request.GetPacketData<c2g.C_FateDrawCard.data>().clickPos);
+                SendFateInfo(conn);
+                Reply(conn, 12, 0xae, new c2g.S_FateDrawCard.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
+            case (12 << 16) | 0xaf:
+                world.fateSid.Remove(conn.uid);
+                world.fateItems.Remove(conn.uid);
+                SendFateInfo(conn);
+                Reply(conn, 12, 0xaf, new c2g.S_EndFateDrawCard.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS });
+                return true;
             case (12 << 16) | 0xf6:
             {
                 // The players by mine-defence score, best first, as many as the list shows.

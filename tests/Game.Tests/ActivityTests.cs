@@ -315,4 +315,34 @@ public class ActivityTests
         Play.Click("SureBuyWindow/Btn_Close");
         Play.Click("ActivityWindow/Btn_Close");
     }
+
+    [Fact]
+    public void FateDrawIsDealtForAHeroAndACardTurnedForCrystal()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityFate");
+        ActivityMgr mgr = PluginSingleton<ActivityMgr>.Instance;
+        // world.txt: 3 draws a day; eight rewards dealt; the first card turned costs 10 crystal.
+        Assert.True(Play.RunUntil(() => mgr.remainDrawNum > 0, 5f));
+        int draws = mgr.remainDrawNum;
+        Play.Click("ActivityWindow/ActivityFate/Btn_Select");
+        CardInfo hero = Singleton<CardListMgr>.Instance.cardList[0];
+        Play.Click("FateSelectHeroWindow/UISv_Card/Panel/UIGrid/" + hero.sId);
+        Assert.True(Play.RunUntil(() => mgr.currDrawCardSid == hero.sId && mgr.fateAwards.Count == 8 && mgr.remainDrawNum == draws - 1, 5f));
+        // Opened again, the page shows the draw the server keeps, its cards ready to turn.
+        Play.Click("ActivityWindow/Btn_Close");
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityFate");
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityFate/Container_Btn/Btn_Go").GetComponent<UIButton>().isEnabled, 5f));
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal;
+        Play.Click("ActivityWindow/ActivityFate/Reward/Reward3/Back");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => mgr.drawNum == 1, 5f));
+        Assert.Equal(3, mgr.fateUniformItems[mgr.awardIndex].limit);
+        RewardStruct got = mgr.fateAwards[mgr.awardIndex];
+        Assert.True(Play.RunUntil(() => player.crystal == crystal - 10 + (got.ItemType == PrizeType.Crystal ? got.count : 0), 5f));
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
