@@ -29,5 +29,7 @@ public enum ActivityType
 	CrossPromotionReceiveActivity,
 	ActivityTD,
 	SprintLevel,
-	AccumRechargeGetCard
+	AccumRechargeGetCard,
+	GroupBuy,
+	FateDraw
 }

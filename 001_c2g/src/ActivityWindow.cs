@@ -25,6 +25,8 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.ActivityTD, typeof(ActivityTD) },
         { ActivityType.SprintLevel, typeof(ActivityQuickLevel) },
         { ActivityType.AccumRechargeGetCard, typeof(ActivityRechargeGetCard) },
+        { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
+        { ActivityType.FateDraw, typeof(ActivityFate) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();
