@@ -277,8 +277,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws l
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('$Win_Act_LimitGroupBuyCondition', 'When {0} are sold'), ('LimitGroupBuyInfo', 'Group buy'),
  ('LimitGroupBuy_NowBuy', 'Sold: {0}'), ('LimitGroupBuy_CanBuy', 'Bought {1} of {0}'), ('ActName_eAT_GroupBuyingActivity', 'Group buy'),
  ('Item_108_BoxName', 'Gold box'), ('Item_107_BoxName', 'Silver box'), ('Item_104_BoxName', 'Bronze box');
-INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (1501, 'Card', 10002, 'Hero_10002', 'Card_10002', 0), (1502, 'Card', 10003, 'Hero_10003', 'Card_10003', 0);
-INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES (3, 'Hero_10003', 'Hero_10003', '0', 1.0, 1.0, '', '', '', '', '', '', '');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (1501, 'Card', 10002, 'Hero_10002', 'Card_10002', 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SelectCardFirst', 'Choose a card first.'), ('SelectCard_Tip', 'Take {0}?'), ('$Win_ActDivine_Tip', 'Recharge more to take a card.');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_ActivityDesc', 'The first {0} players of team level {1} or more win the prize.'), ('SprintLevel_OutRank', 'Not in the first {0}'),
  ('SprintLevel_GetRwdSuccess', 'Prize taken.'), ('SprintLevel_GetRwdFail', 'The prize cannot be taken.');

@@ -239,11 +239,11 @@ public class ActivityTests
     [Fact]
     public void RechargeCardIsChosenOnceItsRechargeIsReached()
     {
-        // world.txt: 300 crystal recharged takes one of three cards; the page is sent on entering.
+        // world.txt: 300 crystal recharged takes one of two cards; the page is sent on entering.
         Play.LoginToCity();
         int recharged;
-        Play.Server.itemWorld.recharged.TryGetValue(1001, out recharged);
-        Play.Server.itemWorld.recharged[1001] = 300;
+        bool paid = Play.Server.itemWorld.recharged.TryGetValue(1001, out recharged);
+        Play.Server.itemWorld.recharged[1001] = Mathf.Max(recharged, 300);
         Play.BackToLogin();
         OpenPage("ActivitySearch");
         Play.Click("ActivityWindow/Tabs/ActivityRechargeGetCard");
@@ -262,9 +262,18 @@ public class ActivityTests
         Assert.True(Play.Find(page + "Btn_GetDone").activeSelf);
         Singleton<CardListMgr>.Instance.cardList.RemoveAt(cards);
         Play.Server.cardWorld.Cards(1001).RemoveAt(Play.Server.cardWorld.Cards(1001).Count - 1);
-        Play.Server.itemWorld.recharged[1001] = recharged;
+        if (paid)
+        {
+            Play.Server.itemWorld.recharged[1001] = recharged;
+        }
+        else
+        {
+            Play.Server.itemWorld.recharged.Remove(1001);
+        }
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
+        // The next login sees the recharge as it was.
+        Play.BackToLogin();
     }
 
     [Fact]
@@ -276,6 +285,7 @@ public class ActivityTests
         GiftPackageItem gift = PluginSingleton<ActivityMgr>.Instance.limitGroupBuyInfo.giftPackageItemList[0];
         PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
         int crystal = player.crystal, gold = player.money, sold = gift.sold;
+        int held = Play.Server.world.roles[1001].crystal;
         string page = "ActivityWindow/ActivityLimitTuan/";
         Play.Click(page + "Btn_Buy");
         Assert.True(BaseWindowWrapper<BuyWindow>.instance.hasOpen);
@@ -290,6 +300,9 @@ public class ActivityTests
         Play.Click(page + "Container_Gift/UISv_RewardOther/Panel/UIGrid/000000010/Btn_Get");
         Assert.True(Play.RunUntil(() => gift.bonusList[0].hasGot == 1 && player.crystal == bonusCrystal + 20, 5f));
         BaseWindowWrapper<GetRewardWindow>.Close();
+        // The crystal spent is given back, for the tests that spend it after.
+        Play.Server.world.roles[1001].crystal = held;
+        player.crystal = crystal;
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
@@ -335,13 +348,15 @@ public class ActivityTests
         Play.Click("ActivityWindow/Tabs/ActivityFate");
         Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityFate/Container_Btn/Btn_Go").GetComponent<UIButton>().isEnabled, 5f));
         PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
-        int crystal = player.crystal;
+        int crystal = player.crystal, held = Play.Server.world.roles[1001].crystal;
         Play.Click("ActivityWindow/ActivityFate/Reward/Reward3/Back");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
         Assert.True(Play.RunUntil(() => mgr.drawNum == 1, 5f));
         Assert.Equal(3, mgr.fateUniformItems[mgr.awardIndex].limit);
         RewardStruct got = mgr.fateAwards[mgr.awardIndex];
         Assert.True(Play.RunUntil(() => player.crystal == crystal - 10 + (got.ItemType == PrizeType.Crystal ? got.count : 0), 5f));
+        Play.Server.world.roles[1001].crystal = held;
+        player.crystal = crystal;
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
