@@ -5,7 +5,8 @@
 // and its requests of opcode 23: its phase, the standing with the players to challenge, the
 // records, the rank rewards, the ranking with its likes and bets; the team (ladder) arena ("ladder"
 // lines) and its requests of opcode 11 (0xa0-0xc4): the standing and season, the free cards, the
-// three teams, the records and the rankings. Changes stay in memory only.
+// three teams, the records and the rankings; the sky arena ("sky" lines) and its requests of opcode
+// 13: the opponents of a run, the sweep and the give-up. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -69,6 +70,26 @@ public partial class World
     public DateTimeOffset ladderEnd = DateTimeOffset.UtcNow.AddDays(7);
     public int[] ladderLevels = { 20, 40 };
 
+    public class SkyEntry
+    {
+        public int status, remain, grade = 1, win, lose, winTotal;
+    }
+
+    // The sky arena's players; its runs a day, the gold a sweep gives and the wins in all that
+    // open the sweep.
+    public Dictionary<uint, SkyEntry> sky = new Dictionary<uint, SkyEntry>();
+    public int skyRuns = 3, skySweepGold = 800, skySweepWins = 5;
+
+    public SkyEntry SkyOf(uint roleId)
+    {
+        SkyEntry e;
+        if (!sky.TryGetValue(roleId, out e))
+        {
+            e = sky[roleId] = new SkyEntry { remain = skyRuns };
+        }
+        return e;
+    }
+
     public LadderEntry LadderOf(uint roleId)
     {
         LadderEntry e = ladder.Find(l => l.roleId == roleId);
@@ -88,13 +109,16 @@ public partial class World
     // arena|roleId|score|rowWin|totalWin (costarena the same) ; costrule|starLimit|levelLimit|multipleNum|
     // equipLevelLimit|banned card ids|required card ids (comma-separated) ; arenarule|fights|refreshes|cd reset price|fight price ;
     // honor|roleId|rank rewards not taken, in the order of the ranking ; ladder|roleId|score|gradeProgress|
-    // totalWin|last season's score ; ladderfree|card ids offered (comma-separated)
+    // totalWin|last season's score ; ladderfree|card ids offered (comma-separated) ; sky|roleId|grade|wins in all
     private void LoadArena(string[] f)
     {
         switch (f[0])
         {
             case "ladder":
                 ladder.Add(new LadderEntry { roleId = uint.Parse(f[1]), score = int.Parse(f[2]), gradeProgress = int.Parse(f[3]), totalWin = int.Parse(f[4]), lastScore = int.Parse(f[5]) });
+                break;
+            case "sky":
+                sky[uint.Parse(f[1])] = new SkyEntry { remain = skyRuns, grade = int.Parse(f[2]), winTotal = int.Parse(f[3]) };
                 break;
             case "ladderfree":
                 ladderFreeOffer.AddRange(Array.ConvertAll(f[1].Split(','), int.Parse));
@@ -269,6 +293,10 @@ public partial class StandInServer
         if (request.Opcode == 11)
         {
             return Ladder(conn, request, role);
+        }
+        if (request.Opcode == 13)
+        {
+            return SkyArena(conn, request, role);
         }
         int op = request.Opcode, code = request.Subcode;
         List<World.ArenaEntry> players = world.arena;
@@ -664,10 +692,132 @@ public partial class StandInServer
         return teams.Count == 3 && teams.TrueForAll(t => t.teamIndex >= 1 && t.teamIndex <= 3);
     }
 
-    // The team arena's season, as the server tells it on entering (11/0xa2).
+    // A player's three teams as an opponent meets them, each of four battle and three reserve
+    // places (an empty one 0/0), with their cards and equipment; one who saved none fights with
+    // his normal team first.
+    private core.LadderArenaFightInfo.data LadderFightInfo(World.LadderEntry e)
+    {
+        World.Role role = world.RoleById(e.roleId);
+        int uid = role == null ? 0 : UidOf(role);
+        List<core.LadderArenaTeam.data> teams = e.teams;
+        if (teams.Count == 0)
+        {
+            c2g.S_GetCardTeam.data normal = cardWorld.Team(uid, (int)TeamType.Normal);
+            teams = new List<core.LadderArenaTeam.data>();
+            for (int i = 1; i <= 3; i++)
+            {
+                core.LadderArenaTeam.data t = new core.LadderArenaTeam.data { teamIndex = i };
+                for (int j = 0; j < 7; j++)
+                {
+                    List<int> sids = j < 4 ? normal.battleCards : normal.reserveCards;
+                    int at = j < 4 ? j : j - 4, sid = i == 1 && at < sids.Count ? sids[at] : 0;
+                    (j < 4 ? t.battleCards : t.reserveCards).Add(new core.LadderArenaTeam.cardType { type = sid > 0 ? 1 : 0, cardSid = sid });
+                }
+                teams.Add(t);
+            }
+        }
+        core.LadderArenaFightInfo.data info = new core.LadderArenaFightInfo.data { guildPVPLv = -1 };
+        info.teamList.AddRange(teams);
+        foreach (core.LadderArenaTeam.data t in teams)
+        {
+            List<core.LadderArenaTeam.cardType> cards = new List<core.LadderArenaTeam.cardType>(t.battleCards);
+            cards.AddRange(t.reserveCards);
+            foreach (core.LadderArenaTeam.cardType c in cards)
+            {
+                core.CardInfo.data card = c.type == 1 ? cardWorld.Cards(uid).Find(x => x.sId == c.cardSid) : null;
+                if (card != null)
+                {
+                    info.cardList.Add(card);
+                    info.equipList.AddRange(cardWorld.Equips(uid).FindAll(x => x.equipCardId == card.sId));
+                }
+            }
+        }
+        info.guardianInfo = cardWorld.Guardians(uid).Find(g => g.status == 1) ?? new core.GuardianInfo.data();
+        return info;
+    }
+
+    // The team arena's season and the sky arena's panel, as the server tells them on entering
+    // (11/0xa2, 13/1).
     private void ArenaEnter(Connection conn)
     {
         Reply(conn, 11, 0xa2, new c2g.S_LadderArena_StateChange.data { ladderInfo = LadderSeason() });
+        World.Role role;
+        if (world.roles.TryGetValue(conn.uid, out role))
+        {
+            Reply(conn, 13, 1, SkyPanel(world.SkyOf(role.id), null));
+        }
+    }
+
+    private c2g.S_RefreshTJArenaPanel.data SkyPanel(World.SkyEntry e, List<core.FightPrize.data> prizes)
+    {
+        c2g.S_RefreshTJArenaPanel.data r = new c2g.S_RefreshTJArenaPanel.data();
+        r.info = new core.TJArenaInfo.data { status = e.status, remain = e.remain, grade = e.grade, win = e.win, lose = e.lose, winTotal = e.winTotal, sweepStatus = e.winTotal >= world.skySweepWins ? 1 : 0 };
+        if (prizes != null)
+        {
+            r.winCountPrize.AddRange(prizes);
+        }
+        return r;
+    }
+
+    // The sky arena: a run takes one of the day's and offers the three players nearest in team
+    // level; a sweep (once enough wins in all) takes one and gives its gold at once; giving up
+    // ends the run. Each answer is followed by the panel (13/2).
+    private bool SkyArena(Connection conn, NetworkPacket request, World.Role role)
+    {
+        World.SkyEntry me = world.SkyOf(role.id);
+        List<core.FightPrize.data> prizes = null;
+        switch (request.Subcode)
+        {
+            case 7:
+            {
+                c2g.S_GetTJArenaDefenders.data r = new c2g.S_GetTJArenaDefenders.data();
+                r.ret = me.status == 0 && me.remain <= 0 ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                if (r.ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+                {
+                    if (me.status == 0)
+                    {
+                        me.status = 1;
+                        me.remain--;
+                        me.win = me.lose = 0;
+                    }
+                    List<World.Role> others = new List<World.Role>(world.roles.Values).FindAll(o => o != role);
+                    others.Sort((x, y) => Math.Abs(x.teamLevel - role.teamLevel).CompareTo(Math.Abs(y.teamLevel - role.teamLevel)));
+                    for (int i = 0; i < others.Count && i < 3; i++)
+                    {
+                        World.ArenaEntry e = world.ArenaOf(others[i].id);
+                        core.PlayerRankInfo.data d = ArenaRankInfo(e, world.ArenaRanking().IndexOf(e) + 1);
+                        d.fightPower = TeamLevels(UidOf(others[i]), TeamType.Normal);
+                        r.defenders.Add(d);
+                    }
+                }
+                Reply(conn, 13, 7, r);
+                break;
+            }
+            case 6:
+            {
+                c2g.S_TJArenaSweep.data r = new c2g.S_TJArenaSweep.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                if (me.status == 0 && me.remain > 0 && me.winTotal >= world.skySweepWins)
+                {
+                    me.remain--;
+                    role.money += world.skySweepGold;
+                    SendMoney(conn, role);
+                    prizes = new List<core.FightPrize.data> { new core.FightPrize.data { prizeType = (int)PrizeType.Gold, amount = world.skySweepGold } };
+                    r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                }
+                Reply(conn, 13, 2, SkyPanel(me, prizes));
+                Reply(conn, 13, 6, r);
+                return true;
+            }
+            case 5:
+                me.status = 0;
+                me.win = me.lose = 0;
+                Reply(conn, 13, 5, SkyPanel(me, null));
+                break;
+            default:
+                return false;
+        }
+        Reply(conn, 13, 2, SkyPanel(me, prizes));
+        return true;
     }
 
     private core.LadderSeason.data LadderSeason()
@@ -703,6 +853,34 @@ public partial class StandInServer
                 r.curCardList.AddRange(me.freeCards);
                 r.nextFreeList.AddRange(LadderOffer(me));
                 Reply(conn, 11, 0xa6, r);
+                return true;
+            }
+            case 0xa3:
+            {
+                // An opponent of the same difficulty, nearest in score, with his teams.
+                c2g.S_LadderArena_SearchOpponent.data r = new c2g.S_LadderArena_SearchOpponent.data();
+                List<World.LadderEntry> others = world.ladder.FindAll(l =>
+                {
+                    World.Role o = world.RoleById(l.roleId);
+                    return l != me && o != null && world.LadderDifficulty(o.teamLevel) == world.LadderDifficulty(role.teamLevel);
+                });
+                others.Sort((x, y) => Math.Abs(x.score - me.score).CompareTo(Math.Abs(y.score - me.score)));
+                r.res = others.Count == 0 ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                if (others.Count > 0)
+                {
+                    List<World.LadderEntry> ranking = LadderRanking(world.LadderDifficulty(role.teamLevel), false);
+                    r.fightId = world.nextFightId++;
+                    r.defender = LadderInfo(others[0], ranking.IndexOf(others[0]) + 1, others[0].score);
+                    r.fightInfo = LadderFightInfo(others[0]);
+                }
+                Reply(conn, 11, 0xa3, r);
+                return true;
+            }
+            case 0xc1:
+            {
+                c2g.S_LadderArena_OtherTeamList.data r = new c2g.S_LadderArena_OtherTeamList.data();
+                r.fightInfo = LadderFightInfo(world.LadderOf((uint)request.GetPacketData<c2g.C_LadderArena_OtherTeamList.data>().cid));
+                Reply(conn, 11, 0xc1, r);
                 return true;
             }
             case 0xb0:

@@ -311,6 +311,22 @@ public class ArenaTests
         CloseArena();
     }
 
+    static void OpenLadder()
+    {
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        Play.Click("ArenaSelectWindow/Btn_Arena");
+        Play.Click("PvpWindow/Btn_LadderArena");
+    }
+
+    static void CloseLadder()
+    {
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PvpWindow/Btn_Return");
+        Play.Click("ArenaSelectWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
     // The team arena from the PvP hub: the week's free cards are offered until three are picked,
     // and the three teams, each led by one of them, are saved on the server; closing with a team
     // without its leader is refused.
@@ -322,9 +338,7 @@ public class ArenaTests
         World.LadderEntry me = Play.Server.world.LadderOf(2000001);
         me.freeCards.Clear();
         me.teams.Clear();
-        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
-        Play.Click("ArenaSelectWindow/Btn_Arena");
-        Play.Click("PvpWindow/Btn_LadderArena");
+        OpenLadder();
         Assert.True(Play.RunUntil(() => Open("TeamArenaChooseWindow")), string.Join(" | ", Play.TakeErrors()));
         for (int picked = 0; picked < 3; picked++)
         {
@@ -354,10 +368,104 @@ public class ArenaTests
         Assert.True(Play.RunUntil(() => me.teams.Count == 3), string.Join(" | ", Play.TakeErrors()));
         Assert.Equal(me.freeCards, me.teams.ConvertAll(t => t.battleCards[0].cardSid));
         Assert.True(Play.RunUntil(() => Open("TeamArenaWindow") && LadderArenaMgr.Instance.ladderTeamList[2].recordBattle[0] is FreeCardInfo));
+        CloseLadder();
+    }
+
+    // A relaxed search meets the player of the same level band nearest in score with his teams
+    // (his normal team first, as he saved none), whom the rival screen shows before the fight.
+    [Fact]
+    public void TheTeamArenasSearchMeetsARivalOfItsBandWithHisTeams()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        World world = Play.Server.world;
+        World.LadderEntry me = world.LadderOf(2000001);
+        me.freeCards = new List<int>(world.ladderFreeOffer);
+        me.teams = new List<core.LadderArenaTeam.data>();
+        for (int i = 1; i <= 3; i++)
+        {
+            core.LadderArenaTeam.data team = new core.LadderArenaTeam.data { teamIndex = i };
+            team.battleCards.Add(new core.LadderArenaTeam.cardType { type = 1, cardSid = i });
+            me.teams.Add(team);
+        }
+        OpenLadder();
+        Assert.True(Play.RunUntil(() => LadderArenaMgr.Instance.ladderTeamList[2].recordBattle[0] != null), string.Join(" | ", Play.TakeErrors()));
+        Play.Click("TeamArenaWindow/Tge_Leisure");
+        Play.Click("TeamArenaWindow/Btn_Open");
+        // Teams not full: asked first.
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("TeamArenaRivalWindow")), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal("Wolfgang", Play.Find("TeamArenaRivalWindow/Prefab_PlayerGroup/Lbl_Name").GetComponent<UILabel>().text);
+        int leader = Play.Server.cardWorld.Team(1002, (int)TeamType.Normal).battleCards[0];
+        Assert.Equal(leader, LadderArenaMgr.Instance.otherTeamList[0].recordBattle[0].sId);
+        Play.Click("TeamArenaRivalWindow/Btn_EnterFight");
+        Assert.False(Open("TeamArenaRivalWindow"));
+        CloseLadder();
+    }
+
+    // The team arena's rank list is the last season's of the player's level band, he unranked in
+    // it; its rewards list each grade of the band with the mail's prizes.
+    [Fact]
+    public void TheTeamArenasRanksAreTheLastSeasonsAndItsRewardsTheGradesMails()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        World world = Play.Server.world;
+        world.LadderOf(2000001).freeCards = new List<int>(world.ladderFreeOffer);
+        world.LadderOf(2000001).lastScore = 0;
+        OpenLadder();
+        Play.Click("TeamArenaWindow/Btn_Rank");
+        List<World.LadderEntry> last = world.ladder.FindAll(l => l.lastScore > 0 && world.LadderDifficulty(world.RoleById(l.roleId).teamLevel) == LadderDifficultyType.Easy);
+        last.Sort((a, b) => b.lastScore.CompareTo(a.lastScore));
+        Assert.True(Play.RunUntil(() => LadderArenaMgr.Instance.preRankList.Count == last.Count && last.Count > 0), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(last.ConvertAll(l => world.RoleById(l.roleId).name), LadderArenaMgr.Instance.preRankList.ConvertAll(p => p.name));
+        Assert.Equal(GameMessage.GetLang("Rank_OutRan"), Text("TeamArenaRankWindow/Lbl_MyRank"));
+        Play.Click("TeamArenaRankWindow/Btn_Out");
+
+        Play.Click("TeamArenaWindow/Btn_Reward");
+        RefLadderGrade first = RefLadderGrade.GetLadderGrade(1, LadderDifficultyType.Easy);
+        string row = "TeamArenaRewardRuleWindow/UISv_RankList/Panel/UIRankGrid/" + (int.MaxValue - 1) + "/UIGrid/Container_Item0/Lbl_Num";
+        Assert.Equal(RefReward.GetValue(RefMail.GetRef(first.DailyReward).PrizeID, PrizeType.Gold).ToString(), Text(row));
+        Play.Click("TeamArenaRewardRuleWindow/Btn_Out");
+        CloseLadder();
+    }
+
+    // The sky arena from the challenge hub: a sweep takes one of the day's runs and gives its
+    // gold, a run offers the players nearest in team level, giving it up ends it, and with no
+    // runs left none begins.
+    [Fact]
+    public void TheSkyArenaSweepsRunsAndGivesUpUntilNoRunIsLeft()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        World world = Play.Server.world;
+        World.SkyEntry me = world.SkyOf(2000001);
+        me.status = 0;
+        me.remain = 2;
+        int money = world.roles[1001].money;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_SkyArena");
+        Assert.True(Open("SkyArenaWindow/Btn/Btn_Sweep"), OpenWindows());
+
+        Play.Click("SkyArenaWindow/Btn/Btn_Sweep");
+        Assert.True(Play.RunUntil(() => Open("SkyArenaSweepWindow")), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(money + world.skySweepGold, world.roles[1001].money);
+        Assert.Equal("1", Text("SkyArenaWindow/Lbl_FightTime"));
+        Play.Click("SkyArenaSweepWindow/Btn_Confirm");
+
+        Play.Click("SkyArenaWindow/Btn/Btn_Fight");
+        Assert.True(Play.RunUntil(() => Text("SkyArenaSelectWindow/Opponent1/Prefab_PlayerGroup/Lbl_Name") == "Wolfgang"), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(new[] { 1, 0 }, new[] { me.status, me.remain });
+        Play.Click("SkyArenaSelectWindow/Btn_Close");
+        Play.Click("SkyArenaWindow/Btn_GiveUp");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => SkyArenaMgr.Instance.skyArenaData.status == 0), string.Join(" | ", Play.TakeErrors()));
+
+        Play.Click("SkyArenaWindow/Btn/Btn_Fight");
+        Assert.False(Open("SkyArenaSelectWindow"));
         Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Play.Click("PvpWindow/Btn_Return");
-        Play.Click("ArenaSelectWindow/Btn_Return");
-        Assert.True(Open("MainWindow"));
+        Play.Click("ChallengeWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 }
