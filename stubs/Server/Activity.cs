@@ -89,6 +89,34 @@ public partial class World
     public int[] sprint;
     public HashSet<int> sprintTaken = new HashSet<int>();
 
+    // The recharge card (2013): the days it runs, its award id, the crystal recharged that it
+    // takes and the cards it offers (uniform item ids); the players (uid) who took their card.
+    public int[] arCard;
+    public HashSet<int> arCardTaken = new HashSet<int>();
+
+    // The group buy (2014): the days it runs; its packages (gid, crystal price, packages a player
+    // may buy, what one holds: uniform item id and count, in pairs) and their bonuses (gid, the
+    // packages sold it takes, what it gives); packages sold by gid (all players), bought and
+    // bonuses taken by player.
+    public int groupBuyDays;
+    public List<Tuple<int, int, int, int[]>> groupGifts = new List<Tuple<int, int, int, int[]>>();
+    public List<Tuple<int, int, int[]>> groupBonuses = new List<Tuple<int, int, int[]>>();
+    public Dictionary<int, int> groupSold = new Dictionary<int, int>();
+    public Dictionary<Tuple<int, int>, int> groupBought = new Dictionary<Tuple<int, int>, int>();
+    public HashSet<Tuple<int, int, int>> groupBonusTaken = new HashSet<Tuple<int, int, int>>();
+
+    // The fate draw (2015): the days it runs, the draws a player may start a day; the rewards a
+    // draw may hold (uniform item id and count), the crystal a refresh and a card's turn cost
+    // after that many (by times). By player: the hero drawn for, its eight rewards with the slot
+    // each was turned at (0 face down), the refreshes made and the draws started.
+    public int[] fate;
+    public List<int[]> fateAwards = new List<int[]>();
+    public Dictionary<int, int[]> fatePrices = new Dictionary<int, int[]>();
+    public Dictionary<int, int> fateSid = new Dictionary<int, int>();
+    public Dictionary<int, List<core.UniformItem.data>> fateItems = new Dictionary<int, List<core.UniformItem.data>>();
+    public Dictionary<int, int> fateRefreshes = new Dictionary<int, int>();
+    public Dictionary<int, int> fateStarts = new Dictionary<int, int>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -133,6 +161,28 @@ public partial class World
                 break;
             case "sprint":
                 sprint = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "arcard":
+                arCard = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "groupbuy":
+                groupBuyDays = int.Parse(f[1]);
+                break;
+            case "groupgift":
+                groupGifts.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]), f[4].Split(',').Select(int.Parse).ToArray()));
+                groupSold[int.Parse(f[1])] = int.Parse(f[5]);
+                break;
+            case "groupbonus":
+                groupBonuses.Add(Tuple.Create(int.Parse(f[1]), int.Parse(f[2]), f[3].Split(',').Select(int.Parse).ToArray()));
+                break;
+            case "fate":
+                fate = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "fateaward":
+                fateAwards.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "fateprice":
+                fatePrices[int.Parse(f[1])] = f.Skip(2).Select(int.Parse).ToArray();
                 break;
             case "tdrank":
                 tdRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
@@ -183,6 +233,9 @@ public partial class StandInServer
     private const int Cooperation = 2007;
     private const int ScoreTD = 2011;
     private const int SprintLevel = 2012;
+    private const int RechargeCard = 2013;
+    private const int GroupBuy = 2014;
+    private const int FateDraw = 2015;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -465,6 +518,17 @@ public partial class StandInServer
             core.QLUActivityInfo.data info = new core.QLUActivityInfo.data { aid = SprintLevel, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.sprint[0]).ToUnixTimeSeconds(), rankShow = world.sprint[1], rankLimit = world.sprint[2], tlvLimit = world.sprint[3] };
             Reply(conn, 12, 0x12, new c2g.S_QuickenLevelUpGiftPanel.data { info = info, award = SprintAward(conn) });
         }
+        if (world.activities.Contains(RechargeCard) && world.arCard != null)
+        {
+            core.ARActivityInfo.data info = new core.ARActivityInfo.data { aid = RechargeCard, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.arCard[0]).ToUnixTimeSeconds(), recharge = Recharged(conn) };
+            Reply(conn, 12, 0x40, new c2g.S_AccumRechargeCardPanel.data { info = info, award = RechargeCardAward(conn) });
+        }
+        if (world.activities.Contains(GroupBuy))
+        {
+            c2g.S_GroupBuyingPanel.data r = new c2g.S_GroupBuyingPanel.data { endTime = started.AddDays(world.groupBuyDays).ToUnixTimeSeconds() };
+            r.list.AddRange(world.groupGifts.Select(g => GroupGift(conn, g)));
+            Reply(conn, 12, 0xa0, r);
+        }
         if (world.activities.Contains(Cooperation))
         {
             c2g.S_CooperationActivity.data r = new c2g.S_CooperationActivity.data();
@@ -490,6 +554,120 @@ public partial class StandInServer
         core.QLUActivityAward.data award = new core.QLUActivityAward.data { awardID = world.sprint[4], status = status };
         award.itemList.AddRange(Uniforms(world.sprint.Skip(5).ToArray()));
         return award;
+    }
+
+    // The crystal the player recharged (paid orders) since the server started.
+    private int Recharged(Connection conn)
+    {
+        int total;
+        Items.recharged.TryGetValue(conn.uid, out total);
+        return total;
+    }
+
+    // The recharge card's reward: its cards, taken once the recharge reaches its stage.
+    private core.ARActivityAward.data RechargeCardAward(Connection conn)
+    {
+        FetchStatus status = world.arCardTaken.Contains(conn.uid) ? FetchStatus.Fetched : Recharged(conn) >= world.arCard[2] ? FetchStatus.Can : FetchStatus.Cannot;
+        core.ARActivityAward.data award = new core.ARActivityAward.data { awardID = world.arCard[1], status = (int)status, recharge = world.arCard[2] };
+        award.itemList.AddRange(world.arCard.Skip(3).Select(id => Uniform(id, 1)));
+        return award;
+    }
+
+    private int GroupBought(Connection conn, int _gid)
+    {
+        int bought;
+        world.groupBought.TryGetValue(Tuple.Create(conn.uid, _gid), out bought);
+        return bought;
+    }
+
+    // A group-buy package as the player sees it: sold by all, bought by the player, its bonuses
+    // (hasGot 1 when taken).
+    private core.GroupBuyingActivity.data GroupGift(Connection conn, Tuple<int, int, int, int[]> _gift)
+    {
+        core.GroupBuyingActivity.data info = new core.GroupBuyingActivity.data { gid = _gift.Item1, name = "", price = _gift.Item2, sold = world.groupSold[_gift.Item1], max = _gift.Item3, purchase = GroupBought(conn, _gift.Item1), icon = "" };
+        info.goods.AddRange(Uniforms(_gift.Item4));
+        foreach (Tuple<int, int, int[]> b in world.groupBonuses.Where(b => b.Item1 == _gift.Item1))
+        {
+            core.GroupBuyingBonus.data bonus = new core.GroupBuyingBonus.data { count = b.Item2, hasGot = world.groupBonusTaken.Contains(Tuple.Create(conn.uid, b.Item1, b.Item2)) ? 1 : 0 };
+            bonus.bonusGoods.AddRange(Uniforms(b.Item3));
+            info.bonus.Add(bonus);
+        }
+        return info;
+    }
+
+    private static int Count(Dictionary<int, int> _counts, int _uid)
+    {
+        int n;
+        _counts.TryGetValue(_uid, out n);
+        return n;
+    }
+
+    private void SendFateInfo(Connection conn)
+    {
+        List<core.UniformItem.data> items;
+        world.fateItems.TryGetValue(conn.uid, out items);
+        c2g.S_FateDrawInfo.data r = new c2g.S_FateDrawInfo.data
+        {
+            cardSid = Count(world.fateSid, conn.uid), drawNum = items == null ? 0 : items.Count(x => x.limit > 0),
+            remainNum = Math.Max(0, world.fate[1] - Count(world.fateStarts, conn.uid)), refreshNum = Count(world.fateRefreshes, conn.uid),
+        };
+        r.items.AddRange(items ?? new List<core.UniformItem.data>());
+        Reply(conn, 12, 0xb0, r);
+    }
+
+    // Eight of the fate draw's rewards, picked at random, all face down.
+    private List<core.UniformItem.data> FateDeal()
+    {
+        return world.fateAwards.OrderBy(x => random.Next()).Take(8).Select(x => Uniform(x[0], x[1])).ToList();
+    }
+
+    // Starts a fate draw for one of the player's heroes (a draw of the day), or deals its rewards
+    // anew for a refresh's crystal before a card is turned.
+    private bool FateRequest(Connection conn, World.Role role, c2g.C_RequestFateAwardList.data _a)
+    {
+        List<core.UniformItem.data> items;
+        world.fateItems.TryGetValue(conn.uid, out items);
+        if (_a.isRefresh)
+        {
+            int times = Count(world.fateRefreshes, conn.uid);
+            if (items == null || items.Any(x => x.limit > 0) || Count(world.fateSid, conn.uid) != _a.cardSid || !world.fatePrices.ContainsKey(times) || !Spend(conn, role, PrizeType.Crystal, world.fatePrices[times][0]))
+            {
+                return false;
+            }
+            world.fateRefreshes[conn.uid] = times + 1;
+        }
+        else
+        {
+            if (Count(world.fateStarts, conn.uid) >= world.fate[1] || !cardWorld.Cards(conn.uid).Any(c => c.sId == _a.cardSid))
+            {
+                return false;
+            }
+            world.fateStarts[conn.uid] = Count(world.fateStarts, conn.uid) + 1;
+            world.fateSid[conn.uid] = _a.cardSid;
+        }
+        world.fateItems[conn.uid] = FateDeal();
+        return true;
+    }
+
+    // Turns the card at a slot for the crystal the draws so far set: one of the rewards still face
+    // down, at random, is the player's.
+    private bool FateTurn(Connection conn, World.Role role, int _pos)
+    {
+        List<core.UniformItem.data> items;
+        if (!world.fateItems.TryGetValue(conn.uid, out items) || _pos < 1 || _pos > items.Count || items.Any(x => x.limit == _pos))
+        {
+            return false;
+        }
+        int drawn = items.Count(x => x.limit > 0);
+        List<core.UniformItem.data> down = items.Where(x => x.limit == 0).ToList();
+        if (!world.fatePrices.ContainsKey(drawn) || !Spend(conn, role, PrizeType.Crystal, world.fatePrices[drawn][1]))
+        {
+            return false;
+        }
+        core.UniformItem.data got = down[random.Next(down.Count)];
+        got.limit = _pos;
+        GiveUniforms(conn, got.itemID, got.count);
+        return true;
     }
 
     private void SendActivityIcon(Connection conn, int _id)
@@ -774,6 +952,85 @@ public partial class StandInServer
                 Reply(conn, 12, 0x14, new c2g.S_UpdateQuickenLevelUpGift.data { award = SprintAward(conn) });
                 return true;
             }
+            case (12 << 16) | 0x41:
+            {
+                // One of the recharge card's cards, once, when its recharge is reached.
+                c2g.C_FetchAccumRechargeCardAward.data a = request.GetPacketData<c2g.C_FetchAccumRechargeCardAward.data>();
+                ItemWorld.Prize prize;
+                bool ok = world.arCard != null && a.award == world.arCard[1] && world.arCard.Skip(3).Contains(a.item) && RechargeCardAward(conn).status == (int)FetchStatus.Can
+                    && world.uniforms.TryGetValue(a.item, out prize) && prize.type == PrizeType.Card;
+                if (ok)
+                {
+                    world.arCardTaken.Add(conn.uid);
+                    core.CardInfo.data card = new core.CardInfo.data { sId = cardWorld.nextSid++, refId = world.uniforms[a.item].id, level = 1, starLevel = 1, quality = 1 };
+                    cardWorld.Cards(conn.uid).Add(card);
+                    Reply(conn, 3, 4, new c2g.S_AddCard.data { card = card });
+                }
+                Reply(conn, 12, 0x41, new c2g.S_FetchAccumRechargeCardAward.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, award = a.award, item = a.item });
+                Reply(conn, 12, 0x42, new c2g.S_UpdateAccumRechargeCardAward.data { award = RechargeCardAward(conn) });
+                return true;
+            }
+            case (12 << 16) | 0xa1:
+            {
+                // Packages bought for their crystal while the player may buy that many.
+                c2g.C_GroupBuyingPurchase.data a = request.GetPacketData<c2g.C_GroupBuyingPurchase.data>();
+                Tuple<int, int, int, int[]> gift = world.groupGifts.Find(g => g.Item1 == a.gid);
+                bool ok = gift != null && a.count > 0 && GroupBought(conn, a.gid) + a.count <= gift.Item3 && Spend(conn, role, PrizeType.Crystal, gift.Item2 * a.count);
+                if (ok)
+                {
+                    world.groupBought[Tuple.Create(conn.uid, a.gid)] = GroupBought(conn, a.gid) + a.count;
+                    world.groupSold[a.gid] += a.count;
+                    for (int i = 0; i < a.count; i++)
+                    {
+                        GiveUniforms(conn, gift.Item4);
+                    }
+                }
+                Reply(conn, 12, 0xa1, new c2g.S_GroupBuyingPurchase.data { count = ok ? a.count : 0 });
+                return true;
+            }
+            case (12 << 16) | 0xa2:
+            {
+                // A bonus of a package, once, when that many are sold and the player bought one.
+                c2g.C_GroupBuyingReceiveBonus.data a = request.GetPacketData<c2g.C_GroupBuyingReceiveBonus.data>();
+                Tuple<int, int, int[]> bonus = world.groupBonuses.Find(b => b.Item1 == a.gid && b.Item2 == a.count);
+                bool ok = bonus != null && world.groupSold[a.gid] >= a.count && GroupBought(conn, a.gid) > 0 && world.groupBonusTaken.Add(Tuple.Create(conn.uid, a.gid, a.count));
+                if (ok)
+                {
+                    GiveUniforms(conn, bonus.Item3);
+                }
+                Reply(conn, 12, 0xa2, new c2g.S_GroupBuyingReceiveBonus.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, gid = a.gid, count = a.count });
+                return true;
+            }
+            case (12 << 16) | 0xa3:
+            {
+                c2g.S_GroupBuyingCurrentSold.data r = new c2g.S_GroupBuyingCurrentSold.data();
+                r.list.AddRange(world.groupGifts.Select(g => new core.GroupBuyingActivity.data { gid = g.Item1, sold = world.groupSold[g.Item1] }));
+                Reply(conn, 12, 0xa3, r);
+                return true;
+            }
+            case (12 << 16) | 0xb0:
+                SendFateInfo(conn);
+                return true;
+            case (12 << 16) | 0xad:
+            {
+                bool ok = world.fate != null && FateRequest(conn, role, request.GetPacketData<c2g.C_RequestFateAwardList.data>());
+                SendFateInfo(conn);
+                Reply(conn, 12, 0xad, new c2g.S_RequestFateAwardList.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
+            case (12 << 16) | 0xae:
+            {
+                bool ok = world.fate != null && FateTurn(conn, role, request.GetPacketData<c2g.C_FateDrawCard.data>().clickPos);
+                SendFateInfo(conn);
+                Reply(conn, 12, 0xae, new c2g.S_FateDrawCard.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
+            case (12 << 16) | 0xaf:
+                world.fateSid.Remove(conn.uid);
+                world.fateItems.Remove(conn.uid);
+                SendFateInfo(conn);
+                Reply(conn, 12, 0xaf, new c2g.S_EndFateDrawCard.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS });
+                return true;
             case (12 << 16) | 0xf6:
             {
                 // The players by mine-defence score, best first, as many as the list shows.
