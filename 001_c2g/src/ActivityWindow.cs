@@ -24,6 +24,9 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.CrossPromotionReceiveActivity, typeof(ActivityMutualSet) },
         { ActivityType.ActivityTD, typeof(ActivityTD) },
         { ActivityType.SprintLevel, typeof(ActivityQuickLevel) },
+        { ActivityType.AccumRechargeGetCard, typeof(ActivityRechargeGetCard) },
+        { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
+        { ActivityType.FateDraw, typeof(ActivityFate) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

@@ -270,7 +270,15 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0);
+INSERT INTO "RefCrystalPrice" ("Times", "FateAwardRefresh", "FateDrawAward") VALUES (6, 70, 70), (7, 80, 80), (8, 90, 90);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws left today: {0}'), ('FateDrawNotEnough', 'No draws left today. Recharge?'),
+ ('FateDrawGiveUp', 'Give up this draw?'), ('$ActFate_RestartTip', 'Draw again for {0}?'), ('RefreshFateItem', 'New rewards for {0} crystal?'), ('IsCostCrystalFateOpen', 'Turn this card for {0} crystal?');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('$Win_Act_LimitGroupBuyCondition', 'When {0} are sold'), ('LimitGroupBuyInfo', 'Group buy'),
+ ('LimitGroupBuy_NowBuy', 'Sold: {0}'), ('LimitGroupBuy_CanBuy', 'Bought {1} of {0}'), ('ActName_eAT_GroupBuyingActivity', 'Group buy'),
+ ('Item_108_BoxName', 'Gold box'), ('Item_107_BoxName', 'Silver box'), ('Item_104_BoxName', 'Bronze box');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (1501, 'Card', 10002, 'Hero_10002', 'Card_10002', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SelectCardFirst', 'Choose a card first.'), ('SelectCard_Tip', 'Take {0}?'), ('$Win_ActDivine_Tip', 'Recharge more to take a card.');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_ActivityDesc', 'The first {0} players of team level {1} or more win the prize.'), ('SprintLevel_OutRank', 'Not in the first {0}'),
  ('SprintLevel_GetRwdSuccess', 'Prize taken.'), ('SprintLevel_GetRwdFail', 'The prize cannot be taken.');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SprintLevel_InRank', 'Rank {0}'), ('OutofTenRank', 'Not in the first {0}');
@@ -296,7 +304,7 @@ INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "To
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('GuildInviteMail', 'A guild invitation'), ('GuildInviteMail_Content', '{0} invites you into the guild {1}.'),
  ('Guild_Invite_Sure', 'Invite this player into your guild?'), ('GuildInviteSuccess', 'The invitation was sent.'), ('GuildInviteFail', 'The invitation could not be sent.'),
- ('GuildAcceptJoin_Success', 'You joined the guild.'), ('InviteToGuildLog', '{0} invited {1} into the guild.');
+ ('GuildAcceptJoin_Success', 'You joined the guild.'), ('InviteToGuildLog', '{0} invited {1} into the guild.'), ('GuildWarLogType_Obtain_Others_Stronghold', '{0} took {1}.');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('TD_SearchMineCost_Base', 100), ('TD_SearchMineCost_Adv', 50), ('TD_SearchMineCost_UpLim', 500);
 UPDATE "RefVIP" SET "OpenMine_LimitNum" = 2 + "VIPLevel";
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
@@ -394,6 +402,7 @@ INSERT INTO "RefLadderGrade" ("ID", "LadderLevel", "Type", "Season", "Name", "Ic
  (4, 1, 'Normal', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1302), (5, 2, 'Normal', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1312), (6, 3, 'Normal', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1311),
  (7, 1, 'Hard', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1312), (8, 2, 'Hard', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1311), (9, 3, 'Hard', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1311);
 INSERT INTO "RefLadderSeasonPrize" ("ID", "Season", "Type", "RewardName", "MailID") VALUES (1, 1, 'Easy', 'LadderSeasonPrize_1', 1312), (2, 1, 'Normal', 'LadderSeasonPrize_1', 1311), (3, 1, 'Hard', 'LadderSeasonPrize_1', 1311);
+INSERT INTO "RefTJArenaGrade" ("ID", "RewardID") VALUES (1, 1301), (2, 1302), (3, 1311);
 UPDATE "RefVIP" SET "EndlessRefreshCount" = 1 + "VIPLevel", "CanEndlessCleanSweep" = '1', "ImmediateEndlessCleanSweep" = '1';
 INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
  "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES
@@ -420,7 +429,8 @@ UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BeforeAwakeModelHideMillisecond', 500), ('AfterAwakeModelShowMillisecond', 1000),
  ('AfterAwakeModelHideMillisecond', 500);
-INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.'),
+ ('$Win_ActiveSkill_StageEffect', 'Stage {0}: '), ('skillLevel', 'Level {0}'), ('passiveSkillIdx', 'Passive skill {0}');
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
  "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
