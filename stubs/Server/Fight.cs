@@ -2,7 +2,8 @@
 // those that have their own commit. A trial (world.txt "trial" lines: its level and fights a day)
 // is committed with its score, which becomes its prize; a boss that appeared to a player
 // ("bosslevel" lines) is fought with the HP it has left and keeps what the fight's commit leaves
-// it. Changes stay in memory only.
+// it; the mine a player's search found (Guild.cs) is defended in a fight begun for it and, won,
+// gives its income in gold. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -84,6 +85,30 @@ public partial class StandInServer
     private bool Fight(Connection conn, NetworkPacket request)
     {
         World.Role role = RoleOf(conn);
+        if (role != null && request.Opcode == 0x12 && (request.Subcode == 0x26 || request.Subcode == 0x27))
+        {
+            // The mine found by the player's last search is defended in a fight begun for it; won,
+            // it gives its income in gold (uniform item 1) and is taken.
+            core.TDMineInfo.data found;
+            world.tdFound.TryGetValue(role.id, out found);
+            int mineId = request.Subcode == 0x27 ? request.GetPacketData<c2g.C_GuildTD_BeginObtainMine.data>().mineId : request.GetPacketData<c2g.C_GuildTD_ObtainMine.data>().mineId;
+            core.ProtoEnum.GeneralErrorResult result = found != null && found.mineID == mineId ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+            Log("td mine " + mineId + (request.Subcode == 0x27 ? " begun: " : " obtained: ") + result);
+            if (request.Subcode == 0x27)
+            {
+                Reply(conn, 0x12, 0x27, new c2g.S_GuildTD_BeginObtainMine.data { result = result });
+                return true;
+            }
+            c2g.S_GuildTD_ObtainMine.data r = new c2g.S_GuildTD_ObtainMine.data { result = result, mineId = mineId };
+            if (result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+            {
+                world.tdFound.Remove(role.id);
+                GiveUniforms(conn, 1, found.income);
+                r.prizeList.Add(new core.UniformItem.data { itemID = 1, count = found.income });
+            }
+            Reply(conn, 0x12, 0x26, r);
+            return true;
+        }
         if (role == null || request.Opcode != 5)
         {
             return false;

@@ -241,9 +241,8 @@ public class FightTests
 
     // The fight a Creat message makes, as the screens send it, fought in auto battle to its end,
     // then back to the city.
-    static BaseDungeon FightToItsEnd(Action start)
+    static BaseDungeon FightToItsEnd(Action start, Func<bool> shown = null)
     {
-        Play.LoginToCity();
         start();
         Assert.True(Play.RunUntil(() => Started() && !Singleton<StageMgr>.Instance.isLoading));
         BaseDungeon dungeon = Singleton<DungeonMgr>.Instance.CurDungeon;
@@ -251,7 +250,7 @@ public class FightTests
         {
             Play.Click("CombatWindow/Tge_Auto");
         }
-        Assert.True(Fight(() => dungeon.ended));
+        Assert.True(Fight(() => dungeon.ended && (shown == null || shown())));
         Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
         return dungeon;
@@ -260,6 +259,7 @@ public class FightTests
     [Fact]
     public void AGuildWarBattleStartsOnceItsScreenShowsIt()
     {
+        Play.LoginToCity();
         Assert.True(FightToItsEnd(() => Send.SendMsg(SendType.CreatGuildBattlePve, 101)).battleTime > 0);
     }
 
@@ -305,7 +305,7 @@ public class FightTests
     {
         Play.LoginToCity();
         CardTeamMgr teams = Singleton<CardTeamMgr>.Instance;
-        TeamType[] kept = { TeamType.Guild, TeamType.TDTower_1, TeamType.TDTower_2, TeamType.TDTower_3 };
+        TeamType[] kept = { TeamType.Guild };
         List<List<CardInfo>> saved = new List<List<CardInfo>>();
         foreach (TeamType type in kept)
         {
@@ -315,16 +315,9 @@ public class FightTests
         try
         {
             teams.GetTeam(TeamType.Guild).SetBattle(new List<int> { 1 });
-            teams.GetTeam(TeamType.TDTower_1).SetBattle(new List<int> { 1 });
-            teams.GetTeam(TeamType.TDTower_2).SetBattle(new List<int> { 2 });
-            teams.GetTeam(TeamType.TDTower_3).SetBattle(new List<int>());
             Assert.IsType<ElementDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatElement, RefLevel.GetRefLevel(101))));
             Assert.IsType<GuildDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreateGuildDungeon, 101, true, mobs)));
             Assert.IsType<SearchDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatSearch, 101, mobs, 900, 900)));
-            // The mine's three towers, on the blank scene's ground, hold off its two waves.
-            TDMineInfo mine = new TDMineInfo { mineId = 1, refTDMine = RefTDMine.GetDataByKey(1) };
-            CardTeamData[] towers = { teams.GetTeam(TeamType.TDTower_1), teams.GetTeam(TeamType.TDTower_2), teams.GetTeam(TeamType.TDTower_3) };
-            Assert.IsType<DefenseTDDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatTDDefenseDungeon, mine, towers, (int)TDEntranceType.Normal)));
             // Attacking a mine: its three rows of defenders (here one hero) fall to two heroes.
             List<CardInfo> cards = Singleton<CardListMgr>.Instance.cardList;
             List<CardInfo> none = new List<CardInfo>();
@@ -335,6 +328,44 @@ public class FightTests
             for (int i = 0; i < kept.Length; i++)
             {
                 teams.GetTeam(kept[i]).SetBattle(saved[i]);
+            }
+        }
+    }
+
+    [Fact]
+    public void AMineFoundIsDefendedFromItsTeamScreenForItsIncome()
+    {
+        Play.LoginToCity();
+        GuildTDMgr td = Singleton<GuildTDMgr>.Instance;
+        List<List<CardInfo>> saved = new List<List<CardInfo>>();
+        foreach (CardTeamData team in td.teamDatas_Temp)
+        {
+            saved.Add(new List<CardInfo>(team.recordBattle));
+        }
+        try
+        {
+            td.teamDatas_Temp[0].SetBattle(new List<int> { 1 });
+            td.teamDatas_Temp[1].SetBattle(new List<int> { 2 });
+            td.teamDatas_Temp[2].SetBattle(new List<int>());
+            Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+            Play.Click("ChallengeWindow/Btn_TD");
+            Assert.True(Play.RunUntil(() => Open("TDInfoWindow/Find/Btn_Find") && td.query));
+            int searches = td.useTdTimes;
+            Play.Click("TDInfoWindow/Find/Btn_Find");
+            // The mine found shows once the search's effect has played.
+            Assert.True(Play.RunUntil(() => td.useTdTimes == searches + 1 && Open("TDInfoWindow/MineInfo/Btn_Fight")));
+            int money = Demo.money;
+            Play.Click("TDInfoWindow/MineInfo/Btn_Fight");
+            // The mine's three towers, on the blank scene's ground, hold off its two waves: the
+            // mine gives its income (100 gold, world.txt tdmine).
+            Assert.IsType<DefenseTDDungeon>(FightToItsEnd(() => Play.Click("TDTeamWindow/Btn_EnterFight"), () => Open("TDWinWindow")));
+            Assert.Equal(money + 100, Demo.money);
+        }
+        finally
+        {
+            for (int i = 0; i < saved.Count; i++)
+            {
+                td.teamDatas_Temp[i].SetBattle(saved[i]);
             }
         }
     }
