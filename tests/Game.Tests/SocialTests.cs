@@ -240,7 +240,7 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
-    public void TheMusicIsSwitchedOffANotificationDeclinedAndAHelpTopicRead()
+    public void TheMusicIsSwitchedOffTheImageSetHighANotificationDeclinedAndAHelpTopicRead()
     {
         Play.Click("MainWindow/Btn_Head");
         Play.Click("PlayerDetialWindow/Setting/1Music/Tge_Button");
@@ -248,6 +248,11 @@ public class SocialTests : System.IDisposable
         Assert.Equal(0f, SoundManager.instance.audioMusic_Volumn);
         Play.Click("PlayerDetialWindow/Setting/1Music/Tge_Button");
         Assert.Equal(1, PlayerPrefs.GetInt(ConstValue.MUSIC_SWITCH_KEY, 0));
+        // The high image quality, which no device starts at.
+        QualitySetting.QualityLevel quality = Singleton<QualitySetting>.Instance.GetQualityLevel();
+        Play.Click("PlayerDetialWindow/Setting/3Image/Tge_High");
+        Assert.Equal(QualitySetting.QualityLevel.Good, Singleton<QualitySetting>.Instance.GetQualityLevel());
+        Singleton<QualitySetting>.Instance.SetQualityLevel(quality);
 
         Play.Click("PlayerDetialWindow/Btn_Setting");
         Play.Click("SettingWindow/Notifications/Tge_Whisper");
