@@ -229,6 +229,176 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		playerSprintLvCurRank = packetData.myRank;
 	}
 
+	/// <summary>
+	/// The recharge card: its dates and the crystal recharged during it (12/0x40, 12/0x43), and
+	/// its reward, one card of those offered once the recharge reaches its stage (12/0x40, 12/0x42).
+	/// </summary>
+	public core.ARActivityInfo.data arGetCardInfo = new core.ARActivityInfo.data();
+
+	public StageRewardInfo arGetCardRwdInfo = new StageRewardInfo();
+
+	public void Send_C0c41_FetchAccumRechargeCardAward(int _award, int _item)
+	{
+		Launch.session.Send(LoginMgr.MakePacket(12, 0x41, new c2g.C_FetchAccumRechargeCardAward.data { award = _award, item = _item }));
+	}
+
+	private void OnAccumRechargeCardPanel(NetworkPacket _msg)
+	{
+		c2g.S_AccumRechargeCardPanel.data packetData = _msg.GetPacketData<c2g.S_AccumRechargeCardPanel.data>();
+		arGetCardInfo = packetData.info ?? arGetCardInfo;
+		if (packetData.award != null)
+		{
+			arGetCardRwdInfo.SetData(packetData.award);
+		}
+	}
+
+	private void OnUpdateAccumRechargeCardAward(NetworkPacket _msg)
+	{
+		arGetCardRwdInfo.SetData(_msg.GetPacketData<c2g.S_UpdateAccumRechargeCardAward.data>().award);
+	}
+
+	private void OnUpdateAccumRechargeCardNum(NetworkPacket _msg)
+	{
+		arGetCardInfo.recharge = _msg.GetPacketData<c2g.S_UpdateAccumRechargeCardNum.data>().recharge;
+	}
+
+	/// <summary>
+	/// The group buy: its packages, their sales and bonuses (12/0xa0, sold counts 12/0xa3), the
+	/// bonus being taken (12/0xa2); a package bought (12/0xa1) shows what it held.
+	/// </summary>
+	public LimitGroupInfo limitGroupBuyInfo = new LimitGroupInfo();
+
+	public BonusItem limitGroupBuyBonus;
+
+	public void Send_C0ca2_GroupBuyingReceiveBonus(int _gid, int _count)
+	{
+		Launch.session.Send(make_C0ca2_GroupBuyingReceiveBonus.Make(_gid, _count));
+	}
+
+	public void Send_C0ca3_GroupBuyingCurrentSold()
+	{
+		Launch.session.Send(make_C0ca3_GroupBuyingCurrentSold.Make());
+	}
+
+	/// <summary>
+	/// Flashes the group buy's icon while one of its bonuses may be taken.
+	/// </summary>
+	public void SetLimitGroupBuyActivityRecord(bool _canGet)
+	{
+		foreach (int id in new List<int>(iconShowList.Keys))
+		{
+			RefActivity refActivity = RefActivity.GetRef(id);
+			if (refActivity != null && refActivity.Type == ActivityType.GroupBuy && iconShowList[id] != core.ProtoEnum.IconShowType.HIDE)
+			{
+				iconShowList[id] = _canGet ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT;
+			}
+		}
+		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
+	}
+
+	private void OnGroupBuyingPanel(NetworkPacket _msg)
+	{
+		c2g.S_GroupBuyingPanel.data packetData = _msg.GetPacketData<c2g.S_GroupBuyingPanel.data>();
+		limitGroupBuyInfo.SetData(packetData.endTime, packetData.list);
+	}
+
+	private void OnGroupBuyingPurchase(NetworkPacket _msg)
+	{
+		int count = _msg.GetPacketData<c2g.S_GroupBuyingPurchase.data>().count;
+		if (count > 0)
+		{
+			List<RewardStruct> rewards = limitGroupBuyRewardList.ConvertAll(x => new RewardStruct(x.ItemType, x.ItemID, x.count * count));
+			BaseWindowWrapper<GetRewardWindow>.Open();
+			BaseWindowWrapper<GetRewardWindow>.instance.SetData(rewards.ToArray());
+		}
+	}
+
+	private void OnGroupBuyingReceiveBonus(NetworkPacket _msg)
+	{
+		if (_msg.GetPacketData<c2g.S_GroupBuyingReceiveBonus.data>().ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && limitGroupBuyBonus != null)
+		{
+			limitGroupBuyBonus.hasGot = 1;
+			BaseWindowWrapper<GetRewardWindow>.Open();
+			BaseWindowWrapper<GetRewardWindow>.instance.SetData(limitGroupBuyBonus.bonuslist.ToArray());
+		}
+	}
+
+	private void OnGroupBuyingCurrentSold(NetworkPacket _msg)
+	{
+		foreach (core.GroupBuyingActivity.data item in _msg.GetPacketData<c2g.S_GroupBuyingCurrentSold.data>().list)
+		{
+			GiftPackageItem gift = limitGroupBuyInfo.giftPackageItemList.Find(x => x.gid == item.gid);
+			if (gift != null)
+			{
+				gift.sold = item.sold;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The fate draw (12/0xb0): the hero drawn for (its sid, 0 for none), the cards flipped, the
+	/// draws left today, the refreshes made, and its eight rewards (each item's limit is the slot
+	/// it was flipped at, 0 while face down); awardIndex is the reward the last flip gave.
+	/// </summary>
+	public int currDrawCardSid;
+
+	public int drawNum;
+
+	public int remainDrawNum;
+
+	public int currentRefreshNum;
+
+	public List<RewardStruct> fateAwards = new List<RewardStruct>();
+
+	public List<core.UniformItem.data> fateUniformItems = new List<core.UniformItem.data>();
+
+	public List<int> fateAwardStatus = new List<int>();
+
+	public int awardIndex;
+
+	private int fateClickPos;
+
+	public void Send_C0cb0_FateDrawInfo()
+	{
+		Launch.session.Send(make_C0cb0_FateDrawInfo.Make());
+	}
+
+	public void Send_C0cad_RequestFateAwardList(int _cardSid, bool _isRefresh, bool _isReStart = false)
+	{
+		Launch.session.Send(make_C0cad_RequestFateAwardList.Make(_cardSid, _isRefresh, _isReStart));
+	}
+
+	public void Send_C0cae_FateDrawCard(int _clickPos)
+	{
+		fateClickPos = _clickPos;
+		Launch.session.Send(make_C0cae_FateDrawCard.Make(_clickPos));
+	}
+
+	public void Send_C0caf_EndFateDrawCard()
+	{
+		Launch.session.Send(make_C0caf_EndFateDrawCard.Make());
+	}
+
+	private void OnFateDrawInfo(NetworkPacket _msg)
+	{
+		c2g.S_FateDrawInfo.data packetData = _msg.GetPacketData<c2g.S_FateDrawInfo.data>();
+		currDrawCardSid = packetData.cardSid;
+		drawNum = packetData.drawNum;
+		remainDrawNum = packetData.remainNum;
+		currentRefreshNum = packetData.refreshNum;
+		fateUniformItems = packetData.items;
+		fateAwards = packetData.items.ConvertAll(x => new RewardStruct(RefUniformItem.GetRef(x.itemID), x.count));
+		fateAwardStatus = packetData.items.ConvertAll(x => x.limit);
+	}
+
+	private void OnFateDrawCard(NetworkPacket _msg)
+	{
+		if (_msg.GetPacketData<c2g.S_FateDrawCard.data>().ret == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			awardIndex = fateUniformItems.FindIndex(x => x.limit == fateClickPos);
+		}
+	}
+
 	public int DobleDifficultExp;
 
 	/// <summary>
@@ -536,6 +706,15 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf6, OnScoreTDMineRank, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 3, OnCrossPromotionSendPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 5, OnCrossPromotionReceivePanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xae, OnFateDrawCard, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xb0, OnFateDrawInfo, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa3, OnGroupBuyingCurrentSold, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa2, OnGroupBuyingReceiveBonus, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa1, OnGroupBuyingPurchase, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xa0, OnGroupBuyingPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x43, OnUpdateAccumRechargeCardNum, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x42, OnUpdateAccumRechargeCardAward, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x40, OnAccumRechargeCardPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x15, OnQuickenLevelUpRankList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel, true);
@@ -560,6 +739,15 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf6, OnScoreTDMineRank);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 3, OnCrossPromotionSendPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 5, OnCrossPromotionReceivePanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xae, OnFateDrawCard);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xb0, OnFateDrawInfo);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa3, OnGroupBuyingCurrentSold);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa2, OnGroupBuyingReceiveBonus);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa1, OnGroupBuyingPurchase);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xa0, OnGroupBuyingPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x43, OnUpdateAccumRechargeCardNum);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x42, OnUpdateAccumRechargeCardAward);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x40, OnAccumRechargeCardPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x15, OnQuickenLevelUpRankList);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel);
