@@ -1,8 +1,8 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
-// mercenaries, buildings, donation, welfare, the dungeons and their levels; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
-// and "stronghold" lines): its state, strongholds and sign-up. Changes stay in
+// mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank ("guilddamage" lines); the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
+// "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, ranks and logs. Changes stay in
 // memory only.
 using System.Collections.Generic;
 using System.Linq;
@@ -32,6 +32,8 @@ public partial class World
         // level id -> the mobs of the level as the guild's fights left them, since the dungeon opened
         public Dictionary<int, List<core.GuildLevelMob.data>> levelMobs = new Dictionary<int, List<core.GuildLevelMob.data>>();
         public List<core.GuildLogInfo.data> logs = new List<core.GuildLogInfo.data>();
+        // level id -> role id -> the damage the role's fights did the level's mobs since the dungeon opened
+        public Dictionary<int, Dictionary<uint, int>> damage = new Dictionary<int, Dictionary<uint, int>>();
     }
 
     // A guild dungeon as RefGuildDungeon ships it: what opening it costs the guild, how long it
@@ -68,6 +70,9 @@ public partial class World
         public List<int> signups = new List<int>();
     }
     public List<StrongHold> strongHolds = new List<StrongHold>();
+    // The guild war's scores (role id -> score; a guild's is its members' sum) and its logs (guild id -> lines).
+    public Dictionary<uint, int> guildWarScores = new Dictionary<uint, int>();
+    public Dictionary<int, List<core.GuildWarLogInfo.data>> guildWarLogs = new Dictionary<int, List<core.GuildWarLogInfo.data>>();
     // Mine defence: the mines a search finds (RefTDMine id and income), what a search costs (base, more for each
     // search made, at most: RefFactor's TD_SearchMineCost_*), and each role's searches and the mine it found.
     public List<int[]> tdMines = new List<int[]>();
@@ -88,6 +93,17 @@ public partial class World
             case "guildmember":
                 guilds.Find(g => g.id == int.Parse(f[1])).members[uint.Parse(f[2])] = int.Parse(f[3]);
                 break;
+            case "guilddamage":
+            {
+                // guilddamage|guild id|level id|role id|damage
+                Guild g = guilds.Find(x => x.id == int.Parse(f[1]));
+                if (!g.damage.ContainsKey(int.Parse(f[2])))
+                {
+                    g.damage[int.Parse(f[2])] = new Dictionary<uint, int>();
+                }
+                g.damage[int.Parse(f[2])][uint.Parse(f[3])] = int.Parse(f[4]);
+                break;
+            }
             case "guildlevel":
                 guildLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
                 break;
@@ -115,6 +131,19 @@ public partial class World
                 break;
             case "stronghold":
                 strongHolds.Add(new StrongHold { id = int.Parse(f[1]), guildId = int.Parse(f[2]), signupCost = int.Parse(f[3]) });
+                break;
+            case "guildwarscore":
+                guildWarScores[uint.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "guildwarlog":
+                if (!guildWarLogs.ContainsKey(int.Parse(f[1])))
+                {
+                    guildWarLogs[int.Parse(f[1])] = new List<core.GuildWarLogInfo.data>();
+                }
+                guildWarLogs[int.Parse(f[1])].Add(new core.GuildWarLogInfo.data
+                {
+                    type = (core.ProtoEnum.GuildWarLogType)int.Parse(f[2]), time = (int)System.DateTimeOffset.UtcNow.AddHours(-int.Parse(f[3])).ToUnixTimeSeconds(), param1 = f[4], param2 = f[5], param3 = "",
+                });
                 break;
             case "tdmine":
                 tdMines.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]) });
@@ -312,6 +341,7 @@ public partial class StandInServer
                 List<int[]> mobs;
                 world.guildLevelMobs.TryGetValue(levelId, out mobs);
                 mine.levelMobs[levelId] = (mobs ?? new List<int[]>()).ConvertAll(m => new core.GuildLevelMob.data { refreshId = m[0], curHp = m[1], maxHp = m[1] });
+                mine.damage.Remove(levelId);
             }
             Reply(conn, 16, 0xa1, new c2g.S_UpdateGuildDungeon.data { guildDungeon = d });
             GuildInfo(conn, mine);
@@ -793,6 +823,31 @@ public partial class StandInServer
                 Reply(conn, 16, 0xa0, r);
                 return true;
             }
+            case 0xa8:
+            {
+                // The members by the damage their fights did the level since the dungeon opened.
+                int levelId = request.GetPacketData<c2g.C_QueryDungeonLevelRank.data>().levelId;
+                c2g.S_QueryDungeonLevelRank.data r = new c2g.S_QueryDungeonLevelRank.data();
+                Dictionary<uint, int> damage;
+                if (mine != null && mine.damage.TryGetValue(levelId, out damage))
+                {
+                    foreach (KeyValuePair<uint, int> e in damage)
+                    {
+                        World.Role role = world.RoleById(e.Key);
+                        if (role != null)
+                        {
+                            r.ranks.Add(new core.GuildWarPlayerRank.data { cid = (int)role.id, name = role.name, lv = role.teamLevel, score = e.Value, serverID = 1 });
+                        }
+                    }
+                }
+                r.ranks.Sort((a, b) => b.score.CompareTo(a.score));
+                for (int i = 0; i < r.ranks.Count; i++)
+                {
+                    r.ranks[i].rank = i + 1;
+                }
+                Reply(conn, 16, 0xa8, r);
+                return true;
+            }
             case 0xa6:
                 GuildLevel(conn, mine, request.GetPacketData<c2g.C_QueryGuildLevelInfo.data>().levelId);
                 return true;
@@ -839,7 +894,14 @@ public partial class StandInServer
                         core.GuildLevelMob.data mob = mobs.Find(m => m.refreshId == left.refreshId);
                         if (mob != null)
                         {
-                            mob.curHp = System.Math.Max(0, System.Math.Min(mob.curHp, left.curHp));
+                            int hp = System.Math.Max(0, System.Math.Min(mob.curHp, left.curHp)), done;
+                            if (!mine.damage.ContainsKey(levelId))
+                            {
+                                mine.damage[levelId] = new Dictionary<uint, int>();
+                            }
+                            mine.damage[levelId].TryGetValue(myId, out done);
+                            mine.damage[levelId][myId] = done + mob.curHp - hp;
+                            mob.curHp = hp;
                         }
                     }
                     GuildLevel(conn, mine, levelId);
@@ -1062,6 +1124,64 @@ public partial class StandInServer
             case 0x41:
                 Reply(conn, 10, 0x41, new c2g.S_GuildWar_WeekRank.data());
                 return true;
+            case 0x33:
+            {
+                // The guilds by their members' war scores, those of no score left out.
+                c2g.S_GuildWar_GuildRankList.data r = new c2g.S_GuildWar_GuildRankList.data();
+                foreach (World.Guild g in world.guilds)
+                {
+                    int score = 0, s;
+                    foreach (uint id in g.members.Keys)
+                    {
+                        score += world.guildWarScores.TryGetValue(id, out s) ? s : 0;
+                    }
+                    if (score > 0)
+                    {
+                        r.guilds.Add(new core.GuildRankInfo.data { sid = g.id, name = g.name, lv = g.level, icon = g.icon, score = score, serverID = 1 });
+                    }
+                }
+                r.guilds.Sort((a, b) => b.score.CompareTo(a.score));
+                for (int i = 0; i < r.guilds.Count; i++)
+                {
+                    r.guilds[i].rank = i + 1;
+                    r.selfRank = mine != null && r.guilds[i].sid == mine.id ? i + 1 : r.selfRank;
+                }
+                Reply(conn, 10, 0x33, r);
+                return true;
+            }
+            case 0x34:
+            {
+                c2g.S_GuildWar_PlayerRankList.data r = new c2g.S_GuildWar_PlayerRankList.data();
+                foreach (KeyValuePair<uint, int> e in world.guildWarScores)
+                {
+                    World.Role role = world.RoleById(e.Key);
+                    World.Guild g = world.GuildOf(e.Key);
+                    if (role != null)
+                    {
+                        r.players.Add(new core.GuildWarPlayerRank.data { cid = (int)role.id, name = role.name, lv = role.teamLevel, guildName = g == null ? "" : g.name, score = e.Value, serverID = 1 });
+                    }
+                }
+                r.players.Sort((a, b) => b.score.CompareTo(a.score));
+                for (int i = 0; i < r.players.Count; i++)
+                {
+                    r.players[i].rank = i + 1;
+                    r.selfRank = r.players[i].cid == myId ? i + 1 : r.selfRank;
+                }
+                Reply(conn, 10, 0x34, r);
+                return true;
+            }
+            case 0x35:
+            {
+                // The war's lines of the player's guild.
+                c2g.S_GuildWar_Logs.data r = new c2g.S_GuildWar_Logs.data();
+                List<core.GuildWarLogInfo.data> logs;
+                if (mine != null && world.guildWarLogs.TryGetValue(mine.id, out logs))
+                {
+                    r.logs.AddRange(logs);
+                }
+                Reply(conn, 10, 0x35, r);
+                return true;
+            }
         }
         return false;
     }
