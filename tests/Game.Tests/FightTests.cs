@@ -342,8 +342,12 @@ public class FightTests
         {
             saved.Add(new List<CardInfo>(team.recordBattle));
         }
+        // A card in the cost arena's team may not defend a mine (TDTeamWindow.OnEnterFight).
+        CardTeamData cost = Singleton<CardTeamMgr>.Instance.costArenaTeam;
+        List<CardInfo> costKept = new List<CardInfo>(cost.recordBattle);
         try
         {
+            cost.SetBattle(new List<CardInfo> { null, null, null, null });
             td.teamDatas_Temp[0].SetBattle(new List<int> { 1 });
             td.teamDatas_Temp[1].SetBattle(new List<int> { 2 });
             td.teamDatas_Temp[2].SetBattle(new List<int>());
@@ -367,6 +371,7 @@ public class FightTests
             {
                 td.teamDatas_Temp[i].SetBattle(saved[i]);
             }
+            cost.SetBattle(costKept);
         }
     }
 
