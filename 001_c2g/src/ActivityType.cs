@@ -31,5 +31,6 @@ public enum ActivityType
 	SprintLevel,
 	AccumRechargeGetCard,
 	GroupBuy,
-	FateDraw
+	FateDraw,
+	PuzzleLink
 }

@@ -27,6 +27,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.AccumRechargeGetCard, typeof(ActivityRechargeGetCard) },
         { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
         { ActivityType.FateDraw, typeof(ActivityFate) },
+        { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

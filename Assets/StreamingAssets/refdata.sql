@@ -270,7 +270,7 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0);
 INSERT INTO "RefCrystalPrice" ("Times", "FateAwardRefresh", "FateDrawAward") VALUES (6, 70, 70), (7, 80, 80), (8, 90, 90);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws left today: {0}'), ('FateDrawNotEnough', 'No draws left today. Recharge?'),
  ('FateDrawGiveUp', 'Give up this draw?'), ('$ActFate_RestartTip', 'Draw again for {0}?'), ('RefreshFateItem', 'New rewards for {0} crystal?'), ('IsCostCrystalFateOpen', 'Turn this card for {0} crystal?');
@@ -453,3 +453,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AddFriendError', 'That is you
  ('TodayPhysicalUpLimit', 'No more energy from friends today.'), ('FRIENDRESULT_SUCCESS', 'Friend request sent.'), ('PLAYER_NOT_EXISTS', 'No player by that name.'),
  ('PLAYER_IN_BLACKLIST', 'That player is on a blacklist.'), ('PLAYER_ALREADY_FRIEND', 'Already your friend.'), ('SELF_FRIENDS_FULL', 'Your friend list is full.'),
  ('PLAYER_FRIENDS_FULL', 'That player''s friend list is full.');
+INSERT INTO "RefPuzzleBoxScore" ("ID", "color", "index", "needScore", "rewardID") VALUES (1, 'Blue', 0, 10, 0), (2, 'Blue', 1, 30, 0), (3, 'Blue', 2, 60, 0), (4, 'Red', 0, 10, 0), (5, 'Red', 1, 30, 0), (6, 'Red', 2, 60, 0), (7, 'Purple', 0, 10, 0), (8, 'Purple', 1, 30, 0), (9, 'Purple', 2, 60, 0);
+INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1001, '10001', '', '1101', 'Puzzle', 'Quality_Blue', 0, 'MaxHp', '0', '0', '1', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', '', '', '');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('threeMatchLinkTimes', 'Links: {0}'), ('threeMatchAllScore', 'Score: {0}'), ('threeMatchNPCTip3', 'Nice!'), ('threeMatchNPCTip4', 'Great!'), ('threeMatchNPCTip5', 'Superb!'), ('threeMatchNPCTip6', 'Amazing!'), ('threeMatchNPCTip7', 'Incredible!');
+INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES (1200, 'Puzzle_Guardian', '', '0', 1, 1, '', '', '', '', '', '', '');

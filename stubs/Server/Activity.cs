@@ -117,6 +117,14 @@ public partial class World
     public Dictionary<int, int> fateRefreshes = new Dictionary<int, int>();
     public Dictionary<int, int> fateStarts = new Dictionary<int, int>();
 
+    // The puzzle (2016): the links a player has, the board a player starts with (5 columns of 5
+    // colours, bottom first); by player: the board's columns, links left and the score of each colour.
+    public int puzzleTimes;
+    public core.ProtoEnum.PuzzleColor[] puzzleStart;
+    public Dictionary<int, List<List<core.ProtoEnum.PuzzleColor>>> puzzleBoards = new Dictionary<int, List<List<core.ProtoEnum.PuzzleColor>>>();
+    public Dictionary<int, int> puzzleLinksLeft = new Dictionary<int, int>();
+    public Dictionary<int, int[]> puzzleScores = new Dictionary<int, int[]>();
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -214,6 +222,10 @@ public partial class World
             case "online":
                 onlineAwards.Add(n);
                 break;
+            case "puzzle":
+                puzzleTimes = int.Parse(f[1]);
+                puzzleStart = f[2].Select(c => (core.ProtoEnum.PuzzleColor)(c - '0')).ToArray();
+                break;
             case "signprize":
                 signDays = n[0];
                 signItems = n.Skip(1).ToArray();
@@ -236,6 +248,7 @@ public partial class StandInServer
     private const int RechargeCard = 2013;
     private const int GroupBuy = 2014;
     private const int FateDraw = 2015;
+    private const int PuzzleLink = 2016;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -484,6 +497,10 @@ public partial class StandInServer
         if (world.activities.Contains(SevenDays))
         {
             SendSevenDays(conn);
+        }
+        if (world.activities.Contains(PuzzleLink))
+        {
+            SendPuzzle(conn);
         }
         if (world.activities.Contains(SignPrize))
         {
@@ -796,6 +813,84 @@ public partial class StandInServer
         Reply(conn, 12, 0x54, new c2g.S_SignPrizePannel.data { awards = awards, fetchStatus = (int)status });
     }
 
+    /// <summary>
+    /// The puzzle as the player has it: open, its board from the start, links left and score.
+    /// </summary>
+    private void SendPuzzle(Connection conn)
+    {
+        if (!world.puzzleBoards.ContainsKey(conn.uid))
+        {
+            world.puzzleBoards[conn.uid] = Enumerable.Range(0, 5).Select(x => world.puzzleStart.Skip(x * 5).Take(5).ToList()).ToList();
+            world.puzzleLinksLeft[conn.uid] = world.puzzleTimes;
+            world.puzzleScores[conn.uid] = new int[3];
+        }
+        Reply(conn, 23, 96, new c2g.S_Puzzle_ReqInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS });
+        c2g.S_Puzzle_ClearPuzzles.data board = new c2g.S_Puzzle_ClearPuzzles.data();
+        List<List<core.ProtoEnum.PuzzleColor>> columns = world.puzzleBoards[conn.uid];
+        for (int x = 0; x < columns.Count; x++)
+        {
+            board.newPuzzles.AddRange(columns[x].Select((c, y) => new core.Puzzle.PuzzleItem { x = x, y = y, color = c }));
+        }
+        Reply(conn, 23, 103, board);
+        SendPuzzleState(conn);
+    }
+
+    private void SendPuzzleState(Connection conn)
+    {
+        int[] score = world.puzzleScores[conn.uid];
+        Reply(conn, 23, 104, new c2g.S_Puzzle_LinkTimesUpdate.data { times = world.puzzleLinksLeft[conn.uid] });
+        Reply(conn, 23, 105, new c2g.S_Puzzle_ScoreUpdate.data { blue = score[0], red = score[1], purple = score[2] });
+    }
+
+    /// <summary>
+    /// A link: three or more gems of one colour, each beside the one before, as they stand on the
+    /// board, while links are left. They go, each scores its colour a point, and the gems above
+    /// drop with new ones on top.
+    /// </summary>
+    private void PuzzleLinkGems(Connection conn, List<core.Puzzle.PuzzleItem> _link)
+    {
+        List<List<core.ProtoEnum.PuzzleColor>> columns;
+        c2g.S_Puzzle_Link.data r = new c2g.S_Puzzle_Link.data { result = core.ProtoEnum.GeneralErrorResult.Puzzle_LinkInvalidInput };
+        if (!world.puzzleBoards.TryGetValue(conn.uid, out columns))
+        {
+            r.result = core.ProtoEnum.GeneralErrorResult.Puzzle_FunctionNotOpen;
+        }
+        else if (world.puzzleLinksLeft[conn.uid] <= 0)
+        {
+            r.result = core.ProtoEnum.GeneralErrorResult.Puzzle_NotEnoughLinkTimes;
+        }
+        else if (_link.Count >= 3 && _link.Select(p => p.x * 5 + p.y).Distinct().Count() == _link.Count
+            && _link.All(p => p.x >= 0 && p.x < 5 && p.y >= 0 && p.y < columns[p.x].Count && columns[p.x][p.y] == _link[0].color)
+            && Enumerable.Range(1, _link.Count - 1).All(i => Math.Abs(_link[i].x - _link[i - 1].x) <= 1 && Math.Abs(_link[i].y - _link[i - 1].y) <= 1))
+        {
+            foreach (core.Puzzle.PuzzleItem p in _link.OrderByDescending(p => p.y))
+            {
+                columns[p.x].RemoveAt(p.y);
+            }
+            for (int x = 0; x < columns.Count; x++)
+            {
+                while (columns[x].Count < 5)
+                {
+                    core.ProtoEnum.PuzzleColor c = (core.ProtoEnum.PuzzleColor)random.Next(4);
+                    r.dropPuzzles.Add(new core.Puzzle.PuzzleItem { x = x, y = columns[x].Count, color = c });
+                    columns[x].Add(c);
+                }
+            }
+            world.puzzleLinksLeft[conn.uid]--;
+            if (_link[0].color != core.ProtoEnum.PuzzleColor.White)
+            {
+                world.puzzleScores[conn.uid][(int)_link[0].color] += _link.Count;
+            }
+            r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+        }
+        Log("puzzle link " + _link.Count + ": " + r.result);
+        Reply(conn, 23, 97, r);
+        if (r.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+        {
+            SendPuzzleState(conn);
+        }
+    }
+
     private bool Activity(Connection conn, NetworkPacket request)
     {
         World.Role role;
@@ -817,6 +912,12 @@ public partial class StandInServer
                 return true;
             case (12 << 16) | 0x80:
                 SendExchangePanel(conn);
+                return true;
+            case (23 << 16) | 96:
+                SendPuzzle(conn);
+                return true;
+            case (23 << 16) | 97:
+                PuzzleLinkGems(conn, request.GetPacketData<c2g.C_Puzzle_Link.data>().linkedPuzzles);
                 return true;
             case (12 << 16) | 0x81:
             {
