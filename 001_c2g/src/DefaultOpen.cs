@@ -80,7 +80,8 @@ public static partial class DefaultOpen
 
     public static void OpenLadderArenaWindow() { Open("TeamArenaWindow"); }
 
-    public static void OpenChampionshipWindow() { Open("ChampionshipWindow"); }
+    // The championship opens over the screen it is called from, as a dialog.
+    public static void OpenChampionshipWindow() { ChampionshipWindow.Open(); }
 
     public static void OpenRichRiskWindow() { Open("RichRiskWindow"); }
 

@@ -6,7 +6,9 @@
 // records, the rank rewards, the ranking with its likes and bets; the team (ladder) arena ("ladder"
 // lines) and its requests of opcode 11 (0xa0-0xc4): the standing and season, the free cards, the
 // three teams, the records and the rankings; the sky arena ("sky" lines) and its requests of opcode
-// 13: the opponents of a run, the sweep and the give-up. Changes stay in memory only.
+// 13: the opponents of a run, the sweep and the give-up; the championship ("championship" lines) and
+// its requests of opcode 21: its times and rewards, the player's standing, the sign-up. Changes stay
+// in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -75,10 +77,18 @@ public partial class World
         public int status, remain, grade = 1, win, lose, winTotal;
     }
 
-    // The sky arena's players; its runs a day, the gold a sweep gives and the wins in all that
+    // The sky arena's players; its runs a day, the gold a sweep gives and the wins in all ;
+    // championship|round|RefReward id that
     // open the sweep.
     public Dictionary<uint, SkyEntry> sky = new Dictionary<uint, SkyEntry>();
     public int skyRuns = 3, skySweepGold = 800, skySweepWins = 5;
+
+    // The championship: its sign-up runs from jbsBegin to jbsEnd (set at load), the team level it
+    // opens at, each round's reward (RefReward ids) and the players signed up.
+    public DateTimeOffset jbsBegin = DateTimeOffset.UtcNow.AddHours(-1), jbsEnd = DateTimeOffset.UtcNow.AddDays(1);
+    public int jbsLevel = 30;
+    public Dictionary<int, int> jbsRewards = new Dictionary<int, int>();
+    public HashSet<uint> jbsApplied = new HashSet<uint>();
 
     public SkyEntry SkyOf(uint roleId)
     {
@@ -119,6 +129,9 @@ public partial class World
                 break;
             case "sky":
                 sky[uint.Parse(f[1])] = new SkyEntry { remain = skyRuns, grade = int.Parse(f[2]), winTotal = int.Parse(f[3]) };
+                break;
+            case "championship":
+                jbsRewards[int.Parse(f[1])] = int.Parse(f[2]);
                 break;
             case "ladderfree":
                 ladderFreeOffer.AddRange(Array.ConvertAll(f[1].Split(','), int.Parse));
@@ -297,6 +310,10 @@ public partial class StandInServer
         if (request.Opcode == 13)
         {
             return SkyArena(conn, request, role);
+        }
+        if (request.Opcode == 21)
+        {
+            return Championship(conn, request, role);
         }
         int op = request.Opcode, code = request.Subcode;
         List<World.ArenaEntry> players = world.arena;
@@ -745,7 +762,58 @@ public partial class StandInServer
         if (world.roles.TryGetValue(conn.uid, out role))
         {
             Reply(conn, 13, 1, SkyPanel(world.SkyOf(role.id), null));
+            ChampionshipInfo(conn);
+            ChampionshipPlayer(conn, role);
         }
+    }
+
+    private void ChampionshipInfo(Connection conn)
+    {
+        core.JinBiaoSai.activityInfo info = new core.JinBiaoSai.activityInfo
+        {
+            beginTime = (int)world.jbsBegin.ToUnixTimeSeconds(), endTime = (int)world.jbsEnd.ToUnixTimeSeconds(),
+            refreshTime = (int)world.jbsEnd.ToUnixTimeSeconds(), serverTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+        };
+        foreach (KeyValuePair<int, int> r in world.jbsRewards)
+        {
+            info.rewardList.Add(new core.JinBiaoSai.rewardItem { grade = r.Key, rewardID = r.Value });
+        }
+        Reply(conn, 21, 2, new c2g.S_UpdateJinBiaoSaiActivity.data { activityInfo = info });
+    }
+
+    private void ChampionshipPlayer(Connection conn, World.Role role)
+    {
+        Reply(conn, 21, 3, new c2g.S_UpdateJinBiaoSaiPlayer.data { playerInfo = new core.JinBiaoSai.playerInfo { cid = role.id, applyStatus = world.jbsApplied.Contains(role.id) ? 1 : 0 } });
+    }
+
+    // The championship: its times and round rewards (21/2), the player's sign-up (21/3), and a
+    // sign-up (21/5) while it runs, at its team level, paid in gold by the level.
+    private bool Championship(Connection conn, NetworkPacket request, World.Role role)
+    {
+        switch (request.Subcode)
+        {
+            case 2:
+                ChampionshipInfo(conn);
+                return true;
+            case 3:
+                ChampionshipPlayer(conn, role);
+                return true;
+            case 5:
+            {
+                c2g.S_JinBiaoSaiApplyJoin.data r = new c2g.S_JinBiaoSaiApplyJoin.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                DateTimeOffset now = DateTimeOffset.UtcNow;
+                if (now >= world.jbsBegin && now < world.jbsEnd && role.teamLevel >= world.jbsLevel && !world.jbsApplied.Contains(role.id)
+                    && Spend(conn, role, PrizeType.Gold, (role.teamLevel / 10 + 1) * 1000))
+                {
+                    world.jbsApplied.Add(role.id);
+                    r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                }
+                ChampionshipPlayer(conn, role);
+                Reply(conn, 21, 5, r);
+                return true;
+            }
+        }
+        return false;
     }
 
     private c2g.S_RefreshTJArenaPanel.data SkyPanel(World.SkyEntry e, List<core.FightPrize.data> prizes)

@@ -468,4 +468,30 @@ public class ArenaTests
         Assert.True(Open("MainWindow"), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
+
+    // While the championship's sign-up runs the city shows its entry; its screen asks the gold of
+    // the player's level band and shows each round's rewards; a player below its level is told
+    // so and not signed up.
+    [Fact]
+    public void TheChampionshipShowsItsSignUpAndRefusesAPlayerBelowItsLevel()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        Play.Click("MainWindow/Btn_Championship");
+        Assert.True(Open("ChampionshipWindow"), OpenWindows());
+        int level = PlayerInforMgr.Instance.playerInfo.teamLevel;
+        Assert.Equal(((level / 10 + 1) * 1000).ToString(), Text("ChampionshipWindow/Btn_Signup/Lbl_Cost"));
+        // Round 1 gives gold alone, round 3 three things.
+        Assert.False(Open("ChampionshipWindow/Container_Rank1/Reward/Prefab_Reward2"));
+        Assert.True(Open("ChampionshipWindow/Container_Rank3/Reward/Prefab_Reward3"));
+
+        Assert.True(level < ChampionshipMgr.Instance.openLevel);
+        Play.Click("ChampionshipWindow/Btn_Signup");
+        // Nothing is sent: the button stays on.
+        Assert.True(Play.Find("ChampionshipWindow/Btn_Signup").GetComponent<UIButtonEx>().isEnabled);
+        Assert.DoesNotContain(2000001u, Play.Server.world.jbsApplied);
+        Play.Click("ChampionshipWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => Open("MainWindow")), OpenWindows());
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
 }
