@@ -28,5 +28,8 @@ public enum ActivityType
 	ThreeKingdom,
 	CrossPromotionReceiveActivity,
 	ActivityTD,
-	SprintLevel
+	SprintLevel,
+	AccumRechargeGetCard,
+	GroupBuy,
+	FateDraw
 }

@@ -235,4 +235,129 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void RechargeCardIsChosenOnceItsRechargeIsReached()
+    {
+        // world.txt: 300 crystal recharged takes one of two cards; the page is sent on entering.
+        Play.LoginToCity();
+        int recharged;
+        bool paid = Play.Server.itemWorld.recharged.TryGetValue(1001, out recharged);
+        Play.Server.itemWorld.recharged[1001] = Mathf.Max(recharged, 300);
+        Play.BackToLogin();
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityRechargeGetCard");
+        ActivityMgr mgr = PluginSingleton<ActivityMgr>.Instance;
+        Assert.Equal(FetchStatus.Can, mgr.arGetCardRwdInfo.status);
+        string page = "ActivityWindow/ActivityRechargeGetCard/";
+        // No card chosen: the page says so and sends nothing.
+        Play.Click(page + "Btn_GetReward");
+        Assert.False(BaseWindowWrapper<SelectedItemTipWindow>.instance.hasOpen);
+        int cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        Play.Click(page + "Reward/Container_Select/Tge_Reward2");
+        Play.Click(page + "Btn_GetReward");
+        Play.Click("SelectedItemTipWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => mgr.arGetCardRwdInfo.status == FetchStatus.Fetched && Singleton<CardListMgr>.Instance.cardList.Count == cards + 1, 5f));
+        Assert.Equal(10002, Singleton<CardListMgr>.Instance.cardList[cards].cardData.ID);
+        Assert.True(Play.Find(page + "Btn_GetDone").activeSelf);
+        Singleton<CardListMgr>.Instance.cardList.RemoveAt(cards);
+        Play.Server.cardWorld.Cards(1001).RemoveAt(Play.Server.cardWorld.Cards(1001).Count - 1);
+        if (paid)
+        {
+            Play.Server.itemWorld.recharged[1001] = recharged;
+        }
+        else
+        {
+            Play.Server.itemWorld.recharged.Remove(1001);
+        }
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+        // The next login sees the recharge as it was.
+        Play.BackToLogin();
+    }
+
+    [Fact]
+    public void GroupBuyPackageIsBoughtForCrystalThenItsReachedBonusTaken()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityLimitTuan");
+        // world.txt: package 1 costs 30 crystal, holds 500 gold, 9 sold; its bonus at 10 sold gives 20 crystal.
+        GiftPackageItem gift = PluginSingleton<ActivityMgr>.Instance.limitGroupBuyInfo.giftPackageItemList[0];
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal, gold = player.money, sold = gift.sold;
+        int held = Play.Server.world.roles[1001].crystal;
+        string page = "ActivityWindow/ActivityLimitTuan/";
+        Play.Click(page + "Btn_Buy");
+        Assert.True(BaseWindowWrapper<BuyWindow>.instance.hasOpen);
+        // The buy window offers the 3 the player may buy; one is enough for the bonus.
+        Play.Click("BuyWindow/Slider_Num/Btn_Less");
+        Play.Click("BuyWindow/Slider_Num/Btn_Less");
+        Play.Click("BuyWindow/Btn_Sell");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen && gift.sold == sold + 1 && gift.purchase == 1, 5f));
+        Assert.True(Play.RunUntil(() => player.crystal == crystal - 30 && player.money == gold + 500, 5f));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        int bonusCrystal = player.crystal;
+        Play.Click(page + "Container_Gift/UISv_RewardOther/Panel/UIGrid/000000010/Btn_Get");
+        Assert.True(Play.RunUntil(() => gift.bonusList[0].hasGot == 1 && player.crystal == bonusCrystal + 20, 5f));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        // The crystal spent is given back, for the tests that spend it after.
+        Play.Server.world.roles[1001].crystal = held;
+        player.crystal = crystal;
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void GroupBuyLastPackageIsConfirmedAloneAndNeedsTheCrystal()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityLimitTuan");
+        // world.txt: package 2 may be bought once, for 60 crystal.
+        Play.Click("ActivityWindow/ActivityLimitTuan/Container_Btn/Prefab_Tge2");
+        GiftPackageItem gift = PluginSingleton<ActivityMgr>.Instance.limitGroupBuyInfo.giftPackageItemList[1];
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal;
+        player.crystal = 0;
+        Play.Click("ActivityWindow/ActivityLimitTuan/Btn_Buy");
+        Play.Click("SureBuyWindow/Btn_Buy");
+        player.crystal = crystal;
+        Assert.True(BaseWindowWrapper<SystemPromptWindow>.instance.hasOpen);
+        Assert.True(BaseWindowWrapper<SureBuyWindow>.instance.hasOpen);
+        Assert.Equal(0, gift.purchase);
+        BaseWindowWrapper<SystemPromptWindow>.Close();
+        Play.Click("SureBuyWindow/Btn_Close");
+        Play.Click("ActivityWindow/Btn_Close");
+    }
+
+    [Fact]
+    public void FateDrawIsDealtForAHeroAndACardTurnedForCrystal()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityFate");
+        ActivityMgr mgr = PluginSingleton<ActivityMgr>.Instance;
+        // world.txt: 3 draws a day; eight rewards dealt; the first card turned costs 10 crystal.
+        Assert.True(Play.RunUntil(() => mgr.remainDrawNum > 0, 5f));
+        int draws = mgr.remainDrawNum;
+        Play.Click("ActivityWindow/ActivityFate/Btn_Select");
+        CardInfo hero = Singleton<CardListMgr>.Instance.cardList[0];
+        Play.Click("FateSelectHeroWindow/UISv_Card/Panel/UIGrid/" + hero.sId);
+        Assert.True(Play.RunUntil(() => mgr.currDrawCardSid == hero.sId && mgr.fateAwards.Count == 8 && mgr.remainDrawNum == draws - 1, 5f));
+        // Opened again, the page shows the draw the server keeps, its cards ready to turn.
+        Play.Click("ActivityWindow/Btn_Close");
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityFate");
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityFate/Container_Btn/Btn_Go").GetComponent<UIButton>().isEnabled, 5f));
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int crystal = player.crystal, held = Play.Server.world.roles[1001].crystal;
+        Play.Click("ActivityWindow/ActivityFate/Reward/Reward3/Back");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => mgr.drawNum == 1, 5f));
+        Assert.Equal(3, mgr.fateUniformItems[mgr.awardIndex].limit);
+        RewardStruct got = mgr.fateAwards[mgr.awardIndex];
+        Assert.True(Play.RunUntil(() => player.crystal == crystal - 10 + (got.ItemType == PrizeType.Crystal ? got.count : 0), 5f));
+        Play.Server.world.roles[1001].crystal = held;
+        player.crystal = crystal;
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
