@@ -463,4 +463,50 @@ public class GuildJobTests : IDisposable
             IronWolves.members[2000002] = 1;
         }
     }
+
+    [Fact]
+    public void TheGuildWarShowsItsGuildsLogAndRanksGuildsAndPlayersByScore()
+    {
+        IronWolves.members[Me] = 3;
+        Play.Server.world.guildWarScores[Me] = 100;
+        try
+        {
+            EnterHall(false);
+            ClickBuilding("BD_02");
+            Assert.True(Play.RunUntil(() => Shown("GuildWarWindow")), "no guild war");
+            Play.Click("GuildWarWindow/Container_Button/Btn_Log");
+            GameObject logs = Play.Find("GuildWarLogWindow/UISv_GuildLog/Panel/UIGrid");
+            Assert.True(Play.RunUntil(() => System.Array.Exists(logs.GetComponentsInChildren<UILabel>(), l => l.text.EndsWith("Iron Wolves took Old Mill."))), "no log");
+            Play.Click("GuildWarLogWindow/Btn_Out");
+            Play.Click("GuildWarWindow/Container_Button/Btn_Rank");
+            GuildWarMgr war = Singleton<GuildWarMgr>.Instance;
+            // Iron Wolves: Wolfgang's 300 and the player's 100 (world.txt guildwarscore).
+            Assert.True(Play.RunUntil(() => war.myGuildSelfRank == 1 && war.mySingleSelfRank == 2), "no ranks");
+            Assert.Equal(400, war.guildRankList[0].score);
+            Assert.Equal("Iron Wolves", Play.Find("GuildWarRankWindow/UISv_RankList/Panel/UIGuildGrid").transform.GetChild(0).Find("Lbl_PlayerName").GetComponent<UILabel>().text);
+            Play.Click("GuildWarRankWindow/Btn_Out");
+        }
+        finally
+        {
+            Play.Server.world.guildWarScores.Remove(Me);
+        }
+    }
+
+    [Fact]
+    public void TheGuildDungeonsDamageRankListsTheMembersByTheDamageTheyDidItsBoss()
+    {
+        IronWolves.members[Me] = 3;
+        EnterHall(false);
+        ClickBuilding("BD_00");
+        Assert.True(Play.RunUntil(() => Shown("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go")), "no dungeons");
+        Play.Click("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go");
+        Assert.True(Play.RunUntil(() => Shown("GuildLevelWindow/LevelPoint/Level1")), "no levels");
+        Play.Click("GuildLevelWindow/Btn_DpsRank");
+        // Wolfgang's 900 on the boss level (world.txt guilddamage).
+        Assert.True(Play.RunUntil(() => Shown("GuildLevelRankWindow") && Singleton<GuildDungeonMgr>.Instance.damageRank.Count == 1), "no rank");
+        Transform row = Play.Find("GuildLevelRankWindow/UISv_RankList/Panel/UIGrid").transform.GetChild(0);
+        Assert.Equal("Wolfgang", row.Find("Lbl_PlayerName").GetComponent<UILabel>().text);
+        Assert.Equal("900", row.Find("Slider_Dps/Lbl_Dps").GetComponent<UILabel>().text);
+        Play.Click("GuildLevelRankWindow/Btn_Return");
+    }
 }
