@@ -304,7 +304,7 @@ INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "To
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('GuildInviteMail', 'A guild invitation'), ('GuildInviteMail_Content', '{0} invites you into the guild {1}.'),
  ('Guild_Invite_Sure', 'Invite this player into your guild?'), ('GuildInviteSuccess', 'The invitation was sent.'), ('GuildInviteFail', 'The invitation could not be sent.'),
- ('GuildAcceptJoin_Success', 'You joined the guild.'), ('InviteToGuildLog', '{0} invited {1} into the guild.');
+ ('GuildAcceptJoin_Success', 'You joined the guild.'), ('InviteToGuildLog', '{0} invited {1} into the guild.'), ('GuildWarLogType_Obtain_Others_Stronghold', '{0} took {1}.');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('TD_SearchMineCost_Base', 100), ('TD_SearchMineCost_Adv', 50), ('TD_SearchMineCost_UpLim', 500);
 UPDATE "RefVIP" SET "OpenMine_LimitNum" = 2 + "VIPLevel";
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
@@ -429,7 +429,8 @@ UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" IN (6, 7);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Produce_1', 'Dropped in the levels');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BeforeAwakeModelHideMillisecond', 500), ('AfterAwakeModelShowMillisecond', 1000),
  ('AfterAwakeModelHideMillisecond', 500);
-INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('CARD_AWAKEN_NOT_ENOUGH_GOLD', 'Not enough gold to awaken the card.'),
+ ('$Win_ActiveSkill_StageEffect', 'Stage {0}: '), ('skillLevel', 'Level {0}'), ('passiveSkillIdx', 'Passive skill {0}');
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
  "LeaderSkillID", "ActiveSkillID", "PassiveSkillID", "ConvergenceSkillID", "major", "ElementID", "CampType", "GenderType", "MonsterType",
  "CardLevel", "CardExp", "Attack", "GrowAttack", "Defense", "GrowDefense", "MaxHp", "GrowMaxHp", "WatchRange") VALUES
