@@ -1,7 +1,7 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
-// mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank ("guilddamage" lines); the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
+// mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
 // "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, ranks and logs. Changes stay in
 // memory only.
 using System.Collections.Generic;
@@ -93,17 +93,6 @@ public partial class World
             case "guildmember":
                 guilds.Find(g => g.id == int.Parse(f[1])).members[uint.Parse(f[2])] = int.Parse(f[3]);
                 break;
-            case "guilddamage":
-            {
-                // guilddamage|guild id|level id|role id|damage
-                Guild g = guilds.Find(x => x.id == int.Parse(f[1]));
-                if (!g.damage.ContainsKey(int.Parse(f[2])))
-                {
-                    g.damage[int.Parse(f[2])] = new Dictionary<uint, int>();
-                }
-                g.damage[int.Parse(f[2])][uint.Parse(f[3])] = int.Parse(f[4]);
-                break;
-            }
             case "guildlevel":
                 guildLevelCost[int.Parse(f[1])] = int.Parse(f[2]);
                 break;

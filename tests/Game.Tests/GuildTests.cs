@@ -495,17 +495,22 @@ public class GuildJobTests : IDisposable
     [Fact]
     public void TheGuildDungeonsDamageRankListsTheMembersByTheDamageTheyDidItsBoss()
     {
-        IronWolves.members[Me] = 3;
+        World.Guild mine = MyGuild(1, 0);
+        // The dungeon open, its level cleared and its boss hit for 900 by the player, as the guild's fights leave them.
+        mine.dungeons[1] = new core.GuildDungeonInfo.data { refId = 1, expireTime = DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds() };
+        mine.levelMobs[101] = new System.Collections.Generic.List<core.GuildLevelMob.data> { new core.GuildLevelMob.data { refreshId = 10101, curHp = 0, maxHp = 500 } };
+        mine.levelMobs[102] = new System.Collections.Generic.List<core.GuildLevelMob.data> { new core.GuildLevelMob.data { refreshId = 10201, curHp = 1100, maxHp = 2000 } };
+        mine.damage[102] = new System.Collections.Generic.Dictionary<uint, int> { { Me, 900 } };
         EnterHall(false);
         ClickBuilding("BD_00");
         Assert.True(Play.RunUntil(() => Shown("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go")), "no dungeons");
         Play.Click("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go");
-        Assert.True(Play.RunUntil(() => Shown("GuildLevelWindow/LevelPoint/Level1")), "no levels");
+        // The rank opens once the boss is free.
+        Assert.True(Play.RunUntil(() => Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state == GuildLevelState.Free && Play.Find("GuildLevelWindow/Btn_DpsRank").GetComponent<UIButton>().isEnabled), "no boss");
         Play.Click("GuildLevelWindow/Btn_DpsRank");
-        // Wolfgang's 900 on the boss level (world.txt guilddamage).
         Assert.True(Play.RunUntil(() => Shown("GuildLevelRankWindow") && Singleton<GuildDungeonMgr>.Instance.damageRank.Count == 1), "no rank");
         Transform row = Play.Find("GuildLevelRankWindow/UISv_RankList/Panel/UIGrid").transform.GetChild(0);
-        Assert.Equal("Wolfgang", row.Find("Lbl_PlayerName").GetComponent<UILabel>().text);
+        Assert.Equal("Demo", row.Find("Lbl_PlayerName").GetComponent<UILabel>().text);
         Assert.Equal("900", row.Find("Slider_Dps/Lbl_Dps").GetComponent<UILabel>().text);
         Play.Click("GuildLevelRankWindow/Btn_Return");
     }
