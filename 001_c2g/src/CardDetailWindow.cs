@@ -5,7 +5,8 @@ using UnityEngine;
 /// One of the player's cards in detail, opened on its hero or skill page. The arrows step
 /// through the player's cards; a card that has an awakened form is awakened here, and the
 /// awakening's show (CardAwakeEffectController) ends on the success window. A skill of the skill
-/// page shows in detail when clicked.
+/// page shows in detail when clicked. The break page shows the traits the card's break-throughs
+/// gave it, each re-broken in UnderstandWindow, and the next break-through's condition.
 /// </summary>
 public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 {
@@ -42,6 +43,8 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 	/// </summary>
 	private SkillGroup[] skillGroups = new SkillGroup[5];
 
+	private BreakProGroup[] breakGroups = new BreakProGroup[3];
+
 	protected override void OnInitUIControlLogic()
 	{
 		base.OnInitUIControlLogic();
@@ -62,6 +65,11 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 			int index = i;
 			EventDelegate.Set(slot.GetComponent<UIEventTrigger>().onClick, () => OnClickSkill(index));
 		}
+		for (int i = 0; i < breakGroups.Length; i++)
+		{
+			breakGroups[i] = new BreakProGroup();
+			breakGroups[i].InitGroup(uiPrefab.GetChildControl<Transform>("Break/BreakPro_" + (i + 1)).gameObject);
+		}
 	}
 
 	public void OpenWindow(CardInfo _card, CardDetailType _type)
@@ -80,6 +88,7 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 	{
 		base.OnPreOpen();
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 0x3b, OnCardAwaken);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnCardInfo);
 	}
 
 	protected override void OnOpen()
@@ -92,6 +101,7 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 	{
 		base.OnPreClose();
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 0x3b, OnCardAwaken);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnCardInfo);
 	}
 
 	private void Refresh()
@@ -105,6 +115,21 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 		{
 			skillGroups[i].SetGroupValue(GetSkill(i));
 		}
+		// A slot a trait, then the next break-through's; none past it.
+		for (int i = 0; i < breakGroups.Length; i++)
+		{
+			int made = (currentCard == null) ? 0 : currentCard.breakInfos.Count;
+			breakGroups[i].SetActive(currentCard != null && currentCard.breakOrder != 0 && (i < made || (i == made && currentCard.breakOrder != -1)));
+			breakGroups[i].SetGroupValue(currentCard, (i < made) ? currentCard.breakInfos[i] : null);
+		}
+	}
+
+	/// <summary>
+	/// The card on show changed on the server (a break-through, a trait kept): shown again.
+	/// </summary>
+	private void OnCardInfo(CrystalNetClient.NetworkPacket _msg)
+	{
+		Refresh();
 	}
 
 	/// <summary>

@@ -70,6 +70,11 @@ public class CardInfo
 	public int NextCardBreakID;
 
 	/// <summary>
+	/// The traits the card's break-throughs gave it, in their order.
+	/// </summary>
+	public List<CardBreakInfo> breakInfos = new List<CardBreakInfo>();
+
+	/// <summary>
 	/// The guardian the card brings into its team, and the one it wears.
 	/// </summary>
 	public GuardianInfo guardianInfo;
@@ -108,6 +113,11 @@ public class CardInfo
 		exp = _data.exp;
 		cardData = RefCard.GetCardData(_data.refId);
 		leaderSkillLv = System.Math.Max(1, _data.leaderSkillLv);
+		breakInfos = _data.breakInfos.ConvertAll(x => new CardBreakInfo(x));
+		// Break rows are keyed by the card's ConnectionID and the break's order.
+		int rowBase = (cardData == null) ? 0 : cardData.ConnectionID * 100;
+		NextCardBreakID = rowBase + breakInfos.Count + 1;
+		breakOrder = (RefCardBreakCondition.GetRef(rowBase + 1) == null) ? 0 : (RefCardBreakCondition.GetRef(NextCardBreakID) == null) ? -1 : breakInfos.Count + 1;
 	}
 
 	/// <summary>

@@ -187,9 +187,10 @@ INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALU
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AccountMoveOut', 'Your move password is {0}. It works for {1}.'), ('AccountOutTip', 'Keep the password: it works for {0}.'), ('CopySuccess', 'Copied.');
 
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('BreakPro_Keen', 'Keen'), ('BreakPro_Keen_Detail', 'Attack +5%'), ('BreakPro_Tough', 'Tough'), ('BreakPro_Tough_Detail', 'Defense +8%'), ('BreakPro_Swift', 'Swift'), ('BreakPro_Swift_Detail', 'Dodge +10%');
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
- (1, 'Quality_Orange', '3,1', '1,5000', '4,1', '2,2000', '4,2', '5,100', '2', '50'),
+ (1, 'Quality_Orange', '3,1', '1,500', '1', '200', '4,2', '5,100', '2', '50'),
  (2, 'Quality_Red', '3,1', '2,20000', '4,1', '4,4000', '4,2', '10,100', '2', '100');
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",

@@ -37,6 +37,10 @@ public partial class StandInServer
         public Dictionary<int, int> washLimit = new Dictionary<int, int>();
         public Dictionary<int, List<int>> washTypes = new Dictionary<int, List<int>>();
         public Dictionary<long, List<core.EquipWashAttr.data>> washPending = new Dictionary<long, List<core.EquipWashAttr.data>>();
+        public Dictionary<int, int[]> breakCost = new Dictionary<int, int[]>();
+        public Dictionary<int, int[]> reBreakCost = new Dictionary<int, int[]>();
+        public List<core.CardBreakInfo.data> breakTraits = new List<core.CardBreakInfo.data>();
+        public Dictionary<string, core.CardBreakInfo.data> reBreakPending = new Dictionary<string, core.CardBreakInfo.data>();
         public int nextSid = 1;
 
         public static List<T> Of<T>(Dictionary<int, List<T>> _map, int _uid)
@@ -177,6 +181,15 @@ public partial class StandInServer
                     case "washlimit":
                         w.washLimit[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
+                    case "break":
+                        w.breakCost[int.Parse(f[1])] = Ints(f[2]).ToArray();
+                        break;
+                    case "rebreak":
+                        w.reBreakCost[int.Parse(f[1])] = Ints(f[2]).ToArray();
+                        break;
+                    case "breaktrait":
+                        w.breakTraits.Add(new core.CardBreakInfo.data { proQuality = int.Parse(f[1]), proName = f[2], proDetail = f[3] });
+                        break;
                     case "guardiantrain":
                         w.guardianTrain[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
                         break;
@@ -226,6 +239,13 @@ public partial class StandInServer
                 return true;
             case (3 << 16) | 0x3b:
                 CardAwaken(conn, request.GetPacketData<c2g.C_CardAwaken.data>());
+                return true;
+            case (3 << 16) | 0x37:
+                CardBreak(conn, request.GetPacketData<c2g.C_CardBreak.data>());
+                return true;
+            case (3 << 16) | 0x3a:
+            case (3 << 16) | 0x39:
+                CardReBreak(conn, request);
                 return true;
             case (3 << 16) | 0x31:
             {
@@ -719,6 +739,98 @@ public partial class StandInServer
             Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
         }
         Reply(conn, 3, 0x3b, r);
+    }
+
+    /// <summary>
+    /// The card's next break-through, for what its break row asks: the cards of the row's card item
+    /// among those sent (not the card itself nor one in the normal team) and the other items. The
+    /// card gains a trait picked at random and is sent again; a refusal changes nothing.
+    /// </summary>
+    private void CardBreak(Connection conn, c2g.C_CardBreak.data a)
+    {
+        List<core.CardInfo.data> cards = cardWorld.Cards(conn.uid);
+        core.CardInfo.data card = cards.Find(x => x.sId == a.sid);
+        int[] cost;
+        if (card == null || !cardWorld.breakCost.TryGetValue(card.breakInfos.Count + 1, out cost) || card.quality < cost[0])
+        {
+            return;
+        }
+        List<int> team = cardWorld.Team(conn.uid, (int)TeamType.Normal).battleCards;
+        List<core.CardInfo.data> spent = new List<core.CardInfo.data>();
+        List<int> others = new List<int>();
+        for (int i = 1; i + 1 < cost.Length; i += 2)
+        {
+            ItemWorld.Prize prize;
+            if (world.uniforms.TryGetValue(cost[i], out prize) && prize.type == PrizeType.Card)
+            {
+                List<core.CardInfo.data> offered = cards.FindAll(x => a.cardIDs.Contains(x.sId) && x.refId == prize.id && x != card && !team.Contains(x.sId));
+                if (offered.Count < cost[i + 1])
+                {
+                    return;
+                }
+                spent.AddRange(offered.GetRange(0, cost[i + 1]));
+            }
+            else
+            {
+                others.Add(cost[i]);
+                others.Add(cost[i + 1]);
+            }
+        }
+        if (!TakeUniforms(conn, others.ToArray()))
+        {
+            return;
+        }
+        foreach (core.CardInfo.data s in spent)
+        {
+            cards.Remove(s);
+            Reply(conn, 3, 3, new c2g.S_DelCard.data { success = true, sId = s.sId });
+        }
+        card.breakInfos.Add(Trait(card, card.breakInfos.Count + 1));
+        Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
+    }
+
+    private core.CardBreakInfo.data Trait(core.CardInfo.data _card, int _bId)
+    {
+        core.CardBreakInfo.data trait = ProtoBuf.Serializer.DeepClone(cardWorld.breakTraits[new Random().Next(cardWorld.breakTraits.Count)]);
+        trait.cardSid = _card.sId;
+        trait.bId = _bId;
+        return trait;
+    }
+
+    /// <summary>
+    /// A re-break (0x3a) rolls another trait for a break the card has made, for what its kind
+    /// costs, and keeps it aside; keeping it (0x39) puts it in the break's place and sends the card.
+    /// </summary>
+    private void CardReBreak(Connection conn, NetworkPacket request)
+    {
+        bool keep = request.Subcode == 0x39;
+        c2g.C_CardReBreakEx.data a = keep ? null : request.GetPacketData<c2g.C_CardReBreakEx.data>();
+        c2g.C_CardReBreakComplete.data k = keep ? request.GetPacketData<c2g.C_CardReBreakComplete.data>() : null;
+        int sid = keep ? k.cardSid : a.cardSid, bId = keep ? k.bId : a.bId;
+        core.CardInfo.data card = cardWorld.Cards(conn.uid).Find(x => x.sId == sid);
+        string key = conn.uid + "|" + sid + "|" + bId;
+        core.CardBreakInfo.data trait = null;
+        int[] cost;
+        bool ok = card != null && bId >= 1 && bId <= card.breakInfos.Count;
+        if (ok && keep)
+        {
+            ok = cardWorld.reBreakPending.TryGetValue(key, out trait);
+            if (ok)
+            {
+                cardWorld.reBreakPending.Remove(key);
+                card.breakInfos[bId - 1] = trait;
+                Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
+            }
+            Reply(conn, 3, 0x39, new c2g.S_CardReBreakComplete.data { res = Result(ok), cardBreakInfo = trait });
+            return;
+        }
+        ok = ok && cardWorld.reBreakCost.TryGetValue(a.type, out cost) && TakeUniforms(conn, cost);
+        if (ok)
+        {
+            trait = Trait(card, bId);
+            cardWorld.reBreakPending[key] = trait;
+        }
+        Reply(conn, 3, 0x3a, new c2g.S_CardReBreakEx.data { res = Result(ok), cardBreakInfo = trait });
     }
 
     /// <summary>

@@ -453,4 +453,39 @@ public class CardsTests
         Play.Click("CardDetailWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    // The hero's break page: a card of orange quality breaks through for a copy of the row's card
+    // and gold and gains a trait; the next break asks for red quality and stays shut. The trait is
+    // re-broken for gold in UnderstandWindow and the rolled one kept.
+    [Fact]
+    public void ACardBreaksThroughAndItsTraitIsReBroken()
+    {
+        Play.LoginToCity();
+        int money = Play.Server.world.roles[1001].money;
+        core.CardInfo.data card = Play.Server.cardWorld.Cards(1001).Find(x => x.sId == 6);
+        CardDetailWindow detail = BaseWindowWrapper<CardDetailWindow>.instance;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Hero");
+        for (int i = 0; i < 10 && detail.currentCard.sId != 6; i++)
+        {
+            Play.Click("CardDetailWindow/Btn_Right");
+        }
+        Play.Click("CardDetailWindow/Break/BreakPro_1/Container_Open/Btn_open");
+        Assert.True(Play.RunUntil(() => detail.currentCard.breakInfos.Count == 1 && Play.Find("CardDetailWindow/Break/BreakPro_1/Container_Detial").activeSelf), "no break-through");
+        Assert.Equal(money - 500, Play.Server.world.roles[1001].money);
+        Assert.Null(Singleton<CardListMgr>.Instance.GetPlayerCardInfo(7));
+        Assert.False(Play.Find("CardDetailWindow/Break/BreakPro_2/Container_Open/Btn_open").GetComponent<UIButtonEx>().isEnabled);
+
+        Play.Click("CardDetailWindow/Break/BreakPro_1/Container_Detial/Btn_Exchange");
+        Play.Click("UnderstandWindow/Btn_Reset");
+        Assert.True(Play.RunUntil(() => Play.Find("UnderstandWindow/Lbl_TempPro").activeSelf), "nothing rolled");
+        string rolled = Play.Find("UnderstandWindow/Lbl_TempPro").GetComponent<UILabel>().text;
+        Assert.Equal(money - 700, Play.Server.world.roles[1001].money);
+        Play.Click("UnderstandWindow/Btn_Save");
+        Assert.True(Play.RunUntil(() => Play.Find("UnderstandWindow/Lbl_EmptyPro").activeSelf && !UIEffectControl.Instance.GetShade()), "not kept");
+        Assert.Equal(rolled, Play.Find("UnderstandWindow/Lbl_CurrentPro").GetComponent<UILabel>().text);
+        Assert.Equal(rolled, RefLanguage.GetLang(card.breakInfos[0].proName));
+        Play.Click("UnderstandWindow/Btn_Close");
+        Play.Click("CardDetailWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }

@@ -48,7 +48,7 @@ public class DataTests
         Assert.Equal(PrizeType.Card, cost[0].ItemType);
         Assert.Equal(10001, cost[0].ItemID);
         Assert.Equal(PrizeType.Gold, cost[1].ItemType);
-        Assert.Equal(5000, cost[1].count);
+        Assert.Equal(500, cost[1].count);
         Assert.Equal(50, RefCardBreakCondition.GetRef(1).GetReBreakCostItems(CardRebreakType.Extreme)[0].count);
     }
 

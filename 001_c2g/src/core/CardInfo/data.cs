@@ -173,6 +173,12 @@ namespace core.CardInfo
 			get { return _rune_5; }
 			set { _rune_5 = value; }
 		}
+		private readonly global::System.Collections.Generic.List<core.CardBreakInfo.data> _breakInfos = new global::System.Collections.Generic.List<core.CardBreakInfo.data>();
+		[global::ProtoBuf.ProtoMember(21, Name=@"breakInfos", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<core.CardBreakInfo.data> breakInfos
+		{
+			get { return _breakInfos; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
