@@ -205,6 +205,14 @@ public class LotteryMgr : Singleton<LotteryMgr>
 		divinationData.specialOpen = info.isMagicDrawOpen;
 		divinationData.specialEndDate = info.magicDrawEndDate;
 		divinationData.hasFistEnsureDrawed = info.hasFirstTenCrystalDraw;
+		divinationData.alreadyElementFree = info.elementFreeDraw;
+		divinationData.elementCompleteTime = DateTime.Now.AddSeconds(info.elementFreeDrawRemainTime);
+		divinationData.elementOpen = info.isElementDrawOpen;
+		divinationData.elementEndDate = info.elementDrawEndDate;
+		if (info.isElementDrawOpen)
+		{
+			elementType = info.elementDrawType;
+		}
 		divinationData.drawCards.Clear();
 		foreach (int cardId in info.magicDrawCards)
 		{
@@ -214,6 +222,8 @@ public class LotteryMgr : Singleton<LotteryMgr>
 		}
 		normalFree = gold != null && info.goldFreeDraw < gold.FreeTimes && info.goldFreeDrawRemainTime <= 0;
 		rareFree = crystal != null && info.crystalFreeDraw < crystal.FreeTimes && info.crystalFreeDrawRemainTime <= 0;
+		RefRandomCard element = GetRandom(DrawCardType.EarthDrawCard + elementType - 1);
+		elementFree = info.isElementDrawOpen && element != null && info.elementFreeDraw < element.FreeTimes && info.elementFreeDrawRemainTime <= 0;
 	}
 
 	void OnDrawRandomCards(NetworkPacket _msg)

@@ -51,6 +51,9 @@ public partial class StandInServer
         public Dictionary<int, Pool> pools = new Dictionary<int, Pool>();
         // The magic draw (draw type 4): its rate shown and the days it stays open from the server's start.
         public int magicRate, magicDays;
+        // The element draw: its element (1 earth, 2 water, 3 fire, 4 wind; its pool is draw type 5 + element)
+        // and the days it stays open from the server's start.
+        public int element, elementDays;
 
         public class CrystalGoods
         {
@@ -151,6 +154,10 @@ public partial class StandInServer
                     case "magicdraw":
                         w.magicRate = int.Parse(f[1]);
                         w.magicDays = int.Parse(f[2]);
+                        break;
+                    case "elementdraw":
+                        w.element = int.Parse(f[1]);
+                        w.elementDays = int.Parse(f[2]);
                         break;
                     case "itemchip":
                         if (!w.chips.ContainsKey(int.Parse(f[1])))
@@ -721,7 +728,8 @@ public partial class StandInServer
             }
             case (3 << 16) | 0x20:
             {
-                // The magic draw is open while its days since the server's start last; it shows its pool's cards.
+                // The magic and element draws are open while their days since the server's start last; the magic draw
+                // shows its pool's cards.
                 core.RandomCardInfo.data info = new core.RandomCardInfo.data();
                 ItemWorld.Pool magic;
                 if (Items.magicDays > 0 && Items.pools.TryGetValue(4, out magic))
@@ -730,6 +738,12 @@ public partial class StandInServer
                     info.magicDrawCardRate = Items.magicRate;
                     info.magicDrawEndDate = (int)started.AddDays(Items.magicDays).ToUnixTimeSeconds();
                     info.magicDrawCards.AddRange(magic.cards);
+                }
+                if (Items.elementDays > 0 && Items.pools.ContainsKey(5 + Items.element))
+                {
+                    info.isElementDrawOpen = true;
+                    info.elementDrawType = Items.element;
+                    info.elementDrawEndDate = (int)started.AddDays(Items.elementDays).ToUnixTimeSeconds();
                 }
                 Reply(conn, 3, 0x20, new c2g.S_DrawRandomCardInfo.data { randomCardInfo = info });
                 return true;

@@ -389,4 +389,29 @@ public class ItemsTests
         Play.Click("RecyleWindow/Btn_Out");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow") && Singleton<ItemMgr>.Instance.GetEquipInfo(911) == null));
     }
+
+    [Fact]
+    public void TheElementDrawOpensFromTheDivinationWhileOpenAndDrawsTenCardsForCrystal()
+    {
+        Play.LoginToCity();
+        int crystal = Demo.crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal = Demo.crystal + 1000, cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
+        string go = "DivinationWindow/Grid/Container_Special/Btn_LimitDivination/Panel/Btn/Btn_Go6";
+        Assert.True(Play.RunUntil(() => Open(go)));
+        Play.Click(go);
+        Assert.Equal("1000", Text("SpecialDivinationElementWindow/Lbl_SpendTen"));
+        Play.Click("SpecialDivinationElementWindow/Btn_DrawTen");
+        Assert.True(Play.RunUntil(() => Open("DivinationResultWindow")));
+        Assert.True(Play.RunUntil(() => Singleton<PlayerInforMgr>.Instance.playerInfo.crystal == crystal - 1000
+            && Singleton<CardListMgr>.Instance.cardList.Count == cards + 10));
+        Assert.Equal((int)DrawCardType.FireDrawCard, Singleton<LotteryMgr>.Instance.drawType);
+        Assert.Equal(10, Singleton<LotteryMgr>.Instance.drawCardResult.Count);
+        BaseWindowWrapper<DivinationResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => Open("SpecialDivinationElementWindow") && !Open("DivinationResultWindow")));
+        Singleton<CardListMgr>.Instance.cardList.RemoveRange(cards, 10);
+        Play.Server.cardWorld.Cards(1001).RemoveRange(Play.Server.cardWorld.Cards(1001).Count - 10, 10);
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow") && !Open("SpecialDivinationElementWindow")));
+    }
 }

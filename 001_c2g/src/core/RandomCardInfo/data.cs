@@ -114,6 +114,51 @@ namespace core.RandomCardInfo
 			set { _hasFirstTenCrystalDraw = value; }
 		}
 
+		private int _elementFreeDraw = default(int);
+		[global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"elementFreeDraw", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int elementFreeDraw
+		{
+			get { return _elementFreeDraw; }
+			set { _elementFreeDraw = value; }
+		}
+
+		private int _elementFreeDrawRemainTime = default(int);
+		[global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"elementFreeDrawRemainTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int elementFreeDrawRemainTime
+		{
+			get { return _elementFreeDrawRemainTime; }
+			set { _elementFreeDrawRemainTime = value; }
+		}
+
+		private bool _isElementDrawOpen = default(bool);
+		[global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"isElementDrawOpen", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(bool))]
+		public bool isElementDrawOpen
+		{
+			get { return _isElementDrawOpen; }
+			set { _isElementDrawOpen = value; }
+		}
+
+		private int _elementDrawEndDate = default(int);
+		[global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"elementDrawEndDate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int elementDrawEndDate
+		{
+			get { return _elementDrawEndDate; }
+			set { _elementDrawEndDate = value; }
+		}
+
+		private int _elementDrawType = default(int);
+		[global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"elementDrawType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int elementDrawType
+		{
+			get { return _elementDrawType; }
+			set { _elementDrawType = value; }
+		}
+
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
