@@ -205,6 +205,7 @@ INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize
  (2, 'Hero_10002', 'Hero_10002', '0', 0.8, 1.0, '', '', '', '', '', '', '');
 
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('victory_10001', 'victory_10001', 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_card_appear', 'ui_card_appear', 0), ('ui_xiyoukapai', 'ui_xiyoukapai', 0);
 
 INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300), (4, 400), (5, 500), (6, 600), (7, 700), (8, 800),
  (9, 900), (10, 1000), (11, 1100), (12, 1200);

@@ -406,12 +406,22 @@ public class ItemsTests
             && Singleton<CardListMgr>.Instance.cardList.Count == cards + 10));
         Assert.Equal((int)DrawCardType.FireDrawCard, Singleton<LotteryMgr>.Instance.drawType);
         Assert.Equal(10, Singleton<LotteryMgr>.Instance.drawCardResult.Count);
-        BaseWindowWrapper<DivinationResultWindow>.instance.OnReturn();
+        // The cards come one by one, each rare one in its large view until it is tapped away.
+        Assert.True(Play.RunUntil(() =>
+        {
+            if (Open("DivinationResultWindow/Panel_Rare/Btn_Confirm"))
+            {
+                Play.Click("DivinationResultWindow/Panel_Rare/Btn_Confirm");
+            }
+            return Open("DivinationResultWindow/Panel_Cards/Btn_Confirm");
+        }, 30f));
+        Play.Click("DivinationResultWindow/Panel_Cards/Btn_Confirm");
         Assert.True(Play.RunUntil(() => Open("SpecialDivinationElementWindow") && !Open("DivinationResultWindow")));
         Singleton<CardListMgr>.Instance.cardList.RemoveRange(cards, 10);
         Play.Server.cardWorld.Cards(1001).RemoveRange(Play.Server.cardWorld.Cards(1001).Count - 10, 10);
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow") && !Open("SpecialDivinationElementWindow")));
+        Assert.Empty(Play.TakeErrors());
     }
 }
