@@ -139,6 +139,15 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 
 	public List<RankRewardInfo> stdRankRewards = new List<RankRewardInfo>();
 
+	/// <summary>
+	/// The team arena's rank rewards of each difficulty, as its activity page shows them.
+	/// </summary>
+	public List<RankRewardInfo> ladderRewardEasy = new List<RankRewardInfo>();
+
+	public List<RankRewardInfo> ladderRewardNormal = new List<RankRewardInfo>();
+
+	public List<RankRewardInfo> ladderRewardHard = new List<RankRewardInfo>();
+
 	public void Send_C0cf6_ScoreTDMineRank()
 	{
 		Launch.session.Send(make_C0cf6_ScoreTDMineRank.Make());

@@ -173,7 +173,7 @@ public class ActivityTeamArena : ActivitySubWindow
 
     private void RefreshTime()
     {
-        time.text = TimeUtil.GetActivityTime(PluginSingleton<ActivityMgr>.Instance.ladderInfo.endTime);
+        time.text = TimeUtil.GetActivityTime(PluginSingleton<LadderArenaMgr>.Instance.ladderInfo.endTime);
     }
 
     private void OpenRule()

@@ -430,6 +430,26 @@ public class ArenaTests
         CloseLadder();
     }
 
+    // The team arena's page of the activity window shows the player's score and his rank in the
+    // ranking of his level band.
+    [Fact]
+    public void TheTeamArenasActivityPageShowsThePlayersScoreAndRankInHisBand()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        World.LadderEntry me = Play.Server.world.LadderOf(2000001);
+        int score = me.score;
+        me.score = 100000;
+        Play.Click("MainWindow/Btn_Activity");
+        Assert.True(Play.RunUntil(() => Open("ActivityWindow/Tabs/ActivityTeamArena")), OpenWindows());
+        Play.Click("ActivityWindow/Tabs/ActivityTeamArena");
+        Assert.True(Play.RunUntil(() => Text("ActivityWindow/ActivityTeamArena/Information/Lbl_Score") == "100000"), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(GameMessage.GetLang("SprintLevel_InRank", 1), Text("ActivityWindow/ActivityTeamArena/Information/Lbl_Rank"));
+        me.score = score;
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
     // The sky arena from the challenge hub: a sweep takes one of the day's runs and gives its
     // gold, a run offers the players nearest in team level, giving it up ends it, and with no
     // runs left none begins.
