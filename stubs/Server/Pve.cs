@@ -6,7 +6,8 @@
 // lines): the group of the week and the day's element fights; a trial's score made and its score prizes fetched
 // ("trialprize" lines; its fights are Fight.cs's); the world boss (opcode 7, the "worldboss" line): its HP, whether its
 // fight is open, each player's fights, damage and inspirings; the bosses that appeared to a player (Fight.cs's bosslevel
-// lines) listed with their RefBossLevel rows ("bossrow" lines). Changes stay in memory only.
+// lines) listed with their RefBossLevel rows ("bossrow" lines); the maze (opcode 33, "mazepalace" and "maze" lines):
+// a player's palace, its five floors searched in turn, and the next palace once its boss is beaten. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -95,6 +96,35 @@ public partial class World
     // A boss level's RefBossLevel ID by its level ID.
     public Dictionary<int, int> bossRows = new Dictionary<int, int>();
 
+    public class MazePalace
+    {
+        public int next, hp;
+        public int[] levels;
+    }
+
+    public class MazeRecord
+    {
+        public core.SearchLevelInfo.info info = new core.SearchLevelInfo.info();
+        public List<core.SearchLevelInfo.levelInfo> levels = new List<core.SearchLevelInfo.levelInfo>();
+    }
+
+    // The maze's palaces by RefSearchLevel ID; the players' mazes by uid.
+    public Dictionary<int, MazePalace> mazePalaces = new Dictionary<int, MazePalace>();
+    public Dictionary<int, MazeRecord> mazes = new Dictionary<int, MazeRecord>();
+
+    // A player's maze enters a palace: its floors, none searched, each with the palace's HP.
+    public void EnterPalace(MazeRecord maze, int palace)
+    {
+        maze.info.lastRefID = maze.info.nowRefID;
+        maze.info.nowRefID = palace;
+        maze.info.levelPos = 0;
+        maze.levels.Clear();
+        for (int i = 0; i < mazePalaces[palace].levels.Length; i++)
+        {
+            maze.levels.Add(new core.SearchLevelInfo.levelInfo { refId = mazePalaces[palace].levels[i], order = i, curHp = mazePalaces[palace].hp, totalHp = mazePalaces[palace].hp });
+        }
+    }
+
     public TrialScore TrialScoreOf(int uid, int type)
     {
         if (!trialScores.ContainsKey(uid))
@@ -120,11 +150,26 @@ public partial class World
     // bossrow|RefBossLevel ID|level ID ; worldboss|RefWorldBoss ID|HP|fight open (1/0)|seconds between fights|damage a fight|damage an inspiring adds
     // (hundredths of a percent)|crystals of each inspiring ; trialprize|RefTrialScoreRankPrize ID|exp score|exp|gold score|gold ;
     // levelrule|VIP level|free sweeps|elite fights|elite resets|tower resets|element fights ; levelprice|times|sweep|reset ; elite|levelId ;
-    // endless|uid|best floor|current floor ; endlessfloor|floor ; endlessrule|seconds a floor's sweep|gold a floor swept or won
+    // endless|uid|best floor|current floor ; endlessfloor|floor ; endlessrule|seconds a floor's sweep|gold a floor swept or won ;
+    // mazepalace|RefSearchLevel ID|next palace (0 none)|its five floors' RefSearchLevel IDs|a floor's HP ;
+    // maze|uid|palace|exploring energy|of the whole|energy filled again unseen (1/0)
     private void LoadPve(string[] f)
     {
         switch (f[0])
         {
+            case "mazepalace":
+                mazePalaces[int.Parse(f[1])] = new MazePalace { next = int.Parse(f[2]), levels = Array.ConvertAll(f[3].Split(','), int.Parse), hp = int.Parse(f[4]) };
+                break;
+            case "maze":
+            {
+                MazeRecord maze = new MazeRecord();
+                EnterPalace(maze, int.Parse(f[2]));
+                maze.info.curEnergy = int.Parse(f[3]);
+                maze.info.sumEnergy = int.Parse(f[4]);
+                maze.info.isFlash = f[5] == "1";
+                mazes[int.Parse(f[1])] = maze;
+                break;
+            }
             case "levelrule":
                 levelRules[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]), int.Parse(f[5]), int.Parse(f[6]) };
                 break;
@@ -430,12 +475,69 @@ public partial class StandInServer
         return false;
     }
 
+    // The maze: the player's place and energy, his palace's floors, a floor searched, the next palace entered.
+    private bool MazeRequest(Connection conn, NetworkPacket request)
+    {
+        World.MazeRecord maze;
+        if (!world.mazes.TryGetValue(conn.uid, out maze))
+        {
+            return false;
+        }
+        core.SearchLevelInfo.levelInfo here = maze.levels[maze.info.levelPos];
+        switch (request.Subcode)
+        {
+            case 0x21:
+            {
+                // The next palace, once this one's boss (its last floor) is beaten.
+                bool open = here.isCleared && maze.info.levelPos == maze.levels.Count - 1 && world.mazePalaces[maze.info.nowRefID].next != 0;
+                if (open)
+                {
+                    world.EnterPalace(maze, world.mazePalaces[maze.info.nowRefID].next);
+                    Reply(conn, 33, 0x25, new c2g.S_SearchLevel_PlayerInfo.data { info = maze.info });
+                    ReplyMazeLevels(conn, maze);
+                }
+                Reply(conn, 33, 0x21, new c2g.S_SearchLevel_OpenNewLevel.data { result = open ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
+            case 0x22:
+            {
+                // The floor where the player stands, not searched yet, while energy is left.
+                bool found = request.GetPacketData<c2g.C_SearchLevel_OpenSmallLevel.data>().levelID == here.refId && !here.isSearched && maze.info.curEnergy > 0;
+                here.isSearched |= found;
+                Reply(conn, 33, 0x22, new c2g.S_SearchLevel_OpenSmallLevel.data { result = found ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
+            case 0x25:
+                Reply(conn, 33, 0x25, new c2g.S_SearchLevel_PlayerInfo.data { info = maze.info });
+                return true;
+            case 0x26:
+                ReplyMazeLevels(conn, maze);
+                return true;
+            case 0x29:
+                // The filled energy was seen.
+                maze.info.isFlash = false;
+                return true;
+        }
+        return false;
+    }
+
+    private void ReplyMazeLevels(Connection conn, World.MazeRecord maze)
+    {
+        c2g.S_SearchLevel_LevelInfo.data r = new c2g.S_SearchLevel_LevelInfo.data();
+        r.levels.AddRange(maze.levels);
+        Reply(conn, 33, 0x26, r);
+    }
+
     private bool Pve(Connection conn, NetworkPacket request)
     {
         World.Role role = RoleOf(conn);
         if (role != null && request.Opcode == 7)
         {
             return WorldBossRequest(conn, role, request);
+        }
+        if (role != null && request.Opcode == 33)
+        {
+            return MazeRequest(conn, request);
         }
         if (role == null || request.Opcode != 5)
         {

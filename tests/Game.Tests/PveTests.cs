@@ -365,4 +365,33 @@ public class PveTests
         Assert.True(Open("MainWindow"));
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void TheMazeFromTheChallengeHubShowsItsFilledEnergyAndAFloorIsSearchedWhileEnergyLasts()
+    {
+        Play.LoginToCity();
+        World.MazeRecord maze = Play.Server.world.mazes[1001];
+        maze.info.isFlash = true;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_Maze");
+        Assert.True(Play.RunUntil(() => Open("SearchPowerNumWindow") && !maze.info.isFlash));
+        Assert.Equal(string.Format("{0}/{0}", maze.info.sumEnergy), Play.Find("SearchPowerNumWindow/Lbl_Num").GetComponent<UILabelEx>().text);
+        Play.Click("SearchPowerNumWindow/Btn_Close");
+        core.SearchLevelInfo.levelInfo here = maze.levels[maze.info.levelPos];
+        string power = string.Format("{0}/{1}", maze.info.curEnergy, maze.info.sumEnergy);
+        Assert.True(Play.RunUntil(() => Play.Find("SearchLevelWindow/UIPrg_Power/Lbl_Content").GetComponent<UILabelEx>().text == power));
+
+        // With no energy left the player is told, nothing is asked of the server.
+        int energy = SearchLevelWindow.instance.mazeInfo.curEnergy;
+        SearchLevelWindow.instance.mazeInfo.curEnergy = 0;
+        Play.Click("SearchLevelWindow/Btn_Search");
+        SearchLevelWindow.instance.mazeInfo.curEnergy = energy;
+        Assert.True(Open("CenterTipsWindow"));
+        Assert.False(here.isSearched);
+
+        Play.Click("SearchLevelWindow/Btn_Search");
+        Assert.True(Play.RunUntil(() => here.isSearched && Open("SearchLevelWindow/TeamRoleInfo")));
+        here.isSearched = false;
+        LeaveTower();
+    }
 }
