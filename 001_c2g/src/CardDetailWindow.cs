@@ -6,7 +6,8 @@ using UnityEngine;
 /// through the player's cards; a card that has an awakened form is awakened here, and the
 /// awakening's show (CardAwakeEffectController) ends on the success window. A skill of the skill
 /// page shows in detail when clicked. The break page shows the traits the card's break-throughs
-/// gave it, each re-broken in UnderstandWindow, and the next break-through's condition.
+/// gave it, each re-broken in UnderstandWindow, and the next break-through's condition. A rune
+/// slot opens RuneItemWindow on the rune it wears, or on the first rune of the bag to put in.
 /// </summary>
 public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 {
@@ -64,6 +65,11 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 			skillGroups[i] = new SkillGroup(slot);
 			int index = i;
 			EventDelegate.Set(slot.GetComponent<UIEventTrigger>().onClick, () => OnClickSkill(index));
+		}
+		for (int i = 0; i < 5; i++)
+		{
+			int slot = i + 1;
+			EventDelegate.Set(uiPrefab.GetChildControl<UIEventTrigger>("Rune/Rune_" + slot).onClick, () => OnClickRune(slot));
 		}
 		for (int i = 0; i < breakGroups.Length; i++)
 		{
@@ -164,6 +170,24 @@ public class CardDetailWindow : BaseWindowWrapper<CardDetailWindow>
 			int[] levels = { currentCard.data.passiveSkillLv_1, currentCard.data.passiveSkillLv_2, currentCard.data.passiveSkillLv_3, currentCard.data.passiveSkillLv_4 };
 			BaseWindowWrapper<CardSkillWindow>.instance.OpenNormalSkillDetail(skill, levels[_index - 1], _index - 1);
 		}
+	}
+
+	/// <summary>
+	/// Rune slot _slot (1 to 5): the rune worn there, else the bag's first rune, which the card may
+	/// wear once it has the rune's level; nothing opens for an empty slot and an empty bag.
+	/// </summary>
+	private void OnClickRune(int _slot)
+	{
+		int worn = new int[] { currentCard.data.rune_1, currentCard.data.rune_2, currentCard.data.rune_3, currentCard.data.rune_4, currentCard.data.rune_5 }[_slot - 1];
+		List<int> bag = Singleton<ItemMgr>.Instance.GetRuneIdList();
+		RefRune rune = RefRune.GetRef((worn != 0) ? worn : (bag.Count > 0) ? bag[0] : 0);
+		if (rune == null)
+		{
+			return;
+		}
+		RuneEquipState state = (worn != 0) ? RuneEquipState.Equip : (rune.NeedLevel <= currentCard.level) ? RuneEquipState.CanSet : RuneEquipState.NoSet;
+		BaseWindowWrapper<RuneItemWindow>.instance.SetData(state, rune, currentCard, _slot);
+		BaseWindowWrapper<RuneItemWindow>.instance.OpenWindow();
 	}
 
 	/// <summary>

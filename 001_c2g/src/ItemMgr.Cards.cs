@@ -20,7 +20,7 @@ public partial class ItemMgr
 	public int limitGemNum;
 
 
-	// 8/0x40 (the equipment list) is a guessed number.
+	// 8/0x40 (the equipment list) and 8/0x25 (runes gained) are guessed numbers.
 	public void InitCards()
 	{
 		ProtolHandler handler = PluginSingleton<ProtolHandler>.Instance;
@@ -30,6 +30,7 @@ public partial class ItemMgr
 		handler.RegisterHandler(8, 73, OnEnhanceEquip, true);
 		handler.RegisterHandler(8, 80, OnPutonEquipSpecial, true);
 		handler.RegisterHandler(22, 2, OnGetGemInfo, true);
+		handler.RegisterHandler(8, 0x25, OnAddRune, true);
 	}
 
 	public void ClearCards()
@@ -41,6 +42,7 @@ public partial class ItemMgr
 		handler.UnregisterHandler(8, 73, OnEnhanceEquip);
 		handler.UnregisterHandler(8, 80, OnPutonEquipSpecial);
 		handler.UnregisterHandler(22, 2, OnGetGemInfo);
+		handler.UnregisterHandler(8, 0x25, OnAddRune);
 		gemInfoList.Clear();
 		signetList.Clear();
 	}
@@ -508,6 +510,16 @@ public partial class ItemMgr
 			}
 		}
 		return GetItemCount(PrizeType.Gold, 0) >= rune.CostGold * lack;
+	}
+
+	/// <summary>
+	/// Runes gained (or, counted below zero, spent); the windows that show them are told.
+	/// </summary>
+	private void OnAddRune(NetworkPacket _msg)
+	{
+		c2g.S_AddRune.data data = _msg.GetPacketData<c2g.S_AddRune.data>();
+		runeList[data.runeId] = System.Math.Max(0, GetRuneCount(data.runeId) + data.count);
+		WinMsg.SendMsg(WinMsgType.UpdateRuneCount, data.runeId);
 	}
 
 	public void Send_SynthesisRune(int _runeId, int _count)

@@ -38,6 +38,7 @@ public partial class StandInServer
         public Dictionary<int, List<int>> washTypes = new Dictionary<int, List<int>>();
         public Dictionary<long, List<core.EquipWashAttr.data>> washPending = new Dictionary<long, List<core.EquipWashAttr.data>>();
         public Dictionary<int, int[]> breakCost = new Dictionary<int, int[]>();
+        public Dictionary<int, Dictionary<int, int>> runes = new Dictionary<int, Dictionary<int, int>>();
         public Dictionary<int, int[]> reBreakCost = new Dictionary<int, int[]>();
         public List<core.CardBreakInfo.data> breakTraits = new List<core.CardBreakInfo.data>();
         public Dictionary<string, core.CardBreakInfo.data> reBreakPending = new Dictionary<string, core.CardBreakInfo.data>();
@@ -181,6 +182,13 @@ public partial class StandInServer
                     case "washlimit":
                         w.washLimit[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
+                    case "rune":
+                        if (!w.runes.ContainsKey(uid))
+                        {
+                            w.runes[uid] = new Dictionary<int, int>();
+                        }
+                        w.runes[uid][int.Parse(f[2])] = int.Parse(f[3]);
+                        break;
                     case "break":
                         w.breakCost[int.Parse(f[1])] = Ints(f[2]).ToArray();
                         break;
@@ -240,6 +248,9 @@ public partial class StandInServer
             case (3 << 16) | 0x3b:
                 CardAwaken(conn, request.GetPacketData<c2g.C_CardAwaken.data>());
                 return true;
+            case (8 << 16) | 99:
+                PutonRune(conn, request.GetPacketData<c2g.C_PutonRune.data>());
+                return true;
             case (3 << 16) | 0x37:
                 CardBreak(conn, request.GetPacketData<c2g.C_CardBreak.data>());
                 return true;
@@ -275,8 +286,19 @@ public partial class StandInServer
                 return true;
             }
             case (8 << 16) | 0x40:
+            {
+                // The bag's runes come with the equipment the login asks for.
                 SendEquips(conn);
+                Dictionary<int, int> runes;
+                if (cardWorld.runes.TryGetValue(uid, out runes))
+                {
+                    foreach (KeyValuePair<int, int> rune in runes)
+                    {
+                        Reply(conn, 8, 0x25, new c2g.S_AddRune.data { runeId = rune.Key, count = rune.Value });
+                    }
+                }
                 return true;
+            }
             case (8 << 16) | 72:
             {
                 c2g.C_TakedownEquip.data a = request.GetPacketData<c2g.C_TakedownEquip.data>();
@@ -907,6 +929,38 @@ public partial class StandInServer
         c2g.S_EquipList.data r = new c2g.S_EquipList.data();
         r.lst.AddRange(cardWorld.Equips(conn.uid));
         Reply(conn, 8, 0x40, r);
+    }
+
+    /// <summary>
+    /// A rune of the bag goes in an empty rune slot (1 to 5) of the player's card; the bag and the
+    /// card are sent before the reply.
+    /// </summary>
+    private void PutonRune(Connection conn, c2g.C_PutonRune.data a)
+    {
+        core.CardInfo.data card = cardWorld.Cards(conn.uid).Find(x => x.sId == a.cardSid);
+        Dictionary<int, int> runes;
+        int held = 0;
+        bool ok = card != null && cardWorld.runes.TryGetValue(conn.uid, out runes) && runes.TryGetValue(a.runeId, out held) && held > 0 && a.index >= 1 && a.index <= 5;
+        int[] slots = ok ? new int[] { card.rune_1, card.rune_2, card.rune_3, card.rune_4, card.rune_5 } : null;
+        if (ok && slots[a.index - 1] == 0)
+        {
+            cardWorld.runes[conn.uid][a.runeId] = held - 1;
+            switch (a.index)
+            {
+                case 1: card.rune_1 = a.runeId; break;
+                case 2: card.rune_2 = a.runeId; break;
+                case 3: card.rune_3 = a.runeId; break;
+                case 4: card.rune_4 = a.runeId; break;
+                default: card.rune_5 = a.runeId; break;
+            }
+            Reply(conn, 8, 0x25, new c2g.S_AddRune.data { runeId = a.runeId, count = -1 });
+            Reply(conn, 3, 2, new c2g.S_CardInfo.data { card = card });
+        }
+        else
+        {
+            ok = false;
+        }
+        Reply(conn, 8, 99, new c2g.S_PutonRune.data { success = ok, cardSid = a.cardSid, runeId = a.runeId, index = a.index });
     }
 
     /// <summary>

@@ -488,4 +488,32 @@ public class CardsTests
         Play.Click("CardDetailWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    // A rune slot of the hero opens the bag's rune, which the card puts on through the server; the
+    // slot then opens on the rune worn.
+    [Fact]
+    public void ARuneOfTheBagIsPutOnACard()
+    {
+        Play.LoginToCity();
+        core.CardInfo.data card = Play.Server.cardWorld.Cards(1001).Find(x => x.sId == 6);
+        CardDetailWindow detail = BaseWindowWrapper<CardDetailWindow>.instance;
+        int runes = Play.Server.cardWorld.runes[1001][3001];
+        Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetRuneCount(3001) == runes), "the bag's runes are not known");
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Hero");
+        for (int i = 0; i < 10 && detail.currentCard.sId != 6; i++)
+        {
+            Play.Click("CardDetailWindow/Btn_Right");
+        }
+        Play.Click("CardDetailWindow/Rune/Rune_2");
+        Play.Click("RuneItemWindow/Container_RuneDetial/Btn_Equip");
+        Assert.True(Play.RunUntil(() => !Play.Find("RuneItemWindow").activeSelf), "not put on");
+        Assert.Equal(3001, card.rune_2);
+        Assert.Equal(3001, detail.currentCard.data.rune_2);
+        Assert.Equal(runes - 1, Singleton<ItemMgr>.Instance.GetRuneCount(3001));
+        Play.Click("CardDetailWindow/Rune/Rune_2");
+        Assert.True(Play.Find("RuneItemWindow/Container_RuneDetial/Btn_Sure").activeSelf);
+        Play.Click("RuneItemWindow/Container_RuneDetial/Btn_Sure");
+        Play.Click("CardDetailWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
