@@ -77,18 +77,20 @@ public partial class World
         public int status, remain, grade = 1, win, lose, winTotal;
     }
 
-    // The sky arena's players; its runs a day, the gold a sweep gives and the wins in all ;
-    // championship|round|RefReward id that
+    // The sky arena's players; its runs a day, the gold a sweep gives and the wins in all that
     // open the sweep.
     public Dictionary<uint, SkyEntry> sky = new Dictionary<uint, SkyEntry>();
     public int skyRuns = 3, skySweepGold = 800, skySweepWins = 5;
 
     // The championship: its sign-up runs from jbsBegin to jbsEnd (set at load), the team level it
-    // opens at, each round's reward (RefReward ids) and the players signed up.
+    // opens at, each round's reward (RefReward ids), the players signed up, those who signed up
+    // before them (jbsentrant lines) and the room of eight once it is filled.
     public DateTimeOffset jbsBegin = DateTimeOffset.UtcNow.AddHours(-1), jbsEnd = DateTimeOffset.UtcNow.AddDays(1);
     public int jbsLevel = 30;
     public Dictionary<int, int> jbsRewards = new Dictionary<int, int>();
     public HashSet<uint> jbsApplied = new HashSet<uint>();
+    public List<core.JinBiaoSai.contestantInfo> jbsEntrants = new List<core.JinBiaoSai.contestantInfo>();
+    public core.JinBiaoSai.roomInfo jbsRoom;
 
     public SkyEntry SkyOf(uint roleId)
     {
@@ -132,6 +134,9 @@ public partial class World
                 break;
             case "championship":
                 jbsRewards[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "jbsentrant":
+                jbsEntrants.Add(new core.JinBiaoSai.contestantInfo { cid = long.Parse(f[1]), name = f[2], icon = int.Parse(f[3]), teamLv = int.Parse(f[4]), vipLv = int.Parse(f[5]), fightpower = int.Parse(f[6]) });
                 break;
             case "ladderfree":
                 ladderFreeOffer.AddRange(Array.ConvertAll(f[1].Split(','), int.Parse));
@@ -781,13 +786,64 @@ public partial class StandInServer
         Reply(conn, 21, 2, new c2g.S_UpdateJinBiaoSaiActivity.data { activityInfo = info });
     }
 
+    // The player's sign-up, and his room and fight once the room is filled.
     private void ChampionshipPlayer(Connection conn, World.Role role)
     {
-        Reply(conn, 21, 3, new c2g.S_UpdateJinBiaoSaiPlayer.data { playerInfo = new core.JinBiaoSai.playerInfo { cid = role.id, applyStatus = world.jbsApplied.Contains(role.id) ? 1 : 0 } });
+        core.JinBiaoSai.playerInfo p = new core.JinBiaoSai.playerInfo { cid = role.id, applyStatus = world.jbsApplied.Contains(role.id) ? 1 : 0 };
+        core.JinBiaoSai.groupInfo g = world.jbsRoom == null ? null : world.jbsRoom.groupList.Find(x => x.leftCid == role.id || x.rightCid == role.id);
+        if (g != null)
+        {
+            p.roomNo = world.jbsRoom.roomNo;
+            p.groupNo = g.groupNo;
+        }
+        Reply(conn, 21, 3, new c2g.S_UpdateJinBiaoSaiPlayer.data { playerInfo = p });
+    }
+
+    // Eight signed up fill a room: the player and the seven before him, paired in that order
+    // (group A the first two ... D the last two). A pair without the player fights it out at once,
+    // the stronger team winning; the player's pair waits for his fight.
+    private void ChampionshipRoom(World.Role role)
+    {
+        if (world.jbsEntrants.Count < 7)
+        {
+            return;
+        }
+        core.JinBiaoSai.roomInfo room = new core.JinBiaoSai.roomInfo { roomNo = 1, round = (int)JBSRoomRound.Round_8to4 };
+        room.playerList.Add(new core.JinBiaoSai.contestantInfo { cid = role.id, name = role.name, icon = HeadOf(UidOf(role)), teamLv = role.teamLevel, vipLv = role.vipLevel, fightpower = TeamLevels(UidOf(role), TeamType.Arena) });
+        room.playerList.AddRange(world.jbsEntrants.GetRange(0, 7));
+        long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        foreach (core.JinBiaoSai.contestantInfo c in room.playerList)
+        {
+            room.eventList.Add(new core.JinBiaoSai.roomEvent { eventTime = now, eventType = (int)JBSGroupEvent.JBSEvent_Join, leftCid = c.cid });
+        }
+        for (int i = 0; i < 4; i++)
+        {
+            core.JinBiaoSai.contestantInfo l = room.playerList[2 * i], r = room.playerList[2 * i + 1];
+            core.JinBiaoSai.groupInfo g = new core.JinBiaoSai.groupInfo { groupNo = (int)JBSGroupNo.Group_8to4_A + i, leftCid = l.cid, rightCid = r.cid, status = (int)JBSGroupStatus.Group_Forestall };
+            if (l.cid != role.id)
+            {
+                g.winCid = l.fightpower >= r.fightpower ? l.cid : r.cid;
+                g.status = (int)JBSGroupStatus.Group_End;
+                room.eventList.Add(new core.JinBiaoSai.roomEvent { eventTime = now, eventType = (int)JBSGroupEvent.JBSEvent_Advance, leftCid = l.cid, rightCid = r.cid, winCid = g.winCid, groupNo = g.groupNo });
+            }
+            room.groupList.Add(g);
+        }
+        foreach (KeyValuePair<int, int> r in world.jbsRewards)
+        {
+            room.rewardList.Add(new core.JinBiaoSai.rewardItem { grade = r.Key, rewardID = r.Value });
+        }
+        world.jbsRoom = room;
+    }
+
+    private c2g.S_JinBiaoSaiRoomInfo.data ChampionshipRoomInfo()
+    {
+        return new c2g.S_JinBiaoSaiRoomInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, roomInfo = world.jbsRoom };
     }
 
     // The championship: its times and round rewards (21/2), the player's sign-up (21/3), and a
-    // sign-up (21/5) while it runs, at its team level, paid in gold by the level.
+    // sign-up (21/5) while it runs, at its team level, paid in gold by the level; the sign-up that
+    // fills a room tells it (21/4) and takes the player in (21/6, which carries nothing the
+    // client reads), and the room is told when asked (21/4).
     private bool Championship(Connection conn, NetworkPacket request, World.Role role)
     {
         switch (request.Subcode)
@@ -798,6 +854,9 @@ public partial class StandInServer
             case 3:
                 ChampionshipPlayer(conn, role);
                 return true;
+            case 4:
+                Reply(conn, 21, 4, world.jbsRoom == null ? new c2g.S_JinBiaoSaiRoomInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED } : ChampionshipRoomInfo());
+                return true;
             case 5:
             {
                 c2g.S_JinBiaoSaiApplyJoin.data r = new c2g.S_JinBiaoSaiApplyJoin.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
@@ -807,9 +866,15 @@ public partial class StandInServer
                 {
                     world.jbsApplied.Add(role.id);
                     r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    ChampionshipRoom(role);
                 }
                 ChampionshipPlayer(conn, role);
                 Reply(conn, 21, 5, r);
+                if (r.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && world.jbsRoom != null)
+                {
+                    Reply(conn, 21, 4, ChampionshipRoomInfo());
+                    Reply(conn, 21, 6, ChampionshipRoomInfo());
+                }
                 return true;
             }
         }

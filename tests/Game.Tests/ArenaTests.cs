@@ -514,4 +514,45 @@ public class ArenaTests
         Assert.True(Play.RunUntil(() => Open("MainWindow")), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
+
+    // A player of the championship's level signs up for the gold of his band; his sign-up fills
+    // a room of eight, whose screen shows them with his fight waiting, and whose log lists the
+    // fights the others fought out, the stronger team winning.
+    [Fact]
+    public void ASignUpThatFillsAChampionshipRoomShowsItsEightAndTheLogItsFights()
+    {
+        Play.LoginToCity();
+        World world = Play.Server.world;
+        World.Role me = world.roles[1001];
+        int level = me.teamLevel;
+        me.teamLevel = world.jbsLevel;
+        me.money += 4000;
+        Play.BackToLogin();
+        try
+        {
+            Play.LoginToCity();
+            Play.TakeErrors();
+            Play.Click("MainWindow/Btn_Championship");
+            int gold = PlayerInforMgr.Instance.playerInfo.money;
+            Play.Click("ChampionshipWindow/Btn_Signup");
+            Assert.True(Play.RunUntil(() => Open("ChampionshipReadyWindow")), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
+            Assert.Equal(gold - 4000, PlayerInforMgr.Instance.playerInfo.money);
+            Championship.RoomInfo room = ChampionshipMgr.Instance.roomInfo;
+            Assert.Equal(8, room.players.Count);
+            Assert.Equal(JBSGroupStatus.Group_Forestall, ChampionshipMgr.Instance.GetCurrentGroupInfo().status);
+            Play.Click("ChampionshipReadyWindow/Btn_Look");
+            Assert.Equal(3, room.GetFightRecordInfo(JBSRoomRound.Round_8to4).Count);
+            // Group D: Fenwick's 700 beat Greta's 390.
+            Assert.Equal("Fenwick", Text("ChampionshipLogWindow/UISv_RecordList/Panel/UIGrid/00000000/0000000014/Container_Attacker/Lbl_Name"));
+            Assert.False(Open("ChampionshipLogWindow/Tex_IfNoEquip"));
+            Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+        }
+        finally
+        {
+            me.teamLevel = level;
+            world.jbsApplied.Remove(me.id);
+            world.jbsRoom = null;
+            Play.BackToLogin();
+        }
+    }
 }
