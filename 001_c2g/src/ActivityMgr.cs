@@ -107,10 +107,44 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public int DobleNormalExp;
 
 	/// <summary>
-	/// The board-game ranking, the five-star draw and the mine-defence activity (its rob rate in
-	/// ten-thousandths), as their panels send them.
+	/// The board-game ranking (23/0x4a): the activity, the player's score and rank, the rank list
+	/// and each span of ranks' reward.
 	/// </summary>
-	public core.TDCActivityInfo.data richriskActInfo = new core.TDCActivityInfo.data();
+	public core.RichRisk.ActivityInfo richriskActInfo = new core.RichRisk.ActivityInfo();
+
+	public int richriskScore;
+
+	public int richriskRank;
+
+	public List<ArenaOpponentInfo> richriskRankList = new List<ArenaOpponentInfo>();
+
+	public List<RankRewardInfo> richriskRewards = new List<RankRewardInfo>();
+
+	public void Send_C174a_RichRiskRankList()
+	{
+		Launch.session.Send(make_C174a_RichRiskActivityRank.Make());
+	}
+
+	private void OnRichRiskActivityRank(NetworkPacket _msg)
+	{
+		c2g.S_RichRiskActivityRank.data packetData = _msg.GetPacketData<c2g.S_RichRiskActivityRank.data>();
+		richriskActInfo = packetData.info ?? new core.RichRisk.ActivityInfo();
+		richriskScore = packetData.myScore;
+		richriskRank = packetData.myRank;
+		SetRank(packetData.rankList, packetData.rankAwards, richriskRankList, richriskRewards);
+		richriskScoreRewards.Clear();
+		foreach (core.RichRisk.RankAward item in packetData.scoreAwards)
+		{
+			StageRewardInfo info = new StageRewardInfo();
+			info.SetData(item);
+			richriskScoreRewards.Add(info);
+		}
+	}
+
+	/// <summary>
+	/// The five-star draw and the mine-defence activity (its rob rate in ten-thousandths), as their
+	/// panels send them.
+	/// </summary>
 
 	public core.TDCActivityInfo.info fiveStarInfo = new core.TDCActivityInfo.info();
 
@@ -161,25 +195,33 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		}
 	}
 
+	/// <summary>
+	/// A rank list and each span of ranks' reward as a rank reply sends them.
+	/// </summary>
+	private static void SetRank(List<core.PlayerRankInfo.data> _list, List<core.TreasureHuntActivity.huntRankAward> _awards, List<ArenaOpponentInfo> _rankList, List<RankRewardInfo> _rewards)
+	{
+		_rankList.Clear();
+		foreach (core.PlayerRankInfo.data item in _list)
+		{
+			ArenaOpponentInfo info = new ArenaOpponentInfo();
+			info.SetData(item);
+			_rankList.Add(info);
+		}
+		_rewards.Clear();
+		foreach (core.TreasureHuntActivity.huntRankAward item in _awards)
+		{
+			RankRewardInfo info = new RankRewardInfo();
+			info.SetData(item.itemList, item.minRank, item.maxRank);
+			_rewards.Add(info);
+		}
+	}
+
 	private void OnScoreTDMineRank(NetworkPacket _msg)
 	{
 		c2g.S_ScoreTDMineRank.data packetData = _msg.GetPacketData<c2g.S_ScoreTDMineRank.data>();
 		stdMyScore = packetData.myScore;
 		stdMyRank = packetData.myRank;
-		stdRankList.Clear();
-		foreach (core.PlayerRankInfo.data item in packetData.rankList)
-		{
-			ArenaOpponentInfo info = new ArenaOpponentInfo();
-			info.SetData(item);
-			stdRankList.Add(info);
-		}
-		stdRankRewards.Clear();
-		foreach (core.TreasureHuntActivity.huntRankAward item in packetData.rankAwards)
-		{
-			RankRewardInfo info = new RankRewardInfo();
-			info.SetData(item.itemList, item.minRank, item.maxRank);
-			stdRankRewards.Add(info);
-		}
+		SetRank(packetData.rankList, packetData.rankAwards, stdRankList, stdRankRewards);
 	}
 
 	/// <summary>
@@ -285,10 +327,19 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	/// </summary>
 	public void SetLimitGroupBuyActivityRecord(bool _canGet)
 	{
+		SetIconFlash(ActivityType.GroupBuy, _canGet);
+	}
+
+	/// <summary>
+	/// The shown icon of that kind of activity flashes while something waits there, else shows
+	/// still.
+	/// </summary>
+	public void SetIconFlash(ActivityType _type, bool _canGet)
+	{
 		foreach (int id in new List<int>(iconShowList.Keys))
 		{
 			RefActivity refActivity = RefActivity.GetRef(id);
-			if (refActivity != null && refActivity.Type == ActivityType.GroupBuy && iconShowList[id] != core.ProtoEnum.IconShowType.HIDE)
+			if (refActivity != null && refActivity.Type == _type && iconShowList[id] != core.ProtoEnum.IconShowType.HIDE)
 			{
 				iconShowList[id] = _canGet ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT;
 			}
@@ -723,6 +774,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x15, OnQuickenLevelUpRankList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x4a, OnRichRiskActivityRank, true);
 	}
 
 	public void Clear()
@@ -756,6 +808,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x15, OnQuickenLevelUpRankList);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x4a, OnRichRiskActivityRank);
 		iconShowList.Clear();
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();

@@ -25,6 +25,7 @@ public class Game : Singleton<Game>
         PluginSingleton<AchivementMgr>.Instance.Init();
         Singleton<GameGuideMgr>.Instance.Init();
         PluginSingleton<ActivityMgr>.Instance.Init();
+        PluginSingleton<RichRiskMgr>.Instance.Init();
         Singleton<ActivityTDMgr>.Instance.Init();
         Singleton<OnlineRewardMgr>.Instance.Init();
         Singleton<LevelMgr>.Instance.Init();
@@ -81,6 +82,7 @@ public class Game : Singleton<Game>
         PluginSingleton<AchivementMgr>.Instance.Clear();
         Singleton<GameGuideMgr>.Instance.Clear();
         PluginSingleton<ActivityMgr>.Instance.Clear();
+        PluginSingleton<RichRiskMgr>.Instance.Clear();
         Singleton<ActivityTDMgr>.Instance.Clear();
         Singleton<OnlineRewardMgr>.Instance.Clear();
         Singleton<LevelMgr>.Instance.Clear();

@@ -452,12 +452,12 @@ public class RichRiskWindow : BaseWindowWrapper<RichRiskWindow>
         base.OnPreOpen();
 
         //服务器消息注册回调
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)S_RichRiskMap.PID, (int)S_RichRiskMap.ID, S1740_GetRichRiskMap, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)S_RichRiskDice.PID, (int)S_RichRiskDice.ID, S1741_RichRiskDiceResult, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)S_RichRiskSelectDest.PID, (int)S_RichRiskSelectDest.ID, S1742_RichRiskSelectNode, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)S_OnNodeChanged.PID, (int)S_OnNodeChanged.ID, S1746_OnNodeChanged, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)S_RichRiskActivityRank.PID, (int)S_RichRiskActivityRank.ID, S174a_RichRiskActivityRank, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)S_RichRiskPlayerInfo.PID, (int)S_RichRiskPlayerInfo.ID, S1743_GetMoveInfo, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 64, S1740_GetRichRiskMap, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 65, S1741_RichRiskDiceResult, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 66, S1742_RichRiskSelectNode, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 70, S1746_OnNodeChanged, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 74, S174a_RichRiskActivityRank, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 67, S1743_GetMoveInfo, false);
 
         WinMsg.RegisterMsg(WinMsgType.UpdateActivityCount, OnUpdateActivityCount);
 
@@ -501,12 +501,12 @@ public class RichRiskWindow : BaseWindowWrapper<RichRiskWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)S_RichRiskMap.PID, (int)S_RichRiskMap.ID, S1740_GetRichRiskMap);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)S_RichRiskDice.PID, (int)S_RichRiskDice.ID, S1741_RichRiskDiceResult);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)S_RichRiskSelectDest.PID, (int)S_RichRiskSelectDest.ID, S1742_RichRiskSelectNode);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)S_OnNodeChanged.PID, (int)S_OnNodeChanged.ID, S1746_OnNodeChanged);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)S_RichRiskActivityRank.PID, (int)S_RichRiskActivityRank.ID, S174a_RichRiskActivityRank);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)S_RichRiskPlayerInfo.PID, (int)S_RichRiskPlayerInfo.ID, S1743_GetMoveInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 64, S1740_GetRichRiskMap);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 65, S1741_RichRiskDiceResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 66, S1742_RichRiskSelectNode);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 70, S1746_OnNodeChanged);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 74, S174a_RichRiskActivityRank);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 67, S1743_GetMoveInfo);
 
         WinMsg.UnregisterMsg(WinMsgType.UpdateActivityCount, OnUpdateActivityCount);
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);

@@ -16,6 +16,14 @@ public class UIGroup
 
     protected virtual void ClearGroup() { }
 
+    /// <summary>
+    /// The child at a path under the row's object.
+    /// </summary>
+    protected static T GetChildControl<T>(GameObject _parent, string _path) where T : Component
+    {
+        return _parent.GetChildControl<T>(_path);
+    }
+
     public virtual void SetActive(bool _active)
     {
         parent.SetActive(_active);

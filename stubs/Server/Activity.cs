@@ -125,6 +125,32 @@ public partial class World
     public Dictionary<int, int> puzzleLinksLeft = new Dictionary<int, int>();
     public Dictionary<int, int[]> puzzleScores = new Dictionary<int, int[]>();
 
+    // The board game (2017): the days it runs, the ranks its list shows, the dice and lucky dice a
+    // player starts with, the crystal price of a die bought, the player (uid) and card on a hero
+    // square and the score beating it gives; each chapter's rows of squares (by letter: . none,
+    // S start, E end, o empty, V event, H hero, L lucky die, P prize, M store, T teleport); by
+    // letter the event the square shows and what landing there gives (uniform item id, count,
+    // score); the store's offers (exchange id, times, what it takes and gives: uniform item id and
+    // count, the score it gives); the buffs an event square may give; the score stage rewards (id,
+    // score, uniform item id, count) and the rank rewards (min rank, max rank, uniform item id,
+    // count). By player (uid): the board.
+    public int[] richRisk;
+    public SortedDictionary<int, List<string>> richRiskRows = new SortedDictionary<int, List<string>>();
+    public Dictionary<char, Tuple<string, int[]>> richRiskEvents = new Dictionary<char, Tuple<string, int[]>>();
+    public List<int[]> richRiskGoods = new List<int[]>();
+    public int[] richRiskBuffs = new int[0];
+    public List<int[]> richRiskScores = new List<int[]>();
+    public List<int[]> richRiskRanks = new List<int[]>();
+    public Dictionary<int, RichRiskBoard> richRiskBoards = new Dictionary<int, RichRiskBoard>();
+
+    public class RichRiskBoard
+    {
+        public int chapter = 1, score, dice, luckyDice, moveNumber, x, y, fromX = -1, fromY = -1;
+        public List<int> buff = new List<int>(), buffLastMove = new List<int>();
+        public HashSet<int> taken = new HashSet<int>();
+        public List<core.RichRisk.NodeInfo> nodes = new List<core.RichRisk.NodeInfo>();
+    }
+
     private void LoadActivity(string[] f)
     {
         int[] n = f[0] == "activity" || f[0] == "signprize" || f[0] == "online" || f[0] == "vipgift" || f[0].StartsWith("hunt") ? f.Skip(1).Select(int.Parse).ToArray() : null;
@@ -226,6 +252,31 @@ public partial class World
                 puzzleTimes = int.Parse(f[1]);
                 puzzleStart = f[2].Select(c => (core.ProtoEnum.PuzzleColor)(c - '0')).ToArray();
                 break;
+            case "richrisk":
+                richRisk = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "richriskrow":
+                if (!richRiskRows.ContainsKey(int.Parse(f[1])))
+                {
+                    richRiskRows[int.Parse(f[1])] = new List<string>();
+                }
+                richRiskRows[int.Parse(f[1])].Add(f[2]);
+                break;
+            case "richriskevent":
+                richRiskEvents[f[1][0]] = Tuple.Create(f[2], f.Skip(3).Select(int.Parse).ToArray());
+                break;
+            case "richriskgoods":
+                richRiskGoods.Add(f.Skip(1).SelectMany(x => x.Split(',')).Select(int.Parse).ToArray());
+                break;
+            case "richriskbuffs":
+                richRiskBuffs = f[1].Split(',').Select(int.Parse).ToArray();
+                break;
+            case "richriskscore":
+                richRiskScores.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "richriskrank":
+                richRiskRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
             case "signprize":
                 signDays = n[0];
                 signItems = n.Skip(1).ToArray();
@@ -249,6 +300,7 @@ public partial class StandInServer
     private const int GroupBuy = 2014;
     private const int FateDraw = 2015;
     private const int PuzzleLink = 2016;
+    private const int RichRisk = 2017;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -305,6 +357,17 @@ public partial class StandInServer
             }
         }
         return true;
+    }
+
+    // Each span of ranks' reward: min rank, max rank, uniform item id and count.
+    private static IEnumerable<core.TreasureHuntActivity.huntRankAward> RankAwards(List<int[]> _ranks)
+    {
+        foreach (int[] r in _ranks)
+        {
+            core.TreasureHuntActivity.huntRankAward award = new core.TreasureHuntActivity.huntRankAward { minRank = r[0], maxRank = r[1] };
+            award.itemList.Add(Uniform(r[2], r[3]));
+            yield return award;
+        }
     }
 
     private static List<core.UniformItem.data> Uniforms(int[] _items)
@@ -505,6 +568,10 @@ public partial class StandInServer
         if (world.activities.Contains(SignPrize))
         {
             SendSignPanel(conn);
+        }
+        if (world.activities.Contains(RichRisk) && world.richRisk != null)
+        {
+            SendRichRiskMap(conn);
         }
         if (world.activities.Contains(VipGift))
         {
@@ -712,12 +779,7 @@ public partial class StandInServer
             award.itemList.Add(Uniform(s[1], s[2]));
             info.numAwards.Add(award);
         }
-        foreach (int[] r in world.huntRanks)
-        {
-            core.TreasureHuntActivity.huntRankAward award = new core.TreasureHuntActivity.huntRankAward { minRank = r[0], maxRank = r[1] };
-            award.itemList.Add(Uniform(r[2], r[3]));
-            info.rankAwards.Add(award);
-        }
+        info.rankAwards.AddRange(RankAwards(world.huntRanks));
         Reply(conn, 12, 0x95, new c2g.S_TreasureHuntPanel.data { info = info });
     }
 
@@ -913,6 +975,14 @@ public partial class StandInServer
             case (12 << 16) | 0x80:
                 SendExchangePanel(conn);
                 return true;
+            case (23 << 16) | 0x40:
+            case (23 << 16) | 0x41:
+            case (23 << 16) | 0x42:
+            case (23 << 16) | 0x43:
+            case (23 << 16) | 0x47:
+            case (23 << 16) | 0x48:
+            case (23 << 16) | 0x4a:
+                return world.richRisk != null && RichRiskRequest(conn, request);
             case (23 << 16) | 96:
                 SendPuzzle(conn);
                 return true;
@@ -1151,12 +1221,7 @@ public partial class StandInServer
                         r.myRank = i < shown ? i + 1 : 0;
                     }
                 }
-                foreach (int[] s in world.tdRanks)
-                {
-                    core.TreasureHuntActivity.huntRankAward award = new core.TreasureHuntActivity.huntRankAward { minRank = s[0], maxRank = s[1] };
-                    award.itemList.Add(Uniform(s[2], s[3]));
-                    r.rankAwards.Add(award);
-                }
+                r.rankAwards.AddRange(RankAwards(world.tdRanks));
                 Reply(conn, 12, 0xf6, r);
                 return true;
             }
@@ -1272,5 +1337,228 @@ public partial class StandInServer
             }
         }
         return false;
+    }
+
+    private const string RichRiskSquares = ".SEoVHLPMT";
+
+    // The player's board, laid out from the chapter's rows on first sight and on each new chapter.
+    private World.RichRiskBoard Board(Connection conn, bool _nextChapter = false)
+    {
+        World.RichRiskBoard b;
+        if (!world.richRiskBoards.TryGetValue(conn.uid, out b))
+        {
+            b = world.richRiskBoards[conn.uid] = new World.RichRiskBoard { dice = world.richRisk[2], luckyDice = world.richRisk[3] };
+        }
+        else if (!_nextChapter)
+        {
+            return b;
+        }
+        b.nodes.Clear();
+        List<string> rows = world.richRiskRows[b.chapter];
+        for (int y = 0; y < rows.Count; y++)
+        {
+            for (int x = 0; x < rows[y].Length; x++)
+            {
+                int type = RichRiskSquares.IndexOf(rows[y][x]);
+                if (type <= 0)
+                {
+                    continue;
+                }
+                Tuple<string, int[]> e;
+                world.richRiskEvents.TryGetValue(rows[y][x], out e);
+                core.RichRisk.NodeInfo node = new core.RichRisk.NodeInfo { x = x, y = y, type = type, eventId = e == null ? "" : e.Item1 };
+                if (rows[y][x] == 'H')
+                {
+                    node.cid = world.richRisk[5];
+                    node.refid = world.richRisk[6];
+                    node.isAlive = true;
+                    node.score = world.richRisk[7];
+                }
+                if (rows[y][x] == 'M')
+                {
+                    node.goods.AddRange(world.richRiskGoods.Select(g => new core.RichRisk.Goods { exchangeID = g[0], surplus = g[1], condition = Uniform(g[2], g[3]), rewardItem = Uniform(g[4], g[5]), rewardScore = Uniform(g[6], g[7]) }));
+                }
+                if (rows[y][x] == 'S')
+                {
+                    b.x = x;
+                    b.y = y;
+                }
+                b.nodes.Add(node);
+            }
+        }
+        b.fromX = b.fromY = -1;
+        b.moveNumber = 0;
+        return b;
+    }
+
+    // The board as the client's map, to walk it as the client does.
+    private static RichRiskMgr.MapInfo BoardMap(World.RichRiskBoard b)
+    {
+        RichRiskMgr.MapInfo map = new RichRiskMgr.MapInfo();
+        foreach (core.RichRisk.NodeInfo n in b.nodes)
+        {
+            map.nodeMap[n.y][n.x] = new RichRiskNode { x = n.x, y = n.y, eventType = (RichRiskNodeType)n.type };
+            if (map.nodeMap[n.y][n.x].eventType == RichRiskNodeType.NodeType_EndPoint)
+            {
+                map.end = map.nodeMap[n.y][n.x];
+            }
+        }
+        return map;
+    }
+
+    private void SendRichRiskMap(Connection conn)
+    {
+        World.RichRiskBoard b = Board(conn);
+        c2g.S_RichRiskMap.data r = new c2g.S_RichRiskMap.data { chapter = b.chapter, chapterCount = world.richRiskRows.Count };
+        r.nodes.AddRange(b.nodes);
+        Reply(conn, 23, 0x40, r);
+        SendRichRiskPlayer(conn);
+    }
+
+    private void SendRichRiskPlayer(Connection conn)
+    {
+        World.RichRiskBoard b = Board(conn);
+        c2g.S_RichRiskPlayerInfo.data r = new c2g.S_RichRiskPlayerInfo.data { score = b.score, dice = b.dice, luckyDice = b.luckyDice, x = b.x, y = b.y, moveNumber = b.moveNumber };
+        r.buff.AddRange(b.buff);
+        r.buffLastMove.AddRange(b.buffLastMove);
+        foreach (int[] s in world.richRiskScores)
+        {
+            r.rewards.Add(new core.RichRisk.RewardStatus { ID = s[0], status = (int)(b.taken.Contains(s[0]) ? FetchStatus.Fetched : b.score >= s[1] ? FetchStatus.Can : FetchStatus.Cannot) });
+        }
+        Reply(conn, 23, 0x43, r);
+    }
+
+    private bool RichRiskRequest(Connection conn, NetworkPacket request)
+    {
+        World.RichRiskBoard b = Board(conn);
+        core.ProtoEnum.ESlotAttackerErrorCode failed = (core.ProtoEnum.ESlotAttackerErrorCode)1;
+        switch (request.Subcode)
+        {
+            case 0x40:
+                // The next chapter once the end square is reached; else the chapter again.
+                if (world.richRiskRows[b.chapter][b.y][b.x] == 'E' && world.richRiskRows.ContainsKey(b.chapter + 1))
+                {
+                    b.chapter++;
+                    Board(conn, true);
+                }
+                SendRichRiskMap(conn);
+                return true;
+            case 0x41:
+            {
+                // A lucky die walks the number asked; else a free die or one bought for crystal
+                // rolls one to six, while no roll waits to be walked.
+                c2g.C_RichRiskDice.data a = request.GetPacketData<c2g.C_RichRiskDice.data>();
+                c2g.S_RichRiskDice.data r = new c2g.S_RichRiskDice.data { rslt = failed };
+                if (b.moveNumber <= 0 && (a.useLuckyDice ? b.luckyDice > 0 && a.number >= 1 && a.number <= 6 : b.dice > 0 || Spend(conn, RoleOf(conn), PrizeType.Crystal, world.richRisk[4])))
+                {
+                    b.luckyDice -= a.useLuckyDice ? 1 : 0;
+                    b.dice -= !a.useLuckyDice && b.dice > 0 ? 1 : 0;
+                    b.moveNumber = r.number = a.useLuckyDice ? a.number : random.Next(1, 7);
+                    r.rslt = core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED;
+                }
+                Reply(conn, 23, 0x41, r);
+                SendRichRiskPlayer(conn);
+                return true;
+            }
+            case 0x42:
+            {
+                // A square the roll reaches: the player stands there and gets what it gives.
+                c2g.C_RichRiskSelectDest.data a = request.GetPacketData<c2g.C_RichRiskSelectDest.data>();
+                c2g.S_RichRiskSelectDest.data r = new c2g.S_RichRiskSelectDest.data { rslt = failed };
+                RichRiskMgr.MapInfo map = BoardMap(b);
+                List<RichRiskNode> walk = b.moveNumber <= 0 ? null : map.GetWalks(map.GetNode(b.x, b.y), map.GetNode(b.fromX, b.fromY), b.moveNumber).Find(w => w[w.Count - 1].x == a.x && w[w.Count - 1].y == a.y);
+                if (walk != null)
+                {
+                    RichRiskNode from = walk.Count > 1 ? walk[walk.Count - 2] : map.GetNode(b.x, b.y);
+                    b.fromX = from.x;
+                    b.fromY = from.y;
+                    b.x = a.x;
+                    b.y = a.y;
+                    b.moveNumber = 0;
+                    b.buffLastMove.Clear();
+                    char square = world.richRiskRows[b.chapter][a.y][a.x];
+                    Tuple<string, int[]> e;
+                    if (square == 'L')
+                    {
+                        b.luckyDice++;
+                    }
+                    else if (square == 'V' && world.richRiskBuffs.Length > 0)
+                    {
+                        b.buff.Add(world.richRiskBuffs[random.Next(world.richRiskBuffs.Length)]);
+                        b.buffLastMove.Add(b.buff[b.buff.Count - 1]);
+                    }
+                    else if ((square == 'P' || square == 'E') && world.richRiskEvents.TryGetValue(square, out e))
+                    {
+                        GiveUniforms(conn, e.Item2[0], e.Item2[1]);
+                        r.prize.Add(Uniform(e.Item2[0], e.Item2[1]));
+                        b.score += e.Item2[2];
+                    }
+                    r.rslt = core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED;
+                }
+                Reply(conn, 23, 0x42, r);
+                SendRichRiskPlayer(conn);
+                return true;
+            }
+            case 0x43:
+                SendRichRiskPlayer(conn);
+                return true;
+            case 0x47:
+            {
+                // An offer of the store the player stands on, while its times last and the player
+                // holds what it takes; the square changes.
+                int id = request.GetPacketData<c2g.C_RichRiskExchangeGoods.data>().exchangeID;
+                core.RichRisk.NodeInfo at = b.nodes.Find(n => n.x == b.x && n.y == b.y);
+                core.RichRisk.Goods goods = at.goods.Find(g => g.exchangeID == id);
+                if (b.moveNumber <= 0 && goods != null && goods.surplus > 0 && TakeUniforms(conn, new[] { goods.condition.itemID, goods.condition.count }))
+                {
+                    goods.surplus--;
+                    GiveUniforms(conn, goods.rewardItem.itemID, goods.rewardItem.count);
+                    b.score += goods.rewardScore.count;
+                    Reply(conn, 23, 0x46, new c2g.S_RichRiskNotifyNodeChanged.data { node = at });
+                }
+                SendRichRiskPlayer(conn);
+                return true;
+            }
+            case 0x48:
+            {
+                // The score stage rewards asked for that the score has reached, each once.
+                c2g.S_ReceiveDailyReward.data r = new c2g.S_ReceiveDailyReward.data();
+                foreach (int id in request.GetPacketData<c2g.C_ReceiveDailyReward.data>().idList)
+                {
+                    int[] s = world.richRiskScores.Find(x => x[0] == id);
+                    if (s != null && b.score >= s[1] && b.taken.Add(id))
+                    {
+                        GiveUniforms(conn, s[2], s[3]);
+                        r.idList.Add(id);
+                    }
+                }
+                Reply(conn, 23, 0x48, r);
+                SendRichRiskPlayer(conn);
+                return true;
+            }
+            default:
+            {
+                // The players by board score, best first, as many as the list shows.
+                c2g.S_RichRiskActivityRank.data r = new c2g.S_RichRiskActivityRank.data();
+                r.info = new core.RichRisk.ActivityInfo { rankLimit = world.richRisk[1], endTime = started.AddDays(world.richRisk[0]).ToUnixTimeSeconds() };
+                List<KeyValuePair<int, World.RichRiskBoard>> ranked = world.richRiskBoards.Where(x => x.Value.score > 0 && world.roles.ContainsKey(x.Key)).OrderByDescending(x => x.Value.score).ToList();
+                r.myScore = b.score;
+                for (int i = 0; i < ranked.Count && i < world.richRisk[1]; i++)
+                {
+                    World.Role p = world.roles[ranked[i].Key];
+                    r.rankList.Add(new core.PlayerRankInfo.data { cid = (int)p.id, name = p.name, score = ranked[i].Value.score, rank = i + 1, teamLevel = p.teamLevel, vipLv = p.vipLevel });
+                    r.myRank = ranked[i].Key == conn.uid ? i + 1 : r.myRank;
+                }
+                r.rankAwards.AddRange(RankAwards(world.richRiskRanks));
+                foreach (int[] s in world.richRiskScores)
+                {
+                    core.RichRisk.RankAward award = new core.RichRisk.RankAward { awardID = s[0], score = s[1] };
+                    award.itemList.Add(Uniform(s[2], s[3]));
+                    r.scoreAwards.Add(award);
+                }
+                Reply(conn, 23, 0x4a, r);
+                return true;
+            }
+        }
     }
 }

@@ -368,6 +368,8 @@ public partial class StandInServer
                     info.money = role.money;
                     info.crystal = role.crystal;
                     info.activity = role.activity;
+                    // The head: the card leading the player's team.
+                    info.icon = HeadOf(conn.uid);
                     r.roles.Add(info);
                 }
                 Reply(conn, 1, 3, r);

@@ -389,4 +389,85 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    // The board game opened from its page, on the demo's board laid out anew (world.txt's first
+    // chapter: two lucky dice, a prize two squares on, a fork to an event square and a store).
+    static RichRiskMgr OpenBoard(int _score = 0)
+    {
+        Play.LoginToCity();
+        lock (Play.Server.world)
+        {
+            Play.Server.world.richRiskBoards.Remove(1001);
+        }
+        RichRiskMgr board = PluginSingleton<RichRiskMgr>.Instance;
+        board.Send_GetRichRiskMap();
+        Assert.True(Play.RunUntil(() => Play.Server.world.richRiskBoards.ContainsKey(1001) && board.currentNode == board.mapInfo.start && board.luckyDice == 2 && board.score == 0, 5f));
+        Play.Server.world.richRiskBoards[1001].score = _score;
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityRichRiskJp");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.richriskActInfo.endTime > 0, 5f));
+        Play.Click("ActivityWindow/ActivityRichRiskJp/Btn_Go");
+        Assert.True(RichRiskWindow.instance.hasOpen);
+        return board;
+    }
+
+    static void CloseBoard()
+    {
+        RichRiskWindow.instance.OnReturn();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void BoardLuckyDieWalksToThePrize()
+    {
+        RichRiskMgr board = OpenBoard();
+        int items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        // Two steps reach one square only, the prize: the walk starts at once.
+        Play.Click("RichRiskWindow/Btn_ControlGo/Numbers/Numbers/Btn_Num2");
+        Assert.True(Play.RunUntil(() => board.currentNode == board.mapInfo.GetNode(2, 0) && board.moveNumber == 0, 10f));
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen, 5f));
+        Assert.Equal(10, board.score);
+        Assert.Equal(1, board.luckyDice);
+        Assert.Equal(items + 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        CloseBoard();
+    }
+
+    [Fact]
+    public void BoardForkIsChosenAndItsStoreExchanges()
+    {
+        RichRiskMgr board = OpenBoard();
+        // Four steps reach the event square or the store: each shows its look button, and the
+        // store is clicked.
+        Play.Click("RichRiskWindow/Btn_ControlGo/Numbers/Numbers/Btn_Num4");
+        Transform store = Play.Find("RichRiskWindow/Container_Map/Map/Line2/Row2").transform.GetChild(0);
+        Assert.True(Play.RunUntil(() => store.Find("Btn_Look").gameObject.activeSelf, 10f));
+        Assert.True(Play.Find("RichRiskWindow/Container_Map/Map/Line0/Row4").transform.GetChild(0).Find("Btn_Look").gameObject.activeSelf);
+        // A roll while the squares wait to be chosen is refused by the window.
+        Play.Click("RichRiskWindow/Btn_Go");
+        Play.Click("RichRiskWindow/Container_Map/Map/Line2/Row2/" + store.name);
+        Assert.True(Play.RunUntil(() => RichRiskShopWindow.instance.hasOpen, 10f));
+        Assert.Same(board.mapInfo.GetNode(2, 2), board.currentNode);
+        Assert.Equal(5, Play.Server.world.richRiskBoards[1001].dice);
+        // The offer (world.txt): 100 gold for an item 2001 and 5 points, twice.
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
+        Play.Click("RichRiskShopWindow/UISv_Reward/Panel/UIGrid/" + Play.Find("RichRiskShopWindow/UISv_Reward/Panel/UIGrid").transform.GetChild(0).name + "/Btn_Exchange");
+        Assert.True(Play.RunUntil(() => board.currentNode.goods[0].surplus == 1 && board.score == 5, 5f));
+        Assert.Equal(gold - 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        RichRiskShopWindow.Close();
+        CloseBoard();
+    }
+
+    [Fact]
+    public void BoardRankShowsThePlayersScoreAndPlace()
+    {
+        OpenBoard(40);
+        Play.Click("RichRiskWindow/Btn_Rank");
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.richriskRank == 1, 5f));
+        Assert.Equal("40", Play.Find("RichRiskRankWindow/Info/Lbl_Score").GetComponent<UILabel>().text);
+        Assert.Equal("Demo", PluginSingleton<ActivityMgr>.Instance.richriskRankList[0].name);
+        Play.Click("RichRiskRankWindow/Btn_Out");
+        CloseBoard();
+    }
 }

@@ -17,6 +17,15 @@ namespace core.RichRisk
 			get { return _rankLimit; }
 			set { _rankLimit = value; }
 		}
+		
+		private long _endTime = default(long);
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"endTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long endTime
+		{
+			get { return _endTime; }
+			set { _endTime = value; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
