@@ -32,7 +32,16 @@ public class CombatWindow : BaseWindowWrapper<CombatWindow>
         Send.RegisterMsg(SendType.ChangeBattleTime, OnChangeBattleTime);
         Send.RegisterMsg(SendType.AutoBattle, OnAutoBattle);
         Send.RegisterMsg(SendType.EndFight, OnEndFight);
-        WindowManager.Instance.OpenAndRecordAllOpen<CombatWindow>(this);
+        // The world boss's manager records the windows open before its first fight itself.
+        Stack<List<BaseWindow>> recorded;
+        if (WindowManager.Instance.recordOpenList.TryGetValue(windowName, out recorded) && recorded.Count > 0)
+        {
+            DoOpen();
+        }
+        else
+        {
+            WindowManager.Instance.OpenAndRecordAllOpen<CombatWindow>(this);
+        }
         Launch.Coroutine(StartWhenShown(Singleton<DungeonMgr>.Instance.CurDungeon));
     }
 

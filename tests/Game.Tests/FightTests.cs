@@ -387,4 +387,28 @@ public class FightTests
         Assert.True(Fight(() => CityStage.inst != null && Open("MainWindow") && !Singleton<StageMgr>.Instance.isLoading));
         Assert.False(Open("TeachWindow"));
     }
+
+    [Fact]
+    public void TheWorldBossIsFoughtInItsSceneToItsEndWindowAndBack()
+    {
+        Play.LoginToCity();
+        Play.Server.world.WorldBossFighterOf(1001).nextFight = DateTime.Now;
+        WorldBossMgr boss = Singleton<WorldBossMgr>.Instance;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_WorldBoss");
+        Assert.True(Play.RunUntil(() => Open("WorldBossWindow") && boss.GetWorldBossState() == WorldBossState.Open && boss.ReviveRemainSec == 0));
+        // The server counts the fight's damage; the scene shows the team against the boss until it falls.
+        Play.Click("WorldBossWindow/Btn_Fight");
+        Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
+        Assert.IsType<WorldBossDungeon>(Singleton<DungeonMgr>.Instance.CurDungeon);
+        Assert.True(Fight(() => Open("WorldBossEndWindow")));
+        Assert.Equal(boss.currentDamage.ToString(), Play.Find("WorldBossEndWindow/Container_DPS/Lbl_Dps").GetComponent<UILabelEx>().text);
+        // Back to the boss's screen, as it was before the fight.
+        Play.Click("WorldBossEndWindow/Container_Button/Btn_BackBoss");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("WorldBossWindow") && !Open("CombatWindow")));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ChallengeWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
 }
