@@ -181,15 +181,16 @@ INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", 
 INSERT INTO "RefItemChip" ("ID", "ItemId", "IconID", "Name", "ChipCount", "CostGold") VALUES (1, 2001, 'Item_2001', 'ItemChip_1', 5, 100);
 INSERT INTO "RefCompositeitem" ("ID", "MergeType", "Quality", "CostMoney", "SuccRate") VALUES (1, 9, 3, 500, 100);
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (301, 'Equip', 20001, 'Equip_20001', 'Equip_20001', 3, 0), (302, 'Equip', 20002, 'Equip_20002', 'Equip_20002', 3, 0);
-INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10);
+INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10), (8, 120, 1000, 0, 2, 10);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, NULL, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AccountMoveOut', 'Your move password is {0}. It works for {1}.'), ('AccountOutTip', 'Keep the password: it works for {0}.'), ('CopySuccess', 'Copied.');
 
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('BreakPro_Keen', 'Keen'), ('BreakPro_Keen_Detail', 'Attack +5%'), ('BreakPro_Tough', 'Tough'), ('BreakPro_Tough_Detail', 'Defense +8%'), ('BreakPro_Swift', 'Swift'), ('BreakPro_Swift_Detail', 'Dodge +10%');
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
- (1, 'Quality_Orange', '3,1', '1,5000', '4,1', '2,2000', '4,2', '5,100', '2', '50'),
+ (1, 'Quality_Orange', '3,1', '1,500', '1', '200', '4,2', '5,100', '2', '50'),
  (2, 'Quality_Red', '3,1', '2,20000', '4,1', '4,4000', '4,2', '10,100', '2', '100');
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
@@ -205,6 +206,7 @@ INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize
  (2, 'Hero_10002', 'Hero_10002', '0', 0.8, 1.0, '', '', '', '', '', '', '');
 
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('victory_10001', 'victory_10001', 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_card_appear', 'ui_card_appear', 0), ('ui_xiyoukapai', 'ui_xiyoukapai', 0);
 
 INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300), (4, 400), (5, 500), (6, 600), (7, 700), (8, 800),
  (9, 900), (10, 1000), (11, 1100), (12, 1200);
