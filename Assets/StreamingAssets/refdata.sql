@@ -181,15 +181,16 @@ INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", 
 INSERT INTO "RefItemChip" ("ID", "ItemId", "IconID", "Name", "ChipCount", "CostGold") VALUES (1, 2001, 'Item_2001', 'ItemChip_1', 5, 100);
 INSERT INTO "RefCompositeitem" ("ID", "MergeType", "Quality", "CostMoney", "SuccRate") VALUES (1, 9, 3, 500, 100);
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (301, 'Equip', 20001, 'Equip_20001', 'Equip_20001', 3, 0), (302, 'Equip', 20002, 'Equip_20002', 'Equip_20002', 3, 0);
-INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10);
+INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10), (8, 120, 1000, 0, 2, 10);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, NULL, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AccountMoveOut', 'Your move password is {0}. It works for {1}.'), ('AccountOutTip', 'Keep the password: it works for {0}.'), ('CopySuccess', 'Copied.');
 
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('BreakPro_Keen', 'Keen'), ('BreakPro_Keen_Detail', 'Attack +5%'), ('BreakPro_Tough', 'Tough'), ('BreakPro_Tough_Detail', 'Defense +8%'), ('BreakPro_Swift', 'Swift'), ('BreakPro_Swift_Detail', 'Dodge +10%');
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
- (1, 'Quality_Orange', '3,1', '1,5000', '4,1', '2,2000', '4,2', '5,100', '2', '50'),
+ (1, 'Quality_Orange', '3,1', '1,500', '1', '200', '4,2', '5,100', '2', '50'),
  (2, 'Quality_Red', '3,1', '2,20000', '4,1', '4,4000', '4,2', '10,100', '2', '100');
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
@@ -205,6 +206,7 @@ INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize
  (2, 'Hero_10002', 'Hero_10002', '0', 0.8, 1.0, '', '', '', '', '', '', '');
 
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('victory_10001', 'victory_10001', 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_card_appear', 'ui_card_appear', 0), ('ui_xiyoukapai', 'ui_xiyoukapai', 0);
 
 INSERT INTO "RefCardExp" ("Level", "UpExp") VALUES (1, 100), (2, 200), (3, 300), (4, 400), (5, 500), (6, 600), (7, 700), (8, 800),
  (9, 900), (10, 1000), (11, 1100), (12, 1200);
@@ -481,3 +483,9 @@ INSERT INTO "RefPuzzleBoxScore" ("ID", "color", "index", "needScore", "rewardID"
 INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1001, '10001', '', '1101', 'Puzzle', 'Quality_Blue', 0, 'MaxHp', '0', '0', '1', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', '', '', '');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('threeMatchLinkTimes', 'Links: {0}'), ('threeMatchAllScore', 'Score: {0}'), ('threeMatchNPCTip3', 'Nice!'), ('threeMatchNPCTip4', 'Great!'), ('threeMatchNPCTip5', 'Superb!'), ('threeMatchNPCTip6', 'Amazing!'), ('threeMatchNPCTip7', 'Incredible!');
 INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES (1200, 'Puzzle_Guardian', '', '0', 1, 1, '', '', '', '', '', '', '');
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2017, 'RichRiskRank', 0);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (10, 'Other', 0, 'RichRiskScore', 'RichRiskScore', 0);
+INSERT INTO "RefRichRiskChapter" ("Chapter", "RewardId", "ChapterTitle", "ChapterDesc") VALUES (1, 'E1', 'RichRiskChapter1', ''), (2, 'E1', 'RichRiskChapter2', '');
+INSERT INTO "RefRichRiskEvent" ("EventId", "EventType", "RewardId", "ObjectId", "EventIcon", "BuildIcon", "EventName", "EventDesc") VALUES ('P1', 'NodeType_Prize', 'P1', '', 'RichRisk_Prize', 'RichRisk_Build', 'RichRisk_Prize', 'RichRisk_Prize'), ('M1', 'NodeType_Store', '', '', 'RichRisk_Store', 'RichRisk_Build', 'RichRisk_Store', 'RichRisk_Store'), ('V1', 'NodeType_Event', '', '1001,1002,2001,2002', 'RichRisk_Event', 'RichRisk_Build', 'RichRisk_Event', 'RichRisk_Event');
+INSERT INTO "RefRichRiskBuff" ("BuffId", "BuffType", "Value", "BuffDesc", "BuffName", "IconId", "Quality") VALUES (1001, 'MultiplePrize', 20000, 'RichRiskBuff1001', 'RichRiskBuff1001', 'Buff_1001', 2), (1002, 'MultiplePrize', 30000, 'RichRiskBuff1002', 'RichRiskBuff1002', 'Buff_1002', 3), (2001, 'MultipleScore', 20000, 'RichRiskBuff2001', 'RichRiskBuff2001', 'Buff_2001', 2), (2002, 'MultipleScore', 30000, 'RichRiskBuff2002', 'RichRiskBuff2002', 'Buff_2002', 3);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RichRiskScore', 'Score: {0}'), ('RichRiskChapter1', 'The first road'), ('RichRiskChapter2', 'The second road');
