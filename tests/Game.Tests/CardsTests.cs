@@ -513,7 +513,37 @@ public class CardsTests
         Play.Click("CardDetailWindow/Rune/Rune_2");
         Assert.True(Play.Find("RuneItemWindow/Container_RuneDetial/Btn_Sure").activeSelf);
         Play.Click("RuneItemWindow/Container_RuneDetial/Btn_Sure");
+        Assert.True(Play.RunUntil(() => !Play.Find("RuneItemWindow").activeSelf, 2), "the rune stays shown");
         Play.Click("CardDetailWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // Training a guardian past its level's experience levels it up on the server, and the level-up
+    // window shows once the experience bar has run.
+    [Fact]
+    public void AGuardianTrainedPastItsLevelShowsTheLevelUp()
+    {
+        Play.LoginToCity();
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.guardianList.Count > 0), "no guardian");
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
+        if (Play.Find("UpgradeGuardianNameWindow").activeSelf)
+        {
+            Play.Click("UpgradeGuardianNameWindow/Btn_Cancel");
+        }
+        Play.Click("GuardianWindow/Tge_Guardian");
+        Play.Click("GuardianWindow/Tge_Guardian");
+        GuardianInfo guardian = PluginSingleton<GuardianMgr>.Instance.curGuardianInfo;
+        int level = guardian.data.level;
+        for (int i = 0; i < 3 && guardian.data.level == level; i++)
+        {
+            int exp = guardian.exp;
+            Play.Click("GuardianWindow/Module_Guardian/Train/Btn_Expert");
+            Assert.True(Play.RunUntil(() => (guardian = PluginSingleton<GuardianMgr>.Instance.curGuardianInfo).exp != exp || guardian.data.level != level), "not trained");
+        }
+        Assert.True(Play.RunUntil(() => Play.Find("UpgradeGuardianUpWindow") != null && Play.Find("UpgradeGuardianUpWindow").activeSelf, 5), "no level-up shown");
+        Assert.Equal(level + 1, Play.Server.cardWorld.Guardians(1001).Find(x => x.sid == guardian.data.sid).level);
+        BaseWindowWrapper<UpgradeGuardianUpWindow>.instance.DoClose();
+        Play.Click("GuardianWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
 }
