@@ -88,6 +88,8 @@ public class CardTeamMgr : Singleton<CardTeamMgr>
 			{ return costArenaTeam; }
 			case TeamType.ThirdAnniversary:
 			{ return anniversaryTeam; }
+			case TeamType.GuildWar:
+			{ return Singleton<GuildWarMgr>.Instance.viewTeamData; }
 			default:
 			{ return normalTeam; }
 		}

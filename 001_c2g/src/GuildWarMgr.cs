@@ -127,14 +127,6 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
     {
         c2g.S_GuildWar_PointTeam.data data = _msg.GetPacketData<c2g.S_GuildWar_PointTeam.data>();
         GuildPointInfo point = GetGuildPointInfo(data.id);
-        if (point == null)
-        {
-            point = new GuildPointInfo();
-            pointInfoList.Add(point);
-        }
-        point.id = data.id;
-        StrongHoldInfo hold = GetStrongHoldInfo(data.id);
-        point.strongHoldQuality = hold == null ? null : hold.strongHoldQuality;
         point.reviveAmount = data.reviveAmount;
         point.defenderList.Clear();
         foreach (core.PointTeamInfo.data team in data.teams)
@@ -377,9 +369,20 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
         return strongHoldList.Find(info => info.id == _id);
     }
 
+    /// <summary>
+    /// The stronghold's defence, empty until the server's answer fills it: the defence window opens
+    /// on it before the answer comes.
+    /// </summary>
     public GuildPointInfo GetGuildPointInfo(int _id)
     {
-        return pointInfoList.Find(info => info.id == _id);
+        GuildPointInfo point = pointInfoList.Find(info => info.id == _id);
+        if (point == null)
+        {
+            StrongHoldInfo hold = GetStrongHoldInfo(_id);
+            point = new GuildPointInfo { id = _id, strongHoldQuality = hold == null ? null : hold.strongHoldQuality };
+            pointInfoList.Add(point);
+        }
+        return point;
     }
 
     /// <summary>

@@ -316,7 +316,7 @@ INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID",
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
 INSERT INTO "RefGuildStrongHold" ("ID", "Name", "Quality", "EmptyLevelID", "PlunderLevelID") VALUES
- (1, 'StrongHold_1', 'Quality_Green', 0, 0), (2, 'StrongHold_2', 'Quality_Blue', 0, 0), (3, 'StrongHold_3', 'Quality_Orange', 0, 0);
+ (1, 'StrongHold_1', 'Quality_Green', 601, 0), (2, 'StrongHold_2', 'Quality_Blue', 601, 0), (3, 'StrongHold_3', 'Quality_Orange', 601, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('StrongHold_1', 'West Gate'), ('StrongHold_2', 'Old Mill'), ('StrongHold_3', 'Dragon Keep'), ('GuildDungeon_1', 'Monkey Den'), ('GuildDungeon_2', 'Ape Hall'),
  ('GuildJob_President', 'President'), ('GuildJob_Elder', 'Elder'), ('GuildJob_Member', 'Member');
@@ -333,6 +333,11 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
  (10103, 101, 1, 1, '20001', '0,0,6', 0, 0, 0),
  (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0);
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_lose', 'ui_fight_lose', 0);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (601, 601, 'Level_601', 'Level_601_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (60101, 601, 1, 0, '20002', '0,0,4', 0, 0, 0);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
  (201, 201, 'Level_201', 'Level_201_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0);

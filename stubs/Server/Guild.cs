@@ -2,8 +2,9 @@
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
 // create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
 // mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
-// "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, ranks and logs. Changes stay in
-// memory only.
+// "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, defence teams (and the guild war
+// team of 3/9), the plunder's preparation and fight, ranks and logs; and mine defence (opcode 18: "tdmine", "tdowned" and
+// "tdsearch" lines): searches for a mine to collect or to plunder. Changes stay in memory only.
 using System.Collections.Generic;
 using System.Linq;
 using CrystalNetClient;
@@ -62,13 +63,18 @@ public partial class World
     // (RefWorshipCost); and the roles that worshipped today.
     public Dictionary<int, int[]> worshipCost = new Dictionary<int, int[]>();
     public List<uint> worshipped = new List<uint>();
-    // The guild war's state (GuildWarState) and its strongholds.
+    // The guild war's state (GuildWarState), when its stage ends, and its strongholds: the defence
+    // teams they hold (as many as their quality's DefenderCount) in their order.
     public int guildWarState;
+    public System.DateTimeOffset guildWarStageDue;
     public class StrongHold
     {
-        public int id, guildId, signupCost;
+        public int id, guildId, signupCost, defenders;
         public List<int> signups = new List<int>();
+        public List<core.PointTeamInfo.data> teams = new List<core.PointTeamInfo.data>();
     }
+    // role id -> the stronghold of the guild whose defence it looks at: a guild war team it saves goes there.
+    public Dictionary<uint, int> guildWarViewing = new Dictionary<uint, int>();
     public List<StrongHold> strongHolds = new List<StrongHold>();
     // The guild war's scores (role id -> score; a guild's is its members' sum) and its logs (guild id -> lines).
     public Dictionary<uint, int> guildWarScores = new Dictionary<uint, int>();
@@ -79,6 +85,10 @@ public partial class World
     public int[] tdSearchCost = new int[3];
     public Dictionary<uint, int> tdSearches = new Dictionary<uint, int>();
     public Dictionary<uint, core.TDMineInfo.data> tdFound = new Dictionary<uint, core.TDMineInfo.data>();
+    // Other players' mines a search for one to plunder finds (owner role id, RefTDMine id, income),
+    // and the one each role found last.
+    public List<int[]> tdOwned = new List<int[]>();
+    public Dictionary<uint, core.TDMineInfo.data> tdTargets = new Dictionary<uint, core.TDMineInfo.data>();
     // role id -> the guild level it fights now.
     public Dictionary<uint, int> guildLevelFights = new Dictionary<uint, int>();
 
@@ -117,9 +127,10 @@ public partial class World
                 break;
             case "guildwar":
                 guildWarState = int.Parse(f[1]);
+                guildWarStageDue = System.DateTimeOffset.UtcNow.AddHours(int.Parse(f[2]));
                 break;
             case "stronghold":
-                strongHolds.Add(new StrongHold { id = int.Parse(f[1]), guildId = int.Parse(f[2]), signupCost = int.Parse(f[3]) });
+                strongHolds.Add(new StrongHold { id = int.Parse(f[1]), guildId = int.Parse(f[2]), signupCost = int.Parse(f[3]), defenders = int.Parse(f[4]) });
                 break;
             case "guildwarscore":
                 guildWarScores[uint.Parse(f[1])] = int.Parse(f[2]);
@@ -136,6 +147,9 @@ public partial class World
                 break;
             case "tdmine":
                 tdMines.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]) });
+                break;
+            case "tdowned":
+                tdOwned.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]) });
                 break;
             case "tdsearch":
                 tdSearchCost = new int[] { int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]) };
@@ -906,6 +920,7 @@ public partial class StandInServer
         World.Guild owner = world.guilds.Find(g => g.id == h.guildId);
         core.StrongHoldInfo.data d = new core.StrongHoldInfo.data { id = h.id, guildID = owner == null ? 0 : owner.id, ownerGuildName = owner == null ? "" : owner.name };
         d.state = (int)(owner == null ? StrongHoldState.Empty : StrongHoldState.Taken);
+        d.garrisonCount = h.teams.Count;
         d.signGuildList.AddRange(h.signups);
         return d;
     }
@@ -913,7 +928,56 @@ public partial class StandInServer
     private void GuildWarInfo(Connection conn, World.Guild mine)
     {
         int signed = mine == null ? 0 : world.strongHolds.FindAll(h => h.signups.Contains(mine.id)).Count;
-        Reply(conn, 10, 0x10, new c2g.S_GuildWarInfo.data { state = world.guildWarState, signupCount = signed });
+        Reply(conn, 10, 0x10, new c2g.S_GuildWarInfo.data { state = world.guildWarState, stageDueTime = world.guildWarStageDue.ToUnixTimeSeconds(), signupCount = signed });
+    }
+
+    // The stronghold's defence teams in their order, its free places after them.
+    private void PointTeam(Connection conn, World.StrongHold h, int subcode)
+    {
+        c2g.S_GuildWar_PointTeam.data r = new c2g.S_GuildWar_PointTeam.data { id = h.id };
+        for (int i = 0; i < System.Math.Max(h.defenders, h.teams.Count); i++)
+        {
+            core.PointTeamInfo.data t = i < h.teams.Count ? h.teams[i] : new core.PointTeamInfo.data();
+            t.position = i;
+            r.teams.Add(t);
+        }
+        Reply(conn, 10, subcode, r);
+    }
+
+    /// <summary>
+    /// A member's guild war team (3/9 of its team type) is set as the card teams are, and defends the
+    /// guild's stronghold he looks at in the garrison stage: in his place there, else in a free one.
+    /// </summary>
+    private void GuildWarTeam(Connection conn, World.Role me, World.Guild mine, c2g.C_SetCardTeam.data a)
+    {
+        SetCardTeam(conn, a);
+        int id;
+        World.StrongHold hold = world.guildWarViewing.TryGetValue(me.id, out id) ? world.strongHolds.Find(h => h.id == id) : null;
+        List<int> battle = a.battleCards.FindAll(sid => sid != 0);
+        if (hold == null || mine == null || hold.guildId != mine.id || world.guildWarState != (int)GuildWarState.Garrison || battle.Count < 4
+            || !cardWorld.Team(conn.uid, a.teamType).battleCards.SequenceEqual(a.battleCards))
+        {
+            return;
+        }
+        int at = hold.teams.FindIndex(t => t.cid == me.id);
+        if (at < 0 && hold.teams.Count >= hold.defenders)
+        {
+            return;
+        }
+        List<core.CardInfo.data> cards = cardWorld.Cards(conn.uid);
+        core.PointTeamInfo.data team = new core.PointTeamInfo.data { cid = (int)me.id, name = me.name, level = me.teamLevel };
+        team.battle.AddRange(battle.ConvertAll(sid => cards.Find(c => c.sId == sid)));
+        team.reserve.AddRange(a.reserveCards.FindAll(sid => sid != 0).ConvertAll(sid => cards.Find(c => c.sId == sid)));
+        if (at < 0)
+        {
+            hold.teams.Add(team);
+        }
+        else
+        {
+            hold.teams[at] = team;
+        }
+        PointTeam(conn, hold, 0x25);
+        Reply(conn, 10, 0x23, new c2g.S_GuildWar_UpdateStrongHoldInfo.data { holdInfo = StrongHoldInfo(hold) });
     }
 
     /// <summary>
@@ -1015,9 +1079,44 @@ public partial class StandInServer
                 Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
                 return true;
             case 0x16:
-                // No other player's mine stands open to plunder.
-                Reply(conn, 18, 0x16, new c2g.S_GuildTD_SearchAtkMine.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+            {
+                // A search for a mine to plunder, paid as the one for a mine to collect, finds another
+                // player's mine, its three points defended by its owner's first cards; a reload gives
+                // the one found last.
+                core.TDMineInfo.data target;
+                world.tdTargets.TryGetValue(me.id, out target);
+                int cost = System.Math.Min(world.tdSearchCost[0] + world.tdSearchCost[1] * searches, world.tdSearchCost[2]);
+                bool search = !request.GetPacketData<c2g.C_GuildTD_SearchAtkMine.data>().reload;
+                if (search && (me.money < cost || world.tdOwned.Count == 0))
+                {
+                    target = null;
+                }
+                else if (search)
+                {
+                    me.money -= cost;
+                    SendMoney(conn, me);
+                    int[] mine = world.tdOwned[searches % world.tdOwned.Count];
+                    World.Role owner = world.RoleById((uint)mine[0]);
+                    world.tdSearches[me.id] = ++searches;
+                    world.tdTargets[me.id] = target = new core.TDMineInfo.data
+                    {
+                        refid = mine[1], mineID = searches, status = (int)TDMineStatus.Attackable, income = mine[2], totalIncome = mine[2], ownerCid = mine[0], ownerName = owner.name,
+                        dueTime = System.DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds(),
+                    };
+                    for (int i = 0; i < 3; i++)
+                    {
+                        core.TDDefenceTeam.data team = new core.TDDefenceTeam.data { ownerCid = mine[0], playername = owner.name, teamLv = owner.teamLevel, position = i };
+                        team.cards.AddRange(cardWorld.Cards(world.UidOf(owner.id)).Take(4));
+                        target.teams.Add(team);
+                    }
+                    Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
+                }
+                Reply(conn, 18, 0x16, new c2g.S_GuildTD_SearchAtkMine.data
+                {
+                    result = target == null ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = target ?? new core.TDMineInfo.data { refid = -1 },
+                });
                 return true;
+            }
             case 0x17:
             {
                 c2g.S_GuildTD_SearchOpenMine.data r = new c2g.S_GuildTD_SearchOpenMine.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = found ?? new core.TDMineInfo.data { refid = -1 } };
@@ -1055,16 +1154,32 @@ public partial class StandInServer
     /// </summary>
     private bool GuildWar(Connection conn, NetworkPacket request)
     {
-        if (request.Opcode != 10)
-        {
-            return false;
-        }
         World.Role me;
         world.roles.TryGetValue(conn.uid, out me);
         uint myId = me == null ? 0 : me.id;
         World.Guild mine = world.GuildOf(myId);
+        if (request.Opcode == 3 && request.Subcode == 9 && me != null && request.GetPacketData<c2g.C_SetCardTeam.data>().teamType == (int)TeamType.GuildWar)
+        {
+            GuildWarTeam(conn, me, mine, request.GetPacketData<c2g.C_SetCardTeam.data>());
+            return true;
+        }
+        if (request.Opcode != 10)
+        {
+            return false;
+        }
         switch (request.Subcode)
         {
+            case 0x24:
+            {
+                // A member looks at the defence of his guild's stronghold.
+                World.StrongHold hold = world.strongHolds.Find(h => h.id == request.GetPacketData<c2g.C_GuildWar_QueryPointTeam.data>().id);
+                if (hold != null && mine != null && hold.guildId == mine.id)
+                {
+                    world.guildWarViewing[myId] = hold.id;
+                    PointTeam(conn, hold, 0x24);
+                }
+                return true;
+            }
             case 0x10:
                 GuildWarInfo(conn, mine);
                 return true;
@@ -1110,6 +1225,33 @@ public partial class StandInServer
                 Reply(conn, 10, 0x37, new c2g.S_GuildWar_Signup.data { id = id, ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
                 return true;
             }
+            case 0x28:
+            case 0x2a:
+            {
+                // In the plunder stage a guild fights a free stronghold it signed up for (or one no
+                // guild signed up for), or another guild's that it signed up for: its first defence team.
+                int id = request.Subcode == 0x28 ? request.GetPacketData<c2g.C_GuildWar_EnterPlunderPrepare.data>().id : request.GetPacketData<c2g.C_GuildWar_BeginPlunderFight.data>().id;
+                World.StrongHold hold = world.strongHolds.Find(h => h.id == id);
+                bool ok = hold != null && mine != null && world.guildWarState == (int)GuildWarState.Plunder && hold.guildId != mine.id
+                    && (hold.signups.Contains(mine.id) || hold.guildId == 0 && hold.signups.Count == 0);
+                core.ProtoEnum.GeneralErrorResult ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                if (request.Subcode == 0x2a)
+                {
+                    Reply(conn, 10, 0x2a, new c2g.S_GuildWar_BeginPlunderFight.data { ret = ret, id = id });
+                    return true;
+                }
+                c2g.S_GuildWar_EnterPlunderPrepare.data r = new c2g.S_GuildWar_EnterPlunderPrepare.data { ret = ret, id = id, defender = ok && hold.teams.Count > 0 ? hold.teams[0] : null };
+                foreach (int guildId in ok ? hold.signups : new List<int>())
+                {
+                    World.Guild g = world.guilds.Find(x => x.id == guildId);
+                    r.guilds.Add(new core.GuildRankInfo.data { sid = g.id, name = g.name, lv = g.level, icon = g.icon, rank = r.guilds.Count + 1 });
+                }
+                Reply(conn, 10, 0x28, r);
+                return true;
+            }
+            case 0x29:
+                // Leaving the preparation holds nothing back.
+                return true;
             case 0x41:
                 Reply(conn, 10, 0x41, new c2g.S_GuildWar_WeekRank.data());
                 return true;

@@ -468,7 +468,7 @@ public partial class StandInServer
                 Log("game heartbeat " + conn.uid);
                 break;
             default:
-                if (AnswerSocial(conn, request) || Cards(conn, request) || Guild(conn, request) || GuildWar(conn, request) || Arena(conn, request) || Activity(conn, request) || Pve(conn, request) || Fight(conn, request))
+                if (AnswerSocial(conn, request) || GuildWar(conn, request) || Cards(conn, request) || Guild(conn, request) || Arena(conn, request) || Activity(conn, request) || Pve(conn, request) || Fight(conn, request))
                 {
                     break;
                 }

@@ -365,6 +365,92 @@ public class GuildJobTests : IDisposable
         Assert.True(Play.RunUntil(InTheCity), "not back in the city");
     }
 
+    // A stronghold of the guild war's map, touched by its name.
+    static void ClickStrongHold(string name)
+    {
+        Transform holds = Play.Find("GuildWarWindow/Container_StrongHold/Point_Root").transform;
+        for (int i = 0; i < holds.childCount; i++)
+        {
+            if (holds.GetChild(i).Find("Lbl_Name").GetComponent<UILabel>().text == name)
+            {
+                holds.GetChild(i).gameObject.SendMessage("OnClick");
+            }
+        }
+        EngineLoop.RunFrame();
+    }
+
+    [Fact]
+    public void AMemberSetsADefenceTeamOfFourInHisGuildsStronghold()
+    {
+        IronWolves.members[Me] = 3;
+        World.StrongHold mill = Play.Server.world.strongHolds.Find(h => h.id == 2);
+        try
+        {
+            EnterHall(false);
+            ClickBuilding("BD_02");
+            Assert.True(Play.RunUntil(() => Shown("GuildWarWindow") && Singleton<GuildWarMgr>.Instance.strongHoldList.Count > 1), "no guild war");
+            ClickStrongHold("Old Mill");
+            // Old Mill (blue) holds four teams: its first place is free.
+            string place = "GuildWarDefendWindow/UISv_Player/Panel/UIGrid/00000000";
+            Assert.True(Play.RunUntil(() => Shown(place + "/Info/Lbl_Tip") && Play.Find("GuildWarDefendWindow/UISv_Player/Panel/UIGrid").transform.childCount == 4), "no defence");
+            Play.Click(place + "/Info/Prefab_OwnCard");
+            Transform cards = Play.Find("CardTeamWindow/UISv_CardList/Panel").transform;
+            Assert.True(Play.RunUntil(() => cards.childCount >= 4), "no cards");
+            // Four heroes of the player's (the world gives him more than four: a card of the cost arena's
+            // team can't join); a card that an earlier test gave the client and took back from the
+            // server goes out again.
+            CardTeamData team = Singleton<GuildWarMgr>.Instance.viewTeamData;
+            for (int i = 0; i < cards.childCount && team.GetBattleNum() < 4; i++)
+            {
+                cards.GetChild(i).gameObject.SendMessage("OnClick");
+                EngineLoop.RunFrame();
+                if (team.recordBattle.Exists(c => c != null && !Play.Server.cardWorld.Cards(1001).Exists(h => h.sId == c.sId)))
+                {
+                    cards.GetChild(i).gameObject.SendMessage("OnClick");
+                    EngineLoop.RunFrame();
+                }
+            }
+            Play.Click("CardTeamWindow/Btn_SaveTeam");
+            Assert.True(Play.RunUntil(() => mill.teams.Count == 1 && Singleton<GuildWarMgr>.Instance.GetGuildPointInfo(2).selfSignup && Shown("GuildWarDefendWindow")), "no defence team");
+            Assert.Equal(4, mill.teams[0].battle.Count);
+            Assert.Equal("Demo", Play.Find(place + "/Info/Lbl_Name").GetComponent<UILabel>().text);
+            Play.Click("GuildWarDefendWindow/Btn_Close");
+        }
+        finally
+        {
+            mill.teams.Clear();
+        }
+    }
+
+    [Fact]
+    public void InThePlunderStageAGuildPreparesAndFightsAFreeStronghold()
+    {
+        IronWolves.members[Me] = 3;
+        Play.Server.world.guildWarState = (int)GuildWarState.Plunder;
+        try
+        {
+            EnterHall(false);
+            ClickBuilding("BD_02");
+            Assert.True(Play.RunUntil(() => Shown("GuildWarWindow") && Singleton<GuildWarMgr>.Instance.guildWarInfo.state == GuildWarState.Plunder && Singleton<GuildWarMgr>.Instance.strongHoldList.Count > 1), "no guild war");
+            // West Gate is free and no guild signed up for it.
+            ClickStrongHold("West Gate");
+            Assert.True(Play.RunUntil(() => Shown("GuildPlunderPrepareWindow")), "no preparation");
+            Assert.Equal(GuildPlunderPrepareWindow.PointType.EmptyFight, GuildPlunderPrepareWindow.type);
+            Play.Click("GuildPlunderPrepareWindow/Btn_Fight");
+            if (Shown(Accept))
+            {
+                Play.Click(Accept);
+            }
+            Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is GuildBattlePveDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
+            Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
+            Assert.True(Play.RunUntil(InTheCity), "not back in the city");
+        }
+        finally
+        {
+            Play.Server.world.guildWarState = (int)GuildWarState.Garrison;
+        }
+    }
+
     [Fact]
     public void ThePresidentSignsTheGuildUpForAnotherGuildsStrongholdWithDonation()
     {
@@ -372,14 +458,7 @@ public class GuildJobTests : IDisposable
         EnterHall(false);
         ClickBuilding("BD_02");
         Assert.True(Play.RunUntil(() => Shown("GuildWarWindow") && Singleton<GuildWarMgr>.Instance.guildWarInfo.state == GuildWarState.Garrison), "no guild war");
-        Transform holds = Play.Find("GuildWarWindow/Container_StrongHold/Point_Root").transform;
-        for (int i = 0; i < holds.childCount; i++)
-        {
-            if (holds.GetChild(i).Find("Lbl_Name").GetComponent<UILabel>().text == "Old Mill")
-            {
-                holds.GetChild(i).gameObject.SendMessage("OnClick");
-            }
-        }
+        ClickStrongHold("Old Mill");
         Assert.True(Play.RunUntil(() => Shown("GuildWarSignWindow/Btn_Sign")), "no sign-up");
         Play.Click("GuildWarSignWindow/Btn_Sign");
         Assert.True(Play.RunUntil(() => Singleton<GuildWarMgr>.Instance.GetStrongHoldInfo(2).signGuildList.Contains(mine.id)), "not signed up");
@@ -404,6 +483,22 @@ public class GuildJobTests : IDisposable
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Play.Click("ChallengeWindow/Btn_Return");
         Assert.True(Play.RunUntil(() => Shown("MainWindow") && !Shown("ChallengeWindow")), "not back in the city");
+    }
+
+    [Fact]
+    public void AMineDefencePlunderSearchFindsAnotherPlayersMineAndShowsItsDefenders()
+    {
+        World.Role me = Play.Server.world.RoleById(Me);
+        int money = me.money, searches;
+        Play.Server.world.tdSearches.TryGetValue(Me, out searches);
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_TD");
+        Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/MineInfo/Btn_Steal") && Singleton<GuildTDMgr>.Instance.query), "no mine defence");
+        Play.Click("TDInfoWindow/MineInfo/Btn_Steal");
+        // Wolfgang's mine (world.txt tdowned), its three points held by his cards.
+        Assert.True(Play.RunUntil(() => Shown("TDMapViewWindow") && Singleton<GuildTDMgr>.Instance.GetChallengeMine(TDMapViewType.Plunder).ownerInfo.name == "Wolfgang"), "no mine to plunder");
+        Assert.Equal(money - System.Math.Min(100 + 50 * searches, 500), me.money);
+        Assert.True(Play.RunUntil(() => Shown("TDMapViewWindow/Container_Point/Point3/Spt_Portrait")), "no defenders shown");
     }
 
     // A row of a list whose label reads the text, clicked where the player touches it.
