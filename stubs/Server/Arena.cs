@@ -155,6 +155,14 @@ public partial class World
                 costRules.banHeros.AddRange(Array.ConvertAll(f[5].Split(',', StringSplitOptions.RemoveEmptyEntries), int.Parse));
                 costRules.multipleCard.AddRange(Array.ConvertAll(f[6].Split(',', StringSplitOptions.RemoveEmptyEntries), int.Parse));
                 break;
+            case "costgrade":
+                costRules.grades.Add(new core.ArenacostActivityInfo.gradeData { grade = int.Parse(f[1]) });
+                costRules.grades[costRules.grades.Count - 1].itemList.Add(new core.UniformItem.data { itemID = int.Parse(f[2]), count = int.Parse(f[3]) });
+                break;
+            case "costrank":
+                costRules.ranks.Add(new core.ArenacostActivityInfo.rankData { from = int.Parse(f[1]), to = int.Parse(f[2]) });
+                costRules.ranks[costRules.ranks.Count - 1].itemList.Add(new core.UniformItem.data { itemID = int.Parse(f[3]), count = int.Parse(f[4]) });
+                break;
             case "honor":
                 honorRanking.Add(uint.Parse(f[1]));
                 honorRewards[uint.Parse(f[1])] = int.Parse(f[2]);

@@ -235,6 +235,27 @@ public class ArenaTests
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
+    // The cost arena's rewards list each grade's daily and each rank span's weekly reward, as its
+    // panel tells them.
+    [Fact]
+    public void TheCostArenasRewardsListItsGradesAndRanksAsItsPanelTellsThem()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
+        Play.Click("ArenaSelectWindow/Btn_CostArena");
+        Assert.True(Play.RunUntil(() => CostArenaMgr.Instance.gradeRewards.Count > 0 && Open("CostArenaPrepareWindow")), OpenWindows());
+        Play.Click("CostArenaPrepareWindow/Btn_Viewreward");
+        string panel = "CostArenaRewardRuleWindow/UISv_RankList/Panel/";
+        Assert.Equal(ArenaMgr.ArenaGradeLabel[2], Text(panel + "UIGrid/" + (10000000 - 2) + "/Lbl_Grade"));
+        Assert.True(Open(panel + "UIRankGrid/00000002"));
+        Play.Click("CostArenaRewardRuleWindow/Btn_Out");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ArenaSelectWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
     [Fact]
     public void TheHonourArenaFromTheChallengeHubShowsTheRankTheRewardAndThePlayersAbove()
     {
@@ -251,6 +272,26 @@ public class ArenaTests
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Play.Click("ChallengeWindow/Btn_Return");
         Assert.True(Open("MainWindow"));
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
+    // The honour arena's rewards list each rank's or span's mail prizes from the table.
+    [Fact]
+    public void TheHonourArenasRewardsListItsRanksPrizesFromTheTable()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_HonorArena");
+        Assert.True(Play.RunUntil(() => HonorArenaMgr.Instance.arenaInfo != null && Open("HonorArenaWindow/Btn_Viewreward")));
+        Play.Click("HonorArenaWindow/Btn_Viewreward");
+        string grid = "HonorRewardWindow/UISv_RankList/Panel/UIGrid/";
+        Assert.Equal(GeneralDefine.GetRankString(1), Text(grid + "10000001/Lbl_Ranking"));
+        Assert.True(Open(grid + "10000002/Lbl_Other") && !Open(grid + "10000002/Lbl_Ranking"));
+        Play.Click("HonorRewardWindow/Btn_Out");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ChallengeWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
