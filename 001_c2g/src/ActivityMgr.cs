@@ -732,6 +732,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x15, OnQuickenLevelUpRankList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x14, OnUpdateQuickenLevelUpGift, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x12, OnQuickenLevelUpGiftPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 16, OnNewTimeDivinationPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 17, OnQueryNewDrawCardRank, true);
 	}
 
 	public void Clear()
@@ -769,6 +771,8 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		versionUpdateRwdInfo = new StageRewardInfo();
 		powerRankInfo = new RankActivityInfo();
 		levelRankInfo = new RankActivityInfo();
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 16, OnNewTimeDivinationPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 17, OnQueryNewDrawCardRank);
 	}
 
 	private void OnUpdateActivityIcon(NetworkPacket _msg)
@@ -893,5 +897,45 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 	public void RefreshSTDRedFlag()
 	{
 		WinMsg.SendMsg(WinMsgType.UpdateActivityCount);
+	}
+
+	/// <summary>
+	/// The new time-limited draw (draw type 14): its panel (32/16: dates, score rules, lucky
+	/// weight), the cards it shows (RefUniformItem ids), its score rewards and the player's score
+	/// (32/17). Its background picture's address, when one is given.
+	/// </summary>
+	public core.TDCActivityInfo.data newTimeDivineInfo = new core.TDCActivityInfo.data();
+
+	public List<int> cardList = new List<int>();
+
+	public List<SpecialRewardInfo> newRewardViewList = new List<SpecialRewardInfo>();
+
+	public int newDivineScore;
+
+	public string newTimeLimitUrl;
+
+	public void Send_QueryNewTimeDivinationRank()
+	{
+		Launch.session.Send(make_C2011_QueryNewDrawCardRank.Make());
+	}
+
+	void OnNewTimeDivinationPanel(NetworkPacket _msg)
+	{
+		c2g.S_TimeLimitDrawCardPanel.data data = _msg.GetPacketData<c2g.S_TimeLimitDrawCardPanel.data>();
+		newTimeDivineInfo = data.info ?? new core.TDCActivityInfo.data();
+		cardList = data.basicAward.ConvertAll(x => x.itemID);
+		newRewardViewList.Clear();
+		foreach (core.TDCActivityAward.data award in data.rankAwards)
+		{
+			SpecialRewardInfo reward = new SpecialRewardInfo();
+			reward.luckyValue = award.minRank;
+			reward.reward = RefReward.GetRewardList(award.itemList);
+			newRewardViewList.Add(reward);
+		}
+	}
+
+	void OnQueryNewDrawCardRank(NetworkPacket _msg)
+	{
+		newDivineScore = _msg.GetPacketData<c2g.S_QueryDrawCardRank.data>().myScore;
 	}
 }

@@ -150,7 +150,7 @@ public class ActivityNewDivination : ActivitySubWindow
     private void OpenActivityRule()
     {
         core.TDCActivityInfo.data activityInfo = PluginSingleton<ActivityMgr>.Instance.newTimeDivineInfo;
-        BaseWindowWrapper<ActivityRuleWindow>.instance.OpenRuleWindow("$Win_RuleTitle_NewLimitDivine", GameMessage.GetLang("$Win_Rule_NewLimitDivine", activityInfo.scoreBasic, activityInfo.rankLimit, activityInfo.scoreLimit));
+        BaseWindowWrapper<RuleWindow>.instance.OpenAndShowRule(GameMessage.GetLang("$Win_RuleTitle_NewLimitDivine"), GameMessage.GetLang("$Win_Rule_NewLimitDivine", activityInfo.scoreBasic, activityInfo.rankLimit, activityInfo.scoreLimit));
     }
 
     /// <summary>

@@ -28,6 +28,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
         { ActivityType.FateDraw, typeof(ActivityFate) },
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
+        { ActivityType.TimeLimitDrawCard, typeof(ActivityNewDivination) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
     };
 

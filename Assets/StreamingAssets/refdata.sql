@@ -181,7 +181,7 @@ INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", 
 INSERT INTO "RefItemChip" ("ID", "ItemId", "IconID", "Name", "ChipCount", "CostGold") VALUES (1, 2001, 'Item_2001', 'ItemChip_1', 5, 100);
 INSERT INTO "RefCompositeitem" ("ID", "MergeType", "Quality", "CostMoney", "SuccRate") VALUES (1, 9, 3, 500, 100);
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (301, 'Equip', 20001, 'Equip_20001', 'Equip_20001', 3, 0), (302, 'Equip', 20002, 'Equip_20002', 'Equip_20002', 3, 0);
-INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10), (8, 120, 1000, 0, 2, 10);
+INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10), (8, 120, 1000, 0, 2, 10), (14, 150, 1400, 0, 2, 10);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('SecretShop', 15, 0);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpTurnToLimitDiv', 1, NULL, 0, 0, 0, 0), ('openVipView', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
@@ -272,6 +272,7 @@ INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActiv
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0), (3003, 'Ladder', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2020, 'TimeLimitDrawCard', 0);
 INSERT INTO "RefCrystalPrice" ("Times", "FateAwardRefresh", "FateDrawAward") VALUES (6, 70, 70), (7, 80, 80), (8, 90, 90);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws left today: {0}'), ('FateDrawNotEnough', 'No draws left today. Recharge?'),
  ('FateDrawGiveUp', 'Give up this draw?'), ('$ActFate_RestartTip', 'Draw again for {0}?'), ('RefreshFateItem', 'New rewards for {0} crystal?'), ('IsCostCrystalFateOpen', 'Turn this card for {0} crystal?');

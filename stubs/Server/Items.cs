@@ -54,6 +54,13 @@ public partial class StandInServer
         // The element draw: its element (1 earth, 2 water, 3 fire, 4 wind; its pool is draw type 5 + element)
         // and the days it stays open from the server's start.
         public int element, elementDays;
+        // The new time-limited draw (its pool is draw type 14): the days it runs from the server's start, the score
+        // each card drawn gives, the ranks rewarded, the score a rank needs, the lucky weight shown, the cards it
+        // shows (RefUniformItem ids) and its score rewards (score, uniform id, count); per uid, the score drawn.
+        public int newDivineDays, newDivineScore, newDivineRanks, newDivineRankScore, newDivineLucky;
+        public List<int> newDivineCards = new List<int>();
+        public List<int[]> newDivineRewards = new List<int[]>();
+        public Dictionary<int, int> newDivineScores = new Dictionary<int, int>();
 
         public class CrystalGoods
         {
@@ -158,6 +165,17 @@ public partial class StandInServer
                     case "elementdraw":
                         w.element = int.Parse(f[1]);
                         w.elementDays = int.Parse(f[2]);
+                        break;
+                    case "newdivine":
+                        w.newDivineDays = int.Parse(f[1]);
+                        w.newDivineScore = int.Parse(f[2]);
+                        w.newDivineRanks = int.Parse(f[3]);
+                        w.newDivineRankScore = int.Parse(f[4]);
+                        w.newDivineLucky = int.Parse(f[5]);
+                        w.newDivineCards = new List<string>(f[6].Split(',')).ConvertAll(int.Parse);
+                        break;
+                    case "newdivinereward":
+                        w.newDivineRewards.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]) });
                         break;
                     case "itemchip":
                         if (!w.chips.ContainsKey(int.Parse(f[1])))
@@ -370,8 +388,64 @@ public partial class StandInServer
                 Reply(conn, 3, 4, new c2g.S_AddCard.data { card = card });
                 r.cards.Add(new core.FightPrize.data { prizeType = (int)PrizeType.Card, prizeID = card.refId, amount = 1 });
             }
+            if (a.type == (int)DrawCardType.LimitDrawCard)
+            {
+                int score;
+                Items.newDivineScores.TryGetValue(conn.uid, out score);
+                Items.newDivineScores[conn.uid] = score + Items.newDivineScore * r.cards.Count;
+                Reply(conn, 32, 17, NewDivinationRank(conn.uid));
+            }
         }
         Reply(conn, 3, 0x22, r);
+    }
+
+    /// <summary>
+    /// The new time-limited draw's panel: its dates, score rules, lucky weight, the cards it shows
+    /// and its score rewards.
+    /// </summary>
+    private void NewDivinationPanel(Connection conn)
+    {
+        ItemWorld w = Items;
+        c2g.S_TimeLimitDrawCardPanel.data r = new c2g.S_TimeLimitDrawCardPanel.data();
+        r.info = new core.TDCActivityInfo.data
+        {
+            title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(w.newDivineDays).ToUnixTimeSeconds(),
+            rankShow = w.newDivineRanks, rankLimit = w.newDivineRanks, scoreBasic = w.newDivineScore, scoreLimit = w.newDivineRankScore, luckyWeight = w.newDivineLucky
+        };
+        r.basicAward.AddRange(w.newDivineCards.ConvertAll(id => new core.UniformItem.data { itemID = id, count = 1 }));
+        foreach (int[] reward in w.newDivineRewards)
+        {
+            core.TDCActivityAward.data award = new core.TDCActivityAward.data { awardID = r.rankAwards.Count + 1, minRank = reward[0], maxRank = reward[0] };
+            award.itemList.Add(new core.UniformItem.data { itemID = reward[1], count = reward[2] });
+            r.rankAwards.Add(award);
+        }
+        Reply(conn, 32, 16, r);
+    }
+
+    /// <summary>
+    /// The new time-limited draw's rank: the players whose score reaches the rank's need, highest
+    /// first, as many as are ranked; the player's own rank (0 when unranked) and score.
+    /// </summary>
+    private c2g.S_QueryDrawCardRank.data NewDivinationRank(int _uid)
+    {
+        ItemWorld w = Items;
+        c2g.S_QueryDrawCardRank.data r = new c2g.S_QueryDrawCardRank.data { ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS };
+        List<KeyValuePair<int, int>> ranked = new List<KeyValuePair<int, int>>(w.newDivineScores).FindAll(x => x.Value >= w.newDivineRankScore);
+        ranked.Sort((x, y) => y.Value.CompareTo(x.Value));
+        for (int i = 0; i < ranked.Count && i < w.newDivineRanks; i++)
+        {
+            World.Role role;
+            world.roles.TryGetValue(ranked[i].Key, out role);
+            r.ranks.Add(new core.TDCActivityRankInfo.data { rank = i + 1, cid = ranked[i].Key, name = role != null ? role.name : "", score = ranked[i].Value });
+            if (ranked[i].Key == _uid)
+            {
+                r.myRank = i + 1;
+            }
+        }
+        int score;
+        w.newDivineScores.TryGetValue(_uid, out score);
+        r.myScore = score;
+        return r;
     }
 
     /// <summary>
@@ -746,8 +820,15 @@ public partial class StandInServer
                     info.elementDrawEndDate = (int)started.AddDays(Items.elementDays).ToUnixTimeSeconds();
                 }
                 Reply(conn, 3, 0x20, new c2g.S_DrawRandomCardInfo.data { randomCardInfo = info });
+                if (Items.newDivineDays > 0)
+                {
+                    NewDivinationPanel(conn);
+                }
                 return true;
             }
+            case (32 << 16) | 17:
+                Reply(conn, 32, 17, NewDivinationRank(conn.uid));
+                return true;
             case (3 << 16) | 0x22:
                 DrawRandomCards(conn, role, request.GetPacketData<c2g.C_DrawRandomCards.data>());
                 return true;

@@ -424,4 +424,43 @@ public class ItemsTests
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("DivinationWindow") && !Open("SpecialDivinationElementWindow")));
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void TheNewLimitedDrawOpensFromTheDivinationAndEachCardDrawnRaisesTheScore()
+    {
+        Play.LoginToCity();
+        int crystal = Demo.crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal = Demo.crystal + 150, cards = Singleton<CardListMgr>.Instance.cardList.Count;
+        int score = PluginSingleton<ActivityMgr>.Instance.newDivineScore;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Divination");
+        string go = "DivinationWindow/Grid/Container_Special/Btn_LimitDivination/Panel/Btn/Btn_Go1", page = "ActivityWindow/ActivityNewDivination/";
+        Assert.True(Play.RunUntil(() => Open(go)));
+        Play.Click(go);
+        Assert.True(Play.RunUntil(() => Open("ActivityWindow/Tabs/ActivityNewDivination")));
+        Play.Click("ActivityWindow/Tabs/ActivityNewDivination");
+        Assert.Equal("150", Text(page + "Btn_DrawOnce/Lbl_Cost"));
+        Play.Click(page + "Btn_DrawOnce");
+        Assert.True(Play.RunUntil(() => Open("DivinationResultWindow") && Text(page + "Lbl_Tip") == GameMessage.GetLang("$LimitDivination_ScoreNow", score + 10)));
+        Assert.Equal(crystal - 150, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
+        Assert.Equal((int)DrawCardType.LimitDrawCard, Singleton<LotteryMgr>.Instance.drawType);
+        Assert.True(Play.RunUntil(() =>
+        {
+            if (Open("DivinationResultWindow/Panel_Rare/Btn_Confirm"))
+            {
+                Play.Click("DivinationResultWindow/Panel_Rare/Btn_Confirm");
+            }
+            return Open("DivinationResultWindow/Panel_Cards/Btn_Confirm");
+        }, 15f));
+        Play.Click("DivinationResultWindow/Panel_Cards/Btn_Confirm");
+        // Back in the activity window, which opens on its first tab.
+        Assert.True(Play.RunUntil(() => Open("ActivityWindow") && !Open("DivinationResultWindow")));
+        Play.Click("ActivityWindow/Tabs/ActivityNewDivination");
+        Play.Click(page + "Btn_Reward");
+        Assert.Equal(GameMessage.GetLang("SpecialDivinationLuckyReward", 5), Text("ActivityNewDivinationRewardWindow/UISv_Rank/Panel/UIGrid/10000500/Lbl_LuckyValue"));
+        Play.Click("ActivityNewDivinationRewardWindow/Btn_Out");
+        Singleton<CardListMgr>.Instance.cardList.RemoveAt(cards);
+        Play.Server.cardWorld.Cards(1001).RemoveAt(Play.Server.cardWorld.Cards(1001).Count - 1);
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("ActivityWindow") && !Open("DivinationResultWindow")));
+        Assert.Empty(Play.TakeErrors());
+    }
 }
