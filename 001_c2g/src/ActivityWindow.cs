@@ -29,6 +29,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.FateDraw, typeof(ActivityFate) },
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
         { ActivityType.TimeLimitDrawCard, typeof(ActivityNewDivination) },
+        { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
     };
 

@@ -187,9 +187,10 @@ INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALU
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('fastLogin', 0, 1, 0, 0, 0, 0), ('openAppstoreScore', 0, 1, 0, 0, 0, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('AccountMoveOut', 'Your move password is {0}. It works for {1}.'), ('AccountOutTip', 'Keep the password: it works for {0}.'), ('CopySuccess', 'Copied.');
 
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('BreakPro_Keen', 'Keen'), ('BreakPro_Keen_Detail', 'Attack +5%'), ('BreakPro_Tough', 'Tough'), ('BreakPro_Tough_Detail', 'Defense +8%'), ('BreakPro_Swift', 'Swift'), ('BreakPro_Swift_Detail', 'Dodge +10%');
 INSERT INTO "RefCardBreakCondition" ("ID", "NeedCardQuality", "BreakCostItemList", "BreakCostCountList", "ReBreakCostItemList",
  "ReBreakCostCountList", "ReBreakAdvanceCostItemList", "ReBreakAdvanceCostCountList", "ReBreakExtremeCostItemList", "ReBreakExtremeCostCountList") VALUES
- (1, 'Quality_Orange', '3,1', '1,5000', '4,1', '2,2000', '4,2', '5,100', '2', '50'),
+ (1, 'Quality_Orange', '3,1', '1,500', '1', '200', '4,2', '5,100', '2', '50'),
  (2, 'Quality_Red', '3,1', '2,20000', '4,1', '4,4000', '4,2', '10,100', '2', '100');
 
 INSERT INTO "RefCard" ("ID", "Name", "Description", "Icon", "StarLevel", "Quality", "ConnectionID", "ModelID", "IsAwaken", "FateID",
@@ -483,3 +484,9 @@ INSERT INTO "RefPuzzleBoxScore" ("ID", "color", "index", "needScore", "rewardID"
 INSERT INTO "RefGuardian" ("ID", "CardIDList", "SkillUsePowerUnlock", "PassiveSkillIDList", "GuardianName", "Rating", "Fragment", "TeamValueType", "TeamBaseValue", "TeamGrowthValue", "TeamBuffUnlockGrade", "HP", "ATK", "DEF", "DamagePer", "DefensePer", "GrowHP", "GrowATK", "GrowDEF", "GrowDamagePer", "GrowDefensePer", "Model", "icon", "Description", "Effect") VALUES (1001, '10001', '', '1101', 'Puzzle', 'Quality_Blue', 0, 'MaxHp', '0', '0', '1', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', '', '', '');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('threeMatchLinkTimes', 'Links: {0}'), ('threeMatchAllScore', 'Score: {0}'), ('threeMatchNPCTip3', 'Nice!'), ('threeMatchNPCTip4', 'Great!'), ('threeMatchNPCTip5', 'Superb!'), ('threeMatchNPCTip6', 'Amazing!'), ('threeMatchNPCTip7', 'Incredible!');
 INSERT INTO "RefModel" ("ID", "Name", "IconID", "NeedRunDust", "ModelPreviewSize", "MainPreviewSize", "FrontEffect", "BehindEffect", "ModelBackGround", "AttackSound", "CritSound", "SkillSound", "VictorySound") VALUES (1200, 'Puzzle_Guardian', '', '0', 1, 1, '', '', '', '', '', '', '');
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2017, 'RichRiskRank', 0);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell") VALUES (10, 'Other', 0, 'RichRiskScore', 'RichRiskScore', 0);
+INSERT INTO "RefRichRiskChapter" ("Chapter", "RewardId", "ChapterTitle", "ChapterDesc") VALUES (1, 'E1', 'RichRiskChapter1', ''), (2, 'E1', 'RichRiskChapter2', '');
+INSERT INTO "RefRichRiskEvent" ("EventId", "EventType", "RewardId", "ObjectId", "EventIcon", "BuildIcon", "EventName", "EventDesc") VALUES ('P1', 'NodeType_Prize', 'P1', '', 'RichRisk_Prize', 'RichRisk_Build', 'RichRisk_Prize', 'RichRisk_Prize'), ('M1', 'NodeType_Store', '', '', 'RichRisk_Store', 'RichRisk_Build', 'RichRisk_Store', 'RichRisk_Store'), ('V1', 'NodeType_Event', '', '1001,1002,2001,2002', 'RichRisk_Event', 'RichRisk_Build', 'RichRisk_Event', 'RichRisk_Event');
+INSERT INTO "RefRichRiskBuff" ("BuffId", "BuffType", "Value", "BuffDesc", "BuffName", "IconId", "Quality") VALUES (1001, 'MultiplePrize', 20000, 'RichRiskBuff1001', 'RichRiskBuff1001', 'Buff_1001', 2), (1002, 'MultiplePrize', 30000, 'RichRiskBuff1002', 'RichRiskBuff1002', 'Buff_1002', 3), (2001, 'MultipleScore', 20000, 'RichRiskBuff2001', 'RichRiskBuff2001', 'Buff_2001', 2), (2002, 'MultipleScore', 30000, 'RichRiskBuff2002', 'RichRiskBuff2002', 'Buff_2002', 3);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RichRiskScore', 'Score: {0}'), ('RichRiskChapter1', 'The first road'), ('RichRiskChapter2', 'The second road');
