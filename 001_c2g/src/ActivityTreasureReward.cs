@@ -44,7 +44,7 @@ public class ActivityTreasureReward : BaseWindowWrapper<ActivityTreasureReward>
     protected override void OnPreOpen()
     {
         base.OnPreOpen();
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)g2c.SC_MsgID.MI_TreasureKingdom, (int)g2c.TreasureKingdomMSGType.TREASURE_SC_ACTIVITY, OnTreasureActivityPanel, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x85, OnTreasureActivityPanel, false);
         // While the window is open, the return key closes it. This is removed in OnPreClose so
         // that, after closing, the key no longer targets this window.
         EventDelegate.Add(Launch.OnClickReturn, DoClose);
@@ -53,7 +53,7 @@ public class ActivityTreasureReward : BaseWindowWrapper<ActivityTreasureReward>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)g2c.SC_MsgID.MI_TreasureKingdom, (int)g2c.TreasureKingdomMSGType.TREASURE_SC_ACTIVITY, OnTreasureActivityPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x85, OnTreasureActivityPanel);
         EventDelegate.Remove(Launch.OnClickReturn, DoClose);
     }
     // OnOpen

@@ -33,5 +33,6 @@ public enum ActivityType
 	GroupBuy,
 	FateDraw,
 	PuzzleLink,
-	Ladder
+	Ladder,
+	TreasureKing
 }

@@ -30,6 +30,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
         { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
+        { ActivityType.TreasureKing, typeof(ActivityTreasure) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

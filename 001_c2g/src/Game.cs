@@ -26,6 +26,7 @@ public class Game : Singleton<Game>
         Singleton<GameGuideMgr>.Instance.Init();
         PluginSingleton<ActivityMgr>.Instance.Init();
         PluginSingleton<RichRiskMgr>.Instance.Init();
+        Singleton<TreasureKingMgr>.Instance.Init();
         Singleton<ActivityTDMgr>.Instance.Init();
         Singleton<OnlineRewardMgr>.Instance.Init();
         Singleton<LevelMgr>.Instance.Init();
@@ -83,6 +84,7 @@ public class Game : Singleton<Game>
         Singleton<GameGuideMgr>.Instance.Clear();
         PluginSingleton<ActivityMgr>.Instance.Clear();
         PluginSingleton<RichRiskMgr>.Instance.Clear();
+        Singleton<TreasureKingMgr>.Instance.Clear();
         Singleton<ActivityTDMgr>.Instance.Clear();
         Singleton<OnlineRewardMgr>.Instance.Clear();
         Singleton<LevelMgr>.Instance.Clear();

@@ -137,8 +137,8 @@ public class ActivityTreasure : ActivitySubWindow
     {
         base.OnPreOpen();
         // 超级财宝主界面
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)g2c.SC_MsgID.MI_TreasureKingdom, (int)g2c.TreasureKingdomMSGType.TREASURE_SC_ACTIVITY, OnTreasureActivityPanel, false);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)g2c.SC_MsgID.MI_TreasureKingdom, (int)g2c.TreasureKingdomMSGType.TREASURE_SC_SELECT_CARD, OnTreasureSelectCard, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x85, OnTreasureActivityPanel, false);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0x86, OnTreasureSelectCard, false);
         // 改变个数
         WinMsg.RegisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyChalengeCountUpdate);
         // 改变刷新个数
@@ -153,8 +153,8 @@ public class ActivityTreasure : ActivitySubWindow
         // here stops the callback from touching a closed window.
         EventDelegate.Remove(WindowManager.Instance.onUpdate, new EventDelegate.Callback(OnPgsScoreUpdate));
         // 超级财宝主界面
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)g2c.SC_MsgID.MI_TreasureKingdom, (int)g2c.TreasureKingdomMSGType.TREASURE_SC_ACTIVITY, OnTreasureActivityPanel);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)g2c.SC_MsgID.MI_TreasureKingdom, (int)g2c.TreasureKingdomMSGType.TREASURE_SC_SELECT_CARD, OnTreasureSelectCard);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x85, OnTreasureActivityPanel);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0x86, OnTreasureSelectCard);
         // 改变个数
         WinMsg.UnregisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyChalengeCountUpdate);
         // 改变刷新个数

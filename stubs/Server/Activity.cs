@@ -143,6 +143,23 @@ public partial class World
     public List<int[]> richRiskRanks = new List<int[]>();
     public Dictionary<int, RichRiskBoard> richRiskBoards = new Dictionary<int, RichRiskBoard>();
 
+    // The treasure king (2018): the score a card matched gives, the daily picks, the crystal price
+    // of new cards to pick from, the cards it deals from; each score's reward (score, uniform item
+    // id, count). By player (uid): the cards shown (card id, state 1 once matched), the cards to
+    // pick from, the score, the group of cards shown, the picks made and the rewards taken.
+    public int[] treasureKing;
+    public int[] treasureKingCards = new int[0];
+    public List<int[]> treasureKingRewards = new List<int[]>();
+    public Dictionary<int, TreasureKingBoard> treasureKingBoards = new Dictionary<int, TreasureKingBoard>();
+
+    public class TreasureKingBoard
+    {
+        public List<core.TreasureCardInfo.data> shown = new List<core.TreasureCardInfo.data>();
+        public List<int> picks = new List<int>();
+        public int score, group = 1, picked;
+        public HashSet<int> taken = new HashSet<int>();
+    }
+
     public class RichRiskBoard
     {
         public int chapter = 1, score, dice, luckyDice, moveNumber, x, y, fromX = -1, fromY = -1;
@@ -277,6 +294,13 @@ public partial class World
             case "richriskrank":
                 richRiskRanks.Add(f.Skip(1).Select(int.Parse).ToArray());
                 break;
+            case "treasureking":
+                treasureKing = f.Skip(1).Take(3).Select(int.Parse).ToArray();
+                treasureKingCards = f[4].Split(',').Select(int.Parse).ToArray();
+                break;
+            case "treasurekingreward":
+                treasureKingRewards.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
             case "signprize":
                 signDays = n[0];
                 signItems = n.Skip(1).ToArray();
@@ -301,6 +325,7 @@ public partial class StandInServer
     private const int FateDraw = 2015;
     private const int PuzzleLink = 2016;
     private const int RichRisk = 2017;
+    private const int TreasureKing = 2018;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -572,6 +597,10 @@ public partial class StandInServer
         if (world.activities.Contains(RichRisk) && world.richRisk != null)
         {
             SendRichRiskMap(conn);
+        }
+        if (world.activities.Contains(TreasureKing) && world.treasureKing != null)
+        {
+            SendTreasureKingPanel(conn);
         }
         if (world.activities.Contains(VipGift))
         {
@@ -983,6 +1012,11 @@ public partial class StandInServer
             case (23 << 16) | 0x48:
             case (23 << 16) | 0x4a:
                 return world.richRisk != null && RichRiskRequest(conn, request);
+            case (12 << 16) | 0x85:
+            case (12 << 16) | 0x86:
+            case (12 << 16) | 0x87:
+            case (12 << 16) | 0x88:
+                return world.treasureKing != null && TreasureKingRequest(conn, request);
             case (23 << 16) | 96:
                 SendPuzzle(conn);
                 return true;
@@ -1559,6 +1593,93 @@ public partial class StandInServer
                 Reply(conn, 23, 0x4a, r);
                 return true;
             }
+        }
+    }
+
+    // The player's treasure king: the first cards of the deck shown, the deck from the third on to
+    // pick from.
+    private World.TreasureKingBoard TreasureKingBoard(Connection conn)
+    {
+        World.TreasureKingBoard b;
+        if (!world.treasureKingBoards.TryGetValue(conn.uid, out b))
+        {
+            int[] deck = world.treasureKingCards;
+            b = world.treasureKingBoards[conn.uid] = new World.TreasureKingBoard();
+            b.shown.AddRange(deck.Take(4).Select(id => new core.TreasureCardInfo.data { cardID = id }));
+            b.picks.AddRange(Enumerable.Range(2, 5).Select(i => deck[i % deck.Length]));
+        }
+        return b;
+    }
+
+    private void SendTreasureKingPanel(Connection conn)
+    {
+        World.TreasureKingBoard b = TreasureKingBoard(conn);
+        c2g.S_TreasureActivityPanel.data r = new c2g.S_TreasureActivityPanel.data { score = b.score, group = b.group };
+        r.showCards.AddRange(b.shown);
+        r.selectCards.AddRange(b.picks);
+        foreach (int[] reward in world.treasureKingRewards)
+        {
+            core.UniformItem.data item = Uniform(reward[1], reward[2]);
+            item.score = reward[0];
+            item.state = b.taken.Contains(reward[0]) ? 1 : 0;
+            r.rewards.Add(item);
+        }
+        Reply(conn, 12, 0x85, r);
+    }
+
+    private bool TreasureKingRequest(Connection conn, NetworkPacket request)
+    {
+        World.TreasureKingBoard b = TreasureKingBoard(conn);
+        int[] deck = world.treasureKingCards;
+        switch (request.Subcode)
+        {
+            case 0x86:
+            {
+                // A card picked, while the day's picks last: a shown card it matches is matched and
+                // scores; a new card takes its place. All four matched, four new ones are shown.
+                int card = request.GetPacketData<c2g.C_TreasureSelectCard.data>().cardID;
+                int slot = b.picks.IndexOf(card);
+                bool ok = slot >= 0 && b.picked < world.treasureKing[1];
+                if (ok)
+                {
+                    b.picked++;
+                    core.TreasureCardInfo.data match = b.shown.Find(c => c.state == 0 && c.cardID == card);
+                    if (match != null)
+                    {
+                        match.state = 1;
+                        b.score += world.treasureKing[0];
+                    }
+                    b.picks[slot] = deck[random.Next(deck.Length)];
+                    if (b.shown.All(c => c.state == 1))
+                    {
+                        b.group++;
+                        b.shown = Enumerable.Range(0, 4).Select(i => new core.TreasureCardInfo.data { cardID = deck[random.Next(deck.Length)] }).ToList();
+                    }
+                    Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.TreasureSelectNum, value = b.picked });
+                    SendTreasureKingPanel(conn);
+                }
+                Reply(conn, 12, 0x86, new c2g.S_TreasureSelectCard.data { success = ok });
+                return true;
+            }
+            case 0x87:
+                // New cards to pick from, for crystal.
+                if (Spend(conn, RoleOf(conn), PrizeType.Crystal, world.treasureKing[2]))
+                {
+                    b.picks = Enumerable.Range(0, 5).Select(i => deck[random.Next(deck.Length)]).ToList();
+                }
+                SendTreasureKingPanel(conn);
+                return true;
+            case 0x88:
+                // Every reward the score has reached, once.
+                foreach (int[] reward in world.treasureKingRewards.Where(x => x[0] <= b.score && b.taken.Add(x[0])))
+                {
+                    GiveUniforms(conn, reward[1], reward[2]);
+                }
+                SendTreasureKingPanel(conn);
+                return true;
+            default:
+                SendTreasureKingPanel(conn);
+                return true;
         }
     }
 }

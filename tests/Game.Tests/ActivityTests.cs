@@ -470,4 +470,29 @@ public class ActivityTests
         Play.Click("RichRiskRankWindow/Btn_Out");
         CloseBoard();
     }
+
+    [Fact]
+    public void TreasureKingMatchScoresAndItsRewardIsTaken()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityTreasure");
+        TreasureKingMgr king = Singleton<TreasureKingMgr>.Instance;
+        int items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        // A card to pick that matches a shown one (world.txt deals 10003 first) scores 100, the
+        // first reward's score: the bar fills to it once the pick's effects are over.
+        int slot = king.selectCardList.FindIndex(id => king.showCardList.Exists(c => c.state == 0 && c.cardID == id));
+        Play.Click("ActivityWindow/ActivityTreasure/Select/Select" + (slot + 1));
+        Assert.True(Play.RunUntil(() => king.curScore == 100 && king.HasReward(), 5f));
+        UIProgressBar bar = Play.Find("ActivityWindow/ActivityTreasure/UIPrg_RewardOther").GetComponent<UIProgressBar>();
+        Assert.True(Play.RunUntil(() => bar.value == 100f / king.maxScore, 5f));
+        Play.Click("ActivityWindow/ActivityTreasure/Btn_Reward");
+        Play.Click("ActivityTreasureReward/Btn_Signup");
+        Assert.True(Play.RunUntil(() => king.rewardList[0].state == 1, 5f));
+        Assert.Equal(items + 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
+        // Nothing more to take: the button is off.
+        Assert.False(Play.Find("ActivityTreasureReward/Btn_Signup").GetComponent<UIButton>().isEnabled);
+        Play.Click("ActivityTreasureReward/Btn_Close");
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
