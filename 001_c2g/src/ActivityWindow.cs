@@ -31,6 +31,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.TimeLimitDrawCard, typeof(ActivityNewDivination) },
         { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
+        { ActivityType.TreasureKing, typeof(ActivityTreasure) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();
