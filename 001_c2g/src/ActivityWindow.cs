@@ -28,8 +28,10 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
         { ActivityType.FateDraw, typeof(ActivityFate) },
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
+        { ActivityType.TimeLimitDrawCard, typeof(ActivityNewDivination) },
         { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
+        { ActivityType.TreasureKing, typeof(ActivityTreasure) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();
