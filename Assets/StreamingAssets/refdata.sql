@@ -419,11 +419,13 @@ INSERT INTO "RefSearchLevel" ("ID", "NextID", "Name", "OpenLv", "LevelRewardTip"
  (1, 2, 'SearchLevel_1', 10, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20001, ''), (2, 0, 'SearchLevel_2', 12, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20002, ''),
  (11, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'), (12, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'),
  (13, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (14, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (15, 0, 'Mob_20001', 0, '', '', 20001, 'SearchLevel_Boss');
+INSERT INTO "RefSearchLevelReward" ("ID", "RewardType", "RewardTypeSS", "RewardTypeSSTip") VALUES (1, '2111,2112,2113', 2101, 'SearchLevel_Treasury'), (2, '2111,2112,2113', 2101, 'SearchLevel_Treasury');
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (2101, '1', '500'), (2111, '1', '100'), (2112, '1', '200'), (2113, '1', '300');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BelowBloodPer', 20);
-INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0), ('UI_baoxiang_drop', 'UI_baoxiang_drop', 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SearchLevel_1', 'The Sunken Palace'), ('SearchLevel_2', 'The Deep Palace'),
  ('SearchLevel_Reward', 'Its guards drop treasure'), ('SearchLevel_BossReward', 'Its master guards the treasury'),
- ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Boss', 'The master of the palace.');
+ ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Treasury', 'The treasury holds gold'), ('SearchLevel_Boss', 'The master of the palace.');
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);

@@ -106,7 +106,20 @@ public partial class World
     {
         public core.SearchLevelInfo.info info = new core.SearchLevelInfo.info();
         public List<core.SearchLevelInfo.levelInfo> levels = new List<core.SearchLevelInfo.levelInfo>();
+        // The treasures fetched today: big ones, small ones.
+        public int bigFetched, smallFetched;
     }
+
+    public class MazeTreasury
+    {
+        public int big, bigGold;
+        public int[] small, smallGold;
+    }
+
+    // A palace's treasury by its RefSearchLevel ID; the price of a big treasure (crystals) and of a small one (gold)
+    // by the times fetched before today.
+    public Dictionary<int, MazeTreasury> mazeTreasuries = new Dictionary<int, MazeTreasury>();
+    public int[] mazeBigPrices = new int[] { 0 }, mazeSmallPrices = new int[] { 0 };
 
     // The maze's palaces by RefSearchLevel ID; the players' mazes by uid.
     public Dictionary<int, MazePalace> mazePalaces = new Dictionary<int, MazePalace>();
@@ -118,6 +131,13 @@ public partial class World
         maze.info.lastRefID = maze.info.nowRefID;
         maze.info.nowRefID = palace;
         maze.info.levelPos = 0;
+        // The treasury of the palace left: its small treasures, fetched in turn.
+        maze.info.rewardIDs.Clear();
+        maze.info.rewardPos = 0;
+        if (mazeTreasuries.ContainsKey(maze.info.lastRefID))
+        {
+            maze.info.rewardIDs.AddRange(mazeTreasuries[maze.info.lastRefID].small);
+        }
         maze.levels.Clear();
         for (int i = 0; i < mazePalaces[palace].levels.Length; i++)
         {
@@ -152,7 +172,9 @@ public partial class World
     // levelrule|VIP level|free sweeps|elite fights|elite resets|tower resets|element fights ; levelprice|times|sweep|reset ; elite|levelId ;
     // endless|uid|best floor|current floor ; endlessfloor|floor ; endlessrule|seconds a floor's sweep|gold a floor swept or won ;
     // mazepalace|RefSearchLevel ID|next palace (0 none)|its five floors' RefSearchLevel IDs|a floor's HP ;
-    // maze|uid|palace|exploring energy|of the whole|energy filled again unseen (1/0)
+    // maze|uid|palace|palace before (0 none)|exploring energy|of the whole|energy filled again unseen (1/0) ;
+    // mazetreasury|palace|big treasure's RefReward ID|its gold|the four small ones' RefReward IDs|their gold ;
+    // mazeprice|crystals of a big treasure by times|gold of a small one by times
     private void LoadPve(string[] f)
     {
         switch (f[0])
@@ -160,13 +182,22 @@ public partial class World
             case "mazepalace":
                 mazePalaces[int.Parse(f[1])] = new MazePalace { next = int.Parse(f[2]), levels = Array.ConvertAll(f[3].Split(','), int.Parse), hp = int.Parse(f[4]) };
                 break;
+            case "mazetreasury":
+                mazeTreasuries[int.Parse(f[1])] = new MazeTreasury { big = int.Parse(f[2]), bigGold = int.Parse(f[3]),
+                    small = Array.ConvertAll(f[4].Split(','), int.Parse), smallGold = Array.ConvertAll(f[5].Split(','), int.Parse) };
+                break;
+            case "mazeprice":
+                mazeBigPrices = Array.ConvertAll(f[1].Split(','), int.Parse);
+                mazeSmallPrices = Array.ConvertAll(f[2].Split(','), int.Parse);
+                break;
             case "maze":
             {
                 MazeRecord maze = new MazeRecord();
+                maze.info.nowRefID = int.Parse(f[3]);
                 EnterPalace(maze, int.Parse(f[2]));
-                maze.info.curEnergy = int.Parse(f[3]);
-                maze.info.sumEnergy = int.Parse(f[4]);
-                maze.info.isFlash = f[5] == "1";
+                maze.info.curEnergy = int.Parse(f[4]);
+                maze.info.sumEnergy = int.Parse(f[5]);
+                maze.info.isFlash = f[6] == "1";
                 mazes[int.Parse(f[1])] = maze;
                 break;
             }
@@ -476,7 +507,7 @@ public partial class StandInServer
     }
 
     // The maze: the player's place and energy, his palace's floors, a floor searched, the next palace entered.
-    private bool MazeRequest(Connection conn, NetworkPacket request)
+    private bool MazeRequest(Connection conn, World.Role role, NetworkPacket request)
     {
         World.MazeRecord maze;
         if (!world.mazes.TryGetValue(conn.uid, out maze))
@@ -505,6 +536,40 @@ public partial class StandInServer
                 bool found = request.GetPacketData<c2g.C_SearchLevel_OpenSmallLevel.data>().levelID == here.refId && !here.isSearched && maze.info.curEnergy > 0;
                 here.isSearched |= found;
                 Reply(conn, 33, 0x22, new c2g.S_SearchLevel_OpenSmallLevel.data { result = found ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
+            case 0x23:
+            {
+                // The big treasure of the palace left, as often as paid for: the crystals of the times fetched today.
+                int palace = request.GetPacketData<c2g.C_SearchLevel_FetchBigTreasure.data>().palaceID;
+                World.MazeTreasury t = null;
+                bool paid = palace == maze.info.lastRefID && world.mazeTreasuries.TryGetValue(palace, out t)
+                    && Spend(conn, role, PrizeType.Crystal, world.mazeBigPrices[Math.Min(maze.bigFetched, world.mazeBigPrices.Length - 1)]);
+                if (paid)
+                {
+                    role.money += t.bigGold;
+                    SendMoney(conn, role);
+                    Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.SearchLevelFetchTreasureCount, value = ++maze.bigFetched });
+                }
+                Reply(conn, 33, 0x23, new c2g.S_SearchLevel_FetchBigTreasure.data { result = paid ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, rewardId = paid ? t.big : 0 });
+                return true;
+            }
+            case 0x24:
+            {
+                // The next small treasure of the palace left, for the gold of the times fetched today.
+                c2g.C_SearchLevel_FetchSmallTreasure.data a = request.GetPacketData<c2g.C_SearchLevel_FetchSmallTreasure.data>();
+                World.MazeTreasury t = null;
+                bool paid = a.palaceID == maze.info.lastRefID && world.mazeTreasuries.TryGetValue(a.palaceID, out t) && a.pos == maze.info.rewardPos + 1 && a.pos <= t.small.Length
+                    && Spend(conn, role, PrizeType.Gold, world.mazeSmallPrices[Math.Min(maze.smallFetched, world.mazeSmallPrices.Length - 1)]);
+                if (paid)
+                {
+                    role.money += t.smallGold[a.pos - 1];
+                    SendMoney(conn, role);
+                    maze.info.rewardPos++;
+                    Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.SearchLevelFetchRewardCount, value = ++maze.smallFetched });
+                    Reply(conn, 33, 0x25, new c2g.S_SearchLevel_PlayerInfo.data { info = maze.info });
+                }
+                Reply(conn, 33, 0x24, new c2g.S_SearchLevel_FetchSmallTreasure.data { result = paid ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, pos = a.pos, rewardId = paid ? maze.info.rewardIDs[a.pos - 1] : 0 });
                 return true;
             }
             case 0x25:
@@ -537,7 +602,7 @@ public partial class StandInServer
         }
         if (role != null && request.Opcode == 33)
         {
-            return MazeRequest(conn, request);
+            return MazeRequest(conn, role, request);
         }
         if (role == null || request.Opcode != 5)
         {

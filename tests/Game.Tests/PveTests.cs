@@ -366,15 +366,22 @@ public class PveTests
         Assert.Empty(Play.TakeErrors());
     }
 
-    [Fact]
-    public void TheMazeFromTheChallengeHubShowsItsFilledEnergyAndAFloorIsSearchedWhileEnergyLasts()
+    // The maze from the challenge hub, its energy filled again and not seen yet or not.
+    static World.MazeRecord OpenMaze(bool filled)
     {
         Play.LoginToCity();
         World.MazeRecord maze = Play.Server.world.mazes[1001];
-        maze.info.isFlash = true;
+        maze.info.isFlash = filled;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
         Play.Click("ChallengeWindow/Btn_Maze");
-        Assert.True(Play.RunUntil(() => Open("SearchPowerNumWindow") && !maze.info.isFlash));
+        Assert.True(Play.RunUntil(() => Open("SearchLevelWindow") && Open("SearchPowerNumWindow") == filled && !maze.info.isFlash && SearchLevelWindow.instance.mazeInfo != null));
+        return maze;
+    }
+
+    [Fact]
+    public void TheMazeFromTheChallengeHubShowsItsFilledEnergyAndAFloorIsSearchedWhileEnergyLasts()
+    {
+        World.MazeRecord maze = OpenMaze(true);
         Assert.Equal(string.Format("{0}/{0}", maze.info.sumEnergy), Play.Find("SearchPowerNumWindow/Lbl_Num").GetComponent<UILabelEx>().text);
         Play.Click("SearchPowerNumWindow/Btn_Close");
         core.SearchLevelInfo.levelInfo here = maze.levels[maze.info.levelPos];
@@ -392,6 +399,33 @@ public class PveTests
         Play.Click("SearchLevelWindow/Btn_Search");
         Assert.True(Play.RunUntil(() => here.isSearched && Open("SearchLevelWindow/TeamRoleInfo")));
         here.isSearched = false;
+        LeaveTower();
+    }
+
+    [Fact]
+    public void ThePalaceLeftGivesItsSmallTreasuresInTurnForGoldAndItsBigOneForCrystals()
+    {
+        World.MazeRecord maze = OpenMaze(false);
+        World.MazeTreasury treasury = Play.Server.world.mazeTreasuries[maze.info.lastRefID];
+        maze.info.rewardPos = 0;
+        Play.Click("SearchLevelWindow/Btn_LastReward");
+        Assert.True(Play.RunUntil(() => Open("SearchLevelRewardWindow")));
+
+        // A small treasure after the one to fetch now: the player is told, nothing is asked of the server.
+        Play.Click("SearchLevelRewardWindow/LevelPoint/Reward2");
+        Assert.True(Open("CenterTipsWindow"));
+        int money = Demo.money, crystal = Demo.crystal, small = maze.smallFetched, big = maze.bigFetched;
+        Play.Click("SearchLevelRewardWindow/LevelPoint/Reward1");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow") && MazeMgr.Instance.mazeInfo.rewardPos == 1));
+        Assert.Equal(money - Play.Server.world.mazeSmallPrices[small] + treasury.smallGold[0], Demo.money);
+        Play.Click("GetRewardWindow/Btn_Confirm");
+
+        Play.Click("SearchLevelRewardWindow/LevelPoint/Boss/Btn_Reward");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow") && maze.bigFetched == big + 1));
+        Assert.Equal(crystal - Play.Server.world.mazeBigPrices[big], Demo.crystal);
+        Play.Click("GetRewardWindow/Btn_Confirm");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
         LeaveTower();
     }
 }
