@@ -31,6 +31,7 @@ public partial class EndlessLevelMgr : Singleton<EndlessLevelMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x40, OnQueryEndlessInfo, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x43, OnResetEndlessLevel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x46, OnQueryEndlessRankingList, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x47, OnSweepEndless, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x48, OnResetEndlessLevel, true);
 	}
@@ -39,6 +40,7 @@ public partial class EndlessLevelMgr : Singleton<EndlessLevelMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x40, OnQueryEndlessInfo);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x43, OnResetEndlessLevel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x46, OnQueryEndlessRankingList);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x47, OnSweepEndless);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x48, OnResetEndlessLevel);
 		progressInfo = new EndlessLevelInfo();
@@ -136,5 +138,29 @@ public partial class EndlessLevelMgr : Singleton<EndlessLevelMgr>
 	private void OnResetEndlessLevel(CrystalNetClient.NetworkPacket _msg)
 	{
 		Send_QueryEndlessInfo();
+	}
+
+	/// <summary>
+	/// The tower's week ranking: places in the reply's order, first place first, the floor reached as the score.
+	/// </summary>
+	private void OnQueryEndlessRankingList(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_QueryEndlessRankingList.data data = _msg.GetPacketData<c2g.S_QueryEndlessRankingList.data>();
+		rankInfoSingleList.Clear();
+		for (int i = 0; i < data.current.Count; i++)
+		{
+			core.EndlessRankInfo.data rank = data.current[i];
+			ArenaOpponentInfo info = new ArenaOpponentInfo();
+			info.cid = (int)rank.cid;
+			info.icon = rank.icon;
+			info.name = rank.name;
+			info.teamLevel = rank.teamLevel;
+			info.vipLevel = rank.vipLv;
+			info.guildName = rank.guildName;
+			info.score = rank.level;
+			info.ranking = i + 1;
+			info.isSelf = info.cid == Singleton<PlayerInforMgr>.Instance.playerInfo.id;
+			rankInfoSingleList.Add(info);
+		}
 	}
 }

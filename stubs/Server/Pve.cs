@@ -614,6 +614,21 @@ public partial class StandInServer
             case 0x21:
                 ReplyBossLevels(conn);
                 return true;
+            case 0x46:
+            {
+                // The tower's ranking: the players by the best floor they reached, highest first.
+                c2g.S_QueryEndlessRankingList.data r = new c2g.S_QueryEndlessRankingList.data();
+                List<KeyValuePair<int, World.EndlessRecord>> climbers = new List<KeyValuePair<int, World.EndlessRecord>>(world.endless);
+                climbers.RemoveAll(x => !world.roles.ContainsKey(x.Key));
+                climbers.Sort((a, b) => b.Value.best.CompareTo(a.Value.best));
+                foreach (KeyValuePair<int, World.EndlessRecord> c in climbers)
+                {
+                    World.Role climber = world.roles[c.Key];
+                    r.current.Add(new core.EndlessRankInfo.data { cid = climber.id, name = climber.name, teamLevel = climber.teamLevel, level = c.Value.best, vipLv = climber.vipLevel });
+                }
+                Reply(conn, 5, 0x46, r);
+                return true;
+            }
             case 0x52:
             {
                 c2g.C_RefreshTrialChallengeCount.data a = request.GetPacketData<c2g.C_RefreshTrialChallengeCount.data>();

@@ -141,6 +141,22 @@ public class PveTests
     }
 
     [Fact]
+    public void TheTowersWeekRankingListsItsClimbersByTheBestFloorTheyReached()
+    {
+        OpenTower(3);
+        Play.Click("ClimbTowerInforWindow/Btn_WeekRank");
+        System.Collections.Generic.List<ArenaOpponentInfo> ranking = EndlessLevelMgr.Instance.rankInfoSingleList;
+        Assert.True(Play.RunUntil(() => Open("ClimbTowerRankWindow") && ranking.Exists(x => x.isSelf) && ranking.Exists(x => x.name == "Wolfgang")));
+        ArenaOpponentInfo me = ranking.Find(x => x.isSelf);
+        Assert.Equal(Play.Server.world.EndlessOf(1001).best, me.score);
+        Assert.Equal(ranking.FindAll(x => x.score > me.score).Count + 1, me.ranking);
+        Assert.True(ranking.TrueForAll(x => x.ranking == 1 || ranking[x.ranking - 2].score >= x.score));
+        Assert.Equal(string.Format(GameMessage.GetLang("CLIMBTOWER_LAYER"), me.score), Play.Find(string.Format("ClimbTowerRankWindow/UISv_RankList/Panel/{0:D8}/Lbl_RankInfor", me.ranking - 1)).GetComponent<UILabelEx>().text);
+        Play.Click("ClimbTowerRankWindow/Btn_Return");
+        LeaveTower();
+    }
+
+    [Fact]
     public void ATowerFloorIsFoughtFromItsDoorAndItsWinClimbsIt()
     {
         Play.LoginToCity();
