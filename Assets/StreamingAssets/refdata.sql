@@ -220,8 +220,8 @@ INSERT INTO "RefEquipUp" ("IndexID", "CostGold") VALUES (1, 100), (2, 200), (3, 
 
 INSERT INTO "RefWorldBoss" ("ID", "SceneName", "StaticPos", "BirthPos", "BOSSID", "BossBirthPos", "RankingRange", "RankingRewards", "KillRewards",
  "WeeklyHeroList_1", "WeeklyHeroList_2", "WeeklyHeroList_3", "WeeklyHeroList_4", "WeeklyHeroSkillList", "DailyHeroList", "DailyHeroSkillList") VALUES
- (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10001', '10002', '', '', 1101, '10003', 1102),
- (2, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10003', '', '', '', 1102, '10001', 1101);
+ (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,2,11,2001', '1401,1402,1403', '1404', '10001', '10002', '', '', 1101, '10003', 1102),
+ (2, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,2,11,2001', '1401,1402,1403', '1404', '10003', '', '', '', 1102, '10001', 1101);
 
 INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name", "SameTypeAddExp", "AttributeOne", "ValueOne",
  "AttributeTwo", "ValueTwo", "AttributeThree", "ValueThree", "AttributeFour", "ValueFour") VALUES
@@ -424,6 +424,8 @@ INSERT INTO "RefSearchLevel" ("ID", "NextID", "Name", "OpenLv", "LevelRewardTip"
 INSERT INTO "RefSearchLevelReward" ("ID", "RewardType", "RewardTypeSS", "RewardTypeSSTip") VALUES (1, '2111,2112,2113', 2101, 'SearchLevel_Treasury'), (2, '2111,2112,2113', 2101, 'SearchLevel_Treasury');
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (2101, '1', '500'), (2111, '1', '100'), (2112, '1', '200'), (2113, '1', '300');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BelowBloodPer', 20);
+INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1401, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1302, 0, 0),
+ (1402, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1301, 0, 0), (1403, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1301, 0, 0), (1404, 'Prize', 'WorldBossKillMail', 'WorldBossKillMail', 1302, 0, 0);
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0), ('UI_baoxiang_drop', 'UI_baoxiang_drop', 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SearchLevel_1', 'The Sunken Palace'), ('SearchLevel_2', 'The Deep Palace'),
  ('SearchLevel_Reward', 'Its guards drop treasure'), ('SearchLevel_BossReward', 'Its master guards the treasury'),

@@ -348,6 +348,24 @@ public class PveTests
     }
 
     [Fact]
+    public void TheWorldBossesPrizesAreShownForItsKillerAndByRankTier()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_WorldBoss");
+        Assert.True(Play.RunUntil(() => Open("WorldBossWindow") && Singleton<WorldBossMgr>.Instance.worldBossInfo.worldBossData != null));
+        Play.Click("WorldBossWindow/Btn_Reward");
+        // Ranges 1, 2-10, 11-2000 (RankingRange 1,2,11,2001): a cup for the first, the others by their ends.
+        string rows = "WorldBossRewardWindow/UISv_RankList/Panel/UIGrid/";
+        Assert.True(Open(rows + "00000000/Lbl_Kill") && Open(rows + "00000001/Spt_Rank") && !Open(rows + "00000001/Lbl_Rank"));
+        Assert.Equal(GeneralDefine.GetRankString(2) + "ArenaRank~" + GeneralDefine.GetRankString(10), Play.Find(rows + "00000002/Lbl_Rank").GetComponent<UILabelEx>().text);
+        Assert.Equal("3000", Play.Find(rows + "00000001/Lbl_Gold").GetComponent<UILabelEx>().text);
+        Assert.Null(Play.Find(rows + "00000004"));
+        Play.Click("WorldBossRewardWindow/Btn_Out");
+        LeaveTower();
+    }
+
+    [Fact]
     public void ABossThatAppearedIsShownFromTheCityWithItsHpLeftAndNeedsItsEnergy()
     {
         Play.LoginToCity();
