@@ -908,9 +908,8 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
         {
             Debug.LogError("OnNotifyCastSkillEnd is null:" + sid);
         }
-        // Also ends the cast for a unit of the extra stage with the same sid; this dereferences
-        // CurDungeon even when it is null.
-        if (Singleton<DungeonMgr>.Instance.CurDungeon.extraObjList.Count == 0)
+        // Also ends the cast for a unit of the extra stage with the same sid.
+        if (Singleton<DungeonMgr>.Instance.CurDungeon == null || Singleton<DungeonMgr>.Instance.CurDungeon.extraObjList.Count == 0)
         {
             return;
         }
