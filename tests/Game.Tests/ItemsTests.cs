@@ -21,6 +21,21 @@ public class ItemsTests
         return Play.Find(path).GetComponent<UILabel>().text;
     }
 
+    // The drawn cards come one by one, each rare one in its large view until it is tapped away;
+    // then they are confirmed.
+    static void ConfirmTheCardsDrawn()
+    {
+        Assert.True(Play.RunUntil(() =>
+        {
+            if (Open("DivinationResultWindow/Panel_Rare/Btn_Confirm"))
+            {
+                Play.Click("DivinationResultWindow/Panel_Rare/Btn_Confirm");
+            }
+            return Open("DivinationResultWindow/Panel_Cards/Btn_Confirm");
+        }, 30f));
+        Play.Click("DivinationResultWindow/Panel_Cards/Btn_Confirm");
+    }
+
     [Fact]
     public void SellingFromTheBagTakesTheItemAndGivesItsGold()
     {
@@ -406,16 +421,7 @@ public class ItemsTests
             && Singleton<CardListMgr>.Instance.cardList.Count == cards + 10));
         Assert.Equal((int)DrawCardType.FireDrawCard, Singleton<LotteryMgr>.Instance.drawType);
         Assert.Equal(10, Singleton<LotteryMgr>.Instance.drawCardResult.Count);
-        // The cards come one by one, each rare one in its large view until it is tapped away.
-        Assert.True(Play.RunUntil(() =>
-        {
-            if (Open("DivinationResultWindow/Panel_Rare/Btn_Confirm"))
-            {
-                Play.Click("DivinationResultWindow/Panel_Rare/Btn_Confirm");
-            }
-            return Open("DivinationResultWindow/Panel_Cards/Btn_Confirm");
-        }, 30f));
-        Play.Click("DivinationResultWindow/Panel_Cards/Btn_Confirm");
+        ConfirmTheCardsDrawn();
         Assert.True(Play.RunUntil(() => Open("SpecialDivinationElementWindow") && !Open("DivinationResultWindow")));
         Singleton<CardListMgr>.Instance.cardList.RemoveRange(cards, 10);
         Play.Server.cardWorld.Cards(1001).RemoveRange(Play.Server.cardWorld.Cards(1001).Count - 10, 10);
@@ -442,15 +448,7 @@ public class ItemsTests
         Assert.True(Play.RunUntil(() => Open("DivinationResultWindow") && Text(page + "Lbl_Tip") == GameMessage.GetLang("$LimitDivination_ScoreNow", score + 10)));
         Assert.Equal(crystal - 150, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
         Assert.Equal((int)DrawCardType.LimitDrawCard, Singleton<LotteryMgr>.Instance.drawType);
-        Assert.True(Play.RunUntil(() =>
-        {
-            if (Open("DivinationResultWindow/Panel_Rare/Btn_Confirm"))
-            {
-                Play.Click("DivinationResultWindow/Panel_Rare/Btn_Confirm");
-            }
-            return Open("DivinationResultWindow/Panel_Cards/Btn_Confirm");
-        }, 15f));
-        Play.Click("DivinationResultWindow/Panel_Cards/Btn_Confirm");
+        ConfirmTheCardsDrawn();
         // Back in the activity window, which opens on its first tab.
         Assert.True(Play.RunUntil(() => Open("ActivityWindow") && !Open("DivinationResultWindow")));
         Play.Click("ActivityWindow/Tabs/ActivityNewDivination");
