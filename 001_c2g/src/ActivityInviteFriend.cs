@@ -40,13 +40,13 @@ public class ActivityInviteFriend : ActivitySubWindow
 	{
 		base.OnPreOpen();
         // The handler is registered before the request is sent so the reply is not missed.
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, (int)c2g.InviteActivity.ID, S0cd5_InviteActivity);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(packetType, 0xd5, S0cd5_InviteActivity);
         PluginSingleton<ActivityMgr>.Instance.C0cd5_InviteActivity();
 	}
 	protected override void OnPreClose()
 	{
 		base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, (int)c2g.InviteActivity.ID, S0cd5_InviteActivity);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(packetType, 0xd5, S0cd5_InviteActivity);
 	}
 
     protected override void Refresh()

@@ -661,6 +661,31 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		Launch.session.Send(make_C190a_CrossPromotionTaskState.Make());
 	}
 
+	/// <summary>
+	/// The invite-friends activity (12/0xd5): its limits and counts, and its rewards.
+	/// </summary>
+	public core.InviteActivity.info invitePanelInfo = new core.InviteActivity.info();
+
+	public List<InviteFriendAward> inviteAwards = new List<InviteFriendAward>();
+
+	public void C0cd5_InviteActivity()
+	{
+		Launch.session.Send(make_C0cd5_InviteActivity.Make());
+	}
+
+	private void OnInviteActivity(NetworkPacket _msg)
+	{
+		c2g.S_InviteActivity.data packetData = _msg.GetPacketData<c2g.S_InviteActivity.data>();
+		invitePanelInfo = packetData.info;
+		inviteAwards.Clear();
+		foreach (core.InviteActivity.award item in packetData.list)
+		{
+			InviteFriendAward award = new InviteFriendAward();
+			award.SetData(item);
+			inviteAwards.Add(award);
+		}
+	}
+
 	private static List<InviteFriendAward> CrossAwards(List<core.CrossPromotion.achieve> _list)
 	{
 		List<InviteFriendAward> awards = new List<InviteFriendAward>();
@@ -705,6 +730,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf9, OnSamTradePanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd3, OnCooperationActivity, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd4, OnCAQueryScore, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd5, OnInviteActivity, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x70, OnJoinActivity, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 1, OnCrossPromotionPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf5, OnScoreTDMineActivity, true);
@@ -738,6 +764,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf9, OnSamTradePanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd3, OnCooperationActivity);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd4, OnCAQueryScore);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd5, OnInviteActivity);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x70, OnJoinActivity);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 1, OnCrossPromotionPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf5, OnScoreTDMineActivity);

@@ -32,5 +32,6 @@ public enum ActivityType
 	AccumRechargeGetCard,
 	GroupBuy,
 	FateDraw,
-	PuzzleLink
+	PuzzleLink,
+	InviteFriend
 }

@@ -28,6 +28,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
         { ActivityType.FateDraw, typeof(ActivityFate) },
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
+        { ActivityType.InviteFriend, typeof(ActivityInviteFriend) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

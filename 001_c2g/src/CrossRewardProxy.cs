@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// One row of the cross-promotion rewards: its title, what it gives and its state; the fetch
-/// button claims it (the promotion's own reward, or the one for sending it on).
+/// button claims it (the promotion's own reward, the one for sending it on, or an invite reward).
 /// </summary>
 public class CrossRewardProxy : UIGroup
 {
@@ -62,7 +62,11 @@ public class CrossRewardProxy : UIGroup
         {
             return;
         }
-        if (actType == ActivityType.CrossPromotionSendActivity)
+        if (actType == ActivityType.InviteFriend)
+        {
+            Launch.session.Send(make_C0cd7_IA_FetchAward.Make(award.awardId));
+        }
+        else if (actType == ActivityType.CrossPromotionSendActivity)
         {
             Launch.session.Send(make_C1904_FetchCrossPromotionSendAchieve.Make(award.awardId));
         }

@@ -31,6 +31,15 @@ public partial class World
     public int[] signItems = new int[0];
     public HashSet<int> signTaken = new HashSet<int>();
 
+    // The invite-friends activity (2017): the days it runs, the team level an invited player counts
+    // from, the invites and counted players the panel shows at most; its rewards (award id, counted
+    // players it takes, what it gives: uniform item id and count, in pairs); by player (uid) the
+    // players who took that player's invite, and the rewards taken.
+    public int[] invite;
+    public List<int[]> inviteAwards = new List<int[]>();
+    public Dictionary<int, List<int>> invited = new Dictionary<int, List<int>>();
+    public HashSet<Tuple<int, int>> inviteTaken = new HashSet<Tuple<int, int>>();
+
     // The VIP gifts (kind 1 welfare, 2 honour; VIP level; price; discounted price; uniform item id
     // and count), and the players (uid) who took the welfare gift or bought the honour gift.
     public List<int[]> vipGifts = new List<int[]>();
@@ -226,6 +235,15 @@ public partial class World
                 puzzleTimes = int.Parse(f[1]);
                 puzzleStart = f[2].Select(c => (core.ProtoEnum.PuzzleColor)(c - '0')).ToArray();
                 break;
+            case "invite":
+                invite = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "inviteaward":
+                inviteAwards.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "invited":
+                invited[int.Parse(f[1])] = f.Skip(2).Select(int.Parse).ToList();
+                break;
             case "signprize":
                 signDays = n[0];
                 signItems = n.Skip(1).ToArray();
@@ -249,6 +267,7 @@ public partial class StandInServer
     private const int GroupBuy = 2014;
     private const int FateDraw = 2015;
     private const int PuzzleLink = 2016;
+    private const int InviteFriend = 2017;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
 
@@ -430,6 +449,41 @@ public partial class StandInServer
         {
             Reply(conn, 25, 5, new c2g.S_CrossPromotionReceivePanel.data { result = ok, info = info });
         }
+    }
+
+    // An invite reward: taken, or ready once as many invited players as it takes reach the level.
+    private FetchStatus InviteStatus(Connection conn, int[] _award)
+    {
+        List<int> invited;
+        world.invited.TryGetValue(conn.uid, out invited);
+        int counted = invited == null ? 0 : invited.Count(u => world.roles.ContainsKey(u) && world.roles[u].teamLevel >= world.invite[1]);
+        return world.inviteTaken.Contains(Tuple.Create(conn.uid, _award[0])) ? FetchStatus.Fetched : counted >= _award[1] ? FetchStatus.Can : FetchStatus.Cannot;
+    }
+
+    private void SendInvitePanel(Connection conn)
+    {
+        c2g.S_InviteActivity.data r = new c2g.S_InviteActivity.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, info = new core.InviteActivity.info { aid = InviteFriend, title = "" } };
+        if (world.activities.Contains(InviteFriend))
+        {
+            List<int> invited;
+            world.invited.TryGetValue(conn.uid, out invited);
+            invited = invited ?? new List<int>();
+            r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+            r.info.beginTime = (int)started.ToUnixTimeSeconds();
+            r.info.endTime = (int)started.AddDays(world.invite[0]).ToUnixTimeSeconds();
+            r.info.limitLv = world.invite[1];
+            r.info.inviteLimit = world.invite[2];
+            r.info.inviteCount = Math.Min(invited.Count, world.invite[2]);
+            r.info.conLimit = world.invite[3];
+            r.info.conCount = Math.Min(invited.Count(u => world.roles.ContainsKey(u) && world.roles[u].teamLevel >= world.invite[1]), world.invite[3]);
+            foreach (int[] a in world.inviteAwards)
+            {
+                core.InviteActivity.award award = new core.InviteActivity.award { awardID = a[0], status = (int)InviteStatus(conn, a), describe = "", title = "" };
+                award.itemList.AddRange(Uniforms(a.Skip(2).ToArray()));
+                r.list.Add(award);
+            }
+        }
+        Reply(conn, 12, 0xd5, r);
     }
 
     // Takes a task's reward of a cross promotion once the partner game reports it done.
@@ -908,6 +962,25 @@ public partial class StandInServer
                 {
                     SendSevenDays(conn);
                 }
+            }
+                return true;
+            case (12 << 16) | 0xd5:
+                SendInvitePanel(conn);
+                return true;
+            case (12 << 16) | 0xd7:
+            {
+                int aid = request.GetPacketData<c2g.C_IA_FetchAward.data>().aid;
+                int[] award = world.inviteAwards.Find(a => a[0] == aid);
+                c2g.S_IA_FetchAward.data r = new c2g.S_IA_FetchAward.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, list = new core.InviteActivity.award { awardID = aid, describe = "", title = "", status = (int)FetchStatus.Fetched } };
+                if (award != null && world.activities.Contains(InviteFriend) && InviteStatus(conn, award) == FetchStatus.Can)
+                {
+                    world.inviteTaken.Add(Tuple.Create(conn.uid, aid));
+                    GiveUniforms(conn, award.Skip(2).ToArray());
+                    r.list.itemList.AddRange(Uniforms(award.Skip(2).ToArray()));
+                    r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                }
+                Reply(conn, 12, 0xd7, r);
+                SendInvitePanel(conn);
             }
                 return true;
             case (12 << 16) | 0x80:

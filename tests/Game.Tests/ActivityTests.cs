@@ -389,4 +389,26 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void InviteFriendsCountsTheInvitedAndTakesAReachedReward()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityInviteFriend");
+        // world.txt: two players took Demo's invite, one of them (Wolfgang) is past level 15.
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityInviteFriend/Lbl_CallFriendNum").GetComponent<UILabel>().text == "2/5", 5f));
+        Assert.Equal("1/5", Play.Find("ActivityWindow/ActivityInviteFriend/Lbl_CallFriendLevelNum").GetComponent<UILabel>().text);
+        Play.Click("ActivityWindow/ActivityInviteFriend/Btn_GetReward");
+        Assert.True(BaseWindowWrapper<InviteFriendRewardWindow>.instance.hasOpen);
+        // Reward 2 takes three such players; reward 1, one: 50 crystal.
+        Assert.False(Play.Find("InviteFriendRewardWindow/UISv_Reward/Panel/UIGrid/b00000002/Btn_Get").activeSelf);
+        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        Play.Click("InviteFriendRewardWindow/UISv_Reward/Panel/UIGrid/a00000001/Btn_Get");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen && Singleton<PlayerInforMgr>.Instance.playerInfo.crystal == crystal + 50, 5f));
+        Assert.True(Play.RunUntil(() => Play.Find("InviteFriendRewardWindow/UISv_Reward/Panel/UIGrid/c00000001/Spt_GotDone").activeSelf, 5f));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        BaseWindowWrapper<InviteFriendRewardWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
