@@ -270,7 +270,7 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0), (2017, 'InviteFriend', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0), (3003, 'Ladder', 0), (2017, 'InviteFriend', 0);
 INSERT INTO "RefCrystalPrice" ("Times", "FateAwardRefresh", "FateDrawAward") VALUES (6, 70, 70), (7, 80, 80), (8, 90, 90);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ReachLevelNum', 'Invited friends at level {0}');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws left today: {0}'), ('FateDrawNotEnough', 'No draws left today. Recharge?'),
@@ -416,6 +416,15 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), 
 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);
+INSERT INTO "RefSearchLevel" ("ID", "NextID", "Name", "OpenLv", "LevelRewardTip", "BossRewardTip", "BossID", "Intro") VALUES
+ (1, 2, 'SearchLevel_1', 10, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20001, ''), (2, 0, 'SearchLevel_2', 12, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20002, ''),
+ (11, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'), (12, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'),
+ (13, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (14, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (15, 0, 'Mob_20001', 0, '', '', 20001, 'SearchLevel_Boss');
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BelowBloodPer', 20);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SearchLevel_1', 'The Sunken Palace'), ('SearchLevel_2', 'The Deep Palace'),
+ ('SearchLevel_Reward', 'Its guards drop treasure'), ('SearchLevel_BossReward', 'Its master guards the treasury'),
+ ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Boss', 'The master of the palace.');
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
