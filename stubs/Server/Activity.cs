@@ -269,6 +269,7 @@ public partial class World
                 break;
             case "invited":
                 invited[int.Parse(f[1])] = f.Skip(2).Select(int.Parse).ToList();
+                break;
             case "richrisk":
                 richRisk = f.Skip(1).Select(int.Parse).ToArray();
                 break;
