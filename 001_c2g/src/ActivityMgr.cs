@@ -746,6 +746,21 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		}
 	}
 
+	/// <summary>
+	/// The anniversary activity: when it ends (server seconds) and its banner, as its panel (33/19)
+	/// sends them.
+	/// </summary>
+	public int thirdAnniversaryEndTime;
+
+	public string thirdAnniversaryUrl = string.Empty;
+
+	private void OnThirdAnniversaryActivityPanel(NetworkPacket _msg)
+	{
+		c2g.S_ThirdAnniversaryActivityPanel.data packetData = _msg.GetPacketData<c2g.S_ThirdAnniversaryActivityPanel.data>();
+		thirdAnniversaryEndTime = packetData.endTime;
+		thirdAnniversaryUrl = packetData.url;
+	}
+
 	private static List<InviteFriendAward> CrossAwards(List<core.CrossPromotion.achieve> _list)
 	{
 		List<InviteFriendAward> awards = new List<InviteFriendAward>();
@@ -791,6 +806,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd3, OnCooperationActivity, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd4, OnCAQueryScore, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xd5, OnInviteActivity, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 19, OnThirdAnniversaryActivityPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x70, OnJoinActivity, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(25, 1, OnCrossPromotionPanel, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 0xf5, OnScoreTDMineActivity, true);
@@ -826,6 +842,7 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd3, OnCooperationActivity);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd4, OnCAQueryScore);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xd5, OnInviteActivity);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 19, OnThirdAnniversaryActivityPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x70, OnJoinActivity);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(25, 1, OnCrossPromotionPanel);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 0xf5, OnScoreTDMineActivity);

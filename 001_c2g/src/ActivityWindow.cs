@@ -29,6 +29,7 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.FateDraw, typeof(ActivityFate) },
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
         { ActivityType.InviteFriend, typeof(ActivityInviteFriend) },
+        { ActivityType.ThirdAnniversaryActivity, typeof(ActivityThirdAnniversary) },
         { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
     };

@@ -35,6 +35,11 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 	/// </summary>
 	public Dictionary<int, int> coreBossHp = new Dictionary<int, int>();
 
+	/// <summary>
+	/// The highest chapter (group) open, counted from 0, as the info reply (35/1) gives it.
+	/// </summary>
+	public int maxGroup;
+
 	public int GetCoreBossHp(int _levelId)
 	{
 		int hp;
@@ -44,10 +49,13 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 
 	public void Init()
 	{
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(35, 1, OnThirdAnniversaryInfo, true);
 	}
 
 	public void Clear()
 	{
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(35, 1, OnThirdAnniversaryInfo);
+		maxGroup = 0;
 		levelPrizeDic.Clear();
 		passedLevel.Clear();
 		coreBossHp.Clear();
@@ -62,6 +70,22 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 		int passed;
 		passedLevel.TryGetValue(_group * 100 + _difficult, out passed);
 		return RefAnniversaryLevel.GetRef(RefAnniversaryLevel.GetRefID(_group, _difficult, passed + 1)) != null ? passed + 1 : int.MaxValue;
+	}
+
+	public void QueryThirdAnniversaryInfo()
+	{
+		Launch.session.Send(make_C2301_ThirdAnniversaryInfo.Make());
+	}
+
+	private void OnThirdAnniversaryInfo(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_ThirdAnniversaryInfo.data data = _msg.GetPacketData<c2g.S_ThirdAnniversaryInfo.data>();
+		maxGroup = data.maxGroup;
+		levelPrizeDic.Clear();
+		foreach (c2g.S_ThirdAnniversaryInfo.prize prize in data.prizes)
+		{
+			levelPrizeDic[prize.levelId] = prize.prizeId;
+		}
 	}
 
 	public void QueryThirdAnniversaryReset()

@@ -40,6 +40,13 @@ public partial class World
     public Dictionary<int, List<int>> invited = new Dictionary<int, List<int>>();
     public HashSet<Tuple<int, int>> inviteTaken = new HashSet<Tuple<int, int>>();
 
+    // The anniversary (2019): the days it runs and the levels of each chapter's difficulty; each
+    // level's prize (RefLevel id, RefReward id); the levels players passed (uid, chapter,
+    // difficulty, highest level passed).
+    public int[] anniversary;
+    public List<int[]> anniversaryPrizes = new List<int[]>();
+    public List<int[]> anniversaryPassed = new List<int[]>();
+
     // The VIP gifts (kind 1 welfare, 2 honour; VIP level; price; discounted price; uniform item id
     // and count), and the players (uid) who took the welfare gift or bought the honour gift.
     public List<int[]> vipGifts = new List<int[]>();
@@ -261,6 +268,15 @@ public partial class World
                 puzzleTimes = int.Parse(f[1]);
                 puzzleStart = f[2].Select(c => (core.ProtoEnum.PuzzleColor)(c - '0')).ToArray();
                 break;
+            case "anniversary":
+                anniversary = f.Skip(1).Select(int.Parse).ToArray();
+                break;
+            case "anniversaryprize":
+                anniversaryPrizes.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "anniversarypassed":
+                anniversaryPassed.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
             case "invite":
                 invite = f.Skip(1).Select(int.Parse).ToArray();
                 break;
@@ -319,6 +335,7 @@ public partial class StandInServer
     private const int FateDraw = 2015;
     private const int PuzzleLink = 2016;
     private const int InviteFriend = 2018;
+    private const int ThirdAnniversary = 2019;
     private const int RichRisk = 2017;
 
     private static readonly DateTimeOffset started = DateTimeOffset.UtcNow;
@@ -514,6 +531,27 @@ public partial class StandInServer
         }
     }
 
+    private void SendAnniversaryPanel(Connection conn)
+    {
+        Reply(conn, 33, 19, new c2g.S_ThirdAnniversaryActivityPanel.data { endTime = (int)started.AddDays(world.anniversary[0]).ToUnixTimeSeconds(), url = "" });
+    }
+
+    // The anniversary's chapters open one after another: the next once a difficulty of the last is
+    // passed to its last level; and its levels' prizes.
+    private void SendAnniversaryInfo(Connection conn)
+    {
+        c2g.S_ThirdAnniversaryInfo.data r = new c2g.S_ThirdAnniversaryInfo.data();
+        while (world.anniversaryPassed.Any(p => p[0] == conn.uid && p[1] == r.maxGroup + 1 && p[3] >= world.anniversary[1]))
+        {
+            r.maxGroup++;
+        }
+        foreach (int[] p in world.anniversaryPrizes)
+        {
+            r.prizes.Add(new c2g.S_ThirdAnniversaryInfo.prize { levelId = p[0], prizeId = p[1] });
+        }
+        Reply(conn, 35, 1, r);
+    }
+
     // An invite reward: taken, or ready once as many invited players as it takes reach the level.
     private FetchStatus InviteStatus(Connection conn, int[] _award)
     {
@@ -614,6 +652,10 @@ public partial class StandInServer
         if (world.activities.Contains(SevenDays))
         {
             SendSevenDays(conn);
+        }
+        if (world.activities.Contains(ThirdAnniversary))
+        {
+            SendAnniversaryPanel(conn);
         }
         if (world.activities.Contains(PuzzleLink))
         {
@@ -1025,6 +1067,12 @@ public partial class StandInServer
                     SendSevenDays(conn);
                 }
             }
+                return true;
+            case (33 << 16) | 19:
+                SendAnniversaryPanel(conn);
+                return true;
+            case (35 << 16) | 1:
+                SendAnniversaryInfo(conn);
                 return true;
             case (12 << 16) | 0xd5:
                 SendInvitePanel(conn);

@@ -491,4 +491,19 @@ public class ActivityTests
         Play.Click("RichRiskRankWindow/Btn_Out");
         CloseBoard();
     }
+
+    [Fact]
+    public void AnniversaryOpensTheChapterAfterOnePassed()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityThirdAnniversary");
+        // world.txt: Demo passed chapter 1 to its last level; chapter 2 opens, chapter 3 not yet.
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityThirdAnniversary/Btn_Level2").GetComponent<UIButton>().isEnabled, 5f));
+        Assert.False(Play.Find("ActivityWindow/ActivityThirdAnniversary/Btn_Level3").GetComponent<UIButton>().isEnabled);
+        Play.Click("ActivityWindow/ActivityThirdAnniversary/Btn_GetReward");
+        Assert.NotNull(Play.Find("ThirdAnniversaryRewardWindow/UISv_Reward/UIGrid/101"));
+        BaseWindowWrapper<ThirdAnniversaryRewardWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
 }
