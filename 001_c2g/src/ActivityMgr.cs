@@ -761,6 +761,20 @@ public partial class ActivityMgr : PluginSingleton<ActivityMgr>
 		thirdAnniversaryUrl = packetData.url;
 	}
 
+	/// <summary>
+	/// The monthly sign-in: each month's rewards (by month) and the days signed in this month.
+	/// </summary>
+	public Dictionary<int, SignRwdInfo> signRwdInfos = new Dictionary<int, SignRwdInfo>();
+
+	public int signInCount;
+
+	public SignRwdInfo GetSignRwdInfo(int _month)
+	{
+		SignRwdInfo info;
+		signRwdInfos.TryGetValue(_month, out info);
+		return info;
+	}
+
 	private static List<InviteFriendAward> CrossAwards(List<core.CrossPromotion.achieve> _list)
 	{
 		List<InviteFriendAward> awards = new List<InviteFriendAward>();
