@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -66,9 +67,10 @@ public static class Program
                 if (Enum.TryParse(arg, true, out KeyCode key)) Input.PressKey(key);
                 else Console.WriteLine("No key named " + arg);
                 break;
+            case "drag": Drag(arg); break;
             case "screen": Screen(); break;
             case "quit": quit = true; break;
-            default: Console.WriteLine("Commands: click PATH, type PATH TEXT, key NAME, screen, quit"); break;
+            default: Console.WriteLine("Commands: click PATH, type PATH TEXT, key NAME, drag X,Y X,Y..., screen, quit"); break;
         }
     }
 
@@ -103,6 +105,31 @@ public static class Program
         if (!go.activeInHierarchy) { Console.WriteLine(path + " is not active"); return; }
         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         Console.WriteLine("Clicked " + path);
+    }
+
+    // A finger put on the screen at the first point (pixels from the bottom left), moved over the
+    // others a frame each, then lifted.
+    static void Drag(string arg)
+    {
+        var points = new List<Vector3>();
+        foreach (string p in arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            string[] xy = p.Split(',');
+            if (xy.Length != 2 || !float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) || !float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) { Console.WriteLine("Not a point: " + p); return; }
+            points.Add(new Vector3(x, y, 0));
+        }
+        DragTo(points, 0);
+    }
+
+    static void DragTo(List<Vector3> points, int i)
+    {
+        Input.Hold(KeyCode.Mouse0, i < points.Count);
+        if (i < points.Count)
+        {
+            Input.mousePosition = points[i];
+            EngineLoop.Post(() => DragTo(points, i + 1));
+        }
+        else Console.WriteLine("Dragged over " + points.Count + " points");
     }
 
     static void TypeText(string arg)

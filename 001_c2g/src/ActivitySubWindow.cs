@@ -22,12 +22,15 @@ public class ActivitySubWindow : BaseWindow
         uiPrefab = _prefab;
         window = _window;
         uiWindow = _window.uiWindow;
+        // Open among the windows (the top one takes the touches), at the host's depth and with it.
+        sortWindow = recordOpen = recordClose = false;
         OnInitUIControlLogic();
     }
 
     public void Open()
     {
         hasOpen = true;
+        WindowManager.Instance.OnWindowOpen(this);
         OnPreOpen();
         uiPrefab.SetActive(true);
         OnOpen();
@@ -37,6 +40,7 @@ public class ActivitySubWindow : BaseWindow
     public void Close()
     {
         hasOpen = false;
+        WindowManager.Instance.OnWindowClose(this);
         OnPreClose();
         uiPrefab.SetActive(false);
         OnClose();

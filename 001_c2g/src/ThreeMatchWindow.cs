@@ -153,11 +153,14 @@ public class ThreeMatchWindow : ActivitySubWindow
         // Starts the per-frame score easing. It is also re-added after each link animation, and
         // removes itself once the totals match.
         EventDelegate.Add(WindowManager.Instance.onUpdate, SetScore);
+        // The board reads the touch every frame while the page is open.
+        EventDelegate.Add(WindowManager.Instance.onUpdate, PluginSingleton<ThreeMatchGemMgr>.Instance.InputListener);
     }
 
     protected override void OnPreClose()
     {
         base.OnPreClose();
+        EventDelegate.Remove(WindowManager.Instance.onUpdate, PluginSingleton<ThreeMatchGemMgr>.Instance.InputListener);
 
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23,
             97, new ProtolHandler.NetMessageHandler(C1761_Puzzle_Link));

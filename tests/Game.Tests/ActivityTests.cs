@@ -368,7 +368,7 @@ public class ActivityTests
         Play.Click("ActivityWindow/Tabs/ThreeMatchWindow");
         ThreeMatchGemMgr mgr = PluginSingleton<ThreeMatchGemMgr>.Instance;
         Assert.True(Play.RunUntil(() => mgr.cellArrary.Count == 5 && mgr.cellArrary.TrueForAll(c => c.Count == 5), 5f));
-        // Three of one colour on top of each other in a column, picked as a drag picks them.
+        // Three of one colour on top of each other in a column.
         int x = 0, y = 0;
         while (!(mgr.GetPuzzleItem(x, y).color == mgr.GetPuzzleItem(x, y + 1).color && mgr.GetPuzzleItem(x, y).color == mgr.GetPuzzleItem(x, y + 2).color))
         {
@@ -377,9 +377,14 @@ public class ActivityTests
         }
         core.ProtoEnum.PuzzleColor color = mgr.GetPuzzleItem(x, y).color;
         int times = mgr.panelInfo.times, score = color == core.ProtoEnum.PuzzleColor.White ? 0 : mgr.panelInfo.scoreList[color];
-        mgr.SelectedStatusArrary.AddRange(new[] { new Vector2(x, y), new Vector2(x, y + 1), new Vector2(x, y + 2) });
-        mgr.isPlayingEffect = true;
-        mgr.Send_C1761_Puzzle_Link(new System.Collections.Generic.List<core.Puzzle.PuzzleItem> { mgr.GetPuzzleItem(x, y), mgr.GetPuzzleItem(x, y + 1), mgr.GetPuzzleItem(x, y + 2) });
+        // A finger drawn over the three on the screen, then lifted.
+        for (int i = 0; i < 3; i++)
+        {
+            Input.mousePosition = mgr.uiCamera.WorldToScreenPoint(mgr.GetObject(x, y + i).transform.position);
+            Input.Hold(KeyCode.Mouse0, true);
+            EngineLoop.RunFrame();
+        }
+        Input.Hold(KeyCode.Mouse0, false);
         Assert.True(Play.RunUntil(() => !mgr.isPlayingEffect && mgr.cellArrary[x].Count == 5 && mgr.panelInfo.times == times - 1, 5f));
         Assert.Equal("Links: " + (times - 1), Play.Find("ActivityWindow/ThreeMatchWindow/Lbl_Time").GetComponent<UILabel>().text);
         if (color != core.ProtoEnum.PuzzleColor.White)

@@ -8,13 +8,22 @@ public class UIRoot : MonoBehaviour
 {
     public int manualHeight = 720;
 
-    // As NGUI makes a UI root: with a camera that draws it and takes the touches (here beside the
-    // root, whose children stay its windows).
+    Camera uiCamera;
+
+    // As NGUI makes a UI root: with a camera under it that draws it and takes the touches, looking
+    // straight at it (the screen's height spans the manual height).
     void Awake()
     {
         GameObject camera = new GameObject("UI Camera");
-        camera.AddComponent<Camera>();
+        camera.transform.parent = transform;
+        uiCamera = camera.AddComponent<Camera>();
+        uiCamera.orthographic = true;
         camera.AddComponent<UICamera>();
+    }
+
+    void Start()
+    {
+        uiCamera.orthographicSize = manualHeight / 2f;
     }
 }
 
