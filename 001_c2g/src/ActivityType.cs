@@ -34,5 +34,6 @@ public enum ActivityType
 	FateDraw,
 	PuzzleLink,
 	InviteFriend,
-	Ladder
+	Ladder,
+	TreasureKing
 }

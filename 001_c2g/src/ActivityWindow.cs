@@ -30,8 +30,10 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
         { ActivityType.InviteFriend, typeof(ActivityInviteFriend) },
         { ActivityType.ThirdAnniversaryActivity, typeof(ActivityThirdAnniversary) },
+        { ActivityType.TimeLimitDrawCard, typeof(ActivityNewDivination) },
         { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
+        { ActivityType.TreasureKing, typeof(ActivityTreasure) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();
