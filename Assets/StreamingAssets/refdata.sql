@@ -220,8 +220,8 @@ INSERT INTO "RefEquipUp" ("IndexID", "CostGold") VALUES (1, 100), (2, 200), (3, 
 
 INSERT INTO "RefWorldBoss" ("ID", "SceneName", "StaticPos", "BirthPos", "BOSSID", "BossBirthPos", "RankingRange", "RankingRewards", "KillRewards",
  "WeeklyHeroList_1", "WeeklyHeroList_2", "WeeklyHeroList_3", "WeeklyHeroList_4", "WeeklyHeroSkillList", "DailyHeroList", "DailyHeroSkillList") VALUES
- (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10001', '10002', '', '', 1101, '10003', 1102),
- (2, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10003', '', '', '', 1102, '10001', 1101);
+ (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,2,11,2001', '1401,1402,1403', '1404', '10001', '10002', '', '', 1101, '10003', 1102),
+ (2, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,2,11,2001', '1401,1402,1403', '1404', '10003', '', '', '', 1102, '10001', 1101);
 
 INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name", "SameTypeAddExp", "AttributeOne", "ValueOne",
  "AttributeTwo", "ValueTwo", "AttributeThree", "ValueThree", "AttributeFour", "ValueFour") VALUES
@@ -320,7 +320,7 @@ INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID",
  ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
  ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
 INSERT INTO "RefGuildStrongHold" ("ID", "Name", "Quality", "EmptyLevelID", "PlunderLevelID") VALUES
- (1, 'StrongHold_1', 'Quality_Green', 0, 0), (2, 'StrongHold_2', 'Quality_Blue', 0, 0), (3, 'StrongHold_3', 'Quality_Orange', 0, 0);
+ (1, 'StrongHold_1', 'Quality_Green', 601, 0), (2, 'StrongHold_2', 'Quality_Blue', 601, 0), (3, 'StrongHold_3', 'Quality_Orange', 601, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('StrongHold_1', 'West Gate'), ('StrongHold_2', 'Old Mill'), ('StrongHold_3', 'Dragon Keep'), ('GuildDungeon_1', 'Monkey Den'), ('GuildDungeon_2', 'Ape Hall'),
  ('GuildJob_President', 'President'), ('GuildJob_Elder', 'Elder'), ('GuildJob_Member', 'Member');
@@ -337,6 +337,11 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
  (10103, 101, 1, 1, '20001', '0,0,6', 0, 0, 0),
  (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0);
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_lose', 'ui_fight_lose', 0);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (601, 601, 'Level_601', 'Level_601_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (60101, 601, 1, 0, '20002', '0,0,4', 0, 0, 0);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
  (201, 201, 'Level_201', 'Level_201_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0);
@@ -397,6 +402,7 @@ INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sel
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2002, 'Item_2002', 'Quality_Green', 'None', 0, 'Normal');
 INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1301, '1,2', '1000,10'), (1302, '1,2', '3000,30'), (1311, '1,2,4', '8000,200,2'), (1312, '1,2', '5000,100'), (1313, '1', '2000');
 INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1301, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1301, 0, 0), (1302, 'Prize', 'ArenaGradeMail', 'ArenaGradeMail', 1302, 0, 0), (1311, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1311, 0, 0), (1312, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1312, 0, 0), (1313, 'Prize', 'ArenaRankMail', 'ArenaRankMail', 1313, 0, 0);
+INSERT INTO "RefHonourArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 0, 0, 1311), (2, 2, 10, 0, 0, 1312);
 INSERT INTO "RefArenaScoreGrade" ("ID", "Grades", "Ranking", "MaxRanking", "MailID") VALUES (1, 0, 0, 0, 1301), (2, 2, 0, 0, 1302);
 INSERT INTO "RefArenaRankingPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1311), (2, 2, 10, 2, 10, 1312), (3, 11, 9999999, 11, 9999999, 1313);
 INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VALUES ('LadderArena', 10, 1);
@@ -423,11 +429,15 @@ INSERT INTO "RefSearchLevel" ("ID", "NextID", "Name", "OpenLv", "LevelRewardTip"
  (1, 2, 'SearchLevel_1', 10, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20001, ''), (2, 0, 'SearchLevel_2', 12, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20002, ''),
  (11, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'), (12, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'),
  (13, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (14, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (15, 0, 'Mob_20001', 0, '', '', 20001, 'SearchLevel_Boss');
+INSERT INTO "RefSearchLevelReward" ("ID", "RewardType", "RewardTypeSS", "RewardTypeSSTip") VALUES (1, '2111,2112,2113', 2101, 'SearchLevel_Treasury'), (2, '2111,2112,2113', 2101, 'SearchLevel_Treasury');
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (2101, '1', '500'), (2111, '1', '100'), (2112, '1', '200'), (2113, '1', '300');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BelowBloodPer', 20);
-INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0);
+INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1401, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1302, 0, 0),
+ (1402, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1301, 0, 0), (1403, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1301, 0, 0), (1404, 'Prize', 'WorldBossKillMail', 'WorldBossKillMail', 1302, 0, 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0), ('UI_baoxiang_drop', 'UI_baoxiang_drop', 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SearchLevel_1', 'The Sunken Palace'), ('SearchLevel_2', 'The Deep Palace'),
  ('SearchLevel_Reward', 'Its guards drop treasure'), ('SearchLevel_BossReward', 'Its master guards the treasury'),
- ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Boss', 'The master of the palace.');
+ ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Treasury', 'The treasury holds gold'), ('SearchLevel_Boss', 'The master of the palace.');
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);

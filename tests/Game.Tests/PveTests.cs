@@ -141,6 +141,22 @@ public class PveTests
     }
 
     [Fact]
+    public void TheTowersWeekRankingListsItsClimbersByTheBestFloorTheyReached()
+    {
+        OpenTower(3);
+        Play.Click("ClimbTowerInforWindow/Btn_WeekRank");
+        System.Collections.Generic.List<ArenaOpponentInfo> ranking = EndlessLevelMgr.Instance.rankInfoSingleList;
+        Assert.True(Play.RunUntil(() => Open("ClimbTowerRankWindow") && ranking.Exists(x => x.isSelf) && ranking.Exists(x => x.name == "Wolfgang")));
+        ArenaOpponentInfo me = ranking.Find(x => x.isSelf);
+        Assert.Equal(Play.Server.world.EndlessOf(1001).best, me.score);
+        Assert.Equal(ranking.FindAll(x => x.score > me.score).Count + 1, me.ranking);
+        Assert.True(ranking.TrueForAll(x => x.ranking == 1 || ranking[x.ranking - 2].score >= x.score));
+        Assert.Equal(string.Format(GameMessage.GetLang("CLIMBTOWER_LAYER"), me.score), Play.Find(string.Format("ClimbTowerRankWindow/UISv_RankList/Panel/{0:D8}/Lbl_RankInfor", me.ranking - 1)).GetComponent<UILabelEx>().text);
+        Play.Click("ClimbTowerRankWindow/Btn_Return");
+        LeaveTower();
+    }
+
+    [Fact]
     public void ATowerFloorIsFoughtFromItsDoorAndItsWinClimbsIt()
     {
         Play.LoginToCity();
@@ -332,6 +348,24 @@ public class PveTests
     }
 
     [Fact]
+    public void TheWorldBossesPrizesAreShownForItsKillerAndByRankTier()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_WorldBoss");
+        Assert.True(Play.RunUntil(() => Open("WorldBossWindow") && Singleton<WorldBossMgr>.Instance.worldBossInfo.worldBossData != null));
+        Play.Click("WorldBossWindow/Btn_Reward");
+        // Ranges 1, 2-10, 11-2000 (RankingRange 1,2,11,2001): a cup for the first, the others by their ends.
+        string rows = "WorldBossRewardWindow/UISv_RankList/Panel/UIGrid/";
+        Assert.True(Open(rows + "00000000/Lbl_Kill") && Open(rows + "00000001/Spt_Rank") && !Open(rows + "00000001/Lbl_Rank"));
+        Assert.Equal(GeneralDefine.GetRankString(2) + "ArenaRank~" + GeneralDefine.GetRankString(10), Play.Find(rows + "00000002/Lbl_Rank").GetComponent<UILabelEx>().text);
+        Assert.Equal("3000", Play.Find(rows + "00000001/Lbl_Gold").GetComponent<UILabelEx>().text);
+        Assert.Null(Play.Find(rows + "00000004"));
+        Play.Click("WorldBossRewardWindow/Btn_Out");
+        LeaveTower();
+    }
+
+    [Fact]
     public void ABossThatAppearedIsShownFromTheCityWithItsHpLeftAndNeedsItsEnergy()
     {
         Play.LoginToCity();
@@ -366,15 +400,22 @@ public class PveTests
         Assert.Empty(Play.TakeErrors());
     }
 
-    [Fact]
-    public void TheMazeFromTheChallengeHubShowsItsFilledEnergyAndAFloorIsSearchedWhileEnergyLasts()
+    // The maze from the challenge hub, its energy filled again and not seen yet or not.
+    static World.MazeRecord OpenMaze(bool filled)
     {
         Play.LoginToCity();
         World.MazeRecord maze = Play.Server.world.mazes[1001];
-        maze.info.isFlash = true;
+        maze.info.isFlash = filled;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
         Play.Click("ChallengeWindow/Btn_Maze");
-        Assert.True(Play.RunUntil(() => Open("SearchPowerNumWindow") && !maze.info.isFlash));
+        Assert.True(Play.RunUntil(() => Open("SearchLevelWindow") && Open("SearchPowerNumWindow") == filled && !maze.info.isFlash && SearchLevelWindow.instance.mazeInfo != null));
+        return maze;
+    }
+
+    [Fact]
+    public void TheMazeFromTheChallengeHubShowsItsFilledEnergyAndAFloorIsSearchedWhileEnergyLasts()
+    {
+        World.MazeRecord maze = OpenMaze(true);
         Assert.Equal(string.Format("{0}/{0}", maze.info.sumEnergy), Play.Find("SearchPowerNumWindow/Lbl_Num").GetComponent<UILabelEx>().text);
         Play.Click("SearchPowerNumWindow/Btn_Close");
         core.SearchLevelInfo.levelInfo here = maze.levels[maze.info.levelPos];
@@ -392,6 +433,33 @@ public class PveTests
         Play.Click("SearchLevelWindow/Btn_Search");
         Assert.True(Play.RunUntil(() => here.isSearched && Open("SearchLevelWindow/TeamRoleInfo")));
         here.isSearched = false;
+        LeaveTower();
+    }
+
+    [Fact]
+    public void ThePalaceLeftGivesItsSmallTreasuresInTurnForGoldAndItsBigOneForCrystals()
+    {
+        World.MazeRecord maze = OpenMaze(false);
+        World.MazeTreasury treasury = Play.Server.world.mazeTreasuries[maze.info.lastRefID];
+        maze.info.rewardPos = 0;
+        Play.Click("SearchLevelWindow/Btn_LastReward");
+        Assert.True(Play.RunUntil(() => Open("SearchLevelRewardWindow")));
+
+        // A small treasure after the one to fetch now: the player is told, nothing is asked of the server.
+        Play.Click("SearchLevelRewardWindow/LevelPoint/Reward2");
+        Assert.True(Open("CenterTipsWindow"));
+        int money = Demo.money, crystal = Demo.crystal, small = maze.smallFetched, big = maze.bigFetched;
+        Play.Click("SearchLevelRewardWindow/LevelPoint/Reward1");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow") && MazeMgr.Instance.mazeInfo.rewardPos == 1));
+        Assert.Equal(money - Play.Server.world.mazeSmallPrices[small] + treasury.smallGold[0], Demo.money);
+        Play.Click("GetRewardWindow/Btn_Confirm");
+
+        Play.Click("SearchLevelRewardWindow/LevelPoint/Boss/Btn_Reward");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Open("GetRewardWindow") && maze.bigFetched == big + 1));
+        Assert.Equal(crystal - Play.Server.world.mazeBigPrices[big], Demo.crystal);
+        Play.Click("GetRewardWindow/Btn_Confirm");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
         LeaveTower();
     }
 }
