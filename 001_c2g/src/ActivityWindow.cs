@@ -28,6 +28,8 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.GroupBuy, typeof(ActivityLimitTuan) },
         { ActivityType.FateDraw, typeof(ActivityFate) },
         { ActivityType.PuzzleLink, typeof(ThreeMatchWindow) },
+        { ActivityType.InviteFriend, typeof(ActivityInviteFriend) },
+        { ActivityType.ThirdAnniversaryActivity, typeof(ActivityThirdAnniversary) },
         { ActivityType.TimeLimitDrawCard, typeof(ActivityNewDivination) },
         { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
