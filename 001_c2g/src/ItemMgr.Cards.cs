@@ -281,6 +281,7 @@ public partial class ItemMgr
 
 	/// <summary>
 	/// The list as the server holds it; a piece already known keeps its object (the windows hold it).
+	/// The bag's runes follow it (S_AddRune): they are counted anew from each list.
 	/// </summary>
 	private void OnEquipList(NetworkPacket _msg)
 	{
@@ -293,6 +294,7 @@ public partial class ItemMgr
 		}
 		equipList.Clear();
 		equipList.AddRange(list);
+		runeList.Clear();
 	}
 
 	private void OnPutonEquip(NetworkPacket _msg)

@@ -135,7 +135,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('Tips_Loading_2', 'Break through a card to raise its skills.'), ('Tips_Loading_3', 'VIP levels give more daily purchases.'),
  ('Card_10001', 'Swordsman'), ('Card_10002', 'Archer'), ('Card_10003', 'Healer'), ('Card_10004', 'Awakened Swordsman'),
  ('Skill_1001', 'Slash'), ('Skill_1001_Desc', 'Deals {0} extra damage.'), ('Skill_1002', 'Arrow Rain'), ('Skill_1002_Desc', 'Hits all foes for {0}.'),
- ('Gem_1', 'Wind Gem'), ('Gem_2', 'Wind Gem II'), ('Signet_1', 'Compass of Winds'), ('Quality_Orange', 'Needs an orange card'),
+ ('Gem_1', 'Wind Gem'), ('Gem_2', 'Wind Gem II'), ('Signet_1', 'Compass of Winds'), ('Signet_2', 'Compass of Tides'), ('Quality_Orange', 'Needs an orange card'),
  ('Attack', 'Attack'), ('Defend', 'Defense'), ('MaxHp', 'HP');
 
 INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading_1'), ('2', 'Tips_Loading_2'), ('3', 'Tips_Loading_3');
@@ -229,7 +229,8 @@ INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name"
  (2, -1, 100, 'GemColor_2', 'Wind,Fire', 2, 'Gem_2', 20, 'Attack,Defend,MaxHp', '20,10,200', 'DamagePer,DefensePer,MaxHp', '100,50,300', '', '', '', '');
 
 INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "ActivationCondition", "ActivationAttribute", "ActivationValue", "IsDisplay", "IsUnlock") VALUES
- (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1);
+ (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1),
+ (2, 'Signet_1', 'Signet_2', 'Quality_Purple', 120, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '60,40,600,120', 1, 0);
 
 INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip", "CostCrystal") VALUES
  (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 50), (4, 5, 30, 0, 0);

@@ -19,6 +19,7 @@ public partial class StandInServer
         public Dictionary<int, List<core.GuardianInfo.data>> guardians = new Dictionary<int, List<core.GuardianInfo.data>>();
         public Dictionary<int, Dictionary<int, int>> guardianChips = new Dictionary<int, Dictionary<int, int>>();
         public Dictionary<int, List<int>> activeSignets = new Dictionary<int, List<int>>();
+        public Dictionary<int, int> signetItems = new Dictionary<int, int>();
         public Dictionary<int, KeyValuePair<int, int>> gemNext = new Dictionary<int, KeyValuePair<int, int>>();
         public Dictionary<int, int> enhanceGold = new Dictionary<int, int>();
         public Dictionary<int, int> levelExp = new Dictionary<int, int>();
@@ -136,6 +137,9 @@ public partial class StandInServer
                         break;
                     case "signetactive":
                         w.ActiveSignets(uid).Add(int.Parse(f[2]));
+                        break;
+                    case "signetitem":
+                        w.signetItems[int.Parse(f[1])] = int.Parse(f[2]);
                         break;
                     case "gemnext":
                         w.gemNext[int.Parse(f[1])] = new KeyValuePair<int, int>(int.Parse(f[2]), int.Parse(f[3]));
@@ -287,16 +291,7 @@ public partial class StandInServer
             }
             case (8 << 16) | 0x40:
             {
-                // The bag's runes come with the equipment the login asks for.
                 SendEquips(conn);
-                Dictionary<int, int> runes;
-                if (cardWorld.runes.TryGetValue(uid, out runes))
-                {
-                    foreach (KeyValuePair<int, int> rune in runes)
-                    {
-                        Reply(conn, 8, 0x25, new c2g.S_AddRune.data { runeId = rune.Key, count = rune.Value });
-                    }
-                }
                 return true;
             }
             case (8 << 16) | 72:
@@ -371,10 +366,14 @@ public partial class StandInServer
                 return true;
             case (22 << 16) | 5:
             {
-                int signet = request.GetPacketData<c2g.C_ActiveSignet.data>().signetRefid;
-                bool ok = signet != 0 && !cardWorld.ActiveSignets(uid).Contains(signet);
+                // The unlock takes one of the signet's item from the bag.
+                int signet = request.GetPacketData<c2g.C_ActiveSignet.data>().signetRefid, item = 0, held = 0;
+                Dictionary<int, int> bag = Items.Bag(uid);
+                bool ok = !cardWorld.ActiveSignets(uid).Contains(signet) && cardWorld.signetItems.TryGetValue(signet, out item) && bag.TryGetValue(item, out held) && held > 0;
                 if (ok)
                 {
+                    bag[item] = held - 1;
+                    Reply(conn, 8, 0x21, new c2g.S_DelItem.data { itemId = item, count = 1 });
                     cardWorld.ActiveSignets(uid).Add(signet);
                     GemInfo(conn);
                 }
@@ -929,6 +928,15 @@ public partial class StandInServer
         c2g.S_EquipList.data r = new c2g.S_EquipList.data();
         r.lst.AddRange(cardWorld.Equips(conn.uid));
         Reply(conn, 8, 0x40, r);
+        // The bag's runes follow the list: the client counts them anew from it.
+        Dictionary<int, int> runes;
+        if (cardWorld.runes.TryGetValue(conn.uid, out runes))
+        {
+            foreach (KeyValuePair<int, int> rune in runes)
+            {
+                Reply(conn, 8, 0x25, new c2g.S_AddRune.data { runeId = rune.Key, count = rune.Value });
+            }
+        }
     }
 
     /// <summary>

@@ -261,6 +261,27 @@ public class CardsTests
         Assert.Empty(Play.TakeErrors());
     }
 
+    // The signet page lists the card's signet, then the unlocked, then the locked ones; the locked
+    // one's unlock button shows with its item in the bag and unlocks it for one on the server.
+    [Fact]
+    public void ALockedSignetIsUnlockedForItsItem()
+    {
+        Play.LoginToCity();
+        const string signet = "EquipDetailWindow/EquipDetial/Signet/";
+        int items = Singleton<ItemMgr>.Instance.GetItemCount(2101);
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
+        Play.Click("EquipWindow/EquipSlots/Tge_Signet");
+        Play.Click(signet + "UISv_Signet/Panel/UIGrid/0000000001");
+        Assert.True(Play.Find(signet + "WeaponLock").activeSelf);
+        Play.Click(signet + "UISv_Signet/Panel/UIGrid/0000000001/Btn_Unlock");
+        Assert.True(Play.RunUntil(() => !Play.Find(signet + "WeaponLock").activeSelf), "still locked");
+        Assert.Contains(2, Play.Server.cardWorld.ActiveSignets(1001));
+        Assert.Equal(items - 1, Singleton<ItemMgr>.Instance.GetItemCount(2101));
+        Assert.False(Play.Find(signet + "UISv_Signet/Panel/UIGrid/0000000001/Btn_Unlock").activeSelf);
+        Close("EquipDetailWindow");
+        Assert.Empty(Play.TakeErrors());
+    }
+
     // The wash button of a piece opens its wash; a normal wash costs gold and rolls its wash
     // attributes, which saving adds to the piece on the server and in the window.
     [Fact]
