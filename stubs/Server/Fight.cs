@@ -3,7 +3,8 @@
 // is committed with its score, which becomes its prize; a boss that appeared to a player
 // ("bosslevel" lines) is fought with the HP it has left and keeps what the fight's commit leaves
 // it; the mine a player's search found (Guild.cs) is defended in a fight begun for it and, won,
-// gives its income in gold. Changes stay in memory only.
+// gives its income in gold; a guild war fight begun for a stronghold (Guild.cs) is committed, and a
+// free one won becomes the fighter's guild's. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
 using CrystalNetClient;
@@ -27,6 +28,8 @@ public partial class World
     // The bosses that appeared to each uid, by sId; the boss entered last by uid.
     public Dictionary<int, Dictionary<int, BossLevel>> bossLevels = new Dictionary<int, Dictionary<int, BossLevel>>();
     public Dictionary<int, int> bossEntered = new Dictionary<int, int>();
+    // The stronghold each role began a guild war fight for (Guild.cs, 10/0x2a).
+    public Dictionary<uint, int> guildWarFights = new Dictionary<uint, int>();
 
     public int TrialFights(int uid, int type)
     {
@@ -107,6 +110,23 @@ public partial class StandInServer
                 r.prizeList.Add(new core.UniformItem.data { itemID = 1, count = found.income });
             }
             Reply(conn, 0x12, 0x26, r);
+            return true;
+        }
+        if (role != null && request.Opcode == 10 && request.Subcode == 0x2b)
+        {
+            // A guild war fight committed: a stronghold with no defence team, fought and won,
+            // becomes the fighter's guild's.
+            int id;
+            World.StrongHold hold = world.guildWarFights.TryGetValue(role.id, out id) ? world.strongHolds.Find(h => h.id == id) : null;
+            World.Guild mine = world.GuildOf(role.id);
+            world.guildWarFights.Remove(role.id);
+            bool ok = hold != null && mine != null;
+            if (ok && hold.teams.Count == 0 && request.GetPacketData<c2g.C_GuildWar_CommitFight.data>().result == core.ProtoEnum.FightResult.FightResult_Win)
+            {
+                hold.guildId = mine.id;
+                Reply(conn, 10, 0x23, new c2g.S_GuildWar_UpdateStrongHoldInfo.data { holdInfo = StrongHoldInfo(hold) });
+            }
+            Reply(conn, 10, 0x2b, new c2g.S_GuildWar_CommitFight.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
             return true;
         }
         if (role == null || request.Opcode != 5)

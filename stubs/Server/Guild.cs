@@ -1237,6 +1237,10 @@ public partial class StandInServer
                 core.ProtoEnum.GeneralErrorResult ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
                 if (request.Subcode == 0x2a)
                 {
+                    if (ok)
+                    {
+                        world.guildWarFights[myId] = id;
+                    }
                     Reply(conn, 10, 0x2a, new c2g.S_GuildWar_BeginPlunderFight.data { ret = ret, id = id });
                     return true;
                 }

@@ -257,10 +257,37 @@ public class FightTests
     }
 
     [Fact]
-    public void AGuildWarBattleStartsOnceItsScreenShowsIt()
+    public void AFreeStrongholdFoughtInTheGuildWarsPlunderBecomesTheGuilds()
     {
         Play.LoginToCity();
-        Assert.True(FightToItsEnd(() => Send.SendMsg(SendType.CreatGuildBattlePve, 101)).battleTime > 0);
+        World world = Play.Server.world;
+        uint me = (uint)Singleton<PlayerInforMgr>.Instance.playerInfo.id;
+        World.Guild wolves = world.guilds.Find(g => g.name == "Iron Wolves");
+        World.StrongHold free = world.strongHolds.Find(h => h.guildId == 0 && h.signups.Count == 0);
+        int state = world.guildWarState;
+        bool member = wolves.members.ContainsKey(me);
+        wolves.members[me] = 3;
+        world.guildWarState = (int)GuildWarState.Plunder;
+        try
+        {
+            GuildWarMgr war = Singleton<GuildWarMgr>.Instance;
+            war.Send_QueryStrongHoldList();
+            Assert.True(Play.RunUntil(() => war.GetStrongHoldInfo(free.id) != null));
+            // What the plunder's preparation sends for its fight: a free stronghold is fought on its
+            // level until its time is out, and committed won.
+            BaseDungeon fight = FightToItsEnd(() => war.Send_BeginPlunderFight(free.id), () => war.GetStrongHoldInfo(free.id).state == StrongHoldState.Taken);
+            Assert.IsType<GuildBattlePveDungeon>(fight);
+            Assert.Equal(wolves.id, free.guildId);
+        }
+        finally
+        {
+            free.guildId = 0;
+            if (!member)
+            {
+                wolves.members.Remove(me);
+            }
+            world.guildWarState = state;
+        }
     }
 
     // The fight a request enters, fought in auto battle to its prizes, then back to the city.
