@@ -262,31 +262,39 @@ public class FightTests
         Play.LoginToCity();
         World world = Play.Server.world;
         uint me = (uint)Singleton<PlayerInforMgr>.Instance.playerInfo.id;
-        World.Guild wolves = world.guilds.Find(g => g.name == "Iron Wolves");
-        World.StrongHold free = world.strongHolds.Find(h => h.guildId == 0 && h.signups.Count == 0);
-        int state = world.guildWarState;
-        bool member = wolves.members.ContainsKey(me);
-        wolves.members[me] = 3;
+        // The player's guild (else he joins Iron Wolves), a stronghold free at this moment, and the
+        // fight's time shortened (it lasts until its time is out: 180 s take long frame by frame).
+        World.Guild guild = world.GuildOf(me);
+        bool member = guild != null;
+        if (!member)
+        {
+            guild = world.guilds.Find(g => g.name == "Iron Wolves");
+            guild.members[me] = 3;
+        }
+        World.StrongHold free = world.strongHolds.Find(h => h.guildId == 0 && h.signups.Count == 0 && h.teams.Count == 0);
+        int state = world.guildWarState, fightTime = PluginSingleton<GeneralDefine>.Instance.GuildWarPVEFightTime;
         world.guildWarState = (int)GuildWarState.Plunder;
+        PluginSingleton<GeneralDefine>.Instance.GuildWarPVEFightTime = 10;
         try
         {
             GuildWarMgr war = Singleton<GuildWarMgr>.Instance;
             war.Send_QueryStrongHoldList();
-            Assert.True(Play.RunUntil(() => war.GetStrongHoldInfo(free.id) != null));
+            Assert.True(Play.RunUntil(() => war.GetStrongHoldInfo(free.id) != null && war.GetStrongHoldInfo(free.id).state == StrongHoldState.Empty));
             // What the plunder's preparation sends for its fight: a free stronghold is fought on its
             // level until its time is out, and committed won.
             BaseDungeon fight = FightToItsEnd(() => war.Send_BeginPlunderFight(free.id), () => war.GetStrongHoldInfo(free.id).state == StrongHoldState.Taken);
             Assert.IsType<GuildBattlePveDungeon>(fight);
-            Assert.Equal(wolves.id, free.guildId);
+            Assert.Equal(guild.id, free.guildId);
         }
         finally
         {
             free.guildId = 0;
             if (!member)
             {
-                wolves.members.Remove(me);
+                guild.members.Remove(me);
             }
             world.guildWarState = state;
+            PluginSingleton<GeneralDefine>.Instance.GuildWarPVEFightTime = fightTime;
         }
     }
 
