@@ -3,7 +3,7 @@
 // create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
 // mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
 // "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, defence teams (and the guild war
-// team of 3/9), the plunder's preparation and fight, ranks and logs; and mine defence (opcode 18: "tdmine", "tdowned" and
+// team of 3/9), the plunder's preparation and fight, the strongholds' logs, ranks and logs; and mine defence (opcode 18: "tdmine", "tdowned" and
 // "tdsearch" lines): searches for a mine to collect or to plunder. Changes stay in memory only.
 using System.Collections.Generic;
 using System.Linq;
@@ -72,6 +72,8 @@ public partial class World
         public int id, guildId, signupCost, defenders;
         public List<int> signups = new List<int>();
         public List<core.PointTeamInfo.data> teams = new List<core.PointTeamInfo.data>();
+        // The plunder fights fought on it, as their commits leave them.
+        public List<core.FightReviewInfo.summary> records = new List<core.FightReviewInfo.summary>();
     }
     // role id -> the stronghold of the guild whose defence it looks at: a guild war team it saves goes there.
     public Dictionary<uint, int> guildWarViewing = new Dictionary<uint, int>();
@@ -1252,6 +1254,19 @@ public partial class StandInServer
             case 0x29:
                 // Leaving the preparation holds nothing back.
                 return true;
+            case 0x38:
+            {
+                // The log of a stronghold of the member's guild: the fights fought on it.
+                World.StrongHold hold = world.strongHolds.Find(h => h.id == request.GetPacketData<c2g.C_GuildWar_QueryFightRecord.data>().id);
+                bool ok = hold != null && mine != null && hold.guildId == mine.id;
+                c2g.S_GuildWar_QueryFightRecord.data r = new c2g.S_GuildWar_QueryFightRecord.data { ret = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                if (ok)
+                {
+                    r.summaryList.AddRange(hold.records);
+                }
+                Reply(conn, 10, 0x38, r);
+                return true;
+            }
             case 0x41:
                 Reply(conn, 10, 0x41, new c2g.S_GuildWar_WeekRank.data());
                 return true;

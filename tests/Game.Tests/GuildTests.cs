@@ -380,7 +380,7 @@ public class GuildJobTests : IDisposable
     }
 
     [Fact]
-    public void AMemberSetsADefenceTeamOfFourInHisGuildsStronghold()
+    public void AMemberSetsADefenceTeamOfFourInHisGuildsStrongholdAndReadsItsLog()
     {
         IronWolves.members[Me] = 3;
         World.StrongHold mill = Play.Server.world.strongHolds.Find(h => h.id == 2);
@@ -414,11 +414,18 @@ public class GuildJobTests : IDisposable
             Assert.True(Play.RunUntil(() => mill.teams.Count == 1 && Singleton<GuildWarMgr>.Instance.GetGuildPointInfo(2).selfSignup && Shown("GuildWarDefendWindow")), "no defence team");
             Assert.Equal(4, mill.teams[0].battle.Count);
             Assert.Equal("Demo", Play.Find(place + "/Info/Lbl_Name").GetComponent<UILabel>().text);
+            // The stronghold's log: a fight fought on it, as its commit leaves it.
+            mill.records.Add(new core.FightReviewInfo.summary { fightId = 7, saveTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), sideInfo = new core.FightReviewInfo.summarySideInfo { cid = 2000003, name = "Raven" } });
+            Play.Click("GuildWarDefendWindow/Btn_Log");
+            Assert.True(Play.RunUntil(() => Shown("GuildWarPointLogWindow") && Singleton<GuildWarMgr>.Instance.fightRecord.Count == 1), "no log");
+            Assert.Equal("Raven", Singleton<GuildWarMgr>.Instance.fightRecord[0].sideInfo.name);
+            Play.Click("GuildWarPointLogWindow/Btn_Out");
             Play.Click("GuildWarDefendWindow/Btn_Close");
         }
         finally
         {
             mill.teams.Clear();
+            mill.records.Clear();
         }
     }
 
@@ -467,14 +474,21 @@ public class GuildJobTests : IDisposable
         Play.Server.world.strongHolds.ForEach(h => h.signups.Remove(mine.id));
     }
 
+    // The challenge hub's mine defence; the searches the player made before.
+    static int OpenMineDefence()
+    {
+        int searches;
+        Play.Server.world.tdSearches.TryGetValue(Me, out searches);
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_TD");
+        return searches;
+    }
+
     [Fact]
     public void AMineDefenceSearchFindsAMineForGoldDearerEachTime()
     {
         World.Role me = Play.Server.world.RoleById(Me);
-        int money = me.money, searches;
-        Play.Server.world.tdSearches.TryGetValue(Me, out searches);
-        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
-        Play.Click("ChallengeWindow/Btn_TD");
+        int money = me.money, searches = OpenMineDefence();
         Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/Find/Btn_Find") && Singleton<GuildTDMgr>.Instance.query), "no mine defence");
         Play.Click("TDInfoWindow/Find/Btn_Find");
         Assert.True(Play.RunUntil(() => Singleton<GuildTDMgr>.Instance.GetChallengeMine(TDMapViewType.Collect).refTDMine != null && Singleton<GuildTDMgr>.Instance.useTdTimes == searches + 1), "no mine found");
@@ -489,10 +503,7 @@ public class GuildJobTests : IDisposable
     public void AMineDefencePlunderSearchFindsAnotherPlayersMineAndShowsItsDefenders()
     {
         World.Role me = Play.Server.world.RoleById(Me);
-        int money = me.money, searches;
-        Play.Server.world.tdSearches.TryGetValue(Me, out searches);
-        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
-        Play.Click("ChallengeWindow/Btn_TD");
+        int money = me.money, searches = OpenMineDefence();
         Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/MineInfo/Btn_Steal") && Singleton<GuildTDMgr>.Instance.query), "no mine defence");
         Play.Click("TDInfoWindow/MineInfo/Btn_Steal");
         // Wolfgang's mine (world.txt tdowned), its three points held by his cards.
