@@ -220,8 +220,8 @@ INSERT INTO "RefEquipUp" ("IndexID", "CostGold") VALUES (1, 100), (2, 200), (3, 
 
 INSERT INTO "RefWorldBoss" ("ID", "SceneName", "StaticPos", "BirthPos", "BOSSID", "BossBirthPos", "RankingRange", "RankingRewards", "KillRewards",
  "WeeklyHeroList_1", "WeeklyHeroList_2", "WeeklyHeroList_3", "WeeklyHeroList_4", "WeeklyHeroSkillList", "DailyHeroList", "DailyHeroSkillList") VALUES
- (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10001', '10002', '', '', 1101, '10003', 1102),
- (2, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,10,100', '1,2,3', '1', '10003', '', '', '', 1102, '10001', 1101);
+ (1, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,2,11,2001', '1401,1402,1403', '1404', '10001', '10002', '', '', 1101, '10003', 1102),
+ (2, 'WorldBoss', '0,0,0', '0,0,-5', 10004, '0,0,5', '1,2,11,2001', '1401,1402,1403', '1404', '10003', '', '', '', 1102, '10001', 1101);
 
 INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name", "SameTypeAddExp", "AttributeOne", "ValueOne",
  "AttributeTwo", "ValueTwo", "AttributeThree", "ValueThree", "AttributeFour", "ValueFour") VALUES
@@ -272,9 +272,10 @@ INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "D
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
-INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0), (3003, 'Ladder', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0), (3003, 'Ladder', 0), (2021, 'InviteFriend', 0), (2022, 'ThirdAnniversaryActivity', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2020, 'TimeLimitDrawCard', 0);
 INSERT INTO "RefCrystalPrice" ("Times", "FateAwardRefresh", "FateDrawAward") VALUES (6, 70, 70), (7, 80, 80), (8, 90, 90);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ReachLevelNum', 'Invited friends at level {0}');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws left today: {0}'), ('FateDrawNotEnough', 'No draws left today. Recharge?'),
  ('FateDrawGiveUp', 'Give up this draw?'), ('$ActFate_RestartTip', 'Draw again for {0}?'), ('RefreshFateItem', 'New rewards for {0} crystal?'), ('IsCostCrystalFateOpen', 'Turn this card for {0} crystal?');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('$Win_Act_LimitGroupBuyCondition', 'When {0} are sold'), ('LimitGroupBuyInfo', 'Group buy'),
@@ -428,11 +429,15 @@ INSERT INTO "RefSearchLevel" ("ID", "NextID", "Name", "OpenLv", "LevelRewardTip"
  (1, 2, 'SearchLevel_1', 10, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20001, ''), (2, 0, 'SearchLevel_2', 12, 'SearchLevel_Reward', 'SearchLevel_BossReward', 20002, ''),
  (11, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'), (12, 0, 'Mob_20002', 0, '', '', 20002, 'SearchLevel_Guard'),
  (13, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (14, 0, 'Mob_20003', 0, '', '', 20003, 'SearchLevel_Guard'), (15, 0, 'Mob_20001', 0, '', '', 20001, 'SearchLevel_Boss');
+INSERT INTO "RefSearchLevelReward" ("ID", "RewardType", "RewardTypeSS", "RewardTypeSSTip") VALUES (1, '2111,2112,2113', 2101, 'SearchLevel_Treasury'), (2, '2111,2112,2113', 2101, 'SearchLevel_Treasury');
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (2101, '1', '500'), (2111, '1', '100'), (2112, '1', '200'), (2113, '1', '300');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('BelowBloodPer', 20);
-INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0);
+INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1401, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1302, 0, 0),
+ (1402, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1301, 0, 0), (1403, 'Prize', 'WorldBossRankMail', 'WorldBossRankMail', 1301, 0, 0), (1404, 'Prize', 'WorldBossKillMail', 'WorldBossKillMail', 1302, 0, 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('UI_luoshengmen_explore', 'UI_luoshengmen_explore', 0), ('UI_baoxiang_drop', 'UI_baoxiang_drop', 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SearchLevel_1', 'The Sunken Palace'), ('SearchLevel_2', 'The Deep Palace'),
  ('SearchLevel_Reward', 'Its guards drop treasure'), ('SearchLevel_BossReward', 'Its master guards the treasury'),
- ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Boss', 'The master of the palace.');
+ ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Treasury', 'The treasury holds gold'), ('SearchLevel_Boss', 'The master of the palace.');
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
 INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);

@@ -368,7 +368,7 @@ public class ActivityTests
         Play.Click("ActivityWindow/Tabs/ThreeMatchWindow");
         ThreeMatchGemMgr mgr = PluginSingleton<ThreeMatchGemMgr>.Instance;
         Assert.True(Play.RunUntil(() => mgr.cellArrary.Count == 5 && mgr.cellArrary.TrueForAll(c => c.Count == 5), 5f));
-        // Three of one colour on top of each other in a column, picked as a drag picks them.
+        // Three of one colour on top of each other in a column.
         int x = 0, y = 0;
         while (!(mgr.GetPuzzleItem(x, y).color == mgr.GetPuzzleItem(x, y + 1).color && mgr.GetPuzzleItem(x, y).color == mgr.GetPuzzleItem(x, y + 2).color))
         {
@@ -377,9 +377,14 @@ public class ActivityTests
         }
         core.ProtoEnum.PuzzleColor color = mgr.GetPuzzleItem(x, y).color;
         int times = mgr.panelInfo.times, score = color == core.ProtoEnum.PuzzleColor.White ? 0 : mgr.panelInfo.scoreList[color];
-        mgr.SelectedStatusArrary.AddRange(new[] { new Vector2(x, y), new Vector2(x, y + 1), new Vector2(x, y + 2) });
-        mgr.isPlayingEffect = true;
-        mgr.Send_C1761_Puzzle_Link(new System.Collections.Generic.List<core.Puzzle.PuzzleItem> { mgr.GetPuzzleItem(x, y), mgr.GetPuzzleItem(x, y + 1), mgr.GetPuzzleItem(x, y + 2) });
+        // A finger drawn over the three on the screen, then lifted.
+        for (int i = 0; i < 3; i++)
+        {
+            Input.mousePosition = mgr.uiCamera.WorldToScreenPoint(mgr.GetObject(x, y + i).transform.position);
+            Input.Hold(KeyCode.Mouse0, true);
+            EngineLoop.RunFrame();
+        }
+        Input.Hold(KeyCode.Mouse0, false);
         Assert.True(Play.RunUntil(() => !mgr.isPlayingEffect && mgr.cellArrary[x].Count == 5 && mgr.panelInfo.times == times - 1, 5f));
         Assert.Equal("Links: " + (times - 1), Play.Find("ActivityWindow/ThreeMatchWindow/Lbl_Time").GetComponent<UILabel>().text);
         if (color != core.ProtoEnum.PuzzleColor.White)
@@ -390,6 +395,27 @@ public class ActivityTests
         Assert.Empty(Play.TakeErrors());
     }
 
+    [Fact]
+    public void InviteFriendsCountsTheInvitedAndTakesAReachedReward()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityInviteFriend");
+        // world.txt: two players took Demo's invite, one of them (Wolfgang) is past level 15.
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityInviteFriend/Lbl_CallFriendNum").GetComponent<UILabel>().text == "2/5", 5f));
+        Assert.Equal("1/5", Play.Find("ActivityWindow/ActivityInviteFriend/Lbl_CallFriendLevelNum").GetComponent<UILabel>().text);
+        Play.Click("ActivityWindow/ActivityInviteFriend/Btn_GetReward");
+        Assert.True(BaseWindowWrapper<InviteFriendRewardWindow>.instance.hasOpen);
+        // Reward 2 takes three such players; reward 1, one: 50 crystal.
+        Assert.False(Play.Find("InviteFriendRewardWindow/UISv_Reward/Panel/UIGrid/b00000002/Btn_Get").activeSelf);
+        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        Play.Click("InviteFriendRewardWindow/UISv_Reward/Panel/UIGrid/a00000001/Btn_Get");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen && Singleton<PlayerInforMgr>.Instance.playerInfo.crystal == crystal + 50, 5f));
+        Assert.True(Play.RunUntil(() => Play.Find("InviteFriendRewardWindow/UISv_Reward/Panel/UIGrid/c00000001/Spt_GotDone").activeSelf, 5f));
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        BaseWindowWrapper<InviteFriendRewardWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
     // The board game opened from its page, on the demo's board laid out anew (world.txt's first
     // chapter: two lucky dice, a prize two squares on, a fork to an event square and a store).
     static RichRiskMgr OpenBoard(int _score = 0)
@@ -469,6 +495,21 @@ public class ActivityTests
         Assert.Equal("Demo", PluginSingleton<ActivityMgr>.Instance.richriskRankList[0].name);
         Play.Click("RichRiskRankWindow/Btn_Out");
         CloseBoard();
+    }
+
+    [Fact]
+    public void AnniversaryOpensTheChapterAfterOnePassed()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityThirdAnniversary");
+        // world.txt: Demo passed chapter 1 to its last level; chapter 2 opens, chapter 3 not yet.
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityThirdAnniversary/Btn_Level2").GetComponent<UIButton>().isEnabled, 5f));
+        Assert.False(Play.Find("ActivityWindow/ActivityThirdAnniversary/Btn_Level3").GetComponent<UIButton>().isEnabled);
+        Play.Click("ActivityWindow/ActivityThirdAnniversary/Btn_GetReward");
+        Assert.NotNull(Play.Find("ThirdAnniversaryRewardWindow/UISv_Reward/UIGrid/101"));
+        BaseWindowWrapper<ThirdAnniversaryRewardWindow>.Close();
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
     }
 
     [Fact]
