@@ -495,4 +495,21 @@ public class ActivityTests
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
+
+    [Fact]
+    public void BoardScoreRewardIsTakenOnce()
+    {
+        RichRiskMgr board = OpenBoard(10);
+        Assert.True(Play.RunUntil(() => board.CanFetchRewardCount() == 1, 5f));
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
+        // 10 points reach the first stage (world.txt: 100 gold); the window takes what is reached.
+        Play.Click("RichRiskWindow/Btn_Reward");
+        Play.Click("RichRiskRewardWindow/Btn_Get");
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<GetRewardWindow>.instance.hasOpen && board.CanFetchRewardCount() == 0, 5f));
+        Assert.Equal(gold + 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.False(Play.Find("RichRiskRewardWindow/Btn_Get").GetComponent<UIButton>().isEnabled);
+        BaseWindowWrapper<GetRewardWindow>.Close();
+        Play.Click("RichRiskRewardWindow/Btn_Out");
+        CloseBoard();
+    }
 }
