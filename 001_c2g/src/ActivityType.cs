@@ -33,6 +33,7 @@ public enum ActivityType
 	GroupBuy,
 	FateDraw,
 	PuzzleLink,
+	InviteFriend,
 	Ladder,
 	TreasureKing
 }
