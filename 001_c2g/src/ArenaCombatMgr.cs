@@ -38,6 +38,8 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 9, OnBeginArenacostFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 4, OnSaveArenacostFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 163, OnSearchLadderOpponent, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(21, 7, OnBeginChampionshipFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(21, 16, OnChampionshipFightResult, true);
 	}
 
 	public void Clear()
@@ -47,6 +49,8 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 9, OnBeginArenacostFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 4, OnSaveArenacostFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 163, OnSearchLadderOpponent);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(21, 7, OnBeginChampionshipFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(21, 16, OnChampionshipFightResult);
 		fightID = 0;
 		winnerCid = 0;
 	}
@@ -145,6 +149,33 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		// The result screen goes back to the windows recorded under CombatWindow, as for the world boss.
 		WindowManager.Instance.OpenAndRecordAllOpen<CombatWindow>();
 		BeginFight(data.fightId, data.winnerCid, data.defenderCid, Singleton<CardTeamMgr>.Instance.costArenaTeam, Singleton<CostArenaMgr>.Instance.playerArenaInfo, TeamType.CostArena, SendType.CreatCostArena);
+	}
+
+	/// <summary>
+	/// The player's championship fight begun (a refusal the room's screen tells): its winner is
+	/// his group's, as the room told it, and the defender's team the one the room's screen asked.
+	/// </summary>
+	private void OnBeginChampionshipFight(NetworkPacket _msg)
+	{
+		c2g.S_JinBiaoSaiBeginFight.data data = _msg.GetPacketData<c2g.S_JinBiaoSaiBeginFight.data>();
+		Championship.GroupInfo group = Singleton<ChampionshipMgr>.Instance.GetCurrentGroupInfo();
+		if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS || group == null)
+		{
+			return;
+		}
+		BeginFight(0, group.winCid, group.GetDefenderCid(), Singleton<CardTeamMgr>.Instance.arenaTeam, Singleton<ArenaMgr>.Instance.playerArenaInfo, TeamType.Arena, SendType.CreatTourment);
+	}
+
+	/// <summary>
+	/// The result of the championship fight just fought opens its result screen.
+	/// </summary>
+	private void OnChampionshipFightResult(NetworkPacket _msg)
+	{
+		c2g.S_JinBiaoSaiNotifyFightResult.data data = _msg.GetPacketData<c2g.S_JinBiaoSaiNotifyFightResult.data>();
+		if (Singleton<DungeonMgr>.Instance.CurDungeon is TournamentDungeon)
+		{
+			BaseWindowWrapper<ArenaResultWindow>.instance.OpenTournament(data.gcScore);
+		}
 	}
 
 	/// <summary>

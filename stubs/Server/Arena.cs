@@ -84,13 +84,15 @@ public partial class World
 
     // The championship: its sign-up runs from jbsBegin to jbsEnd (set at load), the team level it
     // opens at, each round's reward (RefReward ids), the players signed up, those who signed up
-    // before them (jbsentrant lines) and the room of eight once it is filled.
+    // before them (jbsentrant lines), the room of eight once it is filled and the chest bar its
+    // fights fill.
     public DateTimeOffset jbsBegin = DateTimeOffset.UtcNow.AddHours(-1), jbsEnd = DateTimeOffset.UtcNow.AddDays(1);
     public int jbsLevel = 30;
     public Dictionary<int, int> jbsRewards = new Dictionary<int, int>();
     public HashSet<uint> jbsApplied = new HashSet<uint>();
     public List<core.JinBiaoSai.contestantInfo> jbsEntrants = new List<core.JinBiaoSai.contestantInfo>();
     public core.JinBiaoSai.roomInfo jbsRoom;
+    public int jbsChestScore;
 
     public SkyEntry SkyOf(uint roleId)
     {
@@ -843,6 +845,12 @@ public partial class StandInServer
         world.jbsRoom = room;
     }
 
+    // The player's group in his room while it is in that state, or null.
+    private core.JinBiaoSai.groupInfo ChampionshipGroup(World.Role role, JBSGroupStatus status)
+    {
+        return world.jbsRoom == null ? null : world.jbsRoom.groupList.Find(x => (x.leftCid == role.id || x.rightCid == role.id) && x.status == (int)status);
+    }
+
     private c2g.S_JinBiaoSaiRoomInfo.data ChampionshipRoomInfo()
     {
         return new c2g.S_JinBiaoSaiRoomInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, roomInfo = world.jbsRoom };
@@ -851,7 +859,8 @@ public partial class StandInServer
     // The championship: its times and round rewards (21/2), the player's sign-up (21/3), and a
     // sign-up (21/5) while it runs, at its team level, paid in gold by the level; the sign-up that
     // fills a room tells it (21/4) and takes the player in (21/6, which carries nothing the
-    // client reads), and the room is told when asked (21/4).
+    // client reads), and the room is told when asked (21/4); the player's fight begins (21/7) and
+    // is fought (21/8).
     private bool Championship(Connection conn, NetworkPacket request, World.Role role)
     {
         switch (request.Subcode)
@@ -882,6 +891,45 @@ public partial class StandInServer
                 {
                     Reply(conn, 21, 4, ChampionshipRoomInfo());
                     Reply(conn, 21, 6, ChampionshipRoomInfo());
+                }
+                return true;
+            }
+            case 7:
+            {
+                // The player's fight waiting in his group begins; the server decides it as the
+                // arena does (more card levels in the arena team win, the player on a tie) and
+                // tells the room with its winner before the reply.
+                core.JinBiaoSai.groupInfo g = ChampionshipGroup(role, JBSGroupStatus.Group_Forestall);
+                c2g.S_JinBiaoSaiBeginFight.data r = new c2g.S_JinBiaoSaiBeginFight.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                World.Role other = g == null ? null : world.RoleById((uint)(g.leftCid == role.id ? g.rightCid : g.leftCid));
+                if (other != null)
+                {
+                    g.winCid = TeamLevels(conn.uid, TeamType.Arena) >= TeamLevels(UidOf(other), TeamType.Arena) ? role.id : other.id;
+                    g.status = (int)JBSGroupStatus.Group_Fighting;
+                    r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    Reply(conn, 21, 4, ChampionshipRoomInfo());
+                }
+                Reply(conn, 21, 7, r);
+                return true;
+            }
+            case 8:
+            {
+                // The fight fought: its group ends with the winner's advance, and its result
+                // (21/16, a guessed number and body) tells the chest bar; a full bar gives the
+                // chest game's prizes first.
+                core.JinBiaoSai.groupInfo g = ChampionshipGroup(role, JBSGroupStatus.Group_Fighting);
+                if (g != null)
+                {
+                    g.status = (int)JBSGroupStatus.Group_End;
+                    world.jbsRoom.eventList.Add(new core.JinBiaoSai.roomEvent { eventTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), eventType = (int)JBSGroupEvent.JBSEvent_Advance, leftCid = g.leftCid, rightCid = g.rightCid, winCid = g.winCid, groupNo = g.groupNo });
+                    world.jbsChestScore += g.winCid == role.id ? world.arenaChestWin : world.arenaChestLose;
+                    int gcScore = Math.Min(world.jbsChestScore, world.arenaChestFull);
+                    if (world.jbsChestScore >= world.arenaChestFull && world.arenaChestPrizes.Count > 0)
+                    {
+                        world.jbsChestScore = 0;
+                        SendChest(conn, world.arenaChestPrizes, GuessChestReason.JinBiaoSaiOnce);
+                    }
+                    Reply(conn, 21, 16, new c2g.S_JinBiaoSaiNotifyFightResult.data { gcScore = gcScore });
                 }
                 return true;
             }

@@ -556,11 +556,9 @@ public class ArenaTests
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
-    // A player of the championship's level signs up for the gold of his band; his sign-up fills
-    // a room of eight, whose screen shows them with his fight waiting, and whose log lists the
-    // fights the others fought out, the stronger team winning.
-    [Fact]
-    public void ASignUpThatFillsAChampionshipRoomShowsItsEightAndTheLogItsFights()
+    // The demo raised to the championship's level signs up for the gold of his band, which fills
+    // a room of eight; then the test's steps in the room, and the world as it was.
+    static void InAChampionshipRoom(Action steps)
     {
         Play.LoginToCity();
         World world = Play.Server.world;
@@ -578,14 +576,7 @@ public class ArenaTests
             Play.Click("ChampionshipWindow/Btn_Signup");
             Assert.True(Play.RunUntil(() => Open("ChampionshipReadyWindow")), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
             Assert.Equal(gold - 4000, PlayerInforMgr.Instance.playerInfo.money);
-            Championship.RoomInfo room = ChampionshipMgr.Instance.roomInfo;
-            Assert.Equal(8, room.players.Count);
-            Assert.Equal(JBSGroupStatus.Group_Forestall, ChampionshipMgr.Instance.GetCurrentGroupInfo().status);
-            Play.Click("ChampionshipReadyWindow/Btn_Look");
-            Assert.Equal(3, room.GetFightRecordInfo(JBSRoomRound.Round_8to4).Count);
-            // Group D: Fenwick's 700 beat Greta's 390.
-            Assert.Equal("Fenwick", Text("ChampionshipLogWindow/UISv_RecordList/Panel/UIGrid/00000000/0000000014/Container_Attacker/Lbl_Name"));
-            Assert.False(Open("ChampionshipLogWindow/Tex_IfNoEquip"));
+            steps();
             Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
         }
         finally
@@ -595,5 +586,40 @@ public class ArenaTests
             world.jbsRoom = null;
             Play.BackToLogin();
         }
+    }
+
+    // A sign-up that fills a room shows its eight with the player's fight waiting, and its log
+    // the fights the others fought out, the stronger team winning.
+    [Fact]
+    public void ASignUpThatFillsAChampionshipRoomShowsItsEightAndTheLogItsFights()
+    {
+        InAChampionshipRoom(() =>
+        {
+            Championship.RoomInfo room = ChampionshipMgr.Instance.roomInfo;
+            Assert.Equal(8, room.players.Count);
+            Assert.Equal(JBSGroupStatus.Group_Forestall, ChampionshipMgr.Instance.GetCurrentGroupInfo().status);
+            Play.Click("ChampionshipReadyWindow/Btn_Look");
+            Assert.Equal(3, room.GetFightRecordInfo(JBSRoomRound.Round_8to4).Count);
+            // Group D: Fenwick's 700 beat Greta's 390.
+            Assert.Equal("Fenwick", Text("ChampionshipLogWindow/UISv_RecordList/Panel/UIGrid/00000000/0000000014/Container_Attacker/Lbl_Name"));
+            Assert.False(Open("ChampionshipLogWindow/Tex_IfNoEquip"));
+        });
+    }
+
+    // The player's fight from his room: the stronger arena team (the demo's) wins it, it runs to
+    // its result screen, which goes back to the championship, and his group has ended.
+    [Fact]
+    public void TheChampionshipFightFromTheRoomRunsToItsResult()
+    {
+        InAChampionshipRoom(() =>
+        {
+            Play.Click("ChampionshipReadyWindow/Btn_Fight1");
+            Assert.True(Play.RunUntil(() => Open("ArenaResultWindow"), 60), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
+            core.JinBiaoSai.groupInfo group = Play.Server.world.jbsRoom.groupList[0];
+            Assert.Equal(new long[] { 2000001, (int)JBSGroupStatus.Group_End }, new long[] { group.winCid, group.status });
+            Assert.Equal(group.winCid, ArenaCombatMgr.Instance.winnerCid);
+            BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
+            Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ChampionshipWindow")), OpenWindows());
+        });
     }
 }
