@@ -3,7 +3,7 @@
 // sweeping a level won with three stars, buying sweeps and buying back an elite level's fights,
 // by the rules of world.txt's "levelrule", "levelprice" and "elite" lines; the endless tower ("endless",
 // "endlessrule" lines): its floors, daily resets and timed sweep; the element levels ("elementgroup", "elementlevel"
-// lines): the group of the week and the day's element fights; a trial's score made and its score prizes fetched
+// lines): the group of the week and the day's element fights, a level's rewards by band of ranks ("elementrank" lines); a trial's score made and its score prizes fetched
 // ("trialprize" lines; its fights are Fight.cs's); the world boss (opcode 7, the "worldboss" line): its HP, whether its
 // fight is open, each player's fights, damage and inspirings; the bosses that appeared to a player (Fight.cs's bosslevel
 // lines) listed with their RefBossLevel rows ("bossrow" lines); the maze (opcode 33, "mazepalace" and "maze" lines):
@@ -54,6 +54,8 @@ public partial class World
     public List<int> elementsOpen = new List<int>();
     public Dictionary<int, int> elementLevels = new Dictionary<int, int>();
     public Dictionary<int, int> elementFights = new Dictionary<int, int>();
+    // An element level's rewards by band of ranks, by its RefElementLevel ID.
+    public Dictionary<int, List<core.HSActivityAward.data>> elementRanks = new Dictionary<int, List<core.HSActivityAward.data>>();
 
     public class TrialScore
     {
@@ -174,7 +176,8 @@ public partial class World
     // mazepalace|RefSearchLevel ID|next palace (0 none)|its five floors' RefSearchLevel IDs|a floor's HP ;
     // maze|uid|palace|palace before (0 none)|exploring energy|of the whole|energy filled again unseen (1/0) ;
     // mazetreasury|palace|big treasure's RefReward ID|its gold|the four small ones' RefReward IDs|their gold ;
-    // mazeprice|crystals of a big treasure by times|gold of a small one by times
+    // mazeprice|crystals of a big treasure by times|gold of a small one by times ;
+    // elementrank|RefElementLevel ID|from rank|to rank|RefUniformItem ID|count
     private void LoadPve(string[] f)
     {
         switch (f[0])
@@ -224,6 +227,18 @@ public partial class World
             case "elementlevel":
                 elementLevels[int.Parse(f[1])] = int.Parse(f[2]);
                 break;
+            case "elementrank":
+            {
+                int id = int.Parse(f[1]);
+                if (!elementRanks.ContainsKey(id))
+                {
+                    elementRanks[id] = new List<core.HSActivityAward.data>();
+                }
+                core.HSActivityAward.data award = new core.HSActivityAward.data { awardID = elementRanks[id].Count + 1, minScore = int.Parse(f[2]), maxScore = int.Parse(f[3]) };
+                award.itemList.Add(new core.UniformItem.data { itemID = int.Parse(f[4]), count = int.Parse(f[5]) });
+                elementRanks[id].Add(award);
+                break;
+            }
             case "bossrow":
                 bossRows[int.Parse(f[2])] = int.Parse(f[1]);
                 break;
@@ -677,6 +692,19 @@ public partial class StandInServer
                     Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.ElementChallengeCount, value = made + 1 });
                 }
                 Reply(conn, 5, 0x61, r);
+                return true;
+            }
+            case 0x66:
+            {
+                // The asked level's rewards by band of ranks (none for a level without them).
+                c2g.C_ElemLevelRankAwardPanel.data a = request.GetPacketData<c2g.C_ElemLevelRankAwardPanel.data>();
+                c2g.S_ElemLevelRankAwardPanel.data r = new c2g.S_ElemLevelRankAwardPanel.data { id = a.id };
+                List<core.HSActivityAward.data> awards;
+                if (world.elementRanks.TryGetValue(a.id, out awards))
+                {
+                    r.awards.AddRange(awards);
+                }
+                Reply(conn, 5, 0x66, r);
                 return true;
             }
             case 0x40:

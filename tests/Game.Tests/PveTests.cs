@@ -255,6 +255,27 @@ public class PveTests
     }
 
     [Fact]
+    public void AnElementLevelsRankRewardsAreShownByTheirBandsOfRanks()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_Element");
+        Assert.True(Play.RunUntil(() => ElementWindow.instance.hasOpen));
+        // As the element screen's reward button does (its leaderboard is built only with jpElementRank).
+        ElementRankRewardWindow.instance.OpenWnd(Singleton<ElementLevelMgr>.Instance.current.ID);
+        // Ranks 1, 2-10, 11-50 (world.txt's elementrank lines): a cup for the first, the others by their ends.
+        string rows = "ElementRankRewardWindow/UISv_RankList/Panel/UIGrid/";
+        Assert.True(Play.RunUntil(() => Open(rows + "10000011")));
+        Assert.True(Open(rows + "10000001/Spt_Rank") && !Open(rows + "10000001/Lbl_Rank"));
+        Assert.Equal(GeneralDefine.GetRankString(2) + "ArenaRank~" + GeneralDefine.GetRankString(10), Play.Find(rows + "10000002/Lbl_Rank").GetComponent<UILabelEx>().text);
+        Assert.Equal("50", Play.Find(rows + "10000002/RewardList/Reward1/Lbl_Num").GetComponent<UILabelEx>().text);
+        Assert.False(Open(rows + "10000002/RewardList/Reward2"));
+        Play.Click("ElementRankRewardWindow/Btn_Out");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        LeaveTower();
+    }
+
+    [Fact]
     public void ATrialsScorePrizesAreFetchedFromItsTeamScreenWhileItsFightsLast()
     {
         Play.LoginToCity();
@@ -433,6 +454,10 @@ public class PveTests
         Play.Click("SearchLevelWindow/Btn_Search");
         Assert.True(Play.RunUntil(() => here.isSearched && Open("SearchLevelWindow/TeamRoleInfo")));
         here.isSearched = false;
+        // The floor found is shown before its fight.
+        Play.Click("SearchLevelWindow/TeamRoleInfo/Btn_Enter");
+        Assert.Equal(RefSearchLevel.GetSearchLevel(here.refId).GetName(), Play.Find("SearchLevelPrepareWindow/Monster/Lbl_LevelEnemy").GetComponent<UILabelEx>().text);
+        Play.Click("SearchLevelPrepareWindow/Btn_Close");
         LeaveTower();
     }
 
