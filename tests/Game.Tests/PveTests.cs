@@ -138,6 +138,17 @@ public class PveTests
         Assert.True(Play.RunUntil(() => Open("ClimbTowerInforWindow/LevelPoint/Level1/Spt_Open")));
         Assert.Equal(string.Format("{0}/{1}", left - 1, EndlessLevelMgr.Instance.DailyChallengeTimes), Play.Find("ClimbTowerInforWindow/Lbl_ResidueTime").GetComponent<UILabelEx>().text);
         LeaveTower();
+
+        // The day's resets made: the player is told, nothing is asked of the server.
+        World.EndlessRecord tower = Play.Server.world.EndlessOf(1001);
+        int used = tower.resetsUsed;
+        tower.resetsUsed = Play.Server.world.LevelRule(Demo)[3];
+        OpenTower(3);
+        Play.Click("ClimbTowerInforWindow/Btn_Again");
+        tower.resetsUsed = used;
+        Assert.True(Open("CenterTipsWindow"));
+        Assert.Equal(3, tower.current);
+        LeaveTower();
     }
 
     [Fact]
