@@ -186,7 +186,7 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
     private void S1230_STD_Info(NetworkPacket _msg)
     {
         c2g.S_STD_Info.data data = _msg.GetPacketData<c2g.S_STD_Info.data>();
-        if (data.result != 0)
+        if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.result.ToString());
             return;

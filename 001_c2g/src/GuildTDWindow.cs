@@ -45,15 +45,13 @@ public class TDRecordWindow : BaseWindowWrapper<TDRecordWindow>
     protected override void OnOpen()
     {
         base.OnOpen();
-        // The handlers are removed again as soon as the window is open, so only replies that
-        // arrive between pre-open and open cause a refresh.
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 35, OnGetRecordList);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 67, OnGetRecordList);
     }
 
     protected override void OnPreClose()
     {
         base.OnPreClose();
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 35, OnGetRecordList);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(18, 67, OnGetRecordList);
         EventDelegate.Remove(Launch.OnClickReturn, DoClose);
     }
 

@@ -16,12 +16,12 @@ public class TDDefenceTeam
         ownerName = _data.playername;
         owenerTeamLvl = _data.teamLv;
         position = _data.position;
+        // An empty point has an empty team, which the defence window fills.
+        team = new CardTeamData();
         if (_data.ownerCid == 0)
         {
-            team = null;
             return;
         }
-        team = new CardTeamData();
         for (int i = 0; i < _data.cards.Count && i < team.recordBattle.Count; i++)
         {
             CardInfo card = new CardInfo();

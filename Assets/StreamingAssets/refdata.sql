@@ -256,7 +256,7 @@ INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VA
 INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
 
 UPDATE "RefVIP" SET "DailyReceiveActivityLimit" = 20, "DailyGiveGiftTimesLimit" = 10;
-INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('InvitationJoinGuildMailId', '1001');
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('InvitationJoinGuildMailId', '1001'), ('GuildIconList', 'GuildIcon_0,GuildIcon_1,GuildIcon_2');
 
 INSERT INTO "RefRankSystem" ("RankType", "GroupName", "RankName", "GroupIcon", "UnlockType") VALUES
  ('RankSystem_ArenaNow', 'RankGroup_Arena', 'RankSystem_ArenaNow', '', 'Arena'),
@@ -317,8 +317,14 @@ INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel",
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2101, 'Item_2101', 'Quality_White', 'Item', 0, 'Normal');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell", "ConvertGuildDonate") VALUES (120, 'Item', 2101, 'Item_2101', 'Item_2101', 0, 30);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
- ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
- ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
+ ('Quality_Green', 'StrongHold_Green', 10, 1621, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 1622, 4, 3, 200),
+ ('Quality_Purple', 'StrongHold_Purple', 40, 1623, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 1624, 6, 5, 800);
+INSERT INTO "RefGuildWarRankPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1601), (2, 2, 3, 2, 3, 1602);
+INSERT INTO "RefGuildSingleRankPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 10, 1, 10, 1611);
+INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1601, 'Prize', 'GuildWarRankMail', 'GuildWarRankMail', 1601, 0, 0),
+ (1602, 'Prize', 'GuildWarRankMail', 'GuildWarRankMail', 1602, 0, 0), (1611, 'Prize', 'GuildWarSingleRankMail', 'GuildWarSingleRankMail', 1611, 0, 0);
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1601, '1,2', '5000,50'), (1602, '1', '3000'), (1611, '1', '1000'),
+ (1621, '1', '200'), (1622, '1', '400'), (1623, '1,2', '800,10'), (1624, '1,2', '1600,20');
 INSERT INTO "RefGuildStrongHold" ("ID", "Name", "Quality", "EmptyLevelID", "PlunderLevelID") VALUES
  (1, 'StrongHold_1', 'Quality_Green', 601, 0), (2, 'StrongHold_2', 'Quality_Blue', 601, 0), (3, 'StrongHold_3', 'Quality_Orange', 601, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES

@@ -4,7 +4,8 @@
 // mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
 // "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, defence teams (and the guild war
 // team of 3/9), the plunder's preparation and fight, the strongholds' logs, ranks and logs; and mine defence (opcode 18: "tdmine", "tdowned" and
-// "tdsearch" lines): searches for a mine to collect or to plunder. Changes stay in memory only.
+// "tdsearch" lines): searches for a mine to collect or to plunder, the mines held with the teams that garrison
+// them, and their defence records; the mine defence event's searches. Changes stay in memory only.
 using System.Collections.Generic;
 using System.Linq;
 using CrystalNetClient;
@@ -91,6 +92,12 @@ public partial class World
     // and the one each role found last.
     public List<int[]> tdOwned = new List<int[]>();
     public Dictionary<uint, core.TDMineInfo.data> tdTargets = new Dictionary<uint, core.TDMineInfo.data>();
+    // role id -> the mines it holds, their points as the teams that garrison them leave them, and the
+    // defence fights fought on them, as their commits leave them.
+    public Dictionary<uint, List<core.TDMineInfo.data>> tdHeld = new Dictionary<uint, List<core.TDMineInfo.data>>();
+    public Dictionary<uint, List<core.FightReviewInfo.summary>> tdRecords = new Dictionary<uint, List<core.FightReviewInfo.summary>>();
+    // role id -> the searches it made in the mine defence event.
+    public Dictionary<uint, int> stdSearches = new Dictionary<uint, int>();
     // role id -> the guild level it fights now.
     public Dictionary<uint, int> guildLevelFights = new Dictionary<uint, int>();
 
@@ -1077,9 +1084,45 @@ public partial class StandInServer
         switch (request.Subcode)
         {
             case 0x10:
-                // No mine is held: none has been collected from a search yet.
-                Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
+            {
+                // The searches made and the mines held.
+                core.TDActivityInfo.data info = new core.TDActivityInfo.data { times = searches };
+                List<core.TDMineInfo.data> held;
+                info.mines.AddRange(world.tdHeld.TryGetValue(me.id, out held) ? held : new List<core.TDMineInfo.data>());
+                Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = info });
                 return true;
+            }
+            case 0x30:
+            {
+                // The event's searches made; it holds no mine of the event.
+                int made;
+                world.stdSearches.TryGetValue(me.id, out made);
+                Reply(conn, 18, 0x30, new c2g.S_STD_Info.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = made } });
+                return true;
+            }
+            case 0x15:
+            {
+                // A team of the player's own cards garrisons a point (from 1) of a mine that he or a
+                // member of his guild holds, one he holds no other point of, free or his own.
+                c2g.C_GuildTD_MineGarrsion.data a = request.GetPacketData<c2g.C_GuildTD_MineGarrsion.data>();
+                List<core.TDMineInfo.data> held;
+                core.TDMineInfo.data mine = world.tdHeld.TryGetValue((uint)a.ownerCid, out held) ? held.Find(m => m.mineID == a.mineId) : null;
+                World.Guild guild = world.GuildOf(me.id);
+                List<core.CardInfo.data> cards = a.cards.Where(sid => sid > 0).Select(sid => cardWorld.Cards(conn.uid).Find(c => c.sId == sid)).ToList();
+                int mineHeld = mine == null ? -1 : mine.teams.FindIndex(t => t.ownerCid == me.id);
+                bool ok = mine != null && a.position >= 1 && a.position <= mine.teams.Count && cards.Count > 0 && !cards.Contains(null)
+                    && (a.ownerCid == me.id || guild != null && guild.members.ContainsKey((uint)a.ownerCid))
+                    && (mine.teams[a.position - 1].ownerCid == 0 ? mineHeld < 0 : mineHeld == a.position - 1);
+                if (ok)
+                {
+                    core.TDDefenceTeam.data team = new core.TDDefenceTeam.data { ownerCid = (int)me.id, playername = me.name, teamLv = me.teamLevel, position = a.position - 1 };
+                    team.cards.AddRange(cards);
+                    mine.teams[a.position - 1] = team;
+                    Reply(conn, 18, 0x1a, new c2g.S_GuildTD_AddOrUpdateMine.data { info = mine });
+                }
+                Reply(conn, 18, 0x15, new c2g.S_GuildTD_MineGarrsion.data { result = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
+                return true;
+            }
             case 0x16:
             {
                 // A search for a mine to plunder, paid as the one for a mine to collect, finds another
@@ -1143,9 +1186,17 @@ public partial class StandInServer
                 return true;
             }
             case 0x23:
-                // No defence has been fought.
-                Reply(conn, 18, 0x23, new c2g.S_GuildTD_QueryDefenceRecordList.data());
+            {
+                // The defence fights fought on the player's mines.
+                c2g.S_GuildTD_QueryDefenceRecordList.data r = new c2g.S_GuildTD_QueryDefenceRecordList.data();
+                List<core.FightReviewInfo.summary> records;
+                if (world.tdRecords.TryGetValue(me.id, out records))
+                {
+                    r.summaryList.AddRange(records);
+                }
+                Reply(conn, 18, 0x23, r);
                 return true;
+            }
         }
         return false;
     }

@@ -512,6 +512,129 @@ public class GuildJobTests : IDisposable
         Assert.True(Play.RunUntil(() => Shown("TDMapViewWindow/Container_Point/Point3/Spt_Portrait")), "no defenders shown");
     }
 
+    // The cards a card list shows.
+    static int Listed(Transform list)
+    {
+        int shown = 0;
+        foreach (Transform cell in list)
+        {
+            shown += cell.gameObject.activeSelf ? 1 : 0;
+        }
+        return shown;
+    }
+
+    static int LevelThirtyCards()
+    {
+        return Singleton<CardListMgr>.Instance.cardList.FindAll(c => c.level >= PluginSingleton<GeneralDefine>.Instance.TD_MineGarrison_CardLv).Count;
+    }
+
+    [Fact]
+    public void AMineFoundIsFoughtForByATeamOfLevelThirtyCards()
+    {
+        GuildTDMgr td = Singleton<GuildTDMgr>.Instance;
+        System.Collections.Generic.List<CardInfo>[] saved = System.Array.ConvertAll(td.teamDatas_Temp, t => new System.Collections.Generic.List<CardInfo>(t.recordBattle));
+        try
+        {
+            System.Array.ForEach(td.teamDatas_Temp, t => t.SetBattle(new System.Collections.Generic.List<CardInfo> { null, null, null, null }));
+            int searches = OpenMineDefence();
+            Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/Find/Btn_Find") && td.query), "no mine defence");
+            Play.Click("TDInfoWindow/Find/Btn_Find");
+            Assert.True(Play.RunUntil(() => td.useTdTimes == searches + 1 && Shown("TDInfoWindow/MineInfo/Btn_Fight")), "no mine found");
+            Play.Click("TDInfoWindow/MineInfo/Btn_Fight");
+            // Only cards of level 30 collect a mine (cards.txt: two of the player's).
+            Transform cards = Play.Find("TDTeamWindow/UISv_CardList/Panel").transform;
+            Assert.True(Play.RunUntil(() => Listed(cards) == LevelThirtyCards() && Listed(cards) > 0), "no cards of level 30");
+            cards.GetChild(0).gameObject.SendMessage("OnClick");
+            EngineLoop.RunFrame();
+            Assert.True(td.teamDatas_Temp[0].recordBattle[0].level >= 30);
+            Play.Click("TDTeamWindow/Btn_EnterFight");
+            Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is DefenseTDDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
+            Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
+            Assert.True(Play.RunUntil(InTheCity), "not back in the city");
+        }
+        finally
+        {
+            for (int i = 0; i < saved.Length; i++)
+            {
+                td.teamDatas_Temp[i].SetBattle(saved[i]);
+            }
+        }
+    }
+
+    [Fact]
+    public void AFreePointOfAMineThePlayerHoldsIsGarrisonedWithALevelThirtyCard()
+    {
+        // A mine held, as winning its fight leaves it: its three points free.
+        core.TDMineInfo.data mine = new core.TDMineInfo.data { refid = 1, mineID = 900, status = (int)TDMineStatus.Collecting, income = 100, ownerCid = (int)Me, ownerName = "Demo", endTime = DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds() };
+        for (int i = 0; i < 3; i++)
+        {
+            mine.teams.Add(new core.TDDefenceTeam.data { position = i });
+        }
+        Play.Server.world.tdHeld[Me] = new System.Collections.Generic.List<core.TDMineInfo.data> { mine };
+        try
+        {
+            OpenMineDefence();
+            string held = "TDInfoWindow/MineInfo/UISv_MyTower/Panel/UIGrid/0000";
+            Assert.True(Play.RunUntil(() => Singleton<GuildTDMgr>.Instance.GetMineInfo(900) != null && Shown(held)), "no mine held");
+            Play.Click(held);
+            Play.Click("TDInfoWindow/Container_State/Point1/Btn_Send");
+            Transform cards = Play.Find("TDDefenceWindow/UISv_CardList/Panel").transform;
+            Assert.True(Play.RunUntil(() => Listed(cards) == LevelThirtyCards() && Listed(cards) > 0), "no cards of level 30");
+            cards.GetChild(0).gameObject.SendMessage("OnClick");
+            EngineLoop.RunFrame();
+            Play.Click("TDDefenceWindow/Btn_SaveTeam");
+            Play.Click(Accept);
+            Assert.True(Play.RunUntil(() => Singleton<GuildTDMgr>.Instance.GetMineInfo(900).selfGarrison && Shown("TDInfoWindow/Container_State/Point1/Btn_Mine")), "not garrisoned");
+            Assert.Equal((int)Me, mine.teams[0].ownerCid);
+            Assert.True(mine.teams[0].cards[0].level >= 30);
+        }
+        finally
+        {
+            Play.Server.world.tdHeld.Remove(Me);
+        }
+    }
+
+    [Fact]
+    public void TheMineDefencesRecordsListTheFightsFoughtOnThePlayersMines()
+    {
+        Play.Server.world.tdRecords[Me] = new System.Collections.Generic.List<core.FightReviewInfo.summary>
+        {
+            new core.FightReviewInfo.summary { fightId = 8, fightType = 1, result = 1, saveTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), sideInfo = new core.FightReviewInfo.summarySideInfo { cid = 2000002, name = "Wolfgang" } },
+        };
+        try
+        {
+            OpenMineDefence();
+            Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/MineInfo/Btn_Record") && Singleton<GuildTDMgr>.Instance.recordList.Count == 1), "no records");
+            Play.Click("TDInfoWindow/MineInfo/Btn_Record");
+            ClickRow("TDRecordWindow/UISv_RecordList/Panel/UIGrid", "Lbl_OppoName", "Wolfgang", "Lbl_OppoName");
+            Play.Click("TDRecordWindow/Btn_Out");
+        }
+        finally
+        {
+            Play.Server.world.tdRecords.Remove(Me);
+        }
+    }
+
+    [Fact]
+    public void TheMineDefenceEventOpensFromItsActivityPageWithItsSearchesPrice()
+    {
+        // Two searches made in the event: 100 gold, 50 more for each (RefFactor TD_SearchMineCost_*).
+        Play.Server.world.stdSearches[Me] = 2;
+        try
+        {
+            Play.Click("MainWindow/Btn_Activity");
+            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/Tabs/ActivityTD")), "no activities");
+            Play.Click("ActivityWindow/Tabs/ActivityTD");
+            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/ActivityTD/Information/Btn_Go")), "no event page");
+            Play.Click("ActivityWindow/ActivityTD/Information/Btn_Go");
+            Assert.True(Play.RunUntil(() => Shown("TDInfoJpWindow") && Singleton<ActivityTDMgr>.Instance.useTdActivityTimes == 2 && Play.Find("TDInfoJpWindow/Find/Lbl_Cost").GetComponent<UILabel>().text == "200"), "no event screen");
+        }
+        finally
+        {
+            Play.Server.world.stdSearches.Remove(Me);
+        }
+    }
+
     // A row of a list whose label reads the text, clicked where the player touches it.
     static void ClickRow(string grid, string label, string text, string button)
     {
@@ -619,5 +742,54 @@ public class GuildJobTests : IDisposable
         Assert.Equal("Demo", row.Find("Lbl_PlayerName").GetComponent<UILabel>().text);
         Assert.Equal("900", row.Find("Slider_Dps/Lbl_Dps").GetComponent<UILabel>().text);
         Play.Click("GuildLevelRankWindow/Btn_Return");
+    }
+
+    [Fact]
+    public void ThePresidentChangesTheGuildsIcon()
+    {
+        World.Guild mine = MyGuild(1, 0);
+        EnterHall();
+        Play.Click("GuildInfoWindow/Btn_Manage");
+        Play.Click("GuildManageWindow/Btn_ModifyBadge");
+        // RefGeneral's GuildIconList offers three icons.
+        Play.Click("SelectGuildIconWindow/UISv_Icon/Panel/UIGrid/Icon2");
+        Play.Click("SelectGuildIconWindow/Btn_Sure");
+        Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildInfo.icon == 2), "icon unchanged");
+        Assert.Equal(2, mine.icon);
+    }
+
+    [Fact]
+    public void TheGuildLevelsRulesOpenFromTheLevelsScreen()
+    {
+        MyGuild(1, 0);
+        EnterHall(false);
+        ClickBuilding("BD_00");
+        Assert.True(Play.RunUntil(() => Shown("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go")), "no dungeons");
+        Play.Click("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go");
+        Assert.True(Play.RunUntil(() => Shown("GuildLevelWindow/Btn_Rule")), "no levels");
+        Play.Click("GuildLevelWindow/Btn_Rule");
+        Assert.True(Shown("GuildLevelRuleWindow"), "no rules");
+        Input.PressKey(KeyCode.Escape);
+        Assert.True(Play.RunUntil(() => !Shown("GuildLevelRuleWindow") && Shown("GuildLevelWindow")), "rules not closed");
+    }
+
+    [Fact]
+    public void TheGuildWarsRewardsListTheRankPrizesAndWhatEachStrongholdGives()
+    {
+        IronWolves.members[Me] = 3;
+        EnterHall(false);
+        ClickBuilding("BD_02");
+        Assert.True(Play.RunUntil(() => Shown("GuildWarWindow/Container_Button/Btn_Reward")), "no guild war");
+        Play.Click("GuildWarWindow/Container_Button/Btn_Reward");
+        Assert.True(Play.RunUntil(() => Shown("GuildWarRewardWindow")), "no rewards");
+        // RefGuildWarRankPrize: the first place, then the second to the third; RefGuildSingleRankPrize:
+        // the first ten; the four qualities of stronghold.
+        Transform guilds = Play.Find("GuildWarRewardWindow/UISv_RankList/Panel/UIGuildGrid").transform;
+        Assert.Equal(2, guilds.childCount);
+        Assert.Equal("2-3", guilds.GetChild(1).Find("Lbl_Rank").GetComponent<UILabel>().text);
+        Assert.Equal("1-10", Play.Find("GuildWarRewardWindow/UISv_RankList/Panel/UISingleGrid").transform.GetChild(0).Find("Lbl_Rank").GetComponent<UILabel>().text);
+        Assert.Equal(4, Play.Find("GuildWarRewardWindow/UISv_RankList/Panel/UIGrid").transform.childCount);
+        Play.Click("GuildWarRewardWindow/Btn_Out");
+        Assert.True(Play.RunUntil(() => !Shown("GuildWarRewardWindow")), "rewards not closed");
     }
 }
