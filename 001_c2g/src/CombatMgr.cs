@@ -211,7 +211,7 @@ public class CombatMgr : Singleton<CombatMgr>
 		global::Send.SendMsg(SendType.CreatElement, level);
 	}
 
-	private static void ShowPrizesAndReturn(List<core.FightPrize.data> _prizes)
+	public static void ShowPrizesAndReturn(List<core.FightPrize.data> _prizes)
 	{
 		BaseWindowWrapper<OpenChestsWindow>.instance.GetChests(_prizes, () =>
 		{

@@ -50,11 +50,15 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 	public void Init()
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(35, 1, OnThirdAnniversaryInfo, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(35, 3, OnThirdAnniversaryEnter, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(35, 4, OnThirdAnniversaryCommit, true);
 	}
 
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(35, 1, OnThirdAnniversaryInfo);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(35, 3, OnThirdAnniversaryEnter);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(35, 4, OnThirdAnniversaryCommit);
 		maxGroup = 0;
 		levelPrizeDic.Clear();
 		passedLevel.Clear();
@@ -85,6 +89,45 @@ public class ThirdAnniversaryMgr : Singleton<ThirdAnniversaryMgr>
 		foreach (c2g.S_ThirdAnniversaryInfo.prize prize in data.prizes)
 		{
 			levelPrizeDic[prize.levelId] = prize.prizeId;
+		}
+		passedLevel.Clear();
+		foreach (c2g.S_ThirdAnniversaryInfo.passed passed in data.passed)
+		{
+			passedLevel[passed.group * 100 + passed.difficulty] = passed.level;
+		}
+		Singleton<CardTeamMgr>.Instance.anniversaryTeam.SetAnniversaryHP(data.hpList);
+	}
+
+	/// <summary>
+	/// The server let the player into the level chosen: its anniversary floor is built.
+	/// </summary>
+	private void OnThirdAnniversaryEnter(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_ThirdAnniversaryEnter.data data = _msg.GetPacketData<c2g.S_ThirdAnniversaryEnter.data>();
+		if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.result.ToString());
+			return;
+		}
+		Singleton<CombatMgr>.Instance.dungeonType = DungeonType.Endless;
+		global::Send.SendMsg(SendType.CreatEndless, levelID, (int)TowerEntranceType.ActivityThirdAnniversary);
+	}
+
+	/// <summary>
+	/// The fight's result taken: a win shows its prizes, then the screens before the fight; a loss
+	/// opens LoseWindow.
+	/// </summary>
+	private void OnThirdAnniversaryCommit(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_ThirdAnniversaryCommit.data data = _msg.GetPacketData<c2g.S_ThirdAnniversaryCommit.data>();
+		isLose = data.fightResult != core.ProtoEnum.FightResult.FightResult_Win;
+		if (isLose)
+		{
+			BaseWindowWrapper<LoseWindow>.instance.OpenLoseWindow();
+		}
+		else
+		{
+			CombatMgr.ShowPrizesAndReturn(data.prizeList);
 		}
 	}
 

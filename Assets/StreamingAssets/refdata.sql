@@ -502,3 +502,17 @@ INSERT INTO "RefRichRiskEvent" ("EventId", "EventType", "RewardId", "ObjectId", 
 INSERT INTO "RefRichRiskBuff" ("BuffId", "BuffType", "Value", "BuffDesc", "BuffName", "IconId", "Quality") VALUES (1001, 'MultiplePrize', 20000, 'RichRiskBuff1001', 'RichRiskBuff1001', 'Buff_1001', 2), (1002, 'MultiplePrize', 30000, 'RichRiskBuff1002', 'RichRiskBuff1002', 'Buff_1002', 3), (2001, 'MultipleScore', 20000, 'RichRiskBuff2001', 'RichRiskBuff2001', 'Buff_2001', 2), (2002, 'MultipleScore', 30000, 'RichRiskBuff2002', 'RichRiskBuff2002', 'Buff_2002', 3);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RichRiskScore', 'Score: {0}'), ('RichRiskChapter1', 'The first road'), ('RichRiskChapter2', 'The second road');
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2018, 'TreasureKing', 0);
+INSERT INTO "RefAnniversaryLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
+ (1101, 1101, '1', 1, 'Anniversary_1', '0', 1, 1), (1102, 1102, '1', 1, 'Anniversary_1', '0', 1, 2), (1103, 1103, '1', 1, 'Anniversary_1', '0', 1, 3),
+ (2101, 2101, '1', 2, 'Anniversary_2', '0', 1, 1), (2102, 2102, '1', 2, 'Anniversary_2', '0', 1, 2), (2103, 2103, '1', 2, 'Anniversary_2', '0', 1, 3);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (1101, 1101, 'Level_1101', 'Level_1101_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (1102, 1102, 'Level_1102', 'Level_1102_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (1103, 1103, 'Level_1103', 'Level_1103_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (2101, 2101, 'Level_2101', 'Level_2101_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (2102, 2102, 'Level_2102', 'Level_2102_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (2103, 2103, 'Level_2103', 'Level_2103_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (110101, 1101, 1, 0, '20002', '0,0,4', 0, 0, 0), (110201, 1102, 1, 0, '20002', '0,0,4', 0, 0, 0), (110301, 1103, 1, 0, '20002', '0,0,4', 0, 0, 0),
+ (210101, 2101, 1, 0, '20002', '0,0,4', 0, 0, 0), (210201, 2102, 1, 0, '20002', '0,0,4', 0, 0, 0), (210301, 2103, 1, 0, '20002', '0,0,4', 0, 0, 0);

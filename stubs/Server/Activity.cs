@@ -42,10 +42,15 @@ public partial class World
 
     // The anniversary (2022): the days it runs and the levels of each chapter's difficulty; each
     // level's prize (RefLevel id, RefReward id); the levels players passed (uid, chapter,
-    // difficulty, highest level passed).
+    // difficulty, highest level passed); its levels (RefLevel id, chapter, difficulty, level, the
+    // gold a win gives); by player (uid) the team's HP (battle, then reserve places) and the level
+    // entered.
     public int[] anniversary;
     public List<int[]> anniversaryPrizes = new List<int[]>();
     public List<int[]> anniversaryPassed = new List<int[]>();
+    public List<int[]> anniversaryLevels = new List<int[]>();
+    public Dictionary<int, List<int>> anniversaryHp = new Dictionary<int, List<int>>();
+    public Dictionary<int, int[]> anniversaryEntered = new Dictionary<int, int[]>();
 
     // The VIP gifts (kind 1 welfare, 2 honour; VIP level; price; discounted price; uniform item id
     // and count), and the players (uid) who took the welfare gift or bought the honour gift.
@@ -293,6 +298,9 @@ public partial class World
                 break;
             case "anniversarypassed":
                 anniversaryPassed.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "anniversarylevel":
+                anniversaryLevels.Add(f.Skip(1).Select(int.Parse).ToArray());
                 break;
             case "invite":
                 invite = f.Skip(1).Select(int.Parse).ToArray();
@@ -574,7 +582,75 @@ public partial class StandInServer
         {
             r.prizes.Add(new c2g.S_ThirdAnniversaryInfo.prize { levelId = p[0], prizeId = p[1] });
         }
+        foreach (int[] p in world.anniversaryPassed.Where(p => p[0] == conn.uid))
+        {
+            r.passed.Add(new c2g.S_ThirdAnniversaryInfo.passed { group = p[1], difficulty = p[2], level = p[3] });
+        }
+        List<int> hp;
+        if (world.anniversaryHp.TryGetValue(conn.uid, out hp))
+        {
+            r.hpList.AddRange(hp);
+        }
         Reply(conn, 35, 1, r);
+    }
+
+    private int[] AnniversaryPassed(int _uid, int[] _level)
+    {
+        int[] passed = world.anniversaryPassed.Find(p => p[0] == _uid && p[1] == _level[1] && p[2] == _level[2]);
+        if (passed == null)
+        {
+            passed = new int[] { _uid, _level[1], _level[2], 0 };
+            world.anniversaryPassed.Add(passed);
+        }
+        return passed;
+    }
+
+    // The team set keeps each place's HP (a card the record gives no HP is whole, -1; an empty
+    // place 0). A level may be entered when its chapter is open, it is the next of its difficulty
+    // and a hero of the team lives; its result keeps the team's HP, and a win passes it and gives its gold.
+    private void Anniversary(Connection conn, World.Role role, NetworkPacket request)
+    {
+        if (request.Subcode == 2)
+        {
+            core.ThirdAnniversary.team team = request.GetPacketData<c2g.C_ThirdAnniversarySettingTeam.data>().team;
+            world.anniversaryHp[conn.uid] = team.cards.Select(c => c.sId == 0 ? 0 : c.Hp > 0 ? c.Hp : -1).ToList();
+            SendAnniversaryInfo(conn);
+            return;
+        }
+        List<int> hp;
+        world.anniversaryHp.TryGetValue(conn.uid, out hp);
+        if (request.Subcode == 3)
+        {
+            int levelId = request.GetPacketData<c2g.C_ThirdAnniversaryEnter.data>().levelId;
+            int[] level = world.anniversaryLevels.Find(l => l[0] == levelId);
+            c2g.S_ThirdAnniversaryEnter.data r = new c2g.S_ThirdAnniversaryEnter.data { levelId = levelId, result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+            if (level != null && hp != null && hp.Any(h => h != 0) && AnniversaryPassed(conn.uid, level)[3] + 1 == level[3]
+                && (level[1] == 1 || world.anniversaryPassed.Any(p => p[0] == conn.uid && p[1] == level[1] - 1 && p[3] >= world.anniversary[1])))
+            {
+                world.anniversaryEntered[conn.uid] = level;
+                r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+            }
+            Reply(conn, 35, 3, r);
+            return;
+        }
+        c2g.C_ThirdAnniversaryCommit.data a = request.GetPacketData<c2g.C_ThirdAnniversaryCommit.data>();
+        c2g.S_ThirdAnniversaryCommit.data c = new c2g.S_ThirdAnniversaryCommit.data { fightResult = core.ProtoEnum.FightResult.FightResult_Lose };
+        int[] entered;
+        if (world.anniversaryEntered.TryGetValue(conn.uid, out entered) && entered[0] == a.levelId)
+        {
+            world.anniversaryEntered.Remove(conn.uid);
+            world.anniversaryHp[conn.uid] = new List<int>(a.hpList);
+            if (a.fightResult == core.ProtoEnum.FightResult.FightResult_Win)
+            {
+                c.fightResult = a.fightResult;
+                AnniversaryPassed(conn.uid, entered)[3] = entered[3];
+                role.money += entered[4];
+                SendMoney(conn, role);
+                c.prizeList.Add(new core.FightPrize.data { prizeType = (int)PrizeType.Gold, amount = entered[4] });
+            }
+        }
+        Reply(conn, 35, 4, c);
+        SendAnniversaryInfo(conn);
     }
 
     // An invite reward: taken, or ready once as many invited players as it takes reach the level.
@@ -1102,6 +1178,11 @@ public partial class StandInServer
                 return true;
             case (35 << 16) | 1:
                 SendAnniversaryInfo(conn);
+                return true;
+            case (35 << 16) | 2:
+            case (35 << 16) | 3:
+            case (35 << 16) | 4:
+                Anniversary(conn, role, request);
                 return true;
             case (12 << 16) | 0xd5:
                 SendInvitePanel(conn);

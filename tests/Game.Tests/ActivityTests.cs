@@ -512,6 +512,44 @@ public class ActivityTests
         Assert.Empty(Play.TakeErrors());
     }
 
+    // A chapter's difficulty first asks for the anniversary team; with it set, the next level of
+    // the difficulty is fought from the level screen and passed.
+    [Fact]
+    public void AnniversaryLevelIsFoughtWithItsTeamAndPassed()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityThirdAnniversary");
+        CardTeamData team = Singleton<CardTeamMgr>.Instance.anniversaryTeam;
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityThirdAnniversary/Btn_Level2").GetComponent<UIButton>().isEnabled, 5f));
+        int level = Singleton<ThirdAnniversaryMgr>.Instance.GetChallengeLevel(2, 1), money = Play.Server.world.roles[1001].money;
+        Play.Click("ActivityWindow/ActivityThirdAnniversary/Btn_Level2");
+        Play.Click("ThirdAnniversaryDiffcultWindow/Btn_Difficult1");
+        Play.Find("CardTeamWindow/UISv_CardList/Panel").transform.GetChild(0).gameObject.SendMessage("OnClick");
+        Play.Click("CardTeamWindow/Btn_SaveTeam");
+        // The server answers the team with its HP: its heroes live; the team window returns to the activity window.
+        Assert.True(Play.RunUntil(() => team.recordBattle[0] != null && team.recordBattle[0].anniversaryHp != 0 && !Play.Find("CardTeamWindow").activeInHierarchy, 5f));
+        Play.Click("ActivityWindow/Tabs/ActivityThirdAnniversary");
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityThirdAnniversary/Btn_Level2").GetComponent<UIButton>().isEnabled, 5f));
+        Play.Click("ActivityWindow/ActivityThirdAnniversary/Btn_Level2");
+        Play.Click("ThirdAnniversaryDiffcultWindow/Btn_Difficult1");
+        Play.Click("LevelInfoWindow/Btn/Btn_Fight");
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is EndlessDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started && Play.Find("CombatWindow") != null));
+        Play.Click("CombatWindow/Tge_Auto");
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!(Play.Find("OpenChestsWindow/Btn_Confirm") != null && Play.Find("OpenChestsWindow/Btn_Confirm").activeInHierarchy) && clock.Elapsed.TotalSeconds < 20)
+        {
+            EngineLoop.RunFrame();
+        }
+        Assert.True(Play.RunUntil(() => Singleton<ThirdAnniversaryMgr>.Instance.GetChallengeLevel(2, 1) == level + 1, 5f));
+        Assert.Equal(money + 200, Play.Server.world.roles[1001].money);
+        Play.Click("OpenChestsWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Play.Find("LevelInfoWindow").activeInHierarchy));
+        team.SetBattle(new System.Collections.Generic.List<CardInfo> { null, null, null, null });
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
     [Fact]
     public void TreasureKingMatchScoresAndItsRewardIsTaken()
     {
