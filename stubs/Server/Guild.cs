@@ -1,6 +1,6 @@
 // Part of the server stand-in: the guilds of its world (world.txt "guild", "guildmember",
 // "guildlevel", "guildbuilding", "guilddonate", "guildwelfare", "worship", "guilddungeon" and "guildlevelmob" lines) and the guild requests of opcode 16: list, search,
-// create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, name, rank,
+// create, join, info, members, requests, log, jobs, leave, dissolve, upgrade, notice, icon, worship, rank,
 // mercenaries, buildings, donation, welfare, the dungeons, their levels and damage rank; the invitation by mail (23/113, 23/114); and the guild war (opcode 10: "guildwar"
 // "stronghold", "guildwarscore" and "guildwarlog" lines): its state, strongholds, sign-up, defence teams (and the guild war
 // team of 3/9), the plunder's preparation and fight, the strongholds' logs, ranks and logs; and mine defence (opcode 18: "tdmine", "tdowned" and
@@ -717,32 +717,6 @@ public partial class StandInServer
                     r.guilds.Add(new core.GuildRankInfo.data { sid = j.sid, lv = j.lv, name = j.name, icon = j.icon, rank = i + 1, masterName = j.masterName, score = ranked[i].donate });
                 }
                 Reply(conn, 16, 0x3b, r);
-                return true;
-            }
-            case 0x3c:
-            {
-                string name = (request.GetPacketData<c2g.C_ChgGuildName.data>().name ?? "").Trim();
-                c2g.S_ChgGuildName.data r = new c2g.S_ChgGuildName.data();
-                int job;
-                if (mine == null || !mine.members.TryGetValue(myId, out job) || job != 1)
-                {
-                    r.reason = core.ProtoEnum.GuildCreateResult.Failed_Unknow;
-                }
-                else if (name.Length == 0)
-                {
-                    r.reason = core.ProtoEnum.GuildCreateResult.Failed_NameDirty;
-                }
-                else if (world.guilds.Exists(g => g.name == name))
-                {
-                    r.reason = core.ProtoEnum.GuildCreateResult.Failed_NameRepeated;
-                }
-                else
-                {
-                    mine.name = name;
-                    r.reason = core.ProtoEnum.GuildCreateResult.Success;
-                    GuildLog(conn, mine, core.ProtoEnum.GuildLogType.EditName, me.name, name);
-                }
-                Reply(conn, 16, 0x3c, r);
                 return true;
             }
             case 0x40:
