@@ -40,6 +40,8 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 163, OnSearchLadderOpponent, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(21, 7, OnBeginChampionshipFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(21, 16, OnChampionshipFightResult, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x44, OnRichRiskBeginFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x45, OnRichRiskCommitFight, true);
 	}
 
 	public void Clear()
@@ -51,6 +53,8 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 163, OnSearchLadderOpponent);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(21, 7, OnBeginChampionshipFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(21, 16, OnChampionshipFightResult);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x44, OnRichRiskBeginFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x45, OnRichRiskCommitFight);
 		fightID = 0;
 		winnerCid = 0;
 	}
@@ -135,6 +139,32 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		if (data.success && Winner == FightGroupType.Attacker)
 		{
 			BaseWindowWrapper<ArenaResultWindow>.instance.OpenCostArenaResultWindow(data.addScore, data.addGold, data.addExp, data.gcScore);
+		}
+	}
+
+	/// <summary>
+	/// The board's hero challenged: the player's board team fights the hero's arena team.
+	/// </summary>
+	private void OnRichRiskBeginFight(NetworkPacket _msg)
+	{
+		c2g.S_RichRiskBeginFight.data data = _msg.GetPacketData<c2g.S_RichRiskBeginFight.data>();
+		if (data.rslt != core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED)
+		{
+			GameMessage.ShowMessage(data.rslt.ToString());
+			return;
+		}
+		BeginFight(data.fightId, data.winnerCid, PluginSingleton<RichRiskMgr>.Instance.currentNode.avatar.cid, Singleton<CardTeamMgr>.Instance.barrierArenaTeam, Singleton<ArenaMgr>.Instance.playerArenaInfo, TeamType.Arena, SendType.CreatBarrierArena);
+	}
+
+	/// <summary>
+	/// A won board fight shows the score it gave (a lost one has its result screen already).
+	/// </summary>
+	private void OnRichRiskCommitFight(NetworkPacket _msg)
+	{
+		c2g.S_RichRiskCommitFight.data data = _msg.GetPacketData<c2g.S_RichRiskCommitFight.data>();
+		if (data.rslt == core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED && Winner == FightGroupType.Attacker)
+		{
+			BaseWindowWrapper<ArenaResultWindow>.instance.OpenBarrierArena(data.score);
 		}
 	}
 
@@ -331,13 +361,13 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 
 	public void Send_RichRiskBeginFight()
 	{
-		Launch.session.Send(NetworkPacket.Make(23, 67, new c2g.C_RichRiskBeginFight.data()));
+		Launch.session.Send(NetworkPacket.Make(23, 0x44, new c2g.C_RichRiskBeginFight.data()));
 	}
 
 	public void Send_RichRiskCommitFight(int _result)
 	{
 		c2g.C_RichRiskCommitFight.data form = new c2g.C_RichRiskCommitFight.data();
 		form.fightResult = _result;
-		Launch.session.Send(NetworkPacket.Make(23, 68, form));
+		Launch.session.Send(NetworkPacket.Make(23, 0x45, form));
 	}
 }

@@ -313,9 +313,11 @@ public class RichRiskMgr : PluginSingleton<RichRiskMgr>
 
     void OnSelectDest(NetworkPacket _msg)
     {
-        if (_msg.GetPacketData<c2g.S_RichRiskSelectDest.data>().rslt == core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED)
+        c2g.S_RichRiskSelectDest.data data = _msg.GetPacketData<c2g.S_RichRiskSelectDest.data>();
+        if (data.rslt == core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED)
         {
-            destNode = selectNode;
+            // The square the player ends on: the one chosen, or where its teleport sends him.
+            destNode = mapInfo.GetNode(data.x, data.y);
         }
     }
 

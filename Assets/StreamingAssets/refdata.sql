@@ -516,3 +516,4 @@ INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPo
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (110101, 1101, 1, 0, '20002', '0,0,4', 0, 0, 0), (110201, 1102, 1, 0, '20002', '0,0,4', 0, 0, 0), (110301, 1103, 1, 0, '20002', '0,0,4', 0, 0, 0),
  (210101, 2101, 1, 0, '20002', '0,0,4', 0, 0, 0), (210201, 2102, 1, 0, '20002', '0,0,4', 0, 0, 0), (210301, 2103, 1, 0, '20002', '0,0,4', 0, 0, 0);
+INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_win', 'ui_fight_win', 0);

@@ -184,6 +184,7 @@ public partial class World
     public class RichRiskBoard
     {
         public int chapter = 1, score, dice, luckyDice, moveNumber, x, y, fromX = -1, fromY = -1;
+        public bool fighting;
         public List<int> buff = new List<int>(), buffLastMove = new List<int>();
         public HashSet<int> taken = new HashSet<int>();
         public List<core.RichRisk.NodeInfo> nodes = new List<core.RichRisk.NodeInfo>();
@@ -1210,6 +1211,8 @@ public partial class StandInServer
             case (23 << 16) | 0x41:
             case (23 << 16) | 0x42:
             case (23 << 16) | 0x43:
+            case (23 << 16) | 0x44:
+            case (23 << 16) | 0x45:
             case (23 << 16) | 0x47:
             case (23 << 16) | 0x48:
             case (23 << 16) | 0x4a:
@@ -1605,7 +1608,7 @@ public partial class StandInServer
                 core.RichRisk.NodeInfo node = new core.RichRisk.NodeInfo { x = x, y = y, type = type, eventId = e == null ? "" : e.Item1 };
                 if (rows[y][x] == 'H')
                 {
-                    node.cid = world.richRisk[5];
+                    node.cid = (int)world.roles[world.richRisk[5]].id;
                     node.refid = world.richRisk[6];
                     node.isAlive = true;
                     node.score = world.richRisk[7];
@@ -1729,6 +1732,17 @@ public partial class StandInServer
                         r.prize.Add(Uniform(e.Item2[0], e.Item2[1]));
                         b.score += e.Item2[2];
                     }
+                    if (square == 'T')
+                    {
+                        // A teleport sends the player on to the chapter's next teleport square.
+                        List<core.RichRisk.NodeInfo> teleports = b.nodes.FindAll(n => world.richRiskRows[b.chapter][n.y][n.x] == 'T');
+                        core.RichRisk.NodeInfo next = teleports[(teleports.FindIndex(n => n.x == a.x && n.y == a.y) + 1) % teleports.Count];
+                        b.x = next.x;
+                        b.y = next.y;
+                        b.fromX = b.fromY = -1;
+                    }
+                    r.x = b.x;
+                    r.y = b.y;
                     r.rslt = core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED;
                 }
                 Reply(conn, 23, 0x42, r);
@@ -1738,6 +1752,37 @@ public partial class StandInServer
             case 0x43:
                 SendRichRiskPlayer(conn);
                 return true;
+            case 0x44:
+            {
+                // The living hero the player stands on is fought: the team of more card levels
+                // wins, the player on a tie.
+                core.RichRisk.NodeInfo at = b.nodes.Find(n => n.x == b.x && n.y == b.y && n.isAlive && n.cid != 0);
+                c2g.S_RichRiskBeginFight.data r = new c2g.S_RichRiskBeginFight.data { rslt = failed };
+                if (at != null && b.moveNumber <= 0)
+                {
+                    b.fighting = true;
+                    r.rslt = core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED;
+                    r.winnerCid = TeamLevels(conn.uid, TeamType.BarrierArena) >= TeamLevels(world.richRisk[5], TeamType.Arena) ? (long)RoleOf(conn).id : at.cid;
+                }
+                Reply(conn, 23, 0x44, r);
+                return true;
+            }
+            case 0x45:
+            {
+                // A hero beaten falls and gives his score.
+                core.RichRisk.NodeInfo at = b.nodes.Find(n => n.x == b.x && n.y == b.y);
+                c2g.S_RichRiskCommitFight.data r = new c2g.S_RichRiskCommitFight.data { rslt = b.fighting ? core.ProtoEnum.ESlotAttackerErrorCode.ERR_SUCCEED : failed };
+                if (b.fighting && request.GetPacketData<c2g.C_RichRiskCommitFight.data>().fightResult == 0)
+                {
+                    at.isAlive = false;
+                    b.score += r.score = at.score;
+                    Reply(conn, 23, 0x46, new c2g.S_RichRiskNotifyNodeChanged.data { node = at });
+                }
+                b.fighting = false;
+                Reply(conn, 23, 0x45, r);
+                SendRichRiskPlayer(conn);
+                return true;
+            }
             case 0x47:
             {
                 // An offer of the store the player stands on, while its times last and the player

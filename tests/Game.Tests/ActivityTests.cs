@@ -497,6 +497,47 @@ public class ActivityTests
         CloseBoard();
     }
 
+    // Six steps reach the hero's square (or the teleport's dead end): the hero landed on is fought
+    // with the board team and, beaten, falls and gives his score.
+    [Fact]
+    public void BoardHeroIsFoughtAndFalls()
+    {
+        RichRiskMgr board = OpenBoard();
+        Play.Click("RichRiskWindow/Btn_ControlGo/Numbers/Numbers/Btn_Num6");
+        Transform hero = Play.Find("RichRiskWindow/Container_Map/Map/Line2/Row4").transform.GetChild(0);
+        Assert.True(Play.RunUntil(() => hero.Find("Btn_Look").gameObject.activeSelf, 10f));
+        Play.Click("RichRiskWindow/Container_Map/Map/Line2/Row4/" + hero.name);
+        // Landing on him opens the board team (the arena team's copy, empty here) against his:
+        // an empty team may not fight.
+        Assert.True(Play.RunUntil(() => Play.Find("CardTeamWindow/UISv_CardList/Enemy/Btn_FightHonor") != null && Play.Find("CardTeamWindow/UISv_CardList/Enemy/Btn_FightHonor").activeInHierarchy, 10f));
+        UIButton fight = Play.Find("CardTeamWindow/UISv_CardList/Enemy/Btn_FightHonor").GetComponent<UIButton>();
+        Assert.False(fight.isEnabled);
+        Play.Find("CardTeamWindow/UISv_CardList/Panel").transform.GetChild(0).gameObject.SendMessage("OnClick");
+        Assert.True(Play.RunUntil(() => fight.isEnabled, 5f));
+        Play.Click("CardTeamWindow/UISv_CardList/Enemy/Btn_FightHonor");
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is BarrierArenaDungeon, 10f));
+        Assert.True(Play.RunUntil(() => BaseWindowWrapper<ArenaResultWindow>.instance.hasOpen, 60));
+        Assert.Equal(30, board.score);
+        Assert.False(board.mapInfo.GetNode(4, 2).avatar.isAlive);
+        BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && RichRiskWindow.instance.hasOpen));
+        Singleton<CardTeamMgr>.Instance.barrierArenaTeam.SetBattle(new System.Collections.Generic.List<CardInfo> { null, null, null, null });
+        CloseBoard();
+    }
+
+    [Fact]
+    public void BoardTeleportSendsThePlayerOn()
+    {
+        RichRiskMgr board = OpenBoard();
+        Play.Click("RichRiskWindow/Btn_ControlGo/Numbers/Numbers/Btn_Num5");
+        Transform teleport = Play.Find("RichRiskWindow/Container_Map/Map/Line3/Row2").transform.GetChild(0);
+        Assert.True(Play.RunUntil(() => teleport.Find("Btn_Look").gameObject.activeSelf, 10f));
+        Play.Click("RichRiskWindow/Container_Map/Map/Line3/Row2/" + teleport.name);
+        Assert.True(Play.RunUntil(() => board.currentNode == board.mapInfo.GetNode(4, 3) && board.moveNumber == 0, 10f));
+        Assert.Equal(4, Play.Server.world.richRiskBoards[1001].x);
+        CloseBoard();
+    }
+
     [Fact]
     public void AnniversaryOpensTheChapterAfterOnePassed()
     {
