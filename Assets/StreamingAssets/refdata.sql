@@ -231,6 +231,10 @@ INSERT INTO "RefGem" ("ID", "NextID", "BestExp", "Icon", "Type", "Level", "Name"
 INSERT INTO "RefSignet" ("ID", "Icon", "Name", "Quality", "ActivationUniItem", "ActivationCondition", "ActivationAttribute", "ActivationValue", "IsDisplay", "IsUnlock") VALUES
  (1, 'Signet_1', 'Signet_1', 'Quality_Purple', 60015, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '50,30,500,100', 1, 1),
  (2, 'Signet_1', 'Signet_2', 'Quality_Purple', 120, '1:0:0:0;2:0:0:0;0:1:0:1;0:0:0:0', 'Attack,Defend,MaxHp,DamagePer', '60,40,600,120', 1, 0);
+INSERT INTO "RefRune" ("ID", "Name", "Quality", "StarLevel", "NeedLevel", "AttributeType", "AttributeValue", "CostMaterialList", "CostCountList", "CostGold", "ChipToRune", "MergeNeedCount") VALUES (3001, 'Rune_3001', 'Quality_Green', 1, 1, '1', '20', '', '', 0, 0, 0);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (311, 'Rune', 3001, 'Rune_3001', 'Rune_3001', 2, 0);
+INSERT INTO "RefEquipChip" ("ID", "ItemID", "ItemType", "IconID", "Name", "ChipCount", "CostGold", "SoulStone", "EquipID") VALUES (20001, 20001, 'Equipchip', 'Equip_20001', 'Equip_20001', 10, 100, 0, 20001);
+UPDATE "RefUniformItem" SET "ProduceIdList" = '1' WHERE "ID" = 301;
 
 INSERT INTO "RefCheerCondition" ("CheerNo", "TeamOrder", "NeedLevel", "NeedVip", "CostCrystal") VALUES
  (0, 1, 10, 0, 0), (1, 2, 20, 0, 0), (2, 3, 0, 3, 0), (3, 4, 0, 0, 50), (4, 5, 30, 0, 0);
@@ -386,7 +390,7 @@ INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostIte
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
 UPDATE "RefVIP" SET "DailyEliteLevelRepeatLimit" = 3, "DailyEliteLevelResetRepeatLimit" = "VIPLevel";
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('OnceBuySweep', '2');
-INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openSweep', 1, 1, 1, 1, 1, 1);
+INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openSweep', 1, 1, 1, 1, 1, 1), ('CanOpenFriendLeader', 1, 1, 1, 1, 1, 1), ('openMainFriendLeader', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RechargeUnpaid', 'The purchase was not paid.'), ('RechargeFailed', 'The purchase failed.'), ('RechargeSuccess', 'The crystal was added.');
 
 INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
@@ -524,6 +528,3 @@ INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "
  (110101, 1101, 1, 0, '20002', '0,0,4', 0, 0, 0), (110201, 1102, 1, 0, '20002', '0,0,4', 0, 0, 0), (110301, 1103, 1, 0, '20002', '0,0,4', 0, 0, 0),
  (210101, 2101, 1, 0, '20002', '0,0,4', 0, 0, 0), (210201, 2102, 1, 0, '20002', '0,0,4', 0, 0, 0), (210301, 2103, 1, 0, '20002', '0,0,4', 0, 0, 0);
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_win', 'ui_fight_win', 0);
-
-INSERT INTO "RefRune" ("ID", "Name", "Quality", "StarLevel", "NeedLevel", "AttributeType", "AttributeValue", "CostMaterialList", "CostCountList", "CostGold", "ChipToRune", "MergeNeedCount") VALUES (3001, 'Rune_3001', 'Quality_Green', 1, 1, '1', '20', '', '', 0, 0, 0);
-INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (311, 'Rune', 3001, 'Rune_3001', 'Rune_3001', 2, 0);

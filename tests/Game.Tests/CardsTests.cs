@@ -98,6 +98,9 @@ public class CardsTests
         CardTeamData team = Singleton<CardTeamMgr>.Instance.normalTeam;
         List<int> saved = Play.Server.cardWorld.Team(1001, (int)TeamType.Normal).battleCards;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Team");
+        // A second copy of the leader's card (the level 2 one) is refused.
+        Assert.True(ClickItem("CardTeamWindow/UISv_CardList/Panel", "2") >= 0);
+        Assert.Null(team.recordBattle[1]);
         int place = ClickItem("CardTeamWindow/UISv_CardList/Panel", "1", () => team.recordBattle[1] != null);
         Func<bool> replied = Replied(3, 9);
         Play.Click("CardTeamWindow/Btn_SaveTeam");
@@ -127,6 +130,12 @@ public class CardsTests
         World.Role role = Play.Server.world.roles[1001];
         int money = role.money;
         Play.Click("EquipWindow/EquipSlots/Tge_Arm");
+        // Without the gold it takes, the enhancing sends nothing (the gold below is spent once).
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int held = player.money;
+        player.money = 0;
+        Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Upgrade");
+        player.money = held;
         Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Upgrade");
         Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(101).enhanceLevel == 1), "not enhanced");
         Assert.Equal(money - 100, role.money);
@@ -390,6 +399,78 @@ public class CardsTests
         Assert.Equal(crystal - 50, Play.Server.world.roles[1001].crystal);
         Play.Click("CardTeamWindow/Btn_Close");
         Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf, 2), "not back in the city");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // The level's call-friend button opens the team on the friends' leaders; one put in the team is
+    // hired for its price once the fight is agreed to, and the level is fought with it.
+    [Fact]
+    public void AFriendsLeaderIsHiredForALevelsFight()
+    {
+        Play.LoginToCity();
+        World.Role me = Play.Server.world.roles[1001];
+        Play.Click("MainWindow/Btn_GuanQia");
+        Play.Click("RiskLevelWindow/Btn_Normal");
+        Play.Click("RiskLevelWindow/LevelList/Grid/Btn_Level_101");
+        Play.Click("LevelInfoWindow/Btn/Btn_CallFriend");
+        Assert.True(Play.RunUntil(() => Play.Find("CardTeamWindow/Container_CallFriend/Container_Friend/Friend1").activeSelf), "no leader shown");
+        Play.Click("CardTeamWindow/Container_CallFriend/Container_Friend/Friend1");
+        int money = me.money;
+        Play.Click("CardTeamWindow/Btn_Fight");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon != null && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
+        Assert.Equal(money - 200, me.money);
+        // The team the level's screen opened on is back once the fight has its fighters.
+        Assert.Null(Singleton<CardTeamMgr>.Instance.normalTeam.IsExistFriendCard());
+        Play.Click("CombatWindow/Tge_Auto");
+        for (int i = 0; i < 20000 && !(Play.Find("OpenChestsWindow/Btn_Confirm") != null && Play.Find("OpenChestsWindow/Btn_Confirm").activeInHierarchy); i++)
+        {
+            EngineLoop.RunFrame();
+        }
+        Play.Click("OpenChestsWindow/Btn_Confirm");
+        // Back in the city, the leader's owner, not a friend yet, is offered as one.
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Play.Find("SystemPromptWindow") != null && Play.Find("SystemPromptWindow").activeSelf), "no friend offered");
+        Play.Click("SystemPromptWindow/Grid_Btn/1Button_Cancel");
+        Assert.True(Play.RunUntil(() => Singleton<FriendMercenaryMgr>.Instance.selectHireInfo == null, 2), "the offer stays");
+        Play.Click("CardTeamWindow/Btn_Close");
+        Close("LevelInfoWindow");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // A treasure hunt stage's piece of equipment, not reached yet, tells where the piece is got.
+    [Fact]
+    public void AHuntStagesPieceTellsWhereItIsGot()
+    {
+        Play.LoginToCity();
+        int[] stage = { 1000, 301, 1 };
+        string point = "ActivityWindow/ActivitySearch/UIPrg_RewardOther/Spt_Point" + (Play.Server.world.huntStages.Count + 1) + "/Prefab_Reward";
+        lock (Play.Server.world)
+        {
+            Play.Server.world.huntStages.Add(stage);
+        }
+        try
+        {
+            // The hunt's stages come with the login.
+            Play.BackToLogin();
+            Play.LoginToCity();
+            Play.Click("MainWindow/Btn_Activity");
+            Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivitySearch") != null && Play.Find("ActivityWindow/ActivitySearch").activeInHierarchy && PluginSingleton<ActivityMgr>.Instance.treasurePanelInfo.numAwards.Count == Play.Server.world.huntStages.Count, 5), "no stage shown");
+            Play.Click(point);
+            Assert.True(Play.Find("EquipAccessWindow").activeSelf);
+            Assert.Equal(GameMessage.GetLang(RefEquipInfo.GetRefEquip(20001).Name), Play.Find("EquipAccessWindow/Container_Info/Lbl_Name").GetComponent<UILabel>().text);
+            Assert.Single(Play.Find("EquipAccessWindow/Container_Info/UISv_Activity/Panel/UITable").GetComponentsInChildren<UILabel>(), x => x.text == RefProduce.GetRef(1).GetDesc());
+            Input.PressKey(KeyCode.Escape);
+            Assert.True(Play.RunUntil(() => !Play.Find("EquipAccessWindow").activeSelf, 2), "the sources stay open");
+            Play.Click("ActivityWindow/Btn_Close");
+        }
+        finally
+        {
+            lock (Play.Server.world)
+            {
+                Play.Server.world.huntStages.Remove(stage);
+            }
+            Play.BackToLogin();
+        }
         Assert.Empty(Play.TakeErrors());
     }
 
