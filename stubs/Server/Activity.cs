@@ -40,17 +40,19 @@ public partial class World
     public Dictionary<int, List<int>> invited = new Dictionary<int, List<int>>();
     public HashSet<Tuple<int, int>> inviteTaken = new HashSet<Tuple<int, int>>();
 
-    // The anniversary (2022): the days it runs and the levels of each chapter's difficulty; each
+    // The anniversary (2022): the days it runs, the levels of each chapter's difficulty, the crystal
+    // price of the day's fights bought again and the fights a day; each
     // level's prize (RefLevel id, RefReward id); the levels players passed (uid, chapter,
     // difficulty, highest level passed); its levels (RefLevel id, chapter, difficulty, level, the
-    // gold a win gives); by player (uid) the team's HP (battle, then reserve places) and the level
-    // entered.
+    // gold a win gives); by player (uid) the team's HP (battle, then reserve places), the level
+    // entered and the day's fights.
     public int[] anniversary;
     public List<int[]> anniversaryPrizes = new List<int[]>();
     public List<int[]> anniversaryPassed = new List<int[]>();
     public List<int[]> anniversaryLevels = new List<int[]>();
     public Dictionary<int, List<int>> anniversaryHp = new Dictionary<int, List<int>>();
     public Dictionary<int, int[]> anniversaryEntered = new Dictionary<int, int[]>();
+    public Dictionary<int, int> anniversaryFights = new Dictionary<int, int>();
 
     // The VIP gifts (kind 1 welfare, 2 honour; VIP level; price; discounted price; uniform item id
     // and count), and the players (uid) who took the welfare gift or bought the honour gift.
@@ -620,12 +622,27 @@ public partial class StandInServer
         }
         List<int> hp;
         world.anniversaryHp.TryGetValue(conn.uid, out hp);
+        int fights;
+        world.anniversaryFights.TryGetValue(conn.uid, out fights);
+        if (request.Subcode == 5)
+        {
+            // The day's fights bought again for crystal.
+            c2g.S_ThirdAnniversaryReset.data reset = new c2g.S_ThirdAnniversaryReset.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+            if (fights >= world.anniversary[3] && Spend(conn, role, PrizeType.Crystal, world.anniversary[2]))
+            {
+                world.anniversaryFights[conn.uid] = 0;
+                Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.ThirdAnniversaryChallengeCount, value = 0 });
+                reset.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+            }
+            Reply(conn, 35, 5, reset);
+            return;
+        }
         if (request.Subcode == 3)
         {
             int levelId = request.GetPacketData<c2g.C_ThirdAnniversaryEnter.data>().levelId;
             int[] level = world.anniversaryLevels.Find(l => l[0] == levelId);
             c2g.S_ThirdAnniversaryEnter.data r = new c2g.S_ThirdAnniversaryEnter.data { levelId = levelId, result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
-            if (level != null && hp != null && hp.Any(h => h != 0) && AnniversaryPassed(conn.uid, level)[3] + 1 == level[3]
+            if (level != null && hp != null && hp.Any(h => h != 0) && fights < world.anniversary[3] && AnniversaryPassed(conn.uid, level)[3] + 1 == level[3]
                 && (level[1] == 1 || world.anniversaryPassed.Any(p => p[0] == conn.uid && p[1] == level[1] - 1 && p[3] >= world.anniversary[1])))
             {
                 world.anniversaryEntered[conn.uid] = level;
@@ -641,6 +658,8 @@ public partial class StandInServer
         {
             world.anniversaryEntered.Remove(conn.uid);
             world.anniversaryHp[conn.uid] = new List<int>(a.hpList);
+            world.anniversaryFights[conn.uid] = ++fights;
+            Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.ThirdAnniversaryChallengeCount, value = fights });
             if (a.fightResult == core.ProtoEnum.FightResult.FightResult_Win)
             {
                 c.fightResult = a.fightResult;
@@ -1183,6 +1202,7 @@ public partial class StandInServer
             case (35 << 16) | 2:
             case (35 << 16) | 3:
             case (35 << 16) | 4:
+            case (35 << 16) | 5:
                 Anniversary(conn, role, request);
                 return true;
             case (12 << 16) | 0xd5:

@@ -563,6 +563,7 @@ public class ActivityTests
         CardTeamData team = Singleton<CardTeamMgr>.Instance.anniversaryTeam;
         Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityThirdAnniversary/Btn_Level2").GetComponent<UIButton>().isEnabled, 5f));
         int level = Singleton<ThirdAnniversaryMgr>.Instance.GetChallengeLevel(2, 1), money = Play.Server.world.roles[1001].money;
+        int fights = DailyRefreshValueMgr.Instance.GetDailyRefreshValue(DailyRefresh_ValueType.ThirdAnniversaryChallengeCount);
         Play.Click("ActivityWindow/ActivityThirdAnniversary/Btn_Level2");
         Play.Click("ThirdAnniversaryDiffcultWindow/Btn_Difficult1");
         Play.Find("CardTeamWindow/UISv_CardList/Panel").transform.GetChild(0).gameObject.SendMessage("OnClick");
@@ -583,6 +584,7 @@ public class ActivityTests
         }
         Assert.True(Play.RunUntil(() => Singleton<ThirdAnniversaryMgr>.Instance.GetChallengeLevel(2, 1) == level + 1, 5f));
         Assert.Equal(money + 200, Play.Server.world.roles[1001].money);
+        Assert.Equal(fights + 1, DailyRefreshValueMgr.Instance.GetDailyRefreshValue(DailyRefresh_ValueType.ThirdAnniversaryChallengeCount));
         Play.Click("OpenChestsWindow/Btn_Confirm");
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Play.Find("LevelInfoWindow").activeInHierarchy));
         team.SetBattle(new System.Collections.Generic.List<CardInfo> { null, null, null, null });
