@@ -110,6 +110,8 @@ public class ArenaTests
         me.fightsLeft = Math.Max(1, me.fightsLeft);
         OpenArena();
         Assert.True(Open("ArenaPrepareWindow/Btn_Reset") && !Open("ArenaPrepareWindow/Btn_Refresh"));
+        // While it runs the opponents take no challenge.
+        Assert.False(Play.Find("ArenaPrepareWindow/Spt_Opponent1/Btn_Challenge").GetComponent<UIButton>().isEnabled);
         World.Role role = Play.Server.world.roles[1001];
         int crystal = role.crystal, refreshes = me.refreshes;
 
@@ -339,9 +341,13 @@ public class ArenaTests
         OpenArena();
         Play.Click("ArenaPrepareWindow/Btn_Rank");
         List<World.ArenaEntry> ranking = Play.Server.world.ArenaRanking();
-        int other = ranking.FindIndex(e => e.roleId == 2000002);
+        int other = ranking.FindIndex(e => e.roleId == 2000002), self = ranking.FindIndex(e => e.roleId == 2000001);
         Transform grid = Play.Find("ArenaRankWindow/UISv_RankList/Panel/UIGrid").transform;
-        Assert.True(Play.RunUntil(() => grid.childCount > other && grid.GetChild(other).gameObject.activeSelf));
+        Assert.True(Play.RunUntil(() => grid.childCount > Math.Max(other, self) && grid.GetChild(other).gameObject.activeSelf));
+        // The player's own row offers no check of his team.
+        grid.GetChild(self).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        Assert.True(Open("ChatInfoWindow") && !Open("ChatInfoWindow/Buttons"));
+        Play.Click("ChatInfoWindow/Btn_Close");
         grid.GetChild(other).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         Play.Click("ChatInfoWindow/Buttons/Btn_Check");
         Assert.True(Play.RunUntil(() => Text("CheckOtherTeamWindow/Upper_BGone/Lbl_Name") == "Wolfgang"), string.Join(" | ", Play.TakeErrors()));
@@ -613,6 +619,8 @@ public class ArenaTests
     {
         InAChampionshipRoom(() =>
         {
+            // Only the player's own fight (group A) offers its button.
+            Assert.False(Open("ChampionshipReadyWindow/Btn_Fight2"));
             Play.Click("ChampionshipReadyWindow/Btn_Fight1");
             Assert.True(Play.RunUntil(() => Open("ArenaResultWindow"), 60), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
             core.JinBiaoSai.groupInfo group = Play.Server.world.jbsRoom.groupList[0];
