@@ -256,7 +256,7 @@ INSERT INTO "RefUnlockFunction" ("UnlockType", "UnlockLevel", "NeedFunction") VA
 INSERT INTO "RefTaskInfo" ("ID") VALUES (1), (2), (3);
 
 UPDATE "RefVIP" SET "DailyReceiveActivityLimit" = 20, "DailyGiveGiftTimesLimit" = 10;
-INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('InvitationJoinGuildMailId', '1001');
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('InvitationJoinGuildMailId', '1001'), ('GuildIconList', 'GuildIcon_0,GuildIcon_1,GuildIcon_2');
 
 INSERT INTO "RefRankSystem" ("RankType", "GroupName", "RankName", "GroupIcon", "UnlockType") VALUES
  ('RankSystem_ArenaNow', 'RankGroup_Arena', 'RankSystem_ArenaNow', '', 'Arena'),
@@ -317,8 +317,14 @@ INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel",
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2101, 'Item_2101', 'Quality_White', 'Item', 0, 'Normal');
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sell", "ConvertGuildDonate") VALUES (120, 'Item', 2101, 'Item_2101', 'Item_2101', 0, 30);
 INSERT INTO "RefGuildStrongHoldQuality" ("Quality", "Icon", "Score", "RewardID", "DefenderCount", "SignupCount", "SignupCostDonate") VALUES
- ('Quality_Green', 'StrongHold_Green', 10, 0, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 0, 4, 3, 200),
- ('Quality_Purple', 'StrongHold_Purple', 40, 0, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 0, 6, 5, 800);
+ ('Quality_Green', 'StrongHold_Green', 10, 1621, 3, 3, 100), ('Quality_Blue', 'StrongHold_Blue', 20, 1622, 4, 3, 200),
+ ('Quality_Purple', 'StrongHold_Purple', 40, 1623, 5, 4, 400), ('Quality_Orange', 'StrongHold_Orange', 80, 1624, 6, 5, 800);
+INSERT INTO "RefGuildWarRankPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 1, 1, 1, 1601), (2, 2, 3, 2, 3, 1602);
+INSERT INTO "RefGuildSingleRankPrize" ("ID", "Ranking", "MaxRanking", "RankLowerLimit", "RankUpperLimit", "MailID") VALUES (1, 1, 10, 1, 10, 1611);
+INSERT INTO "RefMail" ("MailID", "MailType", "Title", "MessageContent", "PrizeID", "PickUpTimeLimit", "ReadRemainTime") VALUES (1601, 'Prize', 'GuildWarRankMail', 'GuildWarRankMail', 1601, 0, 0),
+ (1602, 'Prize', 'GuildWarRankMail', 'GuildWarRankMail', 1602, 0, 0), (1611, 'Prize', 'GuildWarSingleRankMail', 'GuildWarSingleRankMail', 1611, 0, 0);
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1601, '1,2', '5000,50'), (1602, '1', '3000'), (1611, '1', '1000'),
+ (1621, '1', '200'), (1622, '1', '400'), (1623, '1,2', '800,10'), (1624, '1,2', '1600,20');
 INSERT INTO "RefGuildStrongHold" ("ID", "Name", "Quality", "EmptyLevelID", "PlunderLevelID") VALUES
  (1, 'StrongHold_1', 'Quality_Green', 601, 0), (2, 'StrongHold_2', 'Quality_Blue', 601, 0), (3, 'StrongHold_3', 'Quality_Orange', 601, 0);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
@@ -502,3 +508,17 @@ INSERT INTO "RefRichRiskEvent" ("EventId", "EventType", "RewardId", "ObjectId", 
 INSERT INTO "RefRichRiskBuff" ("BuffId", "BuffType", "Value", "BuffDesc", "BuffName", "IconId", "Quality") VALUES (1001, 'MultiplePrize', 20000, 'RichRiskBuff1001', 'RichRiskBuff1001', 'Buff_1001', 2), (1002, 'MultiplePrize', 30000, 'RichRiskBuff1002', 'RichRiskBuff1002', 'Buff_1002', 3), (2001, 'MultipleScore', 20000, 'RichRiskBuff2001', 'RichRiskBuff2001', 'Buff_2001', 2), (2002, 'MultipleScore', 30000, 'RichRiskBuff2002', 'RichRiskBuff2002', 'Buff_2002', 3);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RichRiskScore', 'Score: {0}'), ('RichRiskChapter1', 'The first road'), ('RichRiskChapter2', 'The second road');
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2018, 'TreasureKing', 0);
+INSERT INTO "RefAnniversaryLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
+ (1101, 1101, '1', 1, 'Anniversary_1', '0', 1, 1), (1102, 1102, '1', 1, 'Anniversary_1', '0', 1, 2), (1103, 1103, '1', 1, 'Anniversary_1', '0', 1, 3),
+ (2101, 2101, '1', 2, 'Anniversary_2', '0', 1, 1), (2102, 2102, '1', 2, 'Anniversary_2', '0', 1, 2), (2103, 2103, '1', 2, 'Anniversary_2', '0', 1, 3);
+INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
+ "ElementType", "LevelType", "DayRepeat") VALUES
+ (1101, 1101, 'Level_1101', 'Level_1101_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (1102, 1102, 'Level_1102', 'Level_1102_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (1103, 1103, 'Level_1103', 'Level_1103_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (2101, 2101, 'Level_2101', 'Level_2101_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (2102, 2102, 'Level_2102', 'Level_2102_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0),
+ (2103, 2103, 'Level_2103', 'Level_2103_Intro', 'Level01', '0,0,8', '0,0,-6', 0, '20002', 0, 0, 'Wind', 'None', 0);
+INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
+ (110101, 1101, 1, 0, '20002', '0,0,4', 0, 0, 0), (110201, 1102, 1, 0, '20002', '0,0,4', 0, 0, 0), (110301, 1103, 1, 0, '20002', '0,0,4', 0, 0, 0),
+ (210101, 2101, 1, 0, '20002', '0,0,4', 0, 0, 0), (210201, 2102, 1, 0, '20002', '0,0,4', 0, 0, 0), (210301, 2103, 1, 0, '20002', '0,0,4', 0, 0, 0);
