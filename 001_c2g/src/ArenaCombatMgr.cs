@@ -153,17 +153,20 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 
 	/// <summary>
 	/// The player's championship fight begun (a refusal the room's screen tells): its winner is
-	/// his group's, as the room told it, and the defender's team the one the room's screen asked.
+	/// his group's, as the room told it, the player as the room shows him, and the defender's team
+	/// the one the room's screen asked.
 	/// </summary>
 	private void OnBeginChampionshipFight(NetworkPacket _msg)
 	{
 		c2g.S_JinBiaoSaiBeginFight.data data = _msg.GetPacketData<c2g.S_JinBiaoSaiBeginFight.data>();
-		Championship.GroupInfo group = Singleton<ChampionshipMgr>.Instance.GetCurrentGroupInfo();
+		ChampionshipMgr championship = Singleton<ChampionshipMgr>.Instance;
+		Championship.GroupInfo group = championship.GetCurrentGroupInfo();
 		if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS || group == null)
 		{
 			return;
 		}
-		BeginFight(0, group.winCid, group.GetDefenderCid(), Singleton<CardTeamMgr>.Instance.arenaTeam, Singleton<ArenaMgr>.Instance.playerArenaInfo, TeamType.Arena, SendType.CreatTourment);
+		ArenaInfo player = championship.roomInfo.GetArenaInfo((long)Singleton<PlayerInforMgr>.Instance.playerInfo.id);
+		BeginFight(0, group.winCid, group.GetDefenderCid(), Singleton<CardTeamMgr>.Instance.arenaTeam, player, TeamType.Arena, SendType.CreatTourment);
 	}
 
 	/// <summary>

@@ -580,8 +580,8 @@ public class ArenaTests
             Play.Click("MainWindow/Btn_Championship");
             int gold = PlayerInforMgr.Instance.playerInfo.money;
             Play.Click("ChampionshipWindow/Btn_Signup");
-            Assert.True(Play.RunUntil(() => Open("ChampionshipReadyWindow")), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
-            Assert.Equal(gold - 4000, PlayerInforMgr.Instance.playerInfo.money);
+            // Paid, and in the room.
+            Assert.True(Play.RunUntil(() => PlayerInforMgr.Instance.playerInfo.money == gold - 4000 && Open("ChampionshipReadyWindow")), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
             steps();
             Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
         }
@@ -609,6 +609,9 @@ public class ArenaTests
             // Group D: Fenwick's 700 beat Greta's 390.
             Assert.Equal("Fenwick", Text("ChampionshipLogWindow/UISv_RecordList/Panel/UIGrid/00000000/0000000014/Container_Attacker/Lbl_Name"));
             Assert.False(Open("ChampionshipLogWindow/Tex_IfNoEquip"));
+            Play.Click("ChampionshipLogWindow/Btn_Out");
+            Play.Click("ChampionshipReadyWindow/Btn_Close");
+            Assert.True(Play.RunUntil(() => !Open("ChampionshipReadyWindow")), OpenWindows());
         });
     }
 
@@ -626,8 +629,10 @@ public class ArenaTests
             core.JinBiaoSai.groupInfo group = Play.Server.world.jbsRoom.groupList[0];
             Assert.Equal(new long[] { 2000001, (int)JBSGroupStatus.Group_End }, new long[] { group.winCid, group.status });
             Assert.Equal(group.winCid, ArenaCombatMgr.Instance.winnerCid);
+            Assert.Equal("Demo", Text("ArenaResultWindow/VSInfo/Lbl_NameLeft"));
             BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
             Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ChampionshipWindow")), OpenWindows());
+            Play.Click("ChampionshipWindow/Btn_Close");
         });
     }
 }
