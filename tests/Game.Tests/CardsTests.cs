@@ -16,6 +16,18 @@ public class CardsTests
         SQLDataBase<int, RefModel>.ReloadAll(true);
     }
 
+    // The guardian window from the city, past the naming window a first opening shows.
+    static void OpenGuardianWindow()
+    {
+        Play.LoginToCity();
+        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.guardianList.Count > 0), "no guardian");
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
+        if (Play.Find("UpgradeGuardianNameWindow").activeSelf)
+        {
+            Play.Click("UpgradeGuardianNameWindow/Btn_Cancel");
+        }
+    }
+
     [Fact]
     public void ACardsModelIsScaledByItsRowAndTheModifierAndACardWithoutAModelHasNoPreview()
     {
@@ -319,13 +331,7 @@ public class CardsTests
     [Fact]
     public void AGuardianGrowsAndIsTamed()
     {
-        Play.LoginToCity();
-        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.guardianList.Count > 0), "no guardian");
-        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
-        if (Play.Find("UpgradeGuardianNameWindow").activeSelf)
-        {
-            Play.Click("UpgradeGuardianNameWindow/Btn_Cancel");
-        }
+        OpenGuardianWindow();
         // The guardian tab, as the placeholder's tabs are in no toggle group: off, then on.
         Play.Click("GuardianWindow/Tge_Guardian");
         Play.Click("GuardianWindow/Tge_Guardian");
@@ -479,12 +485,7 @@ public class CardsTests
     [Fact]
     public void TheFragmentsSourceLeadsToTheLevels()
     {
-        Play.LoginToCity();
-        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
-        if (Play.Find("UpgradeGuardianNameWindow").activeSelf)
-        {
-            Play.Click("UpgradeGuardianNameWindow/Btn_Cancel");
-        }
+        OpenGuardianWindow();
         // The placeholder's tabs are in no toggle group: the fragment tab is clicked till it is on.
         for (int i = 0; i < 2 && !Play.Find("GuardianWindow/Module_Chip").activeSelf; i++)
         {
@@ -625,13 +626,7 @@ public class CardsTests
     [Fact]
     public void AGuardianTrainedPastItsLevelShowsTheLevelUp()
     {
-        Play.LoginToCity();
-        Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.guardianList.Count > 0), "no guardian");
-        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Guardian");
-        if (Play.Find("UpgradeGuardianNameWindow").activeSelf)
-        {
-            Play.Click("UpgradeGuardianNameWindow/Btn_Cancel");
-        }
+        OpenGuardianWindow();
         Play.Click("GuardianWindow/Tge_Guardian");
         Play.Click("GuardianWindow/Tge_Guardian");
         GuardianInfo guardian = PluginSingleton<GuardianMgr>.Instance.curGuardianInfo;
