@@ -176,7 +176,7 @@ public partial class World
     // mazepalace|RefSearchLevel ID|next palace (0 none)|its five floors' RefSearchLevel IDs|a floor's HP ;
     // maze|uid|palace|palace before (0 none)|exploring energy|of the whole|energy filled again unseen (1/0) ;
     // mazetreasury|palace|big treasure's RefReward ID|its gold|the four small ones' RefReward IDs|their gold ;
-    // mazeprice|crystals of a big treasure by times|gold of a small one by times ;
+    // mazeprice|crystals of a big treasure by times|gold of a small one by times
     // elementrank|RefElementLevel ID|from rank|to rank|RefUniformItem ID|count
     private void LoadPve(string[] f)
     {
