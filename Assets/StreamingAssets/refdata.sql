@@ -272,7 +272,12 @@ INSERT INTO "RefRankSystem" ("RankType", "GroupName", "RankName", "GroupIcon", "
 INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "Days", "Icon", "Description", "Process", "FirstArgsList", "PrizeIDList") VALUES
  (101, 'None', 'Single', 'MainTask', 0, 'Task_101', 'Achieve_101', '1', '', '1'),
  (201, 'None', 'Serial', 'Achievement', 0, 'Achieve_201', 'Achieve_201', '5,10,20', '', '1,1,1'),
- (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
+ (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '3', '1701'),
+ (302, 'ActivityTerminator', 'Serial', 'ActivityTask', 1, 'Activity_302', 'Achieve_302', '1,5', '1,5', '1702,1703'),
+ (303, 'ActivityFriend', 'Single', 'ActivityTask', 2, 'Activity_303', 'Achieve_303', '1', '1', '1704');
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1701, '1', '2000'), (1702, '1', '1000'), (1703, '2', '20'), (1704, '4', '1');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ActivityDivination', 'Divination'), ('Achieve_301', 'Divine {0} times'),
+ ('ActivityTerminator', 'Adventure'), ('Achieve_302', 'Win {0} levels'), ('ActivityFriend', 'Friends'), ('Achieve_303', 'Make {0} friend');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),

@@ -31,6 +31,12 @@ public partial class World
     public int[] signItems = new int[0];
     public HashSet<int> signTaken = new HashSet<int>();
 
+    // The first seven days' tasks that each player starts with (achievement ID, count, stages, stages
+    // taken, the prize ID waiting for the next stage or 0, what it gives: uniform item id and count, in
+    // pairs), and the players (cid) given them.
+    public List<int[]> sevenTasks = new List<int[]>();
+    public HashSet<long> sevenGiven = new HashSet<long>();
+
     // The invite-friends activity (2021): the days it runs, the team level an invited player counts
     // from, the invites and counted players the panel shows at most; its rewards (award id, counted
     // players it takes, what it gives: uniform item id and count, in pairs); by player (uid) the
@@ -345,6 +351,9 @@ public partial class World
                 break;
             case "treasurekingreward":
                 treasureKingRewards.Add(f.Skip(1).Select(int.Parse).ToArray());
+                break;
+            case "seventask":
+                sevenTasks.Add(f.Skip(1).SelectMany(x => x.Split(',')).Select(int.Parse).ToArray());
                 break;
             case "signprize":
                 signDays = n[0];
@@ -762,6 +771,10 @@ public partial class StandInServer
     {
         world.onlineSince[conn.uid] = DateTime.UtcNow;
         SendOnlineAward(conn);
+        if (world.activities.Contains(SevenDays))
+        {
+            GiveSevenTasks(Me(conn).cid);
+        }
         foreach (int id in world.activities)
         {
             SendActivityIcon(conn, id);
@@ -980,6 +993,7 @@ public partial class StandInServer
         bool todo = (_id == TreasureHunt && (HuntFreeLeft(conn.uid) > 0 || world.huntStages.Any(s => HuntStage(conn.uid, s[0]) == FetchStatus.Can)))
             || (_id == SignPrize && !world.signTaken.Contains(conn.uid))
             || (_id == VipGift && VipStatus(conn, 1) == FetchStatus.Can)
+            || (_id == SevenDays && Social.prizes.Any(p => p.Item1 == Me(conn).cid && SevenTask(p.Item2.achieveId) != null))
             || _id == ExchangeGift || _id == SamTrade || (_id == Cooperation && !world.cooperationJoined.Contains(conn.uid));
         Reply(conn, 12, 17, new c2g.S_UpdateActivityIcon.data { activity = _id, ist = todo ? core.ProtoEnum.IconShowType.FALSH : core.ProtoEnum.IconShowType.SILENT });
     }
@@ -1067,6 +1081,51 @@ public partial class StandInServer
         SendVipPanel(conn);
         SendActivityIcon(conn, VipGift);
         return core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+    }
+
+    private int[] SevenTask(int _achieveId)
+    {
+        return world.sevenTasks.Find(t => t[0] == _achieveId);
+    }
+
+    /// <summary>
+    /// A player's first entry gives him the first seven days' tasks, with the prize of a stage reached
+    /// waiting (its sId: the achievement ID and the stage).
+    /// </summary>
+    private void GiveSevenTasks(long _cid)
+    {
+        if (!world.sevenGiven.Add(_cid))
+        {
+            return;
+        }
+        foreach (int[] t in world.sevenTasks)
+        {
+            Social.achieves.Add((_cid, new core.AchieveInfo.data { achieveId = t[0], completeCount = t[1], achieveCount = t[3], isCompleted = t[3] == t[2] ? 1 : 0 }));
+            if (t[4] != 0)
+            {
+                Social.prizes.Add((_cid, new core.AchievementPrize.data { sId = t[0] * 100 + t[3] + 1, achieveId = t[0], prizeID = t[4], completeCount = t[1], achieveCount = t[3] + 1 }));
+            }
+        }
+    }
+
+    /// <summary>
+    /// A first seven days' prize picked up gives what the task's line says and takes the task's stage;
+    /// the last stage completes it.
+    /// </summary>
+    private void SevenPrizeTaken(Connection conn, core.AchievementPrize.data _prize)
+    {
+        int[] t = SevenTask(_prize.achieveId);
+        core.AchieveInfo.data achieve = Social.achieves.Find(a => a.Item1 == Me(conn).cid && a.Item2.achieveId == _prize.achieveId).Item2;
+        if (t == null || achieve == null)
+        {
+            return;
+        }
+        achieve.achieveCount = _prize.achieveCount;
+        achieve.isCompleted = achieve.achieveCount >= t[2] ? 1 : 0;
+        Reply(conn, 2, 0x4a, new c2g.S_UpdateAchieve.data { achieveInfo = achieve });
+        SendAchievePrizes(conn, Me(conn).cid);
+        GiveUniforms(conn, t.Skip(5).ToArray());
+        SendActivityIcon(conn, SevenDays);
     }
 
     // The first seven days since the server started, and the day it is on (1 the first).

@@ -476,8 +476,13 @@ public partial class StandInServer
                 // A prize waiting for this player is picked up once.
                 long sId = request.GetPacketData<c2g.C_PickUpAchievePrize.data>().prizeSId;
                 c2g.S_PickUpAchievePrize.data r = new c2g.S_PickUpAchievePrize.data { prizeSId = sId };
+                core.AchievementPrize.data prize = Social.prizes.Find(k => k.Item1 == self && k.Item2.sId == sId).Item2;
                 r.success = Social.prizes.RemoveAll(k => k.Item1 == self && k.Item2.sId == sId) > 0;
                 Reply(conn, 2, 0x4c, r);
+                if (r.success)
+                {
+                    SevenPrizeTaken(conn, prize);
+                }
                 return true;
             }
             case (4 << 16) | 0x01:

@@ -108,6 +108,28 @@ public class ActivityTests
     }
 
     [Fact]
+    public void HappySevenDaysTaskIsTakenForItsPrize()
+    {
+        Play.LoginToCity();
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow/Btn_HappySeven").activeSelf, 5f));
+        Play.Click("MainWindow/Btn_HappySeven");
+        string row = "HappySevenWindow/Container_Mission/UISv_Mission/Panel/";
+        Assert.Equal("Divine 3 times", Play.Find(row + "0_0000000000/Lbl_Content").GetComponent<UILabel>().text);
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int gold = player.money;
+        Play.Click(row + "0_0000000000/Btn_Get");
+        // The prize's gold (world.txt's seventask) is the player's, and the task shows taken.
+        Assert.True(Play.RunUntil(() => player.money == gold + 2000 && Play.Find(row + "2_0000000000") != null && Play.Find(row + "2_0000000000").activeSelf, 5f));
+        Assert.True(Play.Find(row + "2_0000000000/Btn_GetDone").activeSelf);
+        // Day two's task is seen but not open yet.
+        Play.Click("HappySevenWindow/Table/Container_Toggle1");
+        Assert.Equal("Make 1 friend", Play.Find(row + "1_0000000000/Lbl_Content").GetComponent<UILabel>().text);
+        Assert.True(Play.Find(row + "1_0000000000/Lbl_NoTime").activeSelf);
+        Assert.False(Play.Find(row + "1_0000000000/Btn_Go").activeSelf);
+        Play.Click("HappySevenWindow/Btn_Close");
+    }
+
+    [Fact]
     public void TreasureHuntRankListsTheDrawersWithTheirReward()
     {
         OpenPage("ActivitySearch");
