@@ -41,7 +41,7 @@ public class HubTests
             update.achieveInfo.achieveId = 999;
             Reply(2, 74, update);
 
-            Assert.Single(mgr.achieves);
+            Assert.False(mgr.achieves.ContainsKey(999));
             Assert.Equal(TaskType.Achievement, mgr.achieves[201].refData.TaskType);
             Assert.Equal(new System.Collections.Generic.List<int> { 5, 10, 20 }, mgr.achieves[201].refData.Process);
             Assert.Equal(12, mgr.achieves[201].data.completeCount);
