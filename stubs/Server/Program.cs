@@ -1,5 +1,6 @@
 // The server stand-in: the game's center server and game servers on 127.0.0.1, answering from
-// the world in world.txt (or the file named on the command line) until stopped.
+// the world in world.txt (or the file named on the command line), with the cards.txt, items.txt and social.txt
+// beside it, until stopped.
 using System;
 using System.IO;
 using System.Threading;
@@ -11,6 +12,8 @@ public static class Program
         string path = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "world.txt");
         StandInServer server = new StandInServer(World.Load(path));
         server.cardWorld = StandInServer.CardWorld.Load(Path.Combine(Path.GetDirectoryName(path), "cards.txt"));
+        server.itemWorld = StandInServer.ItemWorld.Load(Path.Combine(Path.GetDirectoryName(path), "items.txt"));
+        server.social = StandInServer.SocialWorld.Load(Path.Combine(Path.GetDirectoryName(path), "social.txt"));
         server.Start();
         Console.WriteLine("[Server] center on 127.0.0.1:" + server.world.centerPort);
         foreach (World.GameServer s in server.world.servers)
