@@ -489,24 +489,36 @@ public partial class StandInServer
             case 52:
             {
                 // Another player's team of that type (his normal team when he set none), with its
-                // four battle and three reserve places; an empty place is a card of sId 0.
+                // four battle and three reserve places; an empty place is a card of sId 0. A player
+                // of social.txt has no arena standing, and his cards are under his cid in cards.txt.
                 c2g.C_QueryArenaTeamInfo.data a = request.GetPacketData<c2g.C_QueryArenaTeamInfo.data>();
                 c2g.S_QueryArenaTeamInfo.data r = new c2g.S_QueryArenaTeamInfo.data();
                 World.Role other = world.RoleById((uint)a.cId);
+                core.FriendInfo.data friend = null;
                 r.cId = a.cId;
                 r.teamIndex = a.teamIndex;
-                r.success = other != null;
+                r.success = other != null || Social.players.TryGetValue(a.cId, out friend);
                 if (r.success)
                 {
-                    int uid = UidOf(other);
+                    int uid = other != null ? UidOf(other) : (int)a.cId;
                     c2g.S_GetCardTeam.data team = cardWorld.Team(uid, a.teamIndex);
                     if (team.battleCards.Count == 0)
                     {
                         team = cardWorld.Team(uid, (int)TeamType.Normal);
                     }
-                    World.ArenaEntry e = world.ArenaOf(other.id);
                     r.teamInfo = new core.CardTeamInfo.data();
-                    r.teamInfo.playerInfo = ArenaRankInfo(e, world.ArenaRanking().IndexOf(e) + 1);
+                    if (other != null)
+                    {
+                        World.ArenaEntry e = world.ArenaOf(other.id);
+                        r.teamInfo.playerInfo = ArenaRankInfo(e, world.ArenaRanking().IndexOf(e) + 1);
+                    }
+                    else
+                    {
+                        r.teamInfo.playerInfo = new core.PlayerRankInfo.data
+                        {
+                            cid = (int)friend.cid, icon = friend.icon, name = friend.name, guildName = friend.guildName, teamLevel = friend.teamLevel, vipLv = friend.vipLv, serverID = 1,
+                        };
+                    }
                     r.teamInfo.guildPVPLv = -1;
                     core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(g => g.status == 1);
                     r.teamInfo.guardianInfo = guardian ?? new core.GuardianInfo.data();

@@ -37,6 +37,9 @@ public partial class StandInServer
         public Dictionary<long, int> iconChanges = new Dictionary<long, int>();
         // What a mail's uniform item gives, and the team experience each team level needs (from level 1 up).
         public Dictionary<int, ItemWorld.Prize> uniforms = new Dictionary<int, ItemWorld.Prize>();
+        // The uniform items and counts that collecting a daily task gives, and that a prize ID (an achievement's prize) gives.
+        public Dictionary<int, (List<int>, List<int>)> taskPrizes = new Dictionary<int, (List<int>, List<int>)>();
+        public Dictionary<int, (List<int>, List<int>)> rewards = new Dictionary<int, (List<int>, List<int>)>();
         public List<int> teamExp = new List<int>();
         public List<(long, core.PlayerIcon.data)> icons = new List<(long, core.PlayerIcon.data)>();
         public Dictionary<long, c2g.C_SaveClientGuide.data> guides = new Dictionary<long, c2g.C_SaveClientGuide.data>();
@@ -108,6 +111,12 @@ public partial class StandInServer
                         }
                         w.mails.Add(new Mail { owner = long.Parse(f[1]), data = m });
                         break;
+                    case "taskprize":
+                        w.taskPrizes[int.Parse(f[1])] = (f[2].Split(',').Select(int.Parse).ToList(), f[3].Split(',').Select(int.Parse).ToList());
+                        break;
+                    case "reward":
+                        w.rewards[int.Parse(f[1])] = (f[2].Split(',').Select(int.Parse).ToList(), f[3].Split(',').Select(int.Parse).ToList());
+                        break;
                     case "uniform":
                         w.uniforms[int.Parse(f[1])] = new ItemWorld.Prize { type = (PrizeType)Enum.Parse(typeof(PrizeType), f[2]), id = int.Parse(f[3]) };
                         break;
@@ -145,19 +154,26 @@ public partial class StandInServer
     /// </summary>
     private core.FriendInfo.data Me(Connection conn)
     {
-        World.Role role = world.roles[conn.uid];
-        long cid = role.id;
-        core.FriendInfo.data me;
-        if (!Social.players.TryGetValue(cid, out me))
-        {
-            me = new core.FriendInfo.data { cid = cid, guildName = "" };
-            Social.players[cid] = me;
-        }
-        me.name = role.name;
-        me.teamLevel = role.teamLevel;
-        me.vipLv = role.vipLevel;
+        core.FriendInfo.data me = Player(world.roles[conn.uid]);
         me.addTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         return me;
+    }
+
+    /// <summary>
+    /// A player of world.txt as the other players see him.
+    /// </summary>
+    private core.FriendInfo.data Player(World.Role _role)
+    {
+        core.FriendInfo.data p;
+        if (!Social.players.TryGetValue(_role.id, out p))
+        {
+            p = new core.FriendInfo.data { cid = _role.id, guildName = "", addTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+            Social.players[_role.id] = p;
+        }
+        p.name = _role.name;
+        p.teamLevel = _role.teamLevel;
+        p.vipLv = _role.vipLevel;
+        return p;
     }
 
     /// <summary>
@@ -178,7 +194,8 @@ public partial class StandInServer
 
     private core.FriendInfo.data FindByName(string _name)
     {
-        return Social.players.Values.FirstOrDefault(p => p.name == _name);
+        World.Role role = world.roles.Values.FirstOrDefault(r => r.name == _name);
+        return role != null ? Player(role) : Social.players.Values.FirstOrDefault(p => p.name == _name);
     }
 
     private void SendGiftInfo(Connection conn, long _self)
@@ -251,24 +268,25 @@ public partial class StandInServer
     }
 
     /// <summary>
-    /// Gives a mail's rewards: team experience here, gold, crystal and items as every prize is given.
+    /// Gives uniform items (a mail's, a task's or an achievement's prize): team experience here, gold,
+    /// crystal and items as every prize is given.
     /// </summary>
-    private void GiveMail(Connection conn, core.MailInfo.data _mail)
+    private void GiveItems(Connection conn, List<int> _ids, List<int> _counts)
     {
-        for (int i = 0; i < _mail.itemIdList.Count; i++)
+        for (int i = 0; i < _ids.Count; i++)
         {
             ItemWorld.Prize prize;
-            if (!Social.uniforms.TryGetValue(_mail.itemIdList[i], out prize))
+            if (!Social.uniforms.TryGetValue(_ids[i], out prize))
             {
                 continue;
             }
             if (prize.type == PrizeType.TeamExp)
             {
-                GiveTeamExp(conn, _mail.itemCountList[i]);
+                GiveTeamExp(conn, _counts[i]);
             }
             else
             {
-                Give(conn, new ItemWorld.Prize { type = prize.type, id = prize.id, amount = _mail.itemCountList[i] }, 1);
+                Give(conn, new ItemWorld.Prize { type = prize.type, id = prize.id, amount = _counts[i] }, 1);
             }
         }
     }
@@ -323,7 +341,7 @@ public partial class StandInServer
                 {
                     mail.data.pickUpTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                     r.pickUpTime = mail.data.pickUpTime;
-                    GiveMail(conn, mail.data);
+                    GiveItems(conn, mail.data.itemIdList, mail.data.itemCountList);
                 }
                 Reply(conn, 2, 0x32, r);
                 // A mail with rewards leaves the mailbox once they are taken; one without stays, read.
@@ -342,7 +360,7 @@ public partial class StandInServer
                 r.sIds.AddRange(claimed.Select(m => m.data.sId));
                 r.success = claimed.Count > 0;
                 Social.mails.RemoveAll(claimed.Contains);
-                claimed.ForEach(m => GiveMail(conn, m.data));
+                claimed.ForEach(m => GiveItems(conn, m.data.itemIdList, m.data.itemCountList));
                 Reply(conn, 2, 0x34, r);
                 return true;
             }
@@ -408,14 +426,19 @@ public partial class StandInServer
                 return true;
             case (2 << 16) | 0x48:
             {
-                // Only a reached task is collected.
+                // Only a reached task is collected, and gives its prize.
                 int id = request.GetPacketData<c2g.C_PickUpTaskPrize.data>().taskId;
                 core.TaskInfo.data task = Social.tasks.Where(k => k.Item1 == self && k.Item2.taskId == id).Select(k => k.Item2).FirstOrDefault();
                 c2g.S_UpdateTaskInfo.data r = new c2g.S_UpdateTaskInfo.data();
                 r.success = task != null && task.isCompleted == (int)core.TaskInfo.TaskCompletedType.Completed;
+                (List<int>, List<int>) prize;
                 if (r.success)
                 {
                     task.isCompleted = (int)core.TaskInfo.TaskCompletedType.Done;
+                    if (Social.taskPrizes.TryGetValue(id, out prize))
+                    {
+                        GiveItems(conn, prize.Item1, prize.Item2);
+                    }
                 }
                 r.taskInfo = task ?? new core.TaskInfo.data { taskId = id };
                 Reply(conn, 2, 0x47, r);
@@ -473,10 +496,16 @@ public partial class StandInServer
                 return true;
             case (2 << 16) | 0x4c:
             {
-                // A prize waiting for this player is picked up once.
+                // A prize waiting for this player is picked up once, and gives what its prize ID gives.
                 long sId = request.GetPacketData<c2g.C_PickUpAchievePrize.data>().prizeSId;
                 c2g.S_PickUpAchievePrize.data r = new c2g.S_PickUpAchievePrize.data { prizeSId = sId };
+                core.AchievementPrize.data waiting = Social.prizes.Where(k => k.Item1 == self && k.Item2.sId == sId).Select(k => k.Item2).FirstOrDefault();
                 r.success = Social.prizes.RemoveAll(k => k.Item1 == self && k.Item2.sId == sId) > 0;
+                (List<int>, List<int>) reward;
+                if (r.success && Social.rewards.TryGetValue(waiting.prizeID, out reward))
+                {
+                    GiveItems(conn, reward.Item1, reward.Item2);
+                }
                 Reply(conn, 2, 0x4c, r);
                 return true;
             }

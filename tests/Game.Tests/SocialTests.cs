@@ -156,20 +156,37 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
+    public void AFriendsTeamIsShownFromHisRow()
+    {
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        ClickRow("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid", "Lbl_info", "Lv.20 Dee", "Btn_Check");
+        Assert.True(Play.RunUntil(() => Play.Find("CheckOtherTeamWindow/Upper_BGone/Lbl_Name").GetComponent<UILabel>().text == "Dee"));
+        Assert.Equal("20", Play.Find("CheckOtherTeamWindow/Upper_BGone/Lbl_Level").GetComponent<UILabel>().text);
+        Assert.True(Play.RunUntil(() => Play.Find("CheckOtherTeamWindow/TeamRoleInfo_1/Lbl_Name").GetComponent<UILabel>().text == "Archer"));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("FriendWindow/Btn_Return");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
     public void AReachedTaskIsCollectedAndAnAchievementsPrizePickedUp()
     {
         TaskMgr tasks = PluginSingleton<TaskMgr>.Instance;
         AchivementMgr achieves = PluginSingleton<AchivementMgr>.Instance;
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int gold = player.money, items = Singleton<ItemMgr>.Instance.GetItemCount(2001);
         Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Task");
         Assert.True(Play.RunUntil(() => Play.Find("TaskWindow/UISv_Task/Panel/UIGrid/0_0000000001") != null));
         Play.Click("TaskWindow/UISv_Task/Panel/UIGrid/0_0000000001/Btn_Get");
         Assert.True(Play.RunUntil(() => tasks.tasks[1].data.isCompleted == (int)core.TaskInfo.TaskCompletedType.Done));
+        Assert.True(Play.RunUntil(() => Play.Find("PlayerResourceBarWindow/Group_Gold/Lbl_Value").GetComponent<UILabel>().text == (gold + 300).ToString()));
 
         Play.Click("TaskWindow/Btn_Achieve");
         Assert.True(Play.RunUntil(() => Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201") != null));
         Assert.Equal("10/10", Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201/Lbl_Now").GetComponent<UILabel>().text);
         Play.Click("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201/Btn_Get");
         Assert.True(Play.RunUntil(() => achieves.achievePrizes.Count == 0));
+        Assert.True(Play.RunUntil(() => player.money == gold + 800 && Singleton<ItemMgr>.Instance.GetItemCount(2001) == items + 2));
         Assert.Equal("12/20", Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/1_0000000201/Lbl_Now").GetComponent<UILabel>().text);
         Play.Click("AchieveWindow/Btn_Close");
         Play.Click("TaskWindow/Btn_Return");
@@ -339,6 +356,11 @@ public class SocialTests : System.IDisposable
         ClickRow("FriendWindow/Container_AddFriends/UIElsSv_AddFriends/Panel/UIGrid", "Lbl_Info", "Lv.8 Cy", "Btn_Add");
         Assert.True(Play.RunUntil(() => Tip("Friend request sent.") && !friends.recommendedFriendList.Exists(p => p.name == "Cy")));
         Assert.Contains((2000104L, 2000001L), Play.Server.social.requests);
+
+        // A player of the game server's own world is found by name too.
+        Play.Type("FriendWindow/Container_AddFriends/Input/Ipt_FriendName", "Wolfgang");
+        Play.Click("FriendWindow/Container_AddFriends/Input/Btn_AddFriend");
+        Assert.True(Play.RunUntil(() => Play.Server.social.requests.Contains((2000002L, 2000001L))));
 
         Play.Type("FriendWindow/Container_AddFriends/Input/Ipt_FriendName", "Nobody");
         Play.Click("FriendWindow/Container_AddFriends/Input/Btn_AddFriend");
