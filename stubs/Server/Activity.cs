@@ -32,8 +32,7 @@ public partial class World
     public HashSet<int> signTaken = new HashSet<int>();
 
     // The first seven days' tasks that each player starts with (achievement ID, count, stages, stages
-    // taken, the prize ID waiting for the next stage or 0, what it gives: uniform item id and count, in
-    // pairs), and the players (cid) given them.
+    // taken, the prize ID waiting for the next stage or 0), and the players (cid) given them.
     public List<int[]> sevenTasks = new List<int[]>();
     public HashSet<long> sevenGiven = new HashSet<long>();
 
@@ -353,7 +352,7 @@ public partial class World
                 treasureKingRewards.Add(f.Skip(1).Select(int.Parse).ToArray());
                 break;
             case "seventask":
-                sevenTasks.Add(f.Skip(1).SelectMany(x => x.Split(',')).Select(int.Parse).ToArray());
+                sevenTasks.Add(f.Skip(1).Select(int.Parse).ToArray());
                 break;
             case "signprize":
                 signDays = n[0];
@@ -1109,8 +1108,7 @@ public partial class StandInServer
     }
 
     /// <summary>
-    /// A first seven days' prize picked up gives what the task's line says and takes the task's stage;
-    /// the last stage completes it.
+    /// A first seven days' prize picked up takes the task's stage; the last stage completes it.
     /// </summary>
     private void SevenPrizeTaken(Connection conn, core.AchievementPrize.data _prize)
     {
@@ -1124,7 +1122,6 @@ public partial class StandInServer
         achieve.isCompleted = achieve.achieveCount >= t[2] ? 1 : 0;
         Reply(conn, 2, 0x4a, new c2g.S_UpdateAchieve.data { achieveInfo = achieve });
         SendAchievePrizes(conn, Me(conn).cid);
-        GiveUniforms(conn, t.Skip(5).ToArray());
         SendActivityIcon(conn, SevenDays);
     }
 
