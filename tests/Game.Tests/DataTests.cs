@@ -129,4 +129,21 @@ public class DataTests
         Assert.Equal(1000 + 200 + 1000, proportionDic[BuffType.MaxHp]);
         Assert.False(fixedDic.ContainsKey(BuffType.MaxHp));
     }
+
+    // A text that carries a value shows it: the shop's buy window says how many of the goods are
+    // owned (HadOwnNumbers), not the bare key.
+    [Fact]
+    public void TheBuyWindowShowsHowManyOfTheGoodsAreOwned()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Btn_Mall");
+        string row = "ShopMarketWindow/Content_Shop/UISv_Item/Panel/00000000";
+        Assert.True(Play.RunUntil(() => Play.Find(row) != null && Play.Find(row).activeInHierarchy));
+        Play.Click(row);
+        int owned = Singleton<ItemMgr>.Instance.GetItemCount(2001);
+        Assert.Equal("Owned: " + (owned <= 0 ? "[FF0000]" + owned + "[-]" : owned.ToString()), Play.Find("BuyWindow/Lbl_Num").GetComponent<UILabel>().text);
+        Play.Click("BuyWindow/Btn_Close");
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Play.RunUntil(() => Play.Find("MainWindow").activeSelf));
+    }
 }

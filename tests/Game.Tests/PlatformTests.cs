@@ -172,13 +172,13 @@ public class PlatformTests
             Play.Click("JpGameLoginWindow/Btn_UserMove");
             Play.Type("AccountMoveInWindow/Ipt_Password", "nosuch");
             Play.Click("AccountMoveInWindow/Btn_Confirm");
-            Accept("AccountMoveTip");
+            Accept("nosuch");
             Assert.True(Play.RunUntil(() => Play.Find("CenterTipsWindow") != null && Play.Find("CenterTipsWindow").activeSelf, 5f));
             Assert.True(Play.Find("AccountMoveInWindow").activeSelf);
 
             Play.Type("AccountMoveInWindow/Ipt_Password", "move1001");
             Play.Click("AccountMoveInWindow/Btn_Confirm");
-            Accept("AccountMoveTip");
+            Accept("move1001");
             Assert.True(Play.RunUntil(() => Play.Server.world.accounts["jp0001-token"].uid == 1001, 5f));
             Assert.True(Play.RunUntil(() => Play.Find("AccountMoveInWindow") == null || !Play.Find("AccountMoveInWindow").activeSelf, 5f));
         });
