@@ -94,6 +94,9 @@ public class CombatMgr : Singleton<CombatMgr>
 		{
 			return;
 		}
+		// The energy left and the experience won are the reply's; the gold and a level reached come pushed.
+		PlayerInforMgr.Instance.playerInfo.activity = data.activity;
+		PlayerInforMgr.Instance.playerInfo.exp += data.addExp;
 		// A map level's stars keep the best won; its fights today are the server's count.
 		if (dungeonType == DungeonType.Normal)
 		{
@@ -165,13 +168,25 @@ public class CombatMgr : Singleton<CombatMgr>
 	}
 
 	/// <summary>
-	/// The trial's score taken: its prizes shown, then back to the screens before the fight.
+	/// The trial's score taken: the fights made today, the score, the energy left and the team
+	/// experience won are the reply's; its prizes shown, then back to the screens before the fight.
 	/// </summary>
 	private void OnCommitTrialFight(NetworkPacket _msg)
 	{
 		c2g.S_CommitTrialFight.data data = _msg.GetPacketData<c2g.S_CommitTrialFight.data>();
 		if (data.sucess)
 		{
+			TrialInfo info = Singleton<ChallengeMgr>.Instance.GetTrialLevelType((TrialLevelType)data.trialTypeId);
+			if (info != null)
+			{
+				info.challengeCount = data.attempts;
+				info.totalScore += data.score;
+			}
+			PlayerInforMgr.Instance.playerInfo.activity = data.activity;
+			foreach (core.FightPrize.data prize in data.prizeList.FindAll(x => x.prizeType == (int)PrizeType.TeamExp))
+			{
+				PlayerInforMgr.Instance.playerInfo.exp += prize.amount;
+			}
 			ShowPrizesAndReturn(data.prizeList);
 		}
 	}

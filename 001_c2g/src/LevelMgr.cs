@@ -128,8 +128,8 @@ public class LevelMgr : Singleton<LevelMgr>
 	}
 
 	/// <summary>
-	/// A sweep made: each sweep counts against the day's sweeps, the level's fights today and the
-	/// energy are the server's.
+	/// A sweep made: each sweep counts against the day's sweeps, the level's fights today, the
+	/// energy and the experience won are the server's.
 	/// </summary>
 	private void OnCleanSweeping(CrystalNetClient.NetworkPacket _msg)
 	{
@@ -142,6 +142,7 @@ public class LevelMgr : Singleton<LevelMgr>
 		SweepAmount += data.sweepPrizeList.Count;
 		progress.attempts = data.attempts;
 		PlayerInforMgr.Instance.playerInfo.activity = data.activity;
+		PlayerInforMgr.Instance.playerInfo.exp += data.addExp;
 	}
 
 	private void OnBuySweepTimes(CrystalNetClient.NetworkPacket _msg)

@@ -59,6 +59,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 7, OnNameChange, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 8, OnIconChange, true);
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 3, OnMoneyChange, true);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 6, OnActivityChange, true);
     }
 
     public void Clear()
@@ -68,6 +69,7 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 7, OnNameChange);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 8, OnIconChange);
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 3, OnMoneyChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 6, OnActivityChange);
         playerInfo = new PlayerInfo();
         upgradeData = new c2g.S_TeamLevelChange.data();
         levelChange = false;
@@ -297,6 +299,14 @@ public class PlayerInforMgr : Singleton<PlayerInforMgr>
         playerInfo.crystal = data.crystal;
         WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.Gold);
         WinMsg.SendMsg(WinMsgType.UpdateUniformItem, (int)PrizeType.Crystal);
+    }
+
+    /// <summary>
+    /// The player's energy as the server now holds it (2/6); the level screens listening for it redraw.
+    /// </summary>
+    private void OnActivityChange(NetworkPacket _msg)
+    {
+        playerInfo.activity = _msg.GetPacketData<c2g.S_PlayerActivityChange.data>().activity;
     }
 
     /// <summary>

@@ -69,6 +69,12 @@ public partial class StandInServer
         return world.levels.TryGetValue(levelId, out level) && role.activity >= level.energy;
     }
 
+    // The player's energy as it is now (2/6), where a reply does not carry it.
+    private void SendActivity(Connection conn, World.Role role)
+    {
+        Reply(conn, 2, 6, new c2g.S_PlayerActivityChange.data { activity = role.activity });
+    }
+
     // A boss fought keeps the HP the commit leaves it; a boss killed is gone.
     private void BossFought(Connection conn, c2g.C_CommitFight.data commit)
     {
@@ -179,15 +185,16 @@ public partial class StandInServer
                     {
                         role.money += r.score;
                     }
-                    else
-                    {
-                        role.exp += r.score;
-                    }
                     SendMoney(conn, role);
                     r.prizeList.Add(new core.FightPrize.data { prizeType = (int)prize, amount = r.score });
                 }
                 r.activity = role.activity;
                 Reply(conn, 5, 81, r);
+                // The team experience after the reply that gives it, so that a level reached comes last.
+                if (r.sucess && type != (int)TrialLevelType.Nightmare)
+                {
+                    GiveTeamExp(conn, r.score);
+                }
                 return true;
             }
             case 32:

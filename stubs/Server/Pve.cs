@@ -803,7 +803,6 @@ public partial class StandInServer
                     record.attempts += a.times;
                     role.activity -= level.energy * a.times;
                     role.money += level.gold * a.times;
-                    role.exp += level.exp * a.times;
                     for (int i = 0; i < a.times; i++)
                     {
                         core.CleanSweepingPrize.data prize = new core.CleanSweepingPrize.data();
@@ -818,6 +817,12 @@ public partial class StandInServer
                 }
                 r.activity = role.activity;
                 Reply(conn, 5, 0x12, r);
+                if (r.sucess)
+                {
+                    // The level's screen redraws its sweeps on the energy's push.
+                    SendActivity(conn, role);
+                    GiveTeamExp(conn, r.addExp);
+                }
                 return true;
             }
             case 0x15:

@@ -428,7 +428,6 @@ public partial class StandInServer
                         r.attempts = RecordWin(conn.uid, conn.levelId, r.star);
                         role.activity -= level.energy;
                         role.money += level.gold;
-                        role.exp += level.exp;
                         r.addExp = level.exp;
                         core.FightPrize.data gold = new core.FightPrize.data();
                         gold.prizeType = (int)PrizeType.Gold;
@@ -441,6 +440,12 @@ public partial class StandInServer
                 Log("commit level " + conn.levelId + ": result " + a.result + ", star " + r.star);
                 conn.levelId = 0;
                 Reply(conn, 5, 2, r);
+                // What the win gave, after the reply: the gold (2/3), then the experience (a level reached, 2/37).
+                if (r.sucess && r.res == (int)core.ProtoEnum.FightResult.FightResult_Win)
+                {
+                    SendMoney(conn, role);
+                    GiveTeamExp(conn, r.addExp);
+                }
                 break;
             }
             case (2 << 16) | 46:

@@ -68,15 +68,21 @@ public class FightTests
     {
         Play.LoginToCity();
         Play.TakeErrors();
-        int money = Demo.money, activity = Demo.activity;
+        PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
+        int money = Demo.money, activity = Demo.activity, exp = player.exp;
         EnterLevel("Btn_Normal", 101);
         Win();
 
-        // No hero died: three stars; the win cost the level's energy and gave its gold.
+        // No hero died: three stars; the win cost the level's energy and gave its gold and
+        // experience, and the bar shows them with no login between.
         Assert.Equal(3, LevelMgr.Instance.GetLevelProgress(101).evaluate);
         Assert.Equal(money + 300, Demo.money);
         Assert.Equal(activity - 6, Demo.activity);
         Leave();
+        Assert.Equal(Demo.money.ToString(), Play.Find("PlayerResourceBarWindow/Group_Gold/Lbl_Value").GetComponent<UILabel>().text);
+        Assert.Equal(Demo.activity.ToString(), Play.Find("PlayerResourceBarWindow/Group_Energy/Lbl_Value").GetComponent<UILabel>().text);
+        Assert.Equal(Demo.teamLevel, player.teamLevel);
+        Assert.True(player.exp == exp + 20 || player.exp == Demo.exp);
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
@@ -322,6 +328,11 @@ public class FightTests
         Assert.True(trial.Score > 0);
         Assert.Equal(money + (int)trial.Score, Demo.money);
         Assert.Equal(activity - 6, Demo.activity);
+        // The trial's screen reads its fights made and its score from the commit's reply.
+        TrialInfo info = Singleton<ChallengeMgr>.Instance.GetTrialLevelType(TrialLevelType.Nightmare);
+        Assert.Equal(Play.Server.world.TrialFights(1001, (int)TrialLevelType.Nightmare), info.challengeCount);
+        Assert.Equal((int)trial.Score, info.totalScore);
+        Assert.Equal(Demo.activity, Singleton<PlayerInforMgr>.Instance.playerInfo.activity);
     }
 
     [Fact]

@@ -59,6 +59,8 @@ public class PveTests
         Assert.Equal(money + 300, Demo.money);
         Assert.Equal(activity - 6, Demo.activity);
         Assert.Equal(Demo.activity, PlayerInforMgr.Instance.playerInfo.activity);
+        // The level's screen redraws its free sweeps left on the energy's push.
+        Assert.True(Play.RunUntil(() => Play.Find("LevelInfoWindow/Container_SweepTime/Lbl_SweepFreeTime").GetComponent<UILabel>().text.Contains(": 0")));
         Play.Click("GetRewardWindow/Btn_Confirm");
         LeaveLevel();
     }
