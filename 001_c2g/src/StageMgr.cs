@@ -67,10 +67,13 @@ public class StageMgr : Singleton<StageMgr>
         }
         if (_stage == GameStage.Dungeon)
         {
-            // A fight's blank scene: its ground (G_Collider), at the scene's centre.
+            // A fight's blank scene: its ground (G_Collider), a flat field at the scene's centre on
+            // the ground layer, and the input listener that moves the leader where it is touched.
             GameObject ground = new GameObject("G_Collider");
-            ground.AddComponent<BoxCollider>();
+            ground.layer = Layer.Ground;
+            ground.AddComponent<BoxCollider>().size = new Vector3(1000f, 0f, 1000f);
             ground.transform.parent = go.transform;
+            go.AddComponent<PlayerInputListenerEx>();
         }
         curStage = go.AddComponent(type) as Stage;
     }

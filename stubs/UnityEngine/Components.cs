@@ -50,10 +50,36 @@ namespace UnityEngine
     {
         [SerializeField] bool enabledField = true;
         public bool enabled { get { return enabledField; } set { enabledField = value; } }
+        // The shape a cast meets: a box of this size (scaled as the object is) about the object, not turned.
+        internal virtual Vector3 localSize { get { return Vector3.one; } }
+
+        // Where the ray enters the box, as a distance along it (the slab test); false when it misses.
+        internal bool Hit(Ray ray, out float distance)
+        {
+            Vector3 size = Vector3.Scale(localSize, transform.lossyScale), c = transform.position;
+            float[] half = { Math.Abs(size.x) / 2f, Math.Abs(size.y) / 2f, Math.Abs(size.z) / 2f }, centre = { c.x, c.y, c.z };
+            float[] origin = { ray.origin.x, ray.origin.y, ray.origin.z }, direction = { ray.direction.x, ray.direction.y, ray.direction.z };
+            float near = 0f, far = float.PositiveInfinity;
+            for (int i = 0; i < 3; i++)
+            {
+                float o = origin[i], d = direction[i], min = centre[i] - half[i], max = centre[i] + half[i];
+                if (Math.Abs(d) < 1e-6f)
+                {
+                    if (o < min || o > max) { distance = 0f; return false; }
+                    continue;
+                }
+                float t1 = (min - o) / d, t2 = (max - o) / d;
+                near = Math.Max(near, Math.Min(t1, t2));
+                far = Math.Min(far, Math.Max(t1, t2));
+            }
+            distance = near;
+            return near <= far;
+        }
     }
     public partial class BoxCollider : Collider
     {
         [SerializeField] public Vector3 size = Vector3.one;
+        internal override Vector3 localSize { get { return size; } }
     }
 
     public partial class Renderer : Component
@@ -168,14 +194,28 @@ namespace UnityEngine
         public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 
-    // Physics: there are no physical shapes headless, so casts hit nothing.
+    // Physics: a cast meets the enabled colliders of active objects on the mask's layers, each a box
+    // (Collider.Hit); the nearest within the distance is the hit.
     public static partial class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity, -1); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, -1); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = new RaycastHit();
+            foreach (Collider c in Object.FindObjectsOfType<Collider>())
+            {
+                float distance;
+                if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && c.Hit(ray, out distance) && distance <= maxDistance)
+                {
+                    maxDistance = distance;
+                    hitInfo = new RaycastHit { collider = c, point = ray.origin + ray.direction * distance };
+                }
+            }
+            return hitInfo.collider != null;
+        }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { RaycastHit hit; return Raycast(new Ray(origin, direction), out hit, maxDistance, -1); }
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit hit; return Raycast(ray, out hit, maxDistance, layerMask); }
     }
 }

@@ -29,7 +29,7 @@ namespace UnityEngine
         internal static void EndFrame()
         {
             up.Clear();
-            foreach (KeyCode k in down) { pressed.Remove(k); up.Add(k); }
+            foreach (KeyCode k in down) { if (held.Contains(k)) continue; pressed.Remove(k); up.Add(k); }
             down.Clear();
         }
 

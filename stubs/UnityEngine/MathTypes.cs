@@ -74,6 +74,7 @@ namespace UnityEngine
         Vector3 directionField;
         public Vector3 origin;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; directionField = direction.normalized; }
+        public Vector3 direction { get { return directionField; } }
     }
 
     public static partial class Mathf

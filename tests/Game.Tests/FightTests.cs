@@ -108,9 +108,13 @@ public class FightTests
         EnterLevel("Btn_Normal", 101);
         BaseFightObj hero = Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
         Vector3 dest = hero.position + new Vector3(3, 0, 0);
-        // What PlayerInputListener sends for a tap on the ground: the leader walks to its place in
-        // the team's stand around that point.
-        Req.SendMsg(ReqType.ReqMove, dest);
+        // A finger put on the field where the ground shows that point and held there: the leader
+        // walks to its place in the team's stand around it.
+        Camera camera = Camera.main;
+        Input.mousePosition = camera.WorldToScreenPoint(dest);
+        Input.Hold(KeyCode.Mouse0, true);
+        EngineLoop.RunFrames(2);
+        Input.Hold(KeyCode.Mouse0, false);
         Assert.True(Fight(() => Vector3.Distance(hero.position, dest) < 1f && hero.commandMng.current == null));
 
         // A mob of the first wave dies: its blood ball heals a quarter of max HP, its energy ball gives 10.
