@@ -42,17 +42,17 @@ public class BagWindow : BaseWindowWrapper<BagWindow>
     }
 
     /// <summary>
-    /// An item's count changed: its entry shows the new count, or leaves the list at none.
+    /// An item's or a chip's count changed: its entry shows the new count, or leaves the list at none.
     /// </summary>
     void OnUpdateItem(params object[] _objs)
     {
-        PrizeType type = (PrizeType)(int)_objs[0];
-        if (type != PrizeType.Item || _objs.Length < 2)
+        if (_objs.Length < 2)
         {
             return;
         }
+        PrizeType type = (PrizeType)(int)_objs[0];
         int itemId = (int)_objs[1];
-        int count = Singleton<ItemMgr>.Instance.GetItemCount(itemId);
+        int count = ItemMgr.GetItemCount(type, itemId);
         if (count > 0)
         {
             bagItemProxy.TryAddItem(new RewardStruct(type, itemId, count));

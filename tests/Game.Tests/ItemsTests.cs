@@ -287,6 +287,7 @@ public class ItemsTests
         Play.Click("BagMergeWindow/Btn_Merge");
         Assert.True(Play.RunUntil(() => Open("GetRewardWindow")));
         Assert.Equal(chips - 5, Singleton<ItemMgr>.Instance.itemChipList[1]);
+        Assert.Equal((chips - 5).ToString(), Text("BagWindow/Container_ItemDetial/Lbl_Count"));
         Assert.Equal(items + 1, Singleton<ItemMgr>.Instance.GetItemCount(2001));
         Assert.Equal(gold - 100, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
         BaseWindowWrapper<GetRewardWindow>.Close();
