@@ -98,9 +98,12 @@ public class RecyleBreakGroup : RecyleBaseGroup
         base.SetActive(_active);
         if (_active)
         {
-            // The break reply handler is registered only while this group is active and is removed
-            // again on deactivation, so replies that arrive while it is hidden are ignored.
+            // The break reply handler, and the owned count and dream coins following the bag, are
+            // registered only while this group is active and are removed again on deactivation, so
+            // replies that arrive while it is hidden are ignored.
             PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 31, new ProtolHandler.NetMessageHandler(S031f_EquipBreak), false);
+            WinMsg.RegisterMsg(WinMsgType.UpdateUniformItem, RefreshAmount);
+            WinMsg.RegisterMsg(WinMsgType.UpdateUniformItem, RefreshDc);
             this.itemListView.recyleType = Recyle_Type.Break;
             this.itemListView.ViewType = Recyle_ViewType.Equip;
             this.itemListView.ItemClickEvent = OnClickItem;
@@ -116,6 +119,8 @@ public class RecyleBreakGroup : RecyleBaseGroup
         else
         {
             PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 31, new ProtolHandler.NetMessageHandler(S031f_EquipBreak));
+            WinMsg.UnregisterMsg(WinMsgType.UpdateUniformItem, RefreshAmount);
+            WinMsg.UnregisterMsg(WinMsgType.UpdateUniformItem, RefreshDc);
             this.selectedItemsList.Clear();
             for (int i = 0; i < this.selectedGroupList.Count; i++)
             {

@@ -219,6 +219,7 @@ public class ItemsTests
         Assert.True(Play.RunUntil(() => Open("GetRewardWindow")));
         Assert.Null(Singleton<ItemMgr>.Instance.GetEquipInfo(901));
         Assert.Equal(gold + 300, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
+        Assert.StartsWith("[00FF00]" + Singleton<ItemMgr>.Instance.GetAllUnEquipedCount() + "[-]/", Text("RecyleWindow/Container_Break/Lbl_CardAmount"));
         BaseWindowWrapper<GetRewardWindow>.Close();
         Play.Click("RecyleWindow/Btn_Out");
         Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow")));
