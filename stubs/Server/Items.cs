@@ -75,10 +75,9 @@ public partial class StandInServer
         // Per uid: item chip id -> count; per chip id: the item its chips merge into, the chips and the gold one costs.
         public Dictionary<int, Dictionary<int, int>> chips = new Dictionary<int, Dictionary<int, int>>();
         public Dictionary<int, int[]> chipMerges = new Dictionary<int, int[]>();
-        // Per equipment refId: the gold melting five pieces of it costs and the refId of the piece made.
+        // Per quality (RefEquipInfo's, as the recycling fills its slots by): the gold melting five pieces of it
+        // costs and the refId of the piece made.
         public Dictionary<int, int[]> melts = new Dictionary<int, int[]>();
-        // The crystal a rebirth in the recycling costs.
-        public int rebirthCrystal;
         // Per equipment refId: the gold breaking a piece of it gives.
         public Dictionary<int, int> breaks = new Dictionary<int, int>();
         public Dictionary<int, int> recharged = new Dictionary<int, int>();
@@ -189,9 +188,6 @@ public partial class StandInServer
                         break;
                     case "melt":
                         w.melts[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]) };
-                        break;
-                    case "rebirth":
-                        w.rebirthCrystal = int.Parse(f[1]);
                         break;
                     case "break":
                         w.breaks[int.Parse(f[1])] = int.Parse(f[2]);
@@ -514,6 +510,100 @@ public partial class StandInServer
         Reply(conn, 3, 0x1f, r);
     }
 
+    private static List<int> RebirthFactor(string _key)
+    {
+        return RefCardrebirthfactor.GetRef(_key).ValueList;
+    }
+
+    /// <summary>
+    /// The crystal a rebirth in the recycling costs, as its screen (RecyleRecastGroup) works it out from the
+    /// client's RefCardrebirthfactor: the sum rounded up, kept between MinCrystalCost and MaxCrystalCost.
+    /// </summary>
+    private static int RebirthCrystal(float _crystal)
+    {
+        int cost = Math.Max((int)Math.Ceiling(_crystal), RebirthFactor("MinCrystalCost")[0]);
+        return Math.Min(cost, RebirthFactor("MaxCrystalCost")[0]);
+    }
+
+    /// <summary>
+    /// A card's: its quality and stars, and what it cost of each product asked back (_gotTypes).
+    /// </summary>
+    private static float CardRebirthCrystal(core.CardInfo.data _data, int _gotTypes)
+    {
+        CardInfo card = new CardInfo();
+        card.SetData(_data);
+        List<int> sameCard = RebirthFactor("SameCardCostList");
+        float crystal = RebirthFactor("QualityCrystalCostList")[card.quality - 1] + RebirthFactor("StarLevelCardCrystalCost")[card.starLevel - 1];
+        int firstStar = card.cardData.StarLevel[0];
+        if ((_gotTypes & (int)core.ProtoEnum.CardRebirthType.CardRebirthType_GotCardCost) != 0)
+        {
+            for (int i = firstStar; i < card.starLevel; i++)
+            {
+                RefStarLvlUpInfo up = RefStarLvlUpInfo.GetUpgradeInfo(firstStar, i);
+                crystal += up == null ? 0 : up.CardExpense * sameCard[firstStar < 4 ? 0 : 1];
+            }
+            RewardStruct breakCard = card.GetAllBreakCostItems().Find(x => x.ItemType == PrizeType.Card);
+            crystal += breakCard == null ? 0 : breakCard.count * sameCard[RefCard.GetCardData(breakCard.ItemID).StarLevel[0] < 4 ? 0 : 1];
+        }
+        if ((_gotTypes & (int)core.ProtoEnum.CardRebirthType.CardRebirthType_GotRune) != 0)
+        {
+            foreach (int id in card.GetRuneCost())
+            {
+                crystal += RefRune.GetRef(id) == null ? 0 : RebirthFactor("RuneCrystalCostList")[(int)RefRune.GetRef(id).Quality - 1];
+            }
+        }
+        if ((_gotTypes & (int)core.ProtoEnum.CardRebirthType.CardRebirthType_GotEvolveStone) != 0)
+        {
+            crystal += card.GetEvolveStoneCost() * RebirthFactor("EvolveStoneFactor")[0] / 10000f;
+        }
+        if ((_gotTypes & (int)core.ProtoEnum.CardRebirthType.CardRebirthType_GotSkillCostGold) != 0)
+        {
+            crystal += card.GetTotalUpgradeSkillCostGold() * RebirthFactor("UpgradeSkillGoldFactor")[0] / 100000f;
+        }
+        if ((_gotTypes & (int)core.ProtoEnum.CardRebirthType.CardRebirthType_GotExpDust) != 0)
+        {
+            crystal += card.GetTotalExp() * RebirthFactor("ExpFactor")[0] / 10000f;
+        }
+        crystal += card.starLangInfo.dreamChipCost * (RebirthFactor("DreamChipCrystalCost")[0] / 10000f);
+        crystal += card.GetLightenCostMythScrolls() * (RebirthFactor("lightenCrystalCost")[0] / 10000f);
+        RewardStruct breakEquip = card.GetAllBreakCostItems().Find(x => x.ItemType == PrizeType.Equip);
+        return crystal + (breakEquip == null ? 0 : RebirthFactor("EquipCostList")[breakEquip.quality - 1] * breakEquip.count);
+    }
+
+    /// <summary>
+    /// A piece's: its enhancing, its washed attributes against their limits and its refining.
+    /// </summary>
+    private static float EquipRebirthCrystal(core.EquipInfo.data _data)
+    {
+        EquipInfo equip = new EquipInfo();
+        equip.SetData(_data);
+        int goldStone = RebirthFactor("UpgradeSkillGoldFactor")[0], stoneToCrystal = RebirthFactor("StoneToCrystal")[0], attrRatio = 0;
+        float crystal = equip.enhanceCost * (float)RebirthFactor("EquipGoldFactor")[0] / 10000f * goldStone / 100000f;
+        foreach (EquipAttr attr in equip.GetAttrsList())
+        {
+            RefEquipWashUpLimit limit = RefEquipWashUpLimit.GetEquipWashUpLimit(attr.buffType, PluginSingleton<GeneralDefine>.Instance.EquipWashRefrenceLevel);
+            attrRatio += limit == null ? 0 : equip.GetWashAttrAddValue(attr.buffType) * 100 / limit.Uplimit;
+        }
+        crystal += attrRatio * RebirthFactor("AttrRateToStone")[0] / 10000 * stoneToCrystal / 10000f;
+        if (equip.refineLevel > 0)
+        {
+            crystal += equip.GetReturnEquipCostCrystal() + equip.GetRefineWashStoneCost() * stoneToCrystal + equip.GetRefineGoldCost() * goldStone;
+        }
+        return crystal;
+    }
+
+    /// <summary>
+    /// A guardian's: its levels, taming and growing, kept between PetMinCrystalCost and PetMaxCrystalCost.
+    /// </summary>
+    private static float GuardianRebirthCrystal(core.GuardianInfo.data _data)
+    {
+        List<int> tame = RebirthFactor("PetTameCrystalCost"), grow = RebirthFactor("PetGrowCrystalCost");
+        int crystal = RebirthFactor("PetLeveCrystallCost")[0] / 10000 * (RefGuardianLevel.GetGuardianLevel(_data.level).Level - 1);
+        crystal += _data.tameLevel > 1 ? tame[Math.Min(_data.tameLevel, tame.Count + 1) - 2] : 0;
+        crystal += _data.growLevel > 1 ? grow[Math.Min(_data.growLevel, grow.Count + 1) - 2] : 0;
+        return Math.Min(Math.Max(crystal, RebirthFactor("PetMinCrystalCost")[0]), RebirthFactor("PetMaxCrystalCost")[0]);
+    }
+
     /// <summary>
     /// Merges item chips into their item, the count asked, while the chips and the gold are there.
     /// </summary>
@@ -654,12 +744,13 @@ public partial class StandInServer
                 return true;
             case (3 << 16) | 0x1b:
             {
-                // Five pieces of one kind in the bag melt into the piece their kind makes, for its gold.
+                // Five pieces of one quality in the bag melt into the piece their quality makes, for its gold.
                 c2g.C_CompositeItem.data a = request.GetPacketData<c2g.C_CompositeItem.data>();
                 List<core.EquipInfo.data> pieces = cardWorld.Equips(conn.uid).FindAll(x => a.equipSIdList.Contains((int)x.sId) && x.equipCardId == 0);
                 c2g.S_CompositeItem.data r = new c2g.S_CompositeItem.data { type = core.ProtoEnum.ItemCompositeType.COMPOSITE_TYPE_EQUIP };
                 int[] melt = null;
-                if (a.equipSIdList.Count != 5 || pieces.Count != 5 || !pieces.TrueForAll(x => x.refId == pieces[0].refId) || !Items.melts.TryGetValue(pieces[0].refId, out melt))
+                List<CardQuality_Type> qualities = pieces.ConvertAll(x => RefEquipInfo.GetRefEquip(x.refId) == null ? CardQuality_Type.None : RefEquipInfo.GetRefEquip(x.refId).Quality);
+                if (a.equipSIdList.Count != 5 || pieces.Count != 5 || !qualities.TrueForAll(x => x == qualities[0]) || !Items.melts.TryGetValue((int)qualities[0], out melt))
                 {
                     r.result = core.ProtoEnum.ItemCompositeResult.ITEM_COMPOSITE_ERROR_ARGUMENT;
                 }
@@ -690,7 +781,7 @@ public partial class StandInServer
                 {
                     r.result = equip == null ? core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_ITEM_IS_NULL : core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_EQUIP_IN_USE;
                 }
-                else if (!Spend(conn, role, PrizeType.Crystal, Items.rebirthCrystal))
+                else if (!Spend(conn, role, PrizeType.Crystal, RebirthCrystal(EquipRebirthCrystal(equip))))
                 {
                     r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_NOT_ENOUGH_CRYSTAL;
                 }
@@ -717,7 +808,7 @@ public partial class StandInServer
                 {
                     r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_ITEM_IS_NULL;
                 }
-                else if (!Spend(conn, role, PrizeType.Crystal, Items.rebirthCrystal))
+                else if (!Spend(conn, role, PrizeType.Crystal, RebirthCrystal(CardRebirthCrystal(card, a.gotTypes))))
                 {
                     r.result = core.ProtoEnum.ItemRecycleResult.ITEM_RECYCLE_NOT_ENOUGH_CRYSTAL;
                 }
@@ -748,7 +839,7 @@ public partial class StandInServer
                 core.GuardianInfo.data guardian = cardWorld.Guardians(conn.uid).Find(x => x.sid == sid);
                 c2g.S_GuardianRebirth.data r = new c2g.S_GuardianRebirth.data { recycleItem = new core.RecycleItemInfo.data(), result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
                 KeyValuePair<int, int> train;
-                if (guardian != null && guardian.status != 1 && cardWorld.guardianTrain.TryGetValue(1, out train) && Spend(conn, role, PrizeType.Crystal, Items.rebirthCrystal))
+                if (guardian != null && guardian.status != 1 && cardWorld.guardianTrain.TryGetValue(1, out train) && Spend(conn, role, PrizeType.Crystal, RebirthCrystal(GuardianRebirthCrystal(guardian))))
                 {
                     int exp = guardian.exp;
                     for (int level = 1; level < guardian.level; level++)

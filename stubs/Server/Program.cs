@@ -14,6 +14,9 @@ public static class Program
         server.cardWorld = StandInServer.CardWorld.Load(Path.Combine(Path.GetDirectoryName(path), "cards.txt"));
         server.itemWorld = StandInServer.ItemWorld.Load(Path.Combine(Path.GetDirectoryName(path), "items.txt"));
         server.social = StandInServer.SocialWorld.Load(Path.Combine(Path.GetDirectoryName(path), "social.txt"));
+        // The client's configuration (its database, made from the shipped SQL), which the stand-in reads as the
+        // client does: equipment qualities, rebirth costs, name lengths.
+        PluginSingleton<SQLDataMgr>.Instance.OpenDatabase(string.Empty);
         server.Start();
         Console.WriteLine("[Server] center on 127.0.0.1:" + server.world.centerPort);
         foreach (World.GameServer s in server.world.servers)

@@ -326,10 +326,10 @@ public class ItemsTests
     public void TheRecastRulesShowAndARebirthOfACardTakesItBackToItsFirstLevelForCrystal()
     {
         Play.LoginToCity();
-        core.CardInfo.data onServer = new core.CardInfo.data { sId = 960, refId = 10003, level = 3, starLevel = 1, quality = 1 };
+        core.CardInfo.data onServer = new core.CardInfo.data { sId = 960, refId = 10003, level = 3, starLevel = 1, quality = 5 };
         Play.Server.cardWorld.Cards(1001).Add(onServer);
         CardInfo card = CardListMgr.AddCard(Singleton<CardListMgr>.Instance.cardList, onServer);
-        int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
+        int crystal = Demo.crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal = Demo.crystal + 100;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
         Play.Click("RecyleWindow/Tge_Recast");
         Play.Click("RecyleWindow/Container_Recast/Btn_Rule");
@@ -337,11 +337,14 @@ public class ItemsTests
         Play.Click("RecyleRuleWindow/Btn_Out");
         Transform rows = Play.Find("RecyleWindow/Container_Recast/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
         rows.GetChild(Singleton<CardListMgr>.Instance.cardList.IndexOf(card)).gameObject.SendMessage("OnClick");
+        // The cost shown, from the card's quality and what it gave back, is what is taken.
+        int cost = int.Parse(Text("RecyleWindow/Container_Recast/Btn_Relive/Lbl_Spend"));
+        Assert.True(cost > 50);
         Play.Click("RecyleWindow/Container_Recast/Btn_Relive");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
         Assert.True(Play.RunUntil(() => Open("RecyleSuccessWindow")));
         Assert.Equal(1, Singleton<CardListMgr>.Instance.GetPlayerCardInfo(960).level);
-        Assert.Equal(crystal - Play.Server.itemWorld.rebirthCrystal, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
+        Assert.Equal(crystal - cost, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
         BaseWindowWrapper<RecyleSuccessWindow>.Close();
         Play.Server.cardWorld.Cards(1001).Remove(onServer);
         Singleton<CardListMgr>.Instance.cardList.Remove(Singleton<CardListMgr>.Instance.GetPlayerCardInfo(960));
@@ -376,35 +379,35 @@ public class ItemsTests
     }
 
     [Fact]
-    public void FivePiecesOfEquipmentMeltIntoOneInTheRecyclingForGold()
+    public void FivePiecesOfOneQualityMeltIntoOneInTheRecyclingByTheOneKeySelectForGold()
     {
         Play.LoginToCity();
+        List<core.EquipInfo.data> onServer = Play.Server.cardWorld.Equips(1001), before = new List<core.EquipInfo.data>(onServer);
+        // Blue pieces of two kinds: the one-key select fills the slots by quality.
         for (int sid = 911; sid <= 915; sid++)
         {
-            Play.Server.cardWorld.Equips(1001).Add(new core.EquipInfo.data { sId = sid, refId = 20001 });
+            onServer.Add(new core.EquipInfo.data { sId = sid, refId = sid <= 913 ? 20001 : 20002 });
         }
         Singleton<ItemMgr>.Instance.Send_EquipList();
         Assert.True(Play.RunUntil(() => Singleton<ItemMgr>.Instance.GetEquipInfo(915) != null));
-        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money;
+        int gold = Singleton<PlayerInforMgr>.Instance.playerInfo.money, pieces = Singleton<ItemMgr>.Instance.equipList.Count;
+        int made = Singleton<ItemMgr>.Instance.GetRefIDList(20003).Count;
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Recyle");
         Play.Click("RecyleWindow/Tge_Merge");
-        Transform rows = Play.Find("RecyleWindow/Container_Merge/UISv_CardList/Panel").GetComponentInChildren<UIWrapItem>(true).transform;
-        List<EquipInfo> inBag = Singleton<ItemMgr>.Instance.equipList.FindAll(x => x.equipCardId == 0);
-        for (int sid = 911; sid <= 915; sid++)
-        {
-            rows.GetChild(inBag.FindIndex(x => x.sId == sid)).gameObject.SendMessage("OnClick");
-        }
+        Play.Click("RecyleWindow/Container_Merge/Btn_OneKeySelect");
+        Assert.Equal("500", Text("RecyleWindow/Container_Merge/Lbl_Cost"));
         Play.Find("RecyleWindow/Container_Merge/Tge_TipNoMore").GetComponent<UIToggle>().value = true;
         Play.Click("RecyleWindow/Container_Merge/Btn_Merge");
         Assert.True(Play.RunUntil(() => Open("RecyleSuccessWindow")));
         Assert.Equal(gold - 500, Singleton<PlayerInforMgr>.Instance.playerInfo.money);
-        Assert.Null(Singleton<ItemMgr>.Instance.GetEquipInfo(912));
-        Assert.Equal(20002, Singleton<ItemMgr>.Instance.GetEquipInfo(911).refId);
+        Assert.Equal(pieces - 4, Singleton<ItemMgr>.Instance.equipList.Count);
+        Assert.Equal(made + 1, Singleton<ItemMgr>.Instance.GetRefIDList(20003).Count);
         BaseWindowWrapper<RecyleSuccessWindow>.Close();
-        Play.Server.cardWorld.Equips(1001).RemoveAll(x => x.sId >= 911 && x.sId <= 915);
+        onServer.Clear();
+        onServer.AddRange(before);
         Singleton<ItemMgr>.Instance.Send_EquipList();
         Play.Click("RecyleWindow/Btn_Out");
-        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow") && Singleton<ItemMgr>.Instance.GetEquipInfo(911) == null));
+        Assert.True(Play.RunUntil(() => Open("MainWindow") && !Open("RecyleWindow") && Singleton<ItemMgr>.Instance.GetEquipInfo(915) == null));
     }
 
     [Fact]
