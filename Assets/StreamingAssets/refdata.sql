@@ -424,6 +424,8 @@ INSERT INTO "RefLadderGrade" ("ID", "LadderLevel", "Type", "Season", "Name", "Ic
  (7, 1, 'Hard', 1, 'LadderGrade_1', 'Ladder_1', 'Ladder_1', 1312), (8, 2, 'Hard', 1, 'LadderGrade_2', 'Ladder_2', 'Ladder_2', 1311), (9, 3, 'Hard', 1, 'LadderGrade_3', 'Ladder_3', 'Ladder_3', 1311);
 INSERT INTO "RefLadderSeasonPrize" ("ID", "Season", "Type", "RewardName", "MailID") VALUES (1, 1, 'Easy', 'LadderSeasonPrize_1', 1312), (2, 1, 'Normal', 'LadderSeasonPrize_1', 1311), (3, 1, 'Hard', 'LadderSeasonPrize_1', 1311);
 INSERT INTO "RefTJArenaGrade" ("ID", "RewardID") VALUES (1, 1301), (2, 1302), (3, 1311);
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('TJArenaMaxWin', '9'), ('TJArenaMaxLose', '3');
+UPDATE "RefVIP" SET "DailyArenaFightCount" = 5, "DailyArenaFightCanBuy" = 1 + "VIPLevel";
 UPDATE "RefVIP" SET "EndlessRefreshCount" = 1 + "VIPLevel", "CanEndlessCleanSweep" = '1', "ImmediateEndlessCleanSweep" = '1';
 INSERT INTO "RefEquipInfo" ("EquipId", "Name", "Description", "Icon", "Index", "Quality", "AttributeType", "BaseValue", "UpValue", "SuitID",
  "ConnectionID", "DecompositionID", "RaiseToRedID", "WashTypes") VALUES

@@ -536,9 +536,10 @@ public partial class StandInServer
                 return true;
             }
             case 35:
+                // A purchase adds a day's fights to those left.
                 if (Spend(conn, role, PrizeType.Crystal, world.arenaFightPrice))
                 {
-                    me.fightsLeft = world.arenaFights;
+                    me.fightsLeft += world.arenaFights;
                     me.boughtFights++;
                 }
                 ReplyArenaInfo(conn, role, players, op);

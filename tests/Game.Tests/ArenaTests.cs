@@ -128,6 +128,27 @@ public class ArenaTests
         CloseArena();
     }
 
+    // With the day's fights used up, a day's fights are bought for crystals through the price
+    // prompt, and the label counts them against the VIP level's fights a day.
+    [Fact]
+    public void WithNoFightLeftADaysFightsAreBoughtForCrystals()
+    {
+        Play.LoginToCity();
+        World.ArenaEntry me = Play.Server.world.ArenaOf(2000001);
+        me.cdEnd = DateTime.Now;
+        me.fightsLeft = 0;
+        World.Role role = Play.Server.world.roles[1001];
+        int crystal = role.crystal, bought = me.boughtFights;
+        OpenArena();
+        Assert.Equal("0/5", Text("ArenaPrepareWindow/Lbl_FightTime"));
+
+        Play.Click("ArenaPrepareWindow/Btn_ResetCount");
+        Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
+        Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Lbl_FightTime") == Play.Server.world.arenaFights + "/5"), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(new[] { crystal - Play.Server.world.arenaFightPrice, bought + 1 }, new[] { role.crystal, me.boughtFights });
+        CloseArena();
+    }
+
     [Fact]
     public void TheRankListShowsTheArenaByScoreAndARecordReplaysItsFight()
     {
