@@ -140,7 +140,7 @@ public class ArenaTests
         World.Role role = Play.Server.world.roles[1001];
         int crystal = role.crystal, bought = me.boughtFights;
         OpenArena();
-        Assert.Equal("0/5", Text("ArenaPrepareWindow/Lbl_FightTime"));
+        Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Lbl_FightTime") == "0/5"), Text("ArenaPrepareWindow/Lbl_FightTime"));
 
         Play.Click("ArenaPrepareWindow/Btn_ResetCount");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
