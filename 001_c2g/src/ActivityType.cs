@@ -35,5 +35,7 @@ public enum ActivityType
 	PuzzleLink,
 	InviteFriend,
 	Ladder,
-	TreasureKing
+	TreasureKing,
+	ActivityTower,
+	ElementActivity
 }

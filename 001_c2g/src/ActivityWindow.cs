@@ -34,6 +34,8 @@ public class ActivityWindow : BaseWindowWrapper<ActivityWindow>
         { ActivityType.RichRiskRank, typeof(ActivityRichRiskJp) },
         { ActivityType.Ladder, typeof(ActivityTeamArena) },
         { ActivityType.TreasureKing, typeof(ActivityTreasure) },
+        { ActivityType.ActivityTower, typeof(ActivityTower) },
+        { ActivityType.ElementActivity, typeof(ActivityElementJp) },
     };
 
     Dictionary<ActivityType, ActivitySubWindow> pages = new Dictionary<ActivityType, ActivitySubWindow>();

@@ -54,7 +54,7 @@ public static partial class DefaultOpen
 
     public static void OpenActivityTDWindow() { Open("TDInfoJpWindow"); }
 
-    public static void OpenActivityTowerWindow() { Open("ActivityTowerWindow"); }
+    public static void OpenActivityTowerWindow() { OpenClimbTowerWindow(); }
 
     public static void OpenRiskLevelWindow() { Open("RiskLevelWindow"); }
 

@@ -18,11 +18,22 @@ public class ElementLevelMgr : Singleton<ElementLevelMgr>
 	public bool redFlag;
 
 	/// <summary>
-	/// The level the element screen shows, and the hero whose damage counts more there (none here).
+	/// The level the element screen shows, and the hero whose damage counts more there (the element
+	/// activity's).
 	/// </summary>
 	public RefElementLevel current;
 
 	public int multipleCardId;
+
+	/// <summary>
+	/// The element activity (5/0x67), its ranking of the level last asked for (5/0x65) and the rewards of
+	/// that level's ranking by band of ranks (5/0x66).
+	/// </summary>
+	public c2g.S_ElemActivityInfo.data elementActivityInfo = new c2g.S_ElemActivityInfo.data();
+
+	public List<ArenaOpponentInfo> elementRankList = new List<ArenaOpponentInfo>();
+
+	public List<RankRewardInfo> elementRankRewards = new List<RankRewardInfo>();
 
 	/// <summary>
 	/// The element points' ranking of the level shown, and the player's own score and rank.
@@ -50,12 +61,16 @@ public class ElementLevelMgr : Singleton<ElementLevelMgr>
 	{
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x60, S0560_QueryElemLevelInfo, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x66, S0566_ElemLevelRankAwardPanel, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x65, S0565_QueryElemLevelRank, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 0x67, S0567_ElemActivityInfo, true);
 	}
 
 	public void Clear()
 	{
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x60, S0560_QueryElemLevelInfo);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x66, S0566_ElemLevelRankAwardPanel);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x65, S0565_QueryElemLevelRank);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 0x67, S0567_ElemActivityInfo);
 		groupID = 0;
 		redFlag = false;
 		elements.Clear();
@@ -103,6 +118,7 @@ public class ElementLevelMgr : Singleton<ElementLevelMgr>
 	private void S0566_ElemLevelRankAwardPanel(CrystalNetClient.NetworkPacket _msg)
 	{
 		elementPointRanklist.Clear();
+		elementRankRewards.Clear();
 		foreach (core.HSActivityAward.data award in _msg.GetPacketData<c2g.S_ElemLevelRankAwardPanel.data>().awards)
 		{
 			ElementPointRank rank = new ElementPointRank();
@@ -110,7 +126,35 @@ public class ElementLevelMgr : Singleton<ElementLevelMgr>
 			rank.maxIndex = award.maxScore;
 			rank.reward = RefReward.GetRewardList(award.itemList);
 			elementPointRanklist.Add(rank);
+			RankRewardInfo reward = new RankRewardInfo();
+			reward.SetData(rank.reward, rank.minIndex, rank.maxIndex);
+			elementRankRewards.Add(reward);
 		}
+	}
+
+	/// <summary>
+	/// Asks for an element level's ranking (RefElementLevel ID); the reply is 5/0x65.
+	/// </summary>
+	public void Send_C0565_QueryElemLevelRank(int _id)
+	{
+		c2g.C_ElemLevelRankAwardPanel.data form = new c2g.C_ElemLevelRankAwardPanel.data();
+		form.id = _id;
+		Launch.session.Send(LoginMgr.MakePacket(5, 0x65, form));
+	}
+
+	private void S0565_QueryElemLevelRank(CrystalNetClient.NetworkPacket _msg)
+	{
+		c2g.S_QueryDrawCardRank.data data = _msg.GetPacketData<c2g.S_QueryDrawCardRank.data>();
+		myScore = data.myScore;
+		myRank = data.myRank;
+		elementRankList = data.ranks.ConvertAll(ActivityTowerMgr.RankOf);
+		elementPointInfoList = data.ranks.ConvertAll(x => new ElementPointInfo { rank = x.rank, playerName = x.name, score = x.score });
+	}
+
+	private void S0567_ElemActivityInfo(CrystalNetClient.NetworkPacket _msg)
+	{
+		elementActivityInfo = _msg.GetPacketData<c2g.S_ElemActivityInfo.data>();
+		multipleCardId = elementActivityInfo.multipleCard;
 	}
 
 	/// <summary>

@@ -33,6 +33,7 @@ public class Game : Singleton<Game>
         Singleton<BossLevelMgr>.Instance.Init();
         Singleton<EndlessLevelMgr>.Instance.Init();
         Singleton<ElementLevelMgr>.Instance.Init();
+        Singleton<ActivityTowerMgr>.Instance.Init();
         Singleton<HeroStoryLevelMgr>.Instance.Init();
         Singleton<ChallengeMgr>.Instance.Init();
         Singleton<ChampionshipMgr>.Instance.Init();
@@ -91,6 +92,7 @@ public class Game : Singleton<Game>
         Singleton<BossLevelMgr>.Instance.Clear();
         Singleton<EndlessLevelMgr>.Instance.Clear();
         Singleton<ElementLevelMgr>.Instance.Clear();
+        Singleton<ActivityTowerMgr>.Instance.Clear();
         Singleton<HeroStoryLevelMgr>.Instance.Clear();
         Singleton<ChallengeMgr>.Instance.Clear();
         Singleton<ChampionshipMgr>.Instance.Clear();

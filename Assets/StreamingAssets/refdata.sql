@@ -369,6 +369,11 @@ INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0), (3003, 'Ladder', 0), (2021, 'InviteFriend', 0), (2022, 'ThirdAnniversaryActivity', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2020, 'TimeLimitDrawCard', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2023, 'ActivityTower', 0), (2024, 'ElementActivity', 0);
+INSERT INTO "RefLevelTower" ("ID", "LevelID", "ConditionIDList", "BuffList", "Group", "IsBoss", "ActivityCount", "Reward", "ShowLevel", "MonsterLevel") VALUES
+ (1, 201, '1,2', '', 1, '0', 1, 1001, 1, 1), (2, 201, '1,3', '', 1, '0', 1, 1001, 2, 1), (3, 201, '1,3', '', 1, '0', 1, 1001, 3, 1);
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ElementLevelRankEasy', 30), ('ElementLevelRankNormal', 60), ('ElementLevelRankHard', 90), ('ElementLevelRankExpert', 120);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('TowerLayer', 'Floors'), ('ClimbReward_Layer', 'Floor {0}'), ('$LimitDivination_Score', 'Score');
 INSERT INTO "RefCrystalPrice" ("Times", "FateAwardRefresh", "FateDrawAward") VALUES (6, 70, 70), (7, 80, 80), (8, 90, 90);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ReachLevelNum', 'Invited friends at level {0}');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws left today: {0}'), ('FateDrawNotEnough', 'No draws left today. Recharge?'),

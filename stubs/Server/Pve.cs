@@ -10,6 +10,7 @@
 // a player's palace, its five floors searched in turn, and the next palace once its boss is beaten. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CrystalNetClient;
 
 public partial class World
@@ -56,6 +57,16 @@ public partial class World
     public Dictionary<int, int> elementFights = new Dictionary<int, int>();
     // An element level's rewards by band of ranks, by its RefElementLevel ID.
     public Dictionary<int, List<core.HSActivityAward.data>> elementRanks = new Dictionary<int, List<core.HSActivityAward.data>>();
+    // The element activity (2024: days it runs, element, hero whose damage counts more) and the players'
+    // scores (uid) by element level.
+    public int[] elementEvent;
+    public Dictionary<int, Dictionary<int, int>> elementScores = new Dictionary<int, Dictionary<int, int>>();
+    // The tower activity (2023: days it runs, hero whose damage counts more, by how much), the players' floors
+    // (uid), its rewards by band of ranks and the floors whose reward it changes.
+    public int[] towerEvent;
+    public Dictionary<int, int> towerScores = new Dictionary<int, int>();
+    public List<core.TDCActivityAward.data> towerRanks = new List<core.TDCActivityAward.data>();
+    public List<core.TDCActivityAward.data> towerLayers = new List<core.TDCActivityAward.data>();
 
     public class TrialScore
     {
@@ -239,6 +250,31 @@ public partial class World
                 elementRanks[id].Add(award);
                 break;
             }
+            case "elementevent":
+                elementEvent = Array.ConvertAll(f, x => int.TryParse(x, out int v) ? v : 0);
+                break;
+            case "elementscore":
+                if (!elementScores.ContainsKey(int.Parse(f[1])))
+                {
+                    elementScores[int.Parse(f[1])] = new Dictionary<int, int>();
+                }
+                elementScores[int.Parse(f[1])][int.Parse(f[2])] = int.Parse(f[3]);
+                break;
+            case "towerevent":
+                towerEvent = Array.ConvertAll(f, x => int.TryParse(x, out int v) ? v : 0);
+                break;
+            case "towerscore":
+                towerScores[int.Parse(f[1])] = int.Parse(f[2]);
+                break;
+            case "towerrank":
+            case "towerlayer":
+            {
+                bool rank = f[0] == "towerrank";
+                core.TDCActivityAward.data award = new core.TDCActivityAward.data { awardID = int.Parse(f[1]), minRank = int.Parse(f[1]), maxRank = int.Parse(f[rank ? 2 : 1]) };
+                award.itemList.Add(new core.UniformItem.data { itemID = int.Parse(f[rank ? 3 : 2]), count = int.Parse(f[rank ? 4 : 3]) });
+                (rank ? towerRanks : towerLayers).Add(award);
+                break;
+            }
             case "bossrow":
                 bossRows[int.Parse(f[2])] = int.Parse(f[1]);
                 break;
@@ -402,6 +438,58 @@ public partial class StandInServer
         }
         Reply(conn, 5, 3, r);
         ReplyBossLevels(conn);
+        if (world.activities.Contains(2023))
+        {
+            ReplyTowerActivity(conn);
+        }
+        if (world.activities.Contains(2024) && world.elementEvent != null)
+        {
+            Reply(conn, 5, 0x67, new c2g.S_ElemActivityInfo.data
+            {
+                aid = 2024, beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.elementEvent[1]).ToUnixTimeSeconds(),
+                type = world.elementEvent[2], multipleCard = world.elementEvent[3],
+            });
+        }
+    }
+
+    // The tower activity with its ranking by floors climbed, its rank rewards and floor rewards.
+    private void ReplyTowerActivity(Connection conn)
+    {
+        c2g.S_QueryDrawCardRank.data ranking = Ranking(conn, world.towerScores);
+        c2g.S_QueryLevelTowerRankingList.data r = new c2g.S_QueryLevelTowerRankingList.data { myRank = ranking.myRank, myScore = ranking.myScore };
+        if (world.towerEvent != null)
+        {
+            r.info = new core.TDCActivityInfo.info
+            {
+                aid = 2023, title = "", beginTime = (int)started.ToUnixTimeSeconds(), endTime = (int)started.AddDays(world.towerEvent[1]).ToUnixTimeSeconds(),
+                multipleCard = world.towerEvent[2],
+            };
+            r.info.multipleNum.Add(world.towerEvent[3]);
+        }
+        r.ranks.AddRange(ranking.ranks);
+        r.rankAwards.AddRange(world.towerRanks);
+        r.layerAwards.AddRange(world.towerLayers);
+        Reply(conn, 5, 0x86, r);
+    }
+
+    /// <summary>
+    /// A ranking by score, highest first, of the players (uid) with their score; the player's own rank
+    /// (0 unranked) and score.
+    /// </summary>
+    private c2g.S_QueryDrawCardRank.data Ranking(Connection conn, Dictionary<int, int> _scores)
+    {
+        c2g.S_QueryDrawCardRank.data r = new c2g.S_QueryDrawCardRank.data();
+        foreach (KeyValuePair<int, int> s in _scores.OrderByDescending(s => s.Value))
+        {
+            World.Role role = world.roles[s.Key];
+            r.ranks.Add(new core.TDCActivityRankInfo.data { rank = r.ranks.Count + 1, cid = (int)role.id, name = role.name, icon = HeadOf(s.Key), score = s.Value, teamLv = role.teamLevel });
+            if (s.Key == conn.uid)
+            {
+                r.myRank = r.ranks.Count;
+                r.myScore = s.Value;
+            }
+        }
+        return r;
     }
 
     // The bosses that appeared to the player, each gone a day from now.
@@ -707,6 +795,17 @@ public partial class StandInServer
                 Reply(conn, 5, 0x66, r);
                 return true;
             }
+            case 0x65:
+            {
+                // The asked element level's ranking by the players' scores there.
+                Dictionary<int, int> scores;
+                world.elementScores.TryGetValue(request.GetPacketData<c2g.C_ElemLevelRankAwardPanel.data>().id, out scores);
+                Reply(conn, 5, 0x65, Ranking(conn, scores ?? new Dictionary<int, int>()));
+                return true;
+            }
+            case 0x86:
+                ReplyTowerActivity(conn);
+                return true;
             case 0x40:
                 ReplyEndlessInfo(conn, role, tower);
                 return true;

@@ -129,6 +129,70 @@ public class ActivityTests
         Play.Click("HappySevenWindow/Btn_Close");
     }
 
+    // The tower activity's page: the ranking by floors climbed (world.txt's towerscore lines: Wolfgang's
+    // 8 floors, the demo's 5), the floors' rewards with the one the activity changes, and Go to the tower.
+    [Fact]
+    public void TowerActivityRanksTheFloorsClimbedAndLeadsToTheTower()
+    {
+        OpenPage("ActivitySearch");
+        Play.Click("ActivityWindow/Tabs/ActivityTower");
+        Assert.True(Play.RunUntil(() => Singleton<ActivityTowerMgr>.Instance.myRank == 2, 5f));
+        Assert.Equal("5", Play.Find("ActivityWindow/ActivityTower/Information/Lbl_Score").GetComponent<UILabel>().text);
+        Assert.Equal("Rank 2", Play.Find("ActivityWindow/ActivityTower/Information/Lbl_Rank").GetComponent<UILabel>().text);
+        Play.Click("ActivityWindow/ActivityTower/Information/Btn_Reward");
+        string floors = "ClimbRewardJpWindow/UISv_Dream/Panel/UIGrid/";
+        Assert.Equal("Floor 1", Play.Find(floors + "00000000/Lbl_Level").GetComponent<UILabel>().text);
+        Assert.Equal("300", Play.Find(floors + "00000000/RewardList/Reward1/Lbl_Num").GetComponent<UILabel>().text);
+        Assert.Equal("30", Play.Find(floors + "00000001/RewardList/Reward1/Lbl_Num").GetComponent<UILabel>().text);
+        Play.Click("ClimbRewardJpWindow/Btn_Out");
+        Play.Click("ActivityWindow/ActivityTower/Information/Btn_Go");
+        Assert.True(Play.RunUntil(() => Play.Find("ClimbTowerInforWindow") != null && Play.Find("ClimbTowerInforWindow").activeSelf, 5f));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ActivityWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // The element activity's page ranks its element's level by score (world.txt's elementscore lines) and
+    // opens the element screen, whose leaderboard (jpElementRank) shows the activity's hero.
+    [Fact]
+    public void ElementActivityRanksItsLevelAndOpensTheElementScreenWithItsHero()
+    {
+        OpenPage("ActivitySearch");
+        VersionMgr version = PluginSingleton<VersionMgr>.Instance;
+        version.jpElementRank = true;
+        RebuildElementWindow();
+        try
+        {
+            Play.Click("ActivityWindow/Tabs/ActivityElementJp");
+            ElementLevelMgr element = Singleton<ElementLevelMgr>.Instance;
+            Assert.True(Play.RunUntil(() => element.elementRankList.Count == 2 && element.elementRankRewards.Count == 3, 5f));
+            Assert.Equal("400", Play.Find("ActivityWindow/ActivityElementJp/Information/Lbl_Score").GetComponent<UILabel>().text);
+            Assert.Equal("Rank 2", Play.Find("ActivityWindow/ActivityElementJp/Information/Lbl_Rank").GetComponent<UILabel>().text);
+            Play.Click("ActivityWindow/ActivityElementJp/Information/Btn_Go");
+            Assert.True(Play.RunUntil(() => ElementWindow.instance.hasOpen, 5f));
+            Assert.Equal(10001, element.multipleCardId);
+            Play.Click("ElementWindow/Btn_Reward");
+            Assert.True(ElementRankRewardWindow.instance.hasOpen);
+            Play.Click("ElementRankRewardWindow/Btn_Out");
+            Play.Click("PlayerResourceBarWindow/Btn_Return");
+            Play.Click("ActivityWindow/Btn_Close");
+            Assert.Empty(Play.TakeErrors());
+        }
+        finally
+        {
+            version.jpElementRank = false;
+            RebuildElementWindow();
+        }
+    }
+
+    // The element screen builds its leaderboard when it is first made, as jpElementRank then says.
+    static void RebuildElementWindow()
+    {
+        ElementWindow window = ElementWindow.instance;
+        Object.DestroyImmediate(window.uiPrefab);
+        window.uiPrefab = null;
+    }
+
     [Fact]
     public void TreasureHuntRankListsTheDrawersWithTheirReward()
     {
@@ -364,11 +428,10 @@ public class ActivityTests
         CardInfo hero = Singleton<CardListMgr>.Instance.cardList[0];
         Play.Click("FateSelectHeroWindow/UISv_Card/Panel/UIGrid/" + hero.sId);
         Assert.True(Play.RunUntil(() => mgr.currDrawCardSid == hero.sId && mgr.fateAwards.Count == 8 && mgr.remainDrawNum == draws - 1, 5f));
-        // Opened again, the page shows the draw the server keeps, its cards ready to turn.
-        Play.Click("ActivityWindow/Btn_Close");
-        OpenPage("ActivitySearch");
-        Play.Click("ActivityWindow/Tabs/ActivityFate");
-        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityFate/Container_Btn/Btn_Go").GetComponent<UIButton>().isEnabled, 5f));
+        // The deal turns the eight cards face up one after another (a second each with blank art); Go, and
+        // with it a card's turn, waits until the last has turned.
+        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityFate/Container_Btn/Btn_Go").GetComponent<UIButton>().isEnabled, 25f));
+        Play.Click("ActivityWindow/ActivityFate/Container_Btn/Btn_Go");
         PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
         int crystal = player.crystal, held = Play.Server.world.roles[1001].crystal;
         Play.Click("ActivityWindow/ActivityFate/Reward/Reward3/Back");
@@ -541,7 +604,8 @@ public class ActivityTests
         Assert.True(Play.RunUntil(() => BaseWindowWrapper<ArenaResultWindow>.instance.hasOpen, 60));
         Assert.Equal(30, board.score);
         Assert.False(board.mapInfo.GetNode(4, 2).avatar.isAlive);
-        BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
+        // The result's Btn_OneMoreTime (OnReturn; Btn_Return is the city's) goes back to the board.
+        Play.Click("ArenaResultWindow/Container_Btn/Btn_OneMoreTime");
         Assert.True(Play.RunUntil(() => CityStage.inst != null && RichRiskWindow.instance.hasOpen));
         Singleton<CardTeamMgr>.Instance.barrierArenaTeam.SetBattle(new System.Collections.Generic.List<CardInfo> { null, null, null, null });
         CloseBoard();
