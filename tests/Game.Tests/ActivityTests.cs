@@ -575,8 +575,7 @@ public class ActivityTests
     {
         OpenBoard(40);
         Play.Click("RichRiskWindow/Btn_Rank");
-        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.richriskRank == 1, 5f));
-        Assert.Equal("40", Play.Find("RichRiskRankWindow/Info/Lbl_Score").GetComponent<UILabel>().text);
+        Assert.True(Play.RunUntil(() => PluginSingleton<ActivityMgr>.Instance.richriskRank == 1 && Play.Find("RichRiskRankWindow/Info/Lbl_Score").GetComponent<UILabel>().text == "40", 5f));
         Assert.Equal("Demo", PluginSingleton<ActivityMgr>.Instance.richriskRankList[0].name);
         Play.Click("RichRiskRankWindow/Btn_Out");
         CloseBoard();
