@@ -38,6 +38,10 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 9, OnBeginArenacostFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(33, 4, OnSaveArenacostFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 163, OnSearchLadderOpponent, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 164, OnBeginLadderArenaFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(11, 165, OnCommitLadderRound, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 11, OnBeginGloryArenaFight, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 12, OnSaveGloryArenaFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(21, 7, OnBeginChampionshipFight, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(21, 16, OnChampionshipFightResult, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 0x44, OnRichRiskBeginFight, true);
@@ -51,6 +55,10 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 9, OnBeginArenacostFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(33, 4, OnSaveArenacostFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 163, OnSearchLadderOpponent);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 164, OnBeginLadderArenaFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(11, 165, OnCommitLadderRound);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 11, OnBeginGloryArenaFight);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 12, OnSaveGloryArenaFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(21, 7, OnBeginChampionshipFight);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(21, 16, OnChampionshipFightResult);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 0x44, OnRichRiskBeginFight);
@@ -76,12 +84,17 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 	}
 
 	/// <summary>
-	/// The player's side, then the defender's, as the arena dungeons take them.
+	/// The player's side, then the defender's, as the arena dungeons take them: the honour arena's
+	/// each side's team and building, the others each side's rows and building.
 	/// </summary>
-	private object[] GetFightParams()
+	private object[] GetFightParams(SendType _dungeon = SendType.CreatArena)
 	{
 		RefGuildBuildingLevel attackBuilding;
 		Singleton<GuildDonateMgr>.Instance.buildingList.TryGetValue(GuildBuildingType.GBType_ArenaSchool, out attackBuilding);
+		if (_dungeon == SendType.CreatHonorDungeon)
+		{
+			return new object[] { attackTeam, attackBuilding, defenderTeam, defenderBuilding };
+		}
 		return new object[] { new List<CardInfo>(attackTeam.recordBattle), new List<CardInfo>(attackTeam.recordReserve), attackBuilding, new List<CardInfo>(defenderTeam.recordBattle), new List<CardInfo>(defenderTeam.recordReserve), defenderBuilding };
 	}
 
@@ -106,7 +119,7 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		ArenaFightInfo defender = others.GetArenaInfo(_defenderCid);
 		RecordArenaOpponent(_fightId, _attacker, _attackTeam, Singleton<GuildDonateMgr>.Instance.GetPVPAdditionSkillID(), PluginSingleton<GuardianMgr>.Instance.battleGuardianInfo, defender, team, defender.pvpBuilding, defender.guardianInfo);
 		winnerCid = _winnerCid;
-		Send.SendMsg(_dungeon, GetFightParams());
+		Send.SendMsg(_dungeon, GetFightParams(_dungeon));
 	}
 
 	private void OnBeginArenaFight(NetworkPacket _msg)
@@ -209,6 +222,69 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 		{
 			BaseWindowWrapper<ArenaResultWindow>.instance.OpenTournament(data.gcScore);
 		}
+	}
+
+	/// <summary>
+	/// The honour arena's fight begun: the player's attack team against the defender's defence
+	/// team; the fights left and the cool-down are the reply's.
+	/// </summary>
+	private void OnBeginGloryArenaFight(NetworkPacket _msg)
+	{
+		c2g.S_BeginGloryArenaFight.data data = _msg.GetPacketData<c2g.S_BeginGloryArenaFight.data>();
+		if (data.result != core.ProtoEnum.GloryResult.Glory_Success)
+		{
+			GameMessage.ShowSystemNoticeEx(data.result.ToString(), MessageWindowType.SystemPrompt);
+			return;
+		}
+		HonorArenaMgr honor = Singleton<HonorArenaMgr>.Instance;
+		honor.arenaPlayerInfo.fightTimes = (int)data.fightCount;
+		honor.fightCDTime = System.DateTime.Now.AddSeconds(data.cdtime);
+		BeginFight(data.fightId, data.winnerCid, data.defenderCid, Singleton<CardTeamMgr>.Instance.honorAttackTeam, honor.playerHonorInfo, TeamType.GloryDefense, SendType.CreatHonorDungeon);
+	}
+
+	/// <summary>
+	/// The honour fight recorded: its result screen shows the ranks before and after and the reward.
+	/// </summary>
+	private void OnSaveGloryArenaFight(NetworkPacket _msg)
+	{
+		c2g.S_SaveGloryArenaFightReview.data data = _msg.GetPacketData<c2g.S_SaveGloryArenaFightReview.data>();
+		if (data.result != core.ProtoEnum.GloryResult.Glory_Success)
+		{
+			GameMessage.ShowSystemNoticeEx(data.result.ToString(), MessageWindowType.SystemPrompt);
+			return;
+		}
+		BaseWindowWrapper<ArenaResultWindow>.instance.result = data.fightResult;
+		BaseWindowWrapper<ArenaResultWindow>.instance.OpenHonorArena(data.gcScore, data.preRank, data.nowRank, data.prize, data.arenaScore);
+	}
+
+	/// <summary>
+	/// A ladder round begun: the player's team of the round against the rival's team of the same
+	/// place, as the search told them.
+	/// </summary>
+	private void OnBeginLadderArenaFight(NetworkPacket _msg)
+	{
+		c2g.S_LadderArena_BeginFight.data data = _msg.GetPacketData<c2g.S_LadderArena_BeginFight.data>();
+		if (data.res != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+		{
+			GameMessage.ShowMessage(data.res.ToString());
+			return;
+		}
+		LadderArenaMgr ladder = PluginSingleton<LadderArenaMgr>.Instance;
+		fightRound = data.round;
+		RecordArenaOpponent(data.fightId, attackInfo, ladder.ladderTeamList[fightRound - 1], Singleton<GuildDonateMgr>.Instance.GetPVPAdditionSkillID(), PluginSingleton<GuardianMgr>.Instance.battleGuardianInfo, defenderInfo, ladder.otherTeamList[fightRound - 1], ladder.otherPvpBuilding, ladder.otherGuardianInfo);
+		winnerCid = data.winnerCid;
+		List<object> fight = new List<object>(GetFightParams());
+		fight.Add(fightRound);
+		Send.SendMsg(SendType.CreatLadderDungeon, fight.ToArray());
+	}
+
+	/// <summary>
+	/// The ladder round recorded: its result screen shows the grade, score and rank it moved.
+	/// </summary>
+	private void OnCommitLadderRound(NetworkPacket _msg)
+	{
+		c2g.S_LadderArena_CommitRoundResult.data data = _msg.GetPacketData<c2g.S_LadderArena_CommitRoundResult.data>();
+		BaseWindowWrapper<ArenaResultWindow>.instance.OpenLadderResult(Winner == FightGroupType.Attacker, data);
 	}
 
 	/// <summary>

@@ -3,9 +3,9 @@
 // records and the bought cool-down resets and fights; the cost arena ("costarena" lines, opcode
 // 33), whose messages are the normal arena's twins on the wire; the honour arena (world.txt "honor" lines)
 // and its requests of opcode 23: its phase, the standing with the players to challenge, the
-// records, the rank rewards, the ranking with its likes and bets; the team (ladder) arena ("ladder"
+// records, the rank rewards, the ranking with its likes and bets, the fights; the team (ladder) arena ("ladder"
 // lines) and its requests of opcode 11 (0xa0-0xc4): the standing and season, the free cards, the
-// three teams, the records and the rankings; the sky arena ("sky" lines) and its requests of opcode
+// three teams, a round's fight, the records and the rankings; the sky arena ("sky" lines) and its requests of opcode
 // 13: the opponents of a run, the sweep and the give-up; the championship ("championship" lines) and
 // its requests of opcode 21: its times and rewards, the player's standing, the sign-up. Changes stay
 // in memory only.
@@ -46,17 +46,26 @@ public partial class World
     // The honour arena's fights a day, and the rank reward of first place (each place below gets one less).
     public int honorFights = 5, honorFirstReward = 50;
     // The honour arena's phase: the preliminaries, ending after honorSwitch seconds, bets taken
-    // for honorInvest seconds; the likes a day and what a like gives; a bet's reward is its stake
-    // times honorInvestRate.
-    public int honorSwitch = 86400, honorInvest = 43200, honorLikes = 3, honorLikePrize = 10, honorInvestRate = 2;
+    // for honorInvest seconds; the likes a day (a like names no prize: it would be evolve stones,
+    // which the stand-in's players do not hold); a bet's reward is its stake times honorInvestRate.
+    public int honorSwitch = 86400, honorInvest = 43200, honorLikes = 3, honorInvestRate = 2;
     public Dictionary<uint, int> honorLikesUsed = new Dictionary<uint, int>();
     // Per player: the player he bet on and his stake's reward.
     public Dictionary<uint, KeyValuePair<uint, int>> honorBets = new Dictionary<uint, KeyValuePair<uint, int>>();
+    // Per player: the honour fights fought today, the fight begun last until it is recorded (its
+    // id, the defender, 1 when won) and the honour arena's chest bar.
+    public Dictionary<uint, int> honorFightsUsed = new Dictionary<uint, int>();
+    public Dictionary<uint, long[]> honorFight = new Dictionary<uint, long[]>();
+    public Dictionary<uint, int> honorChest = new Dictionary<uint, int>();
 
     public class LadderEntry
     {
         public uint roleId;
-        public int score, gradeProgress, totalWin, lastScore;
+        public int score, gradeProgress, totalWin, lastScore, fights;
+        // The fight the last search found, its opponent and whether the round begun last is won.
+        public long fightId;
+        public uint opponent;
+        public bool won;
         // The free cards picked (RefCard ids) and the three teams as last saved.
         public List<int> freeCards = new List<int>();
         public List<core.LadderArenaTeam.data> teams = new List<core.LadderArenaTeam.data>();
@@ -71,6 +80,8 @@ public partial class World
     public int ladderFreeCount = 3, ladderSeason = 1, ladderState = 1;
     public DateTimeOffset ladderEnd = DateTimeOffset.UtcNow.AddDays(7);
     public int[] ladderLevels = { 20, 40 };
+    // What a won round adds to the score and to the grade's progress (10000 a grade), and a lost one takes.
+    public int ladderScoreStep = 30, ladderProgressStep = 2500;
 
     public class SkyEntry
     {
@@ -591,8 +602,9 @@ public partial class StandInServer
             world.honorRewards[role.id] = 0;
         }
         int rank = world.honorRanking.IndexOf(role.id) + 1;
-        int likesUsed;
+        int likesUsed, fightsUsed;
         world.honorLikesUsed.TryGetValue(role.id, out likesUsed);
+        world.honorFightsUsed.TryGetValue(role.id, out fightsUsed);
         KeyValuePair<uint, int> bet;
         bool betPlaced = world.honorBets.TryGetValue(role.id, out bet);
         switch (request.Subcode)
@@ -621,7 +633,6 @@ public partial class StandInServer
                 {
                     world.honorLikesUsed[role.id] = likesUsed + 1;
                     r.result = core.ProtoEnum.GloryResult.Glory_Success;
-                    r.prize = world.honorLikePrize;
                 }
                 Reply(conn, 23, 4, r);
                 return true;
@@ -657,7 +668,7 @@ public partial class StandInServer
             {
                 c2g.S_GetGloryArenaPlayerInfo.data r = new c2g.S_GetGloryArenaPlayerInfo.data();
                 r.rank = rank;
-                r.fightTimes = world.honorFights;
+                r.fightTimes = world.honorFights - fightsUsed;
                 r.curRankRewards = Math.Max(0, world.honorFirstReward - (rank - 1));
                 r.totalRankRewards = world.honorRewards[role.id];
                 for (int i = Math.Max(0, rank - 6); i < rank - 1; i++)
@@ -679,8 +690,69 @@ public partial class StandInServer
             }
             case 8:
             {
-                // The stand-in fights no honour arena fights, so no player has a record.
+                // The stand-in keeps no honour arena records.
                 Reply(conn, 23, 8, new c2g.S_QueryGloryArenaFightReviewList.data());
+                return true;
+            }
+            case 11:
+            {
+                // One of the (up to) five players just above him, while he has fights left; the
+                // team of more card levels wins (his attack team against the other's defence
+                // team), the attacker on a tie.
+                c2g.C_BeginGloryArenaFight.data a = request.GetPacketData<c2g.C_BeginGloryArenaFight.data>();
+                c2g.S_BeginGloryArenaFight.data r = new c2g.S_BeginGloryArenaFight.data { defenderCid = a.defenderCid, result = core.ProtoEnum.GloryResult.Glory_NotEnoughFightTimes };
+                int at = world.honorRanking.IndexOf((uint)a.defenderCid) + 1;
+                World.Role other = world.RoleById((uint)a.defenderCid);
+                if (at < rank - 5 || at >= rank || other == null)
+                {
+                    r.result = core.ProtoEnum.GloryResult.Glory_DefenderRankChanged;
+                }
+                else if (fightsUsed < world.honorFights)
+                {
+                    bool win = TeamLevels(conn.uid, TeamType.GloryAttack) >= TeamLevels(UidOf(other), TeamType.GloryDefense);
+                    world.honorFightsUsed[role.id] = fightsUsed + 1;
+                    r.result = core.ProtoEnum.GloryResult.Glory_Success;
+                    r.fightId = world.nextFightId++;
+                    r.fightCount = world.honorFights - fightsUsed - 1;
+                    r.winnerCid = win ? role.id : other.id;
+                    world.honorFight[role.id] = new long[] { r.fightId, other.id, win ? 1 : 0 };
+                    Log("honour fight " + role.id + " against " + other.id + ": " + (win ? "won" : "lost"));
+                }
+                Reply(conn, 23, 11, r);
+                return true;
+            }
+            case 12:
+            {
+                // The fight begun last, recorded once: a won one swaps the two players' places.
+                // The chest bar grows by the result; once full, the chest game's prizes come first.
+                c2g.C_SaveGloryArenaFightReview.data a = request.GetPacketData<c2g.C_SaveGloryArenaFightReview.data>();
+                c2g.S_SaveGloryArenaFightReview.data r = new c2g.S_SaveGloryArenaFightReview.data { result = core.ProtoEnum.GloryResult.Glory_Fight_FAILED, preRank = rank };
+                long[] fight;
+                if (world.honorFight.TryGetValue(role.id, out fight) && fight[0] == a.fightId)
+                {
+                    world.honorFight.Remove(role.id);
+                    int at = world.honorRanking.IndexOf((uint)fight[1]);
+                    if (fight[2] == 1 && at >= 0 && at < rank - 1)
+                    {
+                        world.honorRanking[rank - 1] = (uint)fight[1];
+                        world.honorRanking[at] = role.id;
+                    }
+                    r.result = core.ProtoEnum.GloryResult.Glory_Success;
+                    r.fightResult = fight[2] == 1 ? 0 : 1;
+                    r.nowRank = world.honorRanking.IndexOf(role.id) + 1;
+                    r.prize = Math.Max(0, world.honorFirstReward - (r.nowRank - 1));
+                    int chest;
+                    world.honorChest.TryGetValue(role.id, out chest);
+                    chest += fight[2] == 1 ? world.arenaChestWin : world.arenaChestLose;
+                    r.gcScore = Math.Min(chest, world.arenaChestFull);
+                    if (chest >= world.arenaChestFull && world.arenaChestPrizes.Count > 0)
+                    {
+                        chest = 0;
+                        SendChest(conn, world.arenaChestPrizes, GuessChestReason.GloryArena);
+                    }
+                    world.honorChest[role.id] = chest;
+                }
+                Reply(conn, 23, 12, r);
                 return true;
             }
         }
@@ -779,6 +851,22 @@ public partial class StandInServer
         }
         info.guardianInfo = cardWorld.Guardians(uid).Find(g => g.status == 1) ?? new core.GuardianInfo.data();
         return info;
+    }
+
+    // The card levels of the battle places of a player's team of that place (1 to 3).
+    private int LadderLevels(World.LadderEntry e, int place)
+    {
+        core.LadderArenaFightInfo.data info = LadderFightInfo(e);
+        core.LadderArenaTeam.data team = info.teamList.Find(t => t.teamIndex == place);
+        int levels = 0;
+        foreach (core.CardInfo.data c in info.cardList)
+        {
+            if (team != null && team.battleCards.Exists(x => x.type == 1 && x.cardSid == c.sId))
+            {
+                levels += c.level;
+            }
+        }
+        return levels;
     }
 
     // The team arena's season and the sky arena's panel, as the server tells them on entering
@@ -1074,8 +1162,53 @@ public partial class StandInServer
                     r.fightId = world.nextFightId++;
                     r.defender = LadderInfo(others[0], ranking.IndexOf(others[0]) + 1, others[0].score);
                     r.fightInfo = LadderFightInfo(others[0]);
+                    me.fightId = r.fightId;
+                    me.opponent = others[0].roleId;
                 }
                 Reply(conn, 11, 0xa3, r);
+                return true;
+            }
+            case 0xa4:
+            {
+                // A round of the fight the search found: the team of that place with more card
+                // levels wins, the attacker on a tie.
+                c2g.C_LadderArena_BeginFight.data a = request.GetPacketData<c2g.C_LadderArena_BeginFight.data>();
+                c2g.S_LadderArena_BeginFight.data r = new c2g.S_LadderArena_BeginFight.data { res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED, fightId = a.fightId, round = a.round };
+                World.LadderEntry other = world.ladder.Find(l => l.roleId == me.opponent);
+                if (a.fightId != 0 && a.fightId == me.fightId && other != null && a.round >= 1 && a.round <= 3)
+                {
+                    me.won = LadderLevels(me, a.round) >= LadderLevels(other, a.round);
+                    r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    r.winnerCid = me.won ? role.id : other.roleId;
+                    Log("ladder round " + a.round + " " + role.id + " against " + other.roleId + ": " + (me.won ? "won" : "lost"));
+                }
+                Reply(conn, 11, 0xa4, r);
+                return true;
+            }
+            case 0xa5:
+            {
+                // The round begun last, recorded once: a won one adds to the score and the grade's
+                // progress, a lost one takes from them (neither below 0); the standing follows (11/0xa1).
+                c2g.C_LadderArena_CommitRoundResult.data a = request.GetPacketData<c2g.C_LadderArena_CommitRoundResult.data>();
+                c2g.S_LadderArena_CommitRoundResult.data r = new c2g.S_LadderArena_CommitRoundResult.data();
+                LadderDifficultyType diff = world.LadderDifficulty(role.teamLevel);
+                r.rankBefore = LadderRanking(diff, false).IndexOf(me) + 1;
+                r.scoreBefore = me.score;
+                r.progressBefore = me.gradeProgress;
+                if (a.fightId != 0 && a.fightId == me.fightId)
+                {
+                    me.fightId = 0;
+                    me.fights++;
+                    me.totalWin += me.won ? 1 : 0;
+                    me.score = Math.Max(0, me.score + (me.won ? world.ladderScoreStep : -world.ladderScoreStep));
+                    me.gradeProgress = Math.Max(0, me.gradeProgress + (me.won ? world.ladderProgressStep : -world.ladderProgressStep));
+                }
+                r.rankNow = LadderRanking(diff, false).IndexOf(me) + 1;
+                r.scoreNow = me.score;
+                r.progressNow = me.gradeProgress;
+                r.winRate = me.totalWin * 10000f / Math.Max(1, Math.Max(me.fights, me.totalWin));
+                Reply(conn, 11, 0xa5, r);
+                Reply(conn, 11, 0xa1, new c2g.S_LadderArena_PlayerInfoChange.data { selfInfo = LadderInfo(me, r.rankNow, me.score) });
                 return true;
             }
             case 0xc1:

@@ -298,6 +298,37 @@ public class ArenaTests
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
+    // A challenge of the player above: the attack team led by a card, the fight begun plays out and
+    // its record shows the ranks before and after; the won fight takes his place.
+    [Fact]
+    public void AnHonourChallengeWonTakesThePlaceOfThePlayerAbove()
+    {
+        Play.LoginToCity();
+        Play.TakeErrors();
+        World world = Play.Server.world;
+        List<uint> ranking = new List<uint>(world.honorRanking);
+        world.honorFightsUsed.Remove(2000001);
+        int rank = world.honorRanking.IndexOf(2000001) + 1;
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Challenge");
+        Play.Click("ChallengeWindow/Btn_HonorArena");
+        string above = "HonorArenaWindow/UISv_Player/Panel/UIGrid/" + (100000 + rank - 1) + "/";
+        Assert.True(Play.RunUntil(() => Text(above + "Prefab_PlayerGroup/Lbl_Name") == "Wolfgang"));
+        Play.Click(above + "Btn_Challenge");
+        Assert.True(Play.RunUntil(() => Open("CardTeamWindow/UISv_CardList/Enemy/Btn_FightHonor")), OpenWindows());
+        Play.Click("CardTeamWindow/UISv_CardList/Panel/Item");
+        Play.Click("CardTeamWindow/UISv_CardList/Enemy/Btn_FightHonor");
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is HonorArenaDungeon), string.Join(" | ", Play.TakeErrors()));
+
+        Assert.True(Play.RunUntil(() => Open("ArenaResultWindow/HonorArena_Win"), 60), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(GeneralDefine.GetRankString(rank - 1), Text("ArenaResultWindow/HonorArena_Win/Lbl_RankAfter"));
+        Assert.Equal(2000001u, world.honorRanking[rank - 2]);
+        world.honorRanking.Clear();
+        world.honorRanking.AddRange(ranking);
+        Play.Click("ArenaResultWindow/Container_Btn/Btn_Return");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow")), OpenWindows());
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+    }
+
     // The honour arena's rewards list each rank's or span's mail prizes from the table.
     [Fact]
     public void TheHonourArenasRewardsListItsRanksPrizesFromTheTable()
@@ -440,9 +471,10 @@ public class ArenaTests
     }
 
     // A relaxed search meets the player of the same level band nearest in score with his teams
-    // (his normal team first, as he saved none), whom the rival screen shows before the fight.
+    // (his normal team first, as he saved none), whom the rival screen shows before the fight;
+    // the first round is fought and its result screen shows the score it moved.
     [Fact]
-    public void TheTeamArenasSearchMeetsARivalOfItsBandWithHisTeams()
+    public void TheTeamArenasSearchMeetsARivalOfItsBandWithHisTeamsAndFightsTheRound()
     {
         Play.LoginToCity();
         Play.TakeErrors();
@@ -466,8 +498,17 @@ public class ArenaTests
         Assert.Equal("Wolfgang", Play.Find("TeamArenaRivalWindow/Prefab_PlayerGroup/Lbl_Name").GetComponent<UILabel>().text);
         int leader = Play.Server.cardWorld.Team(1002, (int)TeamType.Normal).battleCards[0];
         Assert.Equal(leader, LadderArenaMgr.Instance.otherTeamList[0].recordBattle[0].sId);
+        int score = me.score;
         Play.Click("TeamArenaRivalWindow/Btn_EnterFight");
         Assert.False(Open("TeamArenaRivalWindow"));
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is LadderArenaDungeon), string.Join(" | ", Play.TakeErrors()));
+
+        // The demo's first team has more card levels: the round is won.
+        Assert.True(Play.RunUntil(() => Open("ArenaResultWindow/TeamArena"), 60), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(score + world.ladderScoreStep, me.score);
+        Assert.Equal(me.score.ToString(), Text("ArenaResultWindow/TeamArena/Lbl_Integral"));
+        BaseWindowWrapper<ArenaResultWindow>.instance.OnReturn();
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("TeamArenaWindow")), OpenWindows());
         CloseLadder();
     }
 

@@ -68,6 +68,18 @@ namespace c2g.S_BeginGloryArenaFight
             set { _cdtime = value; }
         }
 
+        /// <summary>
+        /// The player whose side wins the fight the client then plays out.
+        /// </summary>
+        private long _winnerCid = default(long);
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"winnerCid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(long))]
+        public long winnerCid
+        {
+            get { return _winnerCid; }
+            set { _winnerCid = value; }
+        }
+
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
