@@ -241,7 +241,7 @@ public class ArenaCombatMgr : Singleton<ArenaCombatMgr>
 	/// </summary>
 	public void Send_CommitGuildWarFight(core.ProtoEnum.FightResult _result, List<core.FightCheck.data> _checks, List<TDMineInfo.tdCardInfo> _enemyHpList)
 	{
-		Launch.session.Send(make_C0a2b_GuildWar_CommitFight.Make(_result, _checks));
+		Singleton<GuildWarMgr>.Instance.Send_CommitGuildWarFight(_result, _checks);
 	}
 
 	/// <summary>

@@ -315,6 +315,7 @@ public class ArenaResultWindow : BaseWindowWrapper<ArenaResultWindow>
                 Send.SendMsg(SendType.ReturnCity, new Action(WindowManager.Instance.OpenRecordAndCloseAll<TDMapViewWindow>));
                 break;
             case DungeonType.GuildBattlePVP:
+            case DungeonType.GuildBattlePVE:
                 Send.SendMsg(SendType.ReturnGuild, new Action(WindowManager.Instance.OpenRecordAndCloseAll<GuildPlunderPrepareWindow>));
                 break;
             case DungeonType.Championship:

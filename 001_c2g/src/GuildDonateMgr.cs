@@ -64,6 +64,7 @@ public class GuildDonateMgr : Singleton<GuildDonateMgr>
             return;
         }
         List<RewardStruct> rewards = data.prize.ConvertAll(item => new RewardStruct(RefUniformItem.GetRef(item.itemID), item.count));
+        BaseWindowWrapper<GetRewardWindow>.Open();
         BaseWindowWrapper<GetRewardWindow>.instance.SetData(rewards);
     }
 

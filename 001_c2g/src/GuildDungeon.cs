@@ -257,16 +257,22 @@ public class GuildDungeon : NormalDungeon
 		base.FailHandle();
 	}
 
+	/// <summary>
+	/// The commit has no answer of its own: a won fight goes back to the dungeon's levels, where the
+	/// level shows what the fight left of it; a lost one shows LoseWindow.
+	/// </summary>
 	protected override void SendWinMsg()
 	{
 		//發送戰鬥結果
 		Singleton<CombatMgr>.Instance.Send_CommitGuildDungeonFight(battleMobList, checks);
+		Send.SendMsg(SendType.ReturnGuild, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<GuildLevelPrepareWindow>));
 	}
 
 	protected override void SendLostMsg()
 	{
 		//發送戰鬥結果
 		Singleton<CombatMgr>.Instance.Send_CommitGuildDungeonFight(battleMobList, checks);
+		BaseWindowWrapper<LoseWindow>.instance.OpenLoseWindow();
 	}
 
 	private void OnBeginFight(object[] _objs)

@@ -47,6 +47,8 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
     public Dictionary<int, TDMineInfo.tdCardInfo> teamHpList = new Dictionary<int, TDMineInfo.tdCardInfo>();
     public List<DamageRecordInfo> damageRecordList = new List<DamageRecordInfo>();
     public List<RewardStruct> prize = new List<RewardStruct>();
+    // The result of the plunder fight committed last, which its result window shows.
+    public core.ProtoEnum.FightResult fightResult;
 
     public void Init()
     {
@@ -189,10 +191,11 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
     {
         c2g.S_GuildWar_CommitFight.data data = _msg.GetPacketData<c2g.S_GuildWar_CommitFight.data>();
         prize.Clear();
-        foreach (core.UniformItem.data item in data.prize)
+        foreach (core.PrizeItem.data item in data.prize)
         {
-            prize.Add(new RewardStruct(RefUniformItem.GetRef(item.itemID), item.count));
+            prize.Add(new RewardStruct(RefUniformItem.GetRef(item.uniformId), item.number));
         }
+        BaseWindowWrapper<ArenaResultWindow>.instance.OpenGuildBattlePvp(fightResult == core.ProtoEnum.FightResult.FightResult_Win, data.prize);
     }
 
     private void S0a41_WeekRank(NetworkPacket _msg)
@@ -315,6 +318,7 @@ public class GuildWarMgr : Singleton<GuildWarMgr>
 
     public void Send_CommitGuildWarFight(core.ProtoEnum.FightResult _result, List<core.FightCheck.data> _checks)
     {
+        fightResult = _result;
         Launch.session.Send(make_C0a2b_GuildWar_CommitFight.Make(_result, _checks));
     }
 

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Shown when a mine's collection is taken: the mine and what it gave. Closing it goes back to the
-/// mine screen the player came from.
+/// Shown when a mine's fight is won and the mine taken: the mine and what it gave. Closing it goes
+/// back to the mine screen the player came from.
 /// </summary>
 public class TDWinWindow : BaseWindowWrapper<TDWinWindow>
 {
@@ -21,19 +21,26 @@ public class TDWinWindow : BaseWindowWrapper<TDWinWindow>
         rewardPrefab = uiPrefab.GetChildControl<Transform>("Container_Reward/Item").gameObject;
         rewardPrefab.SetActive(false);
         btnClose = uiPrefab.GetChildControl<UIButton>("Btn_Close");
-        EventDelegate.Set(btnClose.onClick, DoClose);
+        EventDelegate.Set(btnClose.onClick, Return);
+    }
+
+    // Back from the fight to the city and the windows the team screen was opened over.
+    void Return()
+    {
+        DoClose();
+        Send.SendMsg(SendType.ReturnCity, new System.Action(WindowManager.Instance.OpenRecordAndCloseAll<TDTeamWindow>));
     }
 
     protected override void OnPreOpen()
     {
         base.OnPreOpen();
-        EventDelegate.Add(Launch.OnClickReturn, DoClose);
+        EventDelegate.Add(Launch.OnClickReturn, Return);
     }
 
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        EventDelegate.Remove(Launch.OnClickReturn, DoClose);
+        EventDelegate.Remove(Launch.OnClickReturn, Return);
     }
 
     public void OpenWindow(int _mineId, int _refMineId, List<core.UniformItem.data> _prizeList)

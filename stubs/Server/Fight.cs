@@ -3,7 +3,7 @@
 // is committed with its score, which becomes its prize; a boss that appeared to a player
 // ("bosslevel" lines) is fought with the HP it has left and keeps what the fight's commit leaves
 // it; the mine a player's search found (Guild.cs) is defended in a fight begun for it and, won,
-// gives its income in gold; a guild war fight begun for a stronghold (Guild.cs) is committed, and a
+// becomes one the player holds; a guild war fight begun for a stronghold (Guild.cs) is committed, and a
 // free one won becomes the fighter's guild's. Changes stay in memory only.
 using System;
 using System.Collections.Generic;
@@ -91,7 +91,8 @@ public partial class StandInServer
         if (role != null && request.Opcode == 0x12 && (request.Subcode == 0x26 || request.Subcode == 0x27))
         {
             // The mine found by the player's last search is defended in a fight begun for it; won,
-            // it gives its income in gold (uniform item 1) and is taken.
+            // it is the player's: it collects its income for its time (world.txt tdmine), its three
+            // points free to garrison, and pays it when collected (Guild.cs, 18/0x18).
             core.TDMineInfo.data found;
             world.tdFound.TryGetValue(role.id, out found);
             int mineId = request.Subcode == 0x27 ? request.GetPacketData<c2g.C_GuildTD_BeginObtainMine.data>().mineId : request.GetPacketData<c2g.C_GuildTD_ObtainMine.data>().mineId;
@@ -106,8 +107,20 @@ public partial class StandInServer
             if (result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
             {
                 world.tdFound.Remove(role.id);
-                GiveUniforms(conn, 1, found.income);
-                r.prizeList.Add(new core.UniformItem.data { itemID = 1, count = found.income });
+                found.status = (int)TDMineStatus.Collecting;
+                found.ownerCid = (int)role.id;
+                found.ownerName = role.name;
+                found.endTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + world.tdMines.Find(m => m[0] == found.refid)[2];
+                for (int i = 0; i < 3; i++)
+                {
+                    found.teams.Add(new core.TDDefenceTeam.data { position = i });
+                }
+                if (!world.tdHeld.ContainsKey(role.id))
+                {
+                    world.tdHeld[role.id] = new List<core.TDMineInfo.data>();
+                }
+                world.tdHeld[role.id].Add(found);
+                Reply(conn, 0x12, 0x1a, new c2g.S_GuildTD_AddOrUpdateMine.data { info = found });
             }
             Reply(conn, 0x12, 0x26, r);
             return true;

@@ -82,7 +82,7 @@ public partial class World
     // The guild war's scores (role id -> score; a guild's is its members' sum) and its logs (guild id -> lines).
     public Dictionary<uint, int> guildWarScores = new Dictionary<uint, int>();
     public Dictionary<int, List<core.GuildWarLogInfo.data>> guildWarLogs = new Dictionary<int, List<core.GuildWarLogInfo.data>>();
-    // Mine defence: the mines a search finds (RefTDMine id and income), what a search costs (base, more for each
+    // Mine defence: the mines a search finds (RefTDMine id, income and the seconds a mine won collects it), what a search costs (base, more for each
     // search made, at most: RefFactor's TD_SearchMineCost_*), and each role's searches and the mine it found.
     public List<int[]> tdMines = new List<int[]>();
     public int[] tdSearchCost = new int[3];
@@ -96,8 +96,11 @@ public partial class World
     // defence fights fought on them, as their commits leave them.
     public Dictionary<uint, List<core.TDMineInfo.data>> tdHeld = new Dictionary<uint, List<core.TDMineInfo.data>>();
     public Dictionary<uint, List<core.FightReviewInfo.summary>> tdRecords = new Dictionary<uint, List<core.FightReviewInfo.summary>>();
-    // role id -> the searches it made in the mine defence event.
+    // role id -> the searches it made in the mine defence event, the mines to collect and to plunder it
+    // found there last and the defence fights fought on its mines of the event.
     public Dictionary<uint, int> stdSearches = new Dictionary<uint, int>();
+    public Dictionary<uint, core.TDMineInfo.data> stdFound = new Dictionary<uint, core.TDMineInfo.data>(), stdTargets = new Dictionary<uint, core.TDMineInfo.data>();
+    public Dictionary<uint, List<core.FightReviewInfo.summary>> stdRecords = new Dictionary<uint, List<core.FightReviewInfo.summary>>();
     // role id -> the guild level it fights now.
     public Dictionary<uint, int> guildLevelFights = new Dictionary<uint, int>();
 
@@ -155,7 +158,7 @@ public partial class World
                 });
                 break;
             case "tdmine":
-                tdMines.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]) });
+                tdMines.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]) });
                 break;
             case "tdowned":
                 tdOwned.Add(new int[] { int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]) });
@@ -462,6 +465,11 @@ public partial class StandInServer
                 {
                     r.reason = core.ProtoEnum.GuildCreateResult.Failed_NameDirty;
                 }
+                else if (name.Length < 2 || name.Length > 7)
+                {
+                    // A guild's name holds 2 to 7 characters, as GuildChangeNameWindow asks.
+                    r.reason = core.ProtoEnum.GuildCreateResult.Failed_NameLengthError;
+                }
                 else if (world.guilds.Exists(g => g.name == name))
                 {
                     r.reason = core.ProtoEnum.GuildCreateResult.Failed_NameRepeated;
@@ -714,7 +722,8 @@ public partial class StandInServer
                 for (int i = 0; i < ranked.Count; i++)
                 {
                     core.GuildJoinInfo.data j = JoinInfo(ranked[i], myId);
-                    r.guilds.Add(new core.GuildRankInfo.data { sid = j.sid, lv = j.lv, name = j.name, icon = j.icon, rank = i + 1, masterName = j.masterName, score = ranked[i].donate });
+                    // GuildRankWindow shows the score as the guild's member count.
+                    r.guilds.Add(new core.GuildRankInfo.data { sid = j.sid, lv = j.lv, name = j.name, icon = j.icon, rank = i + 1, masterName = j.masterName, score = ranked[i].members.Count });
                 }
                 Reply(conn, 16, 0x3b, r);
                 return true;
@@ -785,8 +794,7 @@ public partial class StandInServer
                     foreach (KeyValuePair<int, int> item in world.guildWelfare)
                     {
                         r.prize.Add(new core.UniformItem.data { itemID = item.Key, count = item.Value });
-                        // Item 1 is gold (RefUniformItem).
-                        me.money += item.Key == 1 ? item.Value : 0;
+                        GiveUniforms(conn, item.Key, item.Value);
                     }
                     r.ret = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                     Reply(conn, 2, 0x91, new c2g.S_RefreshDailyValue.data { index = (int)DailyRefresh_ValueType.GuildBuildingWelfare_Times, value = taken });
@@ -869,18 +877,20 @@ public partial class StandInServer
             }
             case 0xb4:
             {
-                // The fight's end: its level's mobs keep the hp the fight left them.
+                // The fight's end: its level's mobs keep the hp the fight left them; a commit that
+                // leaves no mob alive won the level, and all its mobs died.
                 int levelId;
                 List<core.GuildLevelMob.data> mobs;
                 if (mine != null && world.guildLevelFights.TryGetValue(myId, out levelId) && mine.levelMobs.TryGetValue(levelId, out mobs))
                 {
                     world.guildLevelFights.Remove(myId);
-                    foreach (core.GuildLevelMob.data left in request.GetPacketData<c2g.C_CommitGuildLevelFight.data>().mobs)
+                    List<core.GuildLevelMob.data> alive = request.GetPacketData<c2g.C_CommitGuildLevelFight.data>().mobs;
+                    foreach (core.GuildLevelMob.data mob in mobs)
                     {
-                        core.GuildLevelMob.data mob = mobs.Find(m => m.refreshId == left.refreshId);
-                        if (mob != null)
+                        core.GuildLevelMob.data left = alive.Find(m => m.refreshId == mob.refreshId);
+                        if (left != null || alive.Count == 0)
                         {
-                            int hp = System.Math.Max(0, System.Math.Min(mob.curHp, left.curHp)), done;
+                            int hp = left == null ? 0 : System.Math.Max(0, System.Math.Min(mob.curHp, left.curHp)), done;
                             if (!mine.damage.ContainsKey(levelId))
                             {
                                 mine.damage[levelId] = new Dictionary<uint, int>();
@@ -891,6 +901,8 @@ public partial class StandInServer
                         }
                     }
                     GuildLevel(conn, mine, levelId);
+                    // The boss's level opens once the other levels are cleared.
+                    GuildLevel(conn, mine, DungeonOfLevel(levelId).bossLevel);
                 }
                 return true;
             }
@@ -1041,8 +1053,10 @@ public partial class StandInServer
     }
 
     /// <summary>
-    /// Answers mine defence (opcode 18): the player's mines and searches, its defence records and
-    /// the search for a mine to collect, paid in gold, dearer with each search.
+    /// Answers mine defence (opcode 18): the player's mines and searches, its defence records, the
+    /// search for a mine to collect or to plunder, paid in gold, dearer with each search, and a held
+    /// mine's income collected; the mine defence event's searches and records (0x36, 0x37, 0x43) are
+    /// answered as the guild's (0x16, 0x17, 0x23), with the event's own count, finds and records.
     /// </summary>
     private bool MineDefence(Connection conn, NetworkPacket request)
     {
@@ -1051,27 +1065,23 @@ public partial class StandInServer
         {
             return false;
         }
+        bool std = request.Subcode >= 0x30;
+        Dictionary<uint, int> made = std ? world.stdSearches : world.tdSearches;
+        Dictionary<uint, core.TDMineInfo.data> finds = std ? world.stdFound : world.tdFound, targets = std ? world.stdTargets : world.tdTargets;
         int searches;
-        world.tdSearches.TryGetValue(me.id, out searches);
+        made.TryGetValue(me.id, out searches);
         core.TDMineInfo.data found;
-        world.tdFound.TryGetValue(me.id, out found);
+        finds.TryGetValue(me.id, out found);
+        int cost = System.Math.Min(world.tdSearchCost[0] + world.tdSearchCost[1] * searches, world.tdSearchCost[2]);
         switch (request.Subcode)
         {
             case 0x10:
-            {
-                // The searches made and the mines held.
-                core.TDActivityInfo.data info = new core.TDActivityInfo.data { times = searches };
-                List<core.TDMineInfo.data> held;
-                info.mines.AddRange(world.tdHeld.TryGetValue(me.id, out held) ? held : new List<core.TDMineInfo.data>());
-                Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = info });
+                GuildTDInfo(conn, me, searches);
                 return true;
-            }
             case 0x30:
             {
                 // The event's searches made; it holds no mine of the event.
-                int made;
-                world.stdSearches.TryGetValue(me.id, out made);
-                Reply(conn, 18, 0x30, new c2g.S_STD_Info.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = made } });
+                Reply(conn, 18, 0x30, new c2g.S_STD_Info.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
                 return true;
             }
             case 0x15:
@@ -1098,14 +1108,14 @@ public partial class StandInServer
                 return true;
             }
             case 0x16:
+            case 0x36:
             {
                 // A search for a mine to plunder, paid as the one for a mine to collect, finds another
                 // player's mine, its three points defended by its owner's first cards; a reload gives
                 // the one found last.
                 core.TDMineInfo.data target;
-                world.tdTargets.TryGetValue(me.id, out target);
-                int cost = System.Math.Min(world.tdSearchCost[0] + world.tdSearchCost[1] * searches, world.tdSearchCost[2]);
-                bool search = !request.GetPacketData<c2g.C_GuildTD_SearchAtkMine.data>().reload;
+                targets.TryGetValue(me.id, out target);
+                bool search = !(std ? request.GetPacketData<c2g.C_STD_SearchAtkMine.data>().reload : request.GetPacketData<c2g.C_GuildTD_SearchAtkMine.data>().reload);
                 if (search && (me.money < cost || world.tdOwned.Count == 0))
                 {
                     target = null;
@@ -1116,8 +1126,8 @@ public partial class StandInServer
                     SendMoney(conn, me);
                     int[] mine = world.tdOwned[searches % world.tdOwned.Count];
                     World.Role owner = world.RoleById((uint)mine[0]);
-                    world.tdSearches[me.id] = ++searches;
-                    world.tdTargets[me.id] = target = new core.TDMineInfo.data
+                    made[me.id] = ++searches;
+                    targets[me.id] = target = new core.TDMineInfo.data
                     {
                         refid = mine[1], mineID = searches, status = (int)TDMineStatus.Attackable, income = mine[2], totalIncome = mine[2], ownerCid = mine[0], ownerName = owner.name,
                         dueTime = System.DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds(),
@@ -1128,51 +1138,119 @@ public partial class StandInServer
                         team.cards.AddRange(cardWorld.Cards(world.UidOf(owner.id)).Take(4));
                         target.teams.Add(team);
                     }
-                    Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
+                    Searched(conn, me, std, searches);
                 }
-                Reply(conn, 18, 0x16, new c2g.S_GuildTD_SearchAtkMine.data
+                core.ProtoEnum.GeneralErrorResult result = target == null ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                target = target ?? new core.TDMineInfo.data { refid = -1 };
+                if (std)
                 {
-                    result = target == null ? core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED : core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = target ?? new core.TDMineInfo.data { refid = -1 },
-                });
+                    Reply(conn, 18, 0x36, new c2g.S_STD_SearchAtkMine.data { result = result, info = target });
+                }
+                else
+                {
+                    Reply(conn, 18, 0x16, new c2g.S_GuildTD_SearchAtkMine.data { result = result, info = target });
+                }
                 return true;
             }
             case 0x17:
+            case 0x37:
             {
-                c2g.S_GuildTD_SearchOpenMine.data r = new c2g.S_GuildTD_SearchOpenMine.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = found ?? new core.TDMineInfo.data { refid = -1 } };
-                int cost = System.Math.Min(world.tdSearchCost[0] + world.tdSearchCost[1] * searches, world.tdSearchCost[2]);
-                if (!request.GetPacketData<c2g.C_GuildTD_SearchOpenMine.data>().reload)
+                core.ProtoEnum.GeneralErrorResult result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                if (!(std ? request.GetPacketData<c2g.C_STD_SearchOpenMine.data>().reload : request.GetPacketData<c2g.C_GuildTD_SearchOpenMine.data>().reload))
                 {
                     if (me.money < cost || world.tdMines.Count == 0)
                     {
-                        r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
+                        result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
                     }
                     else
                     {
                         me.money -= cost;
                         SendMoney(conn, me);
                         int[] mine = world.tdMines[searches % world.tdMines.Count];
-                        world.tdSearches[me.id] = ++searches;
-                        world.tdFound[me.id] = r.info = new core.TDMineInfo.data { refid = mine[0], mineID = searches, status = (int)TDMineStatus.Collectable, income = mine[1] };
-                        Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = new core.TDActivityInfo.data { times = searches } });
+                        made[me.id] = ++searches;
+                        finds[me.id] = found = new core.TDMineInfo.data { refid = mine[0], mineID = searches, status = (int)TDMineStatus.Collectable, income = mine[1] };
+                        Searched(conn, me, std, searches);
                     }
                 }
-                Reply(conn, 18, 0x17, r);
+                found = found ?? new core.TDMineInfo.data { refid = -1 };
+                if (std)
+                {
+                    Reply(conn, 18, 0x37, new c2g.S_STD_SearchOpenMine.data { result = result, info = found });
+                }
+                else
+                {
+                    Reply(conn, 18, 0x17, new c2g.S_GuildTD_SearchOpenMine.data { result = result, info = found });
+                }
+                return true;
+            }
+            case 0x18:
+            {
+                // A mine the player holds, its time over, pays its income in gold (uniform item 1) and is gone.
+                c2g.C_GuildTD_AcceptMinePrize.data a = request.GetPacketData<c2g.C_GuildTD_AcceptMinePrize.data>();
+                List<core.TDMineInfo.data> held;
+                core.TDMineInfo.data mine = a.ownerCid == me.id && world.tdHeld.TryGetValue(me.id, out held) ? held.Find(m => m.mineID == a.mineId) : null;
+                c2g.S_GuildTD_AcceptMinePrize.data r = new c2g.S_GuildTD_AcceptMinePrize.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED };
+                if (mine != null && mine.endTime <= System.DateTimeOffset.UtcNow.ToUnixTimeSeconds())
+                {
+                    world.tdHeld[me.id].Remove(mine);
+                    GiveUniforms(conn, 1, mine.income);
+                    r.prize.Add(new core.UniformItem.data { itemID = 1, count = mine.income });
+                    r.result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
+                    GuildTDInfo(conn, me, searches);
+                }
+                Log("td mine " + a.mineId + " collected: " + r.result);
+                Reply(conn, 18, 0x18, r);
                 return true;
             }
             case 0x23:
+            case 0x43:
             {
                 // The defence fights fought on the player's mines.
-                c2g.S_GuildTD_QueryDefenceRecordList.data r = new c2g.S_GuildTD_QueryDefenceRecordList.data();
                 List<core.FightReviewInfo.summary> records;
-                if (world.tdRecords.TryGetValue(me.id, out records))
+                (std ? world.stdRecords : world.tdRecords).TryGetValue(me.id, out records);
+                records = records ?? new List<core.FightReviewInfo.summary>();
+                if (std)
                 {
+                    c2g.S_STD_QueryDefenceRecordList.data r = new c2g.S_STD_QueryDefenceRecordList.data();
                     r.summaryList.AddRange(records);
+                    Reply(conn, 18, 0x43, r);
                 }
-                Reply(conn, 18, 0x23, r);
+                else
+                {
+                    c2g.S_GuildTD_QueryDefenceRecordList.data r = new c2g.S_GuildTD_QueryDefenceRecordList.data();
+                    r.summaryList.AddRange(records);
+                    Reply(conn, 18, 0x23, r);
+                }
                 return true;
             }
         }
         return false;
+    }
+
+    // The searches made and the mines held (18/0x10), a mine whose time is over done.
+    private void GuildTDInfo(Connection conn, World.Role me, int searches)
+    {
+        core.TDActivityInfo.data info = new core.TDActivityInfo.data { times = searches };
+        List<core.TDMineInfo.data> held;
+        if (world.tdHeld.TryGetValue(me.id, out held))
+        {
+            held.FindAll(m => m.status == (int)TDMineStatus.Collecting && m.endTime <= System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()).ForEach(m => m.status = (int)TDMineStatus.Done);
+            info.mines.AddRange(held);
+        }
+        Reply(conn, 18, 0x10, new c2g.S_GuildTDInfo.data { result = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS, info = info });
+    }
+
+    // A search made: the guild's searches with the mines held (18/0x10), the event's count (18/0x31).
+    private void Searched(Connection conn, World.Role me, bool std, int searches)
+    {
+        if (std)
+        {
+            Reply(conn, 18, 0x31, new c2g.S_STD_UpdateFightTimes.data { usedTimes = searches });
+        }
+        else
+        {
+            GuildTDInfo(conn, me, searches);
+        }
     }
 
     /// <summary>

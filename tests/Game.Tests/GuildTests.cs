@@ -65,7 +65,7 @@ public class GuildJobTests : IDisposable
 
     public void Dispose()
     {
-        Play.Server.world.guilds.RemoveAll(g => g.name == "Stormcrows");
+        Play.Server.world.guilds.RemoveAll(g => g.name == "Crows");
         IronWolves.members.Remove(Me);
         IronWolves.requests.Remove(Me);
         // Back to the city as the player goes: the return key, screen by screen.
@@ -121,7 +121,7 @@ public class GuildJobTests : IDisposable
 
     static World.Guild MyGuild(int level, int donate)
     {
-        World.Guild g = new World.Guild { id = 90, name = "Stormcrows", level = level, donate = donate };
+        World.Guild g = new World.Guild { id = 90, name = "Crows", level = level, donate = donate };
         g.members[Me] = 1;
         Play.Server.world.guilds.Add(g);
         return g;
@@ -134,7 +134,7 @@ public class GuildJobTests : IDisposable
         Assert.True(Play.RunUntil(() => Shown("GuildWindow/UISv_Guild/Panel/UIGrid/0000010000000001")), "no guild list");
         Assert.Equal("Iron Wolves", Play.Find("GuildWindow/UISv_Guild/Panel/UIGrid/0000010000000001/Lbl_Name").GetComponent<UILabel>().text);
 
-        Play.Type("GuildWindow/Container_Create/Ipt_Name", "Stormcrows");
+        Play.Type("GuildWindow/Container_Create/Ipt_Name", "Crows");
         Play.Click("GuildWindow/Container_Create/Btn_Create");
         Assert.True(Play.RunUntil(() => CityStage.inst == null && Shown("GuildStageWindow") && !Singleton<StageMgr>.Instance.isLoading), "no guild hall");
         Assert.Equal(1, Play.Server.world.GuildOf(Me).members[Me]);
@@ -150,7 +150,7 @@ public class GuildJobTests : IDisposable
     }
 
     [Fact]
-    public void AnEmptyGuildNameIsRefusedBeforeAnythingIsSent()
+    public void AnEmptyGuildNameIsRefusedBeforeAnythingIsSentAndAOneLetterOneByTheServer()
     {
         Play.Click(GuildButton);
         Assert.True(Play.RunUntil(() => Shown("GuildWindow/Container_Create/Btn_Create")), "no guild screen");
@@ -159,6 +159,12 @@ public class GuildJobTests : IDisposable
         Play.Click("GuildWindow/Container_Create/Btn_Create");
         Play.RunUntil(() => false, 0.5f);
         Assert.Equal(guilds, Play.Server.world.guilds.Count);
+        // A name holds 2 to 7 characters.
+        Play.Type("GuildWindow/Container_Create/Ipt_Name", "A");
+        Play.Click("GuildWindow/Container_Create/Btn_Create");
+        Play.RunUntil(() => false, 0.5f);
+        Assert.Equal(guilds, Play.Server.world.guilds.Count);
+        Assert.True(Shown("GuildWindow"));
         Play.Click("GuildWindow/Btn_Close");
         Assert.True(Play.RunUntil(() => Shown("MainWindow")), "not back in the city");
     }
@@ -222,9 +228,12 @@ public class GuildJobTests : IDisposable
     {
         MyGuild(1, 0);
         EnterHall();
-        Play.Click("GuildInfoWindow/Btn_Rank");
+        // The information building asks for the rank as it opens; the rank shows it.
         Assert.True(Play.RunUntil(() => Singleton<GuildMgr>.Instance.guildRankList.Count == 2), "no rank");
+        Play.Click("GuildInfoWindow/Btn_Rank");
         Assert.Equal("Iron Wolves", Singleton<GuildMgr>.Instance.guildRankList[0].name);
+        // Its members over the level's most.
+        Assert.Equal(IronWolves.members.Count + "/25", Play.Find("GuildRankWindow/UISv_RankList/Panel/UIGrid").transform.GetChild(0).Find("Lbl_GuildMemNum").GetComponent<UILabel>().text);
     }
 
     [Fact]
@@ -238,6 +247,9 @@ public class GuildJobTests : IDisposable
         Play.Click("GuildStageWindow/BD_03/Btn_Get");
         Assert.True(Play.RunUntil(() => !Shown("GuildStageWindow/BD_03/Btn_Get")), "reward box still shown");
         Assert.Equal(money + 500, Play.Server.world.RoleById(Me).money);
+        // The reward shows in its window, the gold on the bar.
+        Assert.True(Play.RunUntil(() => Shown("GetRewardWindow") && Play.Find("PlayerResourceBarWindow/Group_Gold/Lbl_Value").GetComponent<UILabel>().text == (money + 500).ToString()), "no reward shown");
+        Play.Click("GetRewardWindow/Btn_Confirm");
     }
 
     [Fact]
@@ -361,8 +373,23 @@ public class GuildJobTests : IDisposable
         }
         Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is GuildDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
         Assert.Equal(1, mine.dungeons[1].attempts);
-        Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
-        Assert.True(Play.RunUntil(InTheCity), "not back in the city");
+        // Fought out: won, the fight goes back to the dungeon's levels, where the level is cleared
+        // and frees the boss.
+        Play.Click("CombatWindow/Tge_Auto");
+        Assert.True(Fought(() => GuildStage.guildControl != null && Shown("GuildLevelWindow/LevelPoint/Level1") && !Singleton<StageMgr>.Instance.isLoading), "not back in the guild dungeon");
+        Assert.True(Play.RunUntil(() => Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state == GuildLevelState.Free), "boss not free");
+        Assert.True(mine.levelMobs[101].TrueForAll(m => m.curHp == 0));
+    }
+
+    // Frames as fast as they run (the fight's clock is the frames'), until done.
+    static bool Fought(Func<bool> done)
+    {
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 30)
+        {
+            EngineLoop.RunFrame();
+        }
+        return done();
     }
 
     // A stronghold of the guild war's map, touched by its name.
@@ -449,12 +476,16 @@ public class GuildJobTests : IDisposable
                 Play.Click(Accept);
             }
             Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is GuildBattlePveDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
-            Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
-            Assert.True(Play.RunUntil(InTheCity), "not back in the city");
+            // Fought out, its result shows; from it the player goes back to the guild war.
+            Play.Click("CombatWindow/Tge_Auto");
+            Assert.True(Fought(() => Shown("ArenaResultWindow/Lbl_Donate")), "no result");
+            Play.Click("ArenaResultWindow/Container_Btn/Btn_OneMoreTime");
+            Assert.True(Play.RunUntil(() => GuildStage.guildControl != null && Shown("GuildWarWindow") && !Singleton<StageMgr>.Instance.isLoading), "not back in the guild war");
         }
         finally
         {
             Play.Server.world.guildWarState = (int)GuildWarState.Garrison;
+            Play.Server.world.strongHolds.Find(h => h.id == 1).guildId = 0;
         }
     }
 
@@ -549,11 +580,15 @@ public class GuildJobTests : IDisposable
             Assert.True(td.teamDatas_Temp[0].recordBattle[0].level >= 30);
             Play.Click("TDTeamWindow/Btn_EnterFight");
             Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is DefenseTDDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
-            Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
-            Assert.True(Play.RunUntil(InTheCity), "not back in the city");
+            // Won, the mine is the player's; the mine screen shows it collecting.
+            Assert.True(Fought(() => Shown("TDWinWindow") || Shown("LoseWindow")), "no result");
+            Assert.True(Shown("TDWinWindow"), "lost");
+            Play.Click("TDWinWindow/Btn_Close");
+            Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/MineInfo/UISv_MyTower/Panel/UIGrid/0000") && td.GetMineInfo(searches + 1) != null && td.GetMineInfo(searches + 1).status == TDMineStatus.Collecting), "no mine held");
         }
         finally
         {
+            Play.Server.world.tdHeld.Remove(Me);
             for (int i = 0; i < saved.Length; i++)
             {
                 td.teamDatas_Temp[i].SetBattle(saved[i]);
@@ -595,6 +630,36 @@ public class GuildJobTests : IDisposable
     }
 
     [Fact]
+    public void AMineThePlayerHoldsPaysItsIncomeOnceItsTimeIsOver()
+    {
+        core.TDMineInfo.data mine = new core.TDMineInfo.data { refid = 1, mineID = 901, status = (int)TDMineStatus.Collecting, income = 100, ownerCid = (int)Me, ownerName = "Demo", endTime = DateTimeOffset.UtcNow.AddSeconds(-1).ToUnixTimeSeconds() };
+        for (int i = 0; i < 3; i++)
+        {
+            mine.teams.Add(new core.TDDefenceTeam.data { position = i });
+        }
+        Play.Server.world.tdHeld[Me] = new System.Collections.Generic.List<core.TDMineInfo.data> { mine };
+        World.Role me = Play.Server.world.RoleById(Me);
+        int money = me.money;
+        try
+        {
+            OpenMineDefence();
+            string held = "TDInfoWindow/MineInfo/UISv_MyTower/Panel/UIGrid/0000";
+            Assert.True(Play.RunUntil(() => Singleton<GuildTDMgr>.Instance.GetMineInfo(901) != null && Shown(held)), "no mine held");
+            Play.Click(held);
+            Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/OutPut/Btn_Get")), "not done");
+            Play.Click("TDInfoWindow/OutPut/Btn_Get");
+            Assert.True(Play.RunUntil(() => Shown("GetRewardWindow") && Singleton<GuildTDMgr>.Instance.GetMineInfo(901) == null), "no income");
+            Assert.Equal(money + 100, me.money);
+            Assert.Empty(Play.Server.world.tdHeld[Me]);
+            Play.Click("GetRewardWindow/Btn_Confirm");
+        }
+        finally
+        {
+            Play.Server.world.tdHeld.Remove(Me);
+        }
+    }
+
+    [Fact]
     public void TheMineDefencesRecordsListTheFightsFoughtOnThePlayersMines()
     {
         Play.Server.world.tdRecords[Me] = new System.Collections.Generic.List<core.FightReviewInfo.summary>
@@ -616,10 +681,16 @@ public class GuildJobTests : IDisposable
     }
 
     [Fact]
-    public void TheMineDefenceEventOpensFromItsActivityPageWithItsSearchesPrice()
+    public void TheMineDefenceEventOpensFromItsActivityPageWithItsSearchesPriceFindsAMineAndListsItsRecords()
     {
         // Two searches made in the event: 100 gold, 50 more for each (RefFactor TD_SearchMineCost_*).
         Play.Server.world.stdSearches[Me] = 2;
+        Play.Server.world.stdRecords[Me] = new System.Collections.Generic.List<core.FightReviewInfo.summary>
+        {
+            new core.FightReviewInfo.summary { fightId = 9, fightType = 1, result = 1, saveTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), sideInfo = new core.FightReviewInfo.summarySideInfo { cid = 2000002, name = "Wolfgang" } },
+        };
+        World.Role me = Play.Server.world.RoleById(Me);
+        int money = me.money;
         try
         {
             Play.Click("MainWindow/Btn_Activity");
@@ -628,10 +699,22 @@ public class GuildJobTests : IDisposable
             Assert.True(Play.RunUntil(() => Shown("ActivityWindow/ActivityTD/Information/Btn_Go")), "no event page");
             Play.Click("ActivityWindow/ActivityTD/Information/Btn_Go");
             Assert.True(Play.RunUntil(() => Shown("TDInfoJpWindow") && Singleton<ActivityTDMgr>.Instance.useTdActivityTimes == 2 && Play.Find("TDInfoJpWindow/Find/Lbl_Cost").GetComponent<UILabel>().text == "200"), "no event screen");
+            // The search finds a mine of RefTDMine row 1: 100 gold in an hour.
+            Play.Click("TDInfoJpWindow/Find/Btn_Find");
+            Assert.True(Play.RunUntil(() => Shown("TDInfoJpWindow/Find/Lbl_LevelName") && Singleton<ActivityTDMgr>.Instance.useTdActivityTimes == 3), "no mine found");
+            Assert.Equal(money - 200, me.money);
+            Assert.Equal("Gold", Play.Find("TDInfoJpWindow/Find/Lbl_LevelName").GetComponent<UILabel>().text);
+            Assert.Equal("100", Play.Find("TDInfoJpWindow/Find/Lbl_Resource").GetComponent<UILabel>().text);
+            Assert.Equal("01:00:00", Play.Find("TDInfoJpWindow/Find/Lbl_Time").GetComponent<UILabel>().text);
+            Play.Click("TDInfoJpWindow/MineInfo/Btn_Record");
+            ClickRow("TDRecordWindow/UISv_RecordList/Panel/UIGrid", "Lbl_OppoName", "Wolfgang", "Lbl_OppoName");
+            Play.Click("TDRecordWindow/Btn_Out");
         }
         finally
         {
             Play.Server.world.stdSearches.Remove(Me);
+            Play.Server.world.stdRecords.Remove(Me);
+            Play.Server.world.stdFound.Remove(Me);
         }
     }
 
@@ -684,7 +767,7 @@ public class GuildJobTests : IDisposable
             Assert.True(Play.RunUntil(() => Play.Find("CheckOtherTeamWindow/Upper_BGone/Lbl_Name").GetComponent<UILabel>().text == "Wolfgang" && Shown("CheckOtherTeamWindow/Btn_Invite")), "no invite button");
             Play.Click("CheckOtherTeamWindow/Btn_Invite");
             Play.Click(Accept);
-            Assert.True(Play.RunUntil(() => Play.Server.social.mails.Exists(m => m.owner == 2000002 && m.data.args.Contains("Stormcrows"))), "no invitation");
+            Assert.True(Play.RunUntil(() => Play.Server.social.mails.Exists(m => m.owner == 2000002 && m.data.args.Contains("Crows"))), "no invitation");
         }
         finally
         {

@@ -15,9 +15,9 @@ namespace c2g.S_GuildWar_CommitFight
 			get { return _ret; }
 			set { _ret = value; }
 		}
-		private readonly global::System.Collections.Generic.List<core.UniformItem.data> _prize = new global::System.Collections.Generic.List<core.UniformItem.data>();
+		private readonly global::System.Collections.Generic.List<core.PrizeItem.data> _prize = new global::System.Collections.Generic.List<core.PrizeItem.data>();
 		[global::ProtoBuf.ProtoMember(2, Name=@"prize", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<core.UniformItem.data> prize
+		public global::System.Collections.Generic.List<core.PrizeItem.data> prize
 		{
 			get { return _prize; }
 		}
