@@ -281,8 +281,8 @@ public class FightTests
             war.Send_QueryStrongHoldList();
             Assert.True(Play.RunUntil(() => war.GetStrongHoldInfo(free.id) != null && war.GetStrongHoldInfo(free.id).state == StrongHoldState.Empty));
             // What the plunder's preparation sends for its fight: a free stronghold is fought on its
-            // level until its time is out, and committed won.
-            BaseDungeon fight = FightToItsEnd(() => war.Send_BeginPlunderFight(free.id), () => war.GetStrongHoldInfo(free.id).state == StrongHoldState.Taken);
+            // level until its time is out, and committed won; its result shows.
+            BaseDungeon fight = FightToItsEnd(() => war.Send_BeginPlunderFight(free.id), () => war.GetStrongHoldInfo(free.id).state == StrongHoldState.Taken && Open("ArenaResultWindow"));
             Assert.IsType<GuildBattlePveDungeon>(fight);
             Assert.Equal(guild.id, free.guildId);
         }
@@ -351,7 +351,8 @@ public class FightTests
         {
             teams.GetTeam(TeamType.Guild).SetBattle(new List<int> { 1 });
             Assert.IsType<ElementDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatElement, RefLevel.GetRefLevel(101))));
-            Assert.IsType<GuildDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreateGuildDungeon, 101, true, mobs)));
+            // Its result: won, back to the guild hall's dungeon; lost, LoseWindow.
+            Assert.IsType<GuildDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreateGuildDungeon, 101, true, mobs), () => Singleton<StageMgr>.Instance.curStage is GuildStage && !Singleton<StageMgr>.Instance.isLoading || Open("LoseWindow")));
             Assert.IsType<SearchDungeon>(FightToItsEnd(() => Send.SendMsg(SendType.CreatSearch, 101, mobs, 900, 900)));
             // Attacking a mine: its three rows of defenders (here one hero) fall to two heroes.
             List<CardInfo> cards = Singleton<CardListMgr>.Instance.cardList;
@@ -396,12 +397,14 @@ public class FightTests
             int money = Demo.money;
             Play.Click("TDInfoWindow/MineInfo/Btn_Fight");
             // The mine's three towers, on the blank scene's ground, hold off its two waves: the
-            // mine gives its income (100 gold, world.txt tdmine).
+            // mine is the player's, its income (100 gold, world.txt tdmine) to collect later.
             Assert.IsType<DefenseTDDungeon>(FightToItsEnd(() => Play.Click("TDTeamWindow/Btn_EnterFight"), () => Open("TDWinWindow")));
-            Assert.Equal(money + 100, Demo.money);
+            Assert.Equal(money, Demo.money);
+            Assert.Equal(100, Play.Server.world.tdHeld[Demo.id].Find(m => m.mineID == searches + 1).income);
         }
         finally
         {
+            Play.Server.world.tdHeld.Remove(Demo.id);
             for (int i = 0; i < saved.Count; i++)
             {
                 td.teamDatas_Temp[i].SetBattle(saved[i]);
