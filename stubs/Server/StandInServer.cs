@@ -149,6 +149,28 @@ public partial class StandInServer
         return account;
     }
 
+    // The client has no role creation: an account's first entering gives it the world's new role,
+    // its team of the starting card and the settings of uid 0.
+    private void NewRole(int uid)
+    {
+        string[] f = world.newRole;
+        uint id = 1;
+        foreach (World.Role r in world.roles.Values)
+        {
+            id = Math.Max(id, r.id + 1);
+        }
+        world.roles[uid] = new World.Role { id = id, name = f[1] + uid, teamLevel = 1, money = int.Parse(f[2]), crystal = int.Parse(f[3]), activity = int.Parse(f[4]) };
+        core.CardInfo.data card = new core.CardInfo.data { sId = cardWorld.nextSid++, refId = int.Parse(f[5]), level = 1, starLevel = 1, quality = 1 };
+        cardWorld.Cards(uid).Add(card);
+        cardWorld.Team(uid, (int)TeamType.Normal).battleCards.Add(card.sId);
+        List<core.SettingEntry.data> settings;
+        if (world.settings.TryGetValue(0, out settings))
+        {
+            world.settings[uid] = settings.ConvertAll(s => new core.SettingEntry.data { type = s.type, value = s.value, extend = s.extend });
+        }
+        Log("new role " + world.roles[uid].name + " for uid " + uid);
+    }
+
     private void Center(Connection conn, NetworkPacket request)
     {
         switch (request.Subcode)
@@ -318,6 +340,10 @@ public partial class StandInServer
                 {
                     conn.uid = uid;
                     r.result = core.ProtoEnum.LoginResult.SUCCESS;
+                    if (!world.roles.ContainsKey(uid) && world.newRole != null)
+                    {
+                        NewRole(uid);
+                    }
                 }
                 else
                 {

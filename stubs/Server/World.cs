@@ -43,6 +43,8 @@ public partial class World
     public Dictionary<string, Account> accounts = new Dictionary<string, Account>();
     public Dictionary<string, int> transfers = new Dictionary<string, int>();
     public Dictionary<int, Role> roles = new Dictionary<int, Role>();
+    // The newrole line: name, money, crystal, activity, RefCard id.
+    public string[] newRole;
     public SortedDictionary<int, string> dbConsts = new SortedDictionary<int, string>();
     public List<string> notices = new List<string>();
     public Dictionary<int, Level> levels = new Dictionary<int, Level>();
@@ -91,6 +93,9 @@ public partial class World
                         id = uint.Parse(f[2]), name = f[3], teamLevel = int.Parse(f[4]), vipLevel = int.Parse(f[5]),
                         exp = int.Parse(f[6]), money = int.Parse(f[7]), crystal = int.Parse(f[8]), activity = int.Parse(f[9]),
                     };
+                    break;
+                case "newrole":
+                    w.newRole = f;
                     break;
                 case "dbconst":
                     w.dbConsts[int.Parse(f[1])] = f[2];

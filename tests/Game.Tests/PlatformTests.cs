@@ -139,9 +139,10 @@ public class PlatformTests
         });
     }
 
-    // An account of the game's own is registered from the login screen; an empty password is refused first.
+    // An account of the game's own is registered from the login screen (an empty password is refused
+    // first) and enters the city with the role the server gives it; the run then goes back to the demo.
     [Fact]
-    public void AnAccountIsRegisteredWithANameAndAPassword()
+    public void AnAccountIsRegisteredWithANameAndAPasswordAndEntersWithANewRole()
     {
         AsChannel(ThirdPlatformAccessType.None, () =>
         {
@@ -156,6 +157,18 @@ public class PlatformTests
             Play.Click("MJRegWindow/Btn_Confirm");
             Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.userName == "newbie"));
             Assert.Equal("pw", Play.Server.world.accounts["newbie"].password);
+
+            int uid = Play.Server.world.accounts["newbie"].uid;
+            Assert.True(Play.RunUntil(() => Singleton<LoginMgr>.Instance.GetSessionCode() != string.Empty && Singleton<LoginMgr>.Instance.severList.Count > 0));
+            Play.Click("GameLoginWindow/Btn_Login");
+            PlayerInfo me = Singleton<PlayerInforMgr>.Instance.playerInfo;
+            Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && me.name == "Newbie" + uid));
+            Assert.Equal(new[] { 1, 1000, 60, 10001 }, new[] { me.teamLevel, me.money, me.activity, me.iconId });
+            Assert.Empty(Play.TakeErrors());
+            Play.BackToLogin();
+            Play.Server.social.players.Remove(Play.Server.world.roles[uid].id);
+            Play.Server.world.roles.Remove(uid);
+            Play.Server.world.accounts.Remove("newbie");
         });
     }
 
