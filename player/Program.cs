@@ -55,7 +55,7 @@ public static class Program
         EngineLoop.Post(() => quit = true);
     }
 
-    static void Run(string command)
+    public static void Run(string command)
     {
         string[] parts = command.Split(new[] { ' ' }, 2);
         string arg = parts.Length > 1 ? parts[1].Trim() : "";
@@ -74,7 +74,8 @@ public static class Program
         }
     }
 
-    // A path names children from the UI root ("UI Root"), or from a top-level object.
+    // A path names children from the UI root ("UI Root"), or from a top-level object; "Name[3]" is the
+    // third of the children so named (the plain name the first).
     static GameObject Find(string path)
     {
         string[] names = path.Trim('/').Split('/');
@@ -88,8 +89,12 @@ public static class Program
             Transform t = start;
             for (int i = start.name == names[0] ? 1 : 0; t != null && i < names.Length; i++)
             {
+                string name = names[i];
+                int open = name.LastIndexOf('['), n;
+                if (open < 1 || !name.EndsWith("]") || !int.TryParse(name.Substring(open + 1, name.Length - open - 2), out n)) n = 1;
+                else name = name.Substring(0, open);
                 Transform next = null;
-                foreach (Transform child in t) if (child.name == names[i]) { next = child; break; }
+                foreach (Transform child in t) if (child.name == name && --n == 0) { next = child; break; }
                 t = next;
             }
             if (t != null) return t.gameObject;
@@ -170,7 +175,15 @@ public static class Program
         foreach (Transform child in t)
         {
             if (!child.gameObject.activeSelf) continue;
-            string p = path + "/" + child.name;
+            // Siblings of one name (a list's rows) each take their place among them.
+            int same = 0, place = 0;
+            foreach (Transform sibling in t)
+            {
+                if (sibling.name != child.name) continue;
+                same++;
+                if (sibling == child) place = same;
+            }
+            string p = path + "/" + child.name + (same > 1 ? "[" + place + "]" : "");
             if (button != null && child.GetComponents(button).Length > 0) Console.WriteLine("  [button] " + p);
             Component l = label != null ? child.GetComponents(label).FirstOrDefault() : null;
             if (l != null) Console.WriteLine("  " + p + ": " + GetMember(l, "text"));

@@ -19,6 +19,14 @@ public class StageMgr : Singleton<StageMgr>
         isLoading = true;
         GameScene = _stage;
         SetProgress(0);
+        if (_stage == GameStage.Login && curStage != null)
+        {
+            // Back to the login (a logout): the windows of the stage left go with it.
+            foreach (BaseWindow open in WindowManager.Instance.OnGetAllOpenWindowList())
+            {
+                open.DoClose();
+            }
+        }
         if (_showLoading)
         {
             BaseWindowWrapper<LoadingWindow>.Open();

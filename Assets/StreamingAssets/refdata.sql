@@ -125,7 +125,7 @@ CREATE TABLE "RefYahooGoodsDic" ("ID" INTEGER PRIMARY KEY, "YahooID" TEXT);
 
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('$confirm', 'Confirm'), ('$cancel', 'Cancel'), ('$update', 'Update'), ('OK', 'OK'), ('Cancel', 'Cancel'),
- ('AnotherAccountLogin', 'This account has logged in elsewhere.'), ('ServerMaintaining', 'The server is under maintenance.'),
+ ('AnotherAccountLogin', 'Log in with another account'), ('ServerMaintaining', 'The server is under maintenance.'),
  ('WaringRestart', 'Please restart the game.'), ('CLIENTDOWNLOAD_NOTICE', 'A new version is out: please update the game.'),
  ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
  ('ServerLoadState_Yellow', 'Busy'), ('ServerLoadState_Red', 'Full'), ('CheckRes', 'Checking resources...'),

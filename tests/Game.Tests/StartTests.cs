@@ -1,6 +1,8 @@
+extern alias player;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using CrystalNetClient;
 using ProtoBuf;
@@ -190,6 +192,24 @@ public class StartTests : IDisposable
 
 public class LoginTests
 {
+    // The player's commands name each of same-named rows with its place ("Name[3]"), and a click
+    // takes that form: the rank window's third group opens.
+    [Fact]
+    public void ThePlayersPathsReachTheThirdOfSameNamedRows()
+    {
+        Play.LoginToCity();
+        Play.Click("MainWindow/Btn_Rank");
+        StringWriter output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        player::Program.Run("screen");
+        player::Program.Run("click AllRankWindow/UISv_ActivityList/Panel/UIGrid/Tge_Template(Clone)[3]");
+        Console.SetOut(console);
+        Assert.Contains("UIGrid/Tge_Template(Clone)[3]/Background/Lbl_NewName: RankGroup_WorldBoss", output.ToString());
+        Assert.True(Play.RunUntil(() => Play.Find("AllRankWindow/Lbl_RankTitle").GetComponent<UILabel>().text == GameMessage.GetLang("RankSystem_WorldBossDps"), 5f));
+        Play.Click("AllRankWindow/Btn_Close");
+    }
+
     // The game starts as the player starts it, logs in with the saved account against the server
     // stand-in, and the login button takes it through the game server into the city.
     [Fact]
