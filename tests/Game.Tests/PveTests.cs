@@ -409,6 +409,7 @@ public class PveTests
         Play.Server.world.bossLevels[1001][7] = new World.BossLevel { levelId = 101, hp = 80, grade = 2 };
         Singleton<GameGuideMgr>.Instance.ForceFinishGuide(54);
         Singleton<GameGuideMgr>.Instance.Send_SaveGuideData();
+        Assert.True(Play.RunUntil(() => Play.Server.social.guides.TryGetValue(2000001, out c2g.C_SaveClientGuide.data saved) && System.Array.IndexOf(saved.finishList.Split(';'), "54") >= 0, 5f));
         Play.BackToLogin();
         Play.LoginToCity();
         Play.Click("MainWindow/Btn_Boss");
