@@ -659,15 +659,22 @@ public partial class StandInServer
                 List<long> from = request.Subcode == 0x0b
                     ? new List<long> { request.GetPacketData<c2g.C_ReceiveFriendGift.data>().cid }
                     : Social.gifts.Where(g => g.Item2 == self).Select(g => g.Item1).ToList();
+                World.Role role = world.roles[conn.uid];
+                int before = role.activity;
                 foreach (long cid in from)
                 {
                     if (Social.friends.Contains((self, cid)) && Social.gifts.Contains((cid, self)) && Social.taken.Add((cid, self)))
                     {
-                        world.roles[conn.uid].activity += Social.giftEnergy;
+                        role.activity += Social.giftEnergy;
                         Reply(conn, 4, 0x14, new c2g.S_UpdateFriendInfo.data { info = Seen(self, cid) });
                     }
                 }
                 SendGiftInfo(conn, self);
+                // The energy taken reaches the player's energy (2/6).
+                if (role.activity != before)
+                {
+                    SendActivity(conn, role);
+                }
                 return true;
             }
             case (0x10 << 16) | 0x75:

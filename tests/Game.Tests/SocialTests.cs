@@ -149,8 +149,10 @@ public class SocialTests : System.IDisposable
 
         Play.Click("FriendWindow/Tabs/Btn_Friends");
         Assert.Equal("3/50", Play.Find("FriendWindow/Container_Friends/Lbl_FriendsNum").GetComponent<UILabel>().text);
+        int energy = Singleton<PlayerInforMgr>.Instance.playerInfo.activity;
         ClickRow("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid", "Lbl_info", "Lv.10 Aki", "Btn_Get");
-        Assert.True(Play.RunUntil(() => friends.todayActivity == 2));
+        Assert.True(Play.RunUntil(() => friends.todayActivity == 2
+            && Play.Find("PlayerResourceBarWindow/Group_Energy/Lbl_Value").GetComponent<UILabel>().text == (energy + 2).ToString()));
         Play.Click("FriendWindow/Btn_Return");
         Assert.Empty(Play.TakeErrors());
     }
