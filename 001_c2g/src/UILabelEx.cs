@@ -2,14 +2,25 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The game's label: UpdateCallBack runs once a second while the label is active (countdowns),
-/// and SetText can show a new value with an animation.
+/// The game's label: a "$" language key put on it shows the key's RefLanguage text (the key itself
+/// when the table has no row), UpdateCallBack runs once a second while the label is active
+/// (countdowns), and SetText can show a new value with an animation.
 /// </summary>
 public class UILabelEx : UILabel
 {
     public List<EventDelegate> UpdateCallBack = new List<EventDelegate>();
 
     float nextUpdate = 0f;
+
+    public override string text
+    {
+        get { return base.text; }
+        set
+        {
+            RefLanguage row = value != null && value.StartsWith("$") ? RefLanguage.GetDataByKey(value) : null;
+            base.text = row == null ? value : row.Text;
+        }
+    }
 
     public override void Update()
     {

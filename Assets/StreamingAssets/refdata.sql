@@ -221,7 +221,12 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('guardianBattleStatue', 'Guarding {0}'), ('guardianGradeUnLockLv', 'Opens at grade {0}'), ('guardianInCard', 'This guardian guards {0}. Move it?'),
  ('guardianNeedLevel', 'Needs {0}'), ('guardianTameNeedGrowLV', 'Needs growth level {0}'), ('jpDoubleEXPDiscript', 'Experience x{0}'),
  ('threeMatchOneKeyLinkNotice', 'Linking all at once takes {0} tries and {1} crystal. Go on?'), ('$TreasureKingCurScore', 'Score: {0}'),
- ('$TreasureKingRemainTime', 'Picks left: {0}/{1}'), ('VipNextExp', 'VIP {1} at {0} VIP experience');
+ ('$TreasureKingRemainTime', 'Picks left: {0}/{1}'), ('VipNextExp', 'VIP {1} at {0} VIP experience'),
+ ('$Win_ActivityMutual_Go', 'Link'), ('$Win_GuildLevelPrepare_IfNo1', 'You have no cards to send.'), ('$Win_GuildLevelPrepare_IfNo2', 'No cards to hire.'),
+ ('$Win_Recyle_MergeTip3', 'Ready to merge.'), ('$Win_Recyle_MergeTip4', 'Ready to merge the orange pieces.'), ('$freetimeout', 'No free draws left today'),
+ ('$Win_CardTeam_StarBuffNone', 'No cheer bonus yet'), ('$GuildWarSign_MaxNumTip', 'This stronghold takes no more sign-ups.'),
+ ('$GuildWarSign_MaxGuildTip', 'Your guild has no sign-ups left.'), ('$GuildWarSign_DonateUnenoughTip', 'The guild lacks the donations to sign up.'),
+ ('$Win_ActivitySearch_DrawOnce', 'Draw once more'), ('$Win_ActivitySearch_DrawTen', 'Draw ten more');
 
 INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading_1'), ('2', 'Tips_Loading_2'), ('3', 'Tips_Loading_3');
 

@@ -70,4 +70,18 @@ public class UiTests
         Assert.NotEqual("Yes", accept.text);
         Assert.Equal(returns, Launch.OnClickReturn.Count);
     }
+
+    // A "$" language key put straight on a label shows the key's text, and a key the table lacks
+    // itself: the treasure hunt's prize screen names the draw it offers again so.
+    [Fact]
+    public void ALanguageKeyPutOnALabelShowsItsText()
+    {
+        Play.LoginToCity();
+        BaseWindowWrapper<OpenChestsWindow>.instance.GetTreausreReward(new System.Collections.Generic.List<RewardStruct> { new RewardStruct(PrizeType.Gold, 0, 100) }, null, 10);
+        UILabel again = Play.Find("OpenChestsWindow/Btn_DrawTen/Lbl_one").GetComponent<UILabel>();
+        Assert.Equal("Draw ten more", again.text);
+        again.text = "$Win_NoSuchText";
+        Assert.Equal("$Win_NoSuchText", again.text);
+        BaseWindowWrapper<OpenChestsWindow>.Close();
+    }
 }

@@ -7,7 +7,7 @@ public class UILabel : UIWidget
     int mFontSize = 16;
     Color mEffectColor = Color.black;
 
-    public string text { get { return mText; } set { mText = value ?? ""; } }
+    public virtual string text { get { return mText; } set { mText = value ?? ""; } }
     public int fontSize { get { return mFontSize; } set { mFontSize = value; } }
     public Color effectColor { get { return mEffectColor; } set { mEffectColor = value; } }
 }
