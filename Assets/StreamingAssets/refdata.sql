@@ -392,6 +392,8 @@ UPDATE "RefVIP" SET "DailyEliteLevelRepeatLimit" = 3, "DailyEliteLevelResetRepea
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('OnceBuySweep', '2');
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openSweep', 1, 1, 1, 1, 1, 1), ('CanOpenFriendLeader', 1, 1, 1, 1, 1, 1), ('openMainFriendLeader', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RechargeUnpaid', 'The purchase was not paid.'), ('RechargeFailed', 'The purchase failed.'), ('RechargeSuccess', 'The crystal was added.');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('WaringExchangeWhite', 'Enter a gift code.'), ('WaringExchangeSuccess', 'The gift was sent to you.'),
+ ('WaringExchangeWrong', 'That gift code is not valid.'), ('WaringExchangeAgain', 'That gift code was already used.');
 
 INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
  "EndContidion", "EndContidionValue", "GuideType", "DialogueID", "ClickWindow", "ClickWidget") VALUES

@@ -21,6 +21,12 @@ public class ItemsTests
         return Play.Find(path).GetComponent<UILabel>().text;
     }
 
+    static bool Tipped(string key)
+    {
+        GameObject tips = Play.Find("CenterTipsWindow");
+        return tips != null && System.Array.Exists(tips.GetComponentsInChildren<UILabel>(), x => x.text == GameMessage.GetLang(key));
+    }
+
     // The drawn cards come one by one, each rare one in its large view until it is tapped away;
     // then they are confirmed.
     static void ConfirmTheCardsDrawn()
@@ -73,23 +79,29 @@ public class ItemsTests
     }
 
     [Fact]
-    public void AGiftCodeGivesItsPrizeOnceAndAnEmptyOneIsNotSent()
+    public void AGiftCodeFromThePlayerDetailsGivesItsPrizeOnceAndEveryOtherCodeIsAnswered()
     {
         Play.LoginToCity();
         int crystal = Singleton<PlayerInforMgr>.Instance.playerInfo.crystal;
-        BaseWindowWrapper<ExchangeCodeWindow>.Open();
+        Play.Click("MainWindow/Btn_Head");
+        Play.Click("PlayerDetialWindow/Btn_ExchangeGift");
         Play.Click("ExchangeCodeWindow/Btn_OK");
-        Assert.True(Open("ExchangeCodeWindow"));
+        Assert.True(Tipped("WaringExchangeWhite"));
+        Play.Type("ExchangeCodeWindow/Ipt_Input", "NOSUCH");
+        Play.Click("ExchangeCodeWindow/Btn_OK");
+        Assert.True(Play.RunUntil(() => Tipped("WaringExchangeWrong")));
         Play.Type("ExchangeCodeWindow/Ipt_Input", "WELCOME");
         Play.Click("ExchangeCodeWindow/Btn_OK");
-        Assert.True(Play.RunUntil(() => !Open("ExchangeCodeWindow")));
+        Assert.True(Play.RunUntil(() => !Open("ExchangeCodeWindow") && Tipped("WaringExchangeSuccess")));
         Assert.Equal(crystal + 50, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
-        BaseWindowWrapper<ExchangeCodeWindow>.Open();
+        Play.Click("PlayerDetialWindow/Btn_ExchangeGift");
         Play.Type("ExchangeCodeWindow/Ipt_Input", "WELCOME");
         Play.Click("ExchangeCodeWindow/Btn_OK");
-        Assert.False(Play.RunUntil(() => !Open("ExchangeCodeWindow"), 2f));
+        Assert.True(Play.RunUntil(() => Tipped("WaringExchangeAgain")));
         Assert.Equal(crystal + 50, Demo.crystal);
         BaseWindowWrapper<ExchangeCodeWindow>.Close();
+        Play.Click("PlayerDetialWindow/Btn_Close");
+        Assert.True(Play.RunUntil(() => !Open("PlayerDetialWindow")));
     }
 
     [Fact]
