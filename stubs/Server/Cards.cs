@@ -347,11 +347,13 @@ public partial class StandInServer
                 int no = request.GetPacketData<c2g.C_BuyCheerNo.data>().cheerNo;
                 int price;
                 List<int> bought = CardWorld.Of(cardWorld.cheersBought, uid);
-                if (!bought.Contains(no) && cardWorld.cheerCrystal.TryGetValue(no, out price) && Spend(conn, RoleOf(conn), PrizeType.Crystal, price))
+                bool ok = !bought.Contains(no) && cardWorld.cheerCrystal.TryGetValue(no, out price) && Spend(conn, RoleOf(conn), PrizeType.Crystal, price);
+                if (ok)
                 {
                     bought.Add(no);
                     Reply(conn, 14, 1, new c2g.S_NotifyCheerNoUnlock.data { cheer = new core.CheerCard.data { No = no } });
                 }
+                Reply(conn, 14, 0, new c2g.S_BuyCheerNo.data { result = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
                 return true;
             }
             case (17 << 16) | 19:
@@ -421,19 +423,21 @@ public partial class StandInServer
                 core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.sid == request.GetPacketData<c2g.C_GuardianTame.data>().sId);
                 int[] tame;
                 World.Role role = RoleOf(conn);
-                if (guardian != null && cardWorld.guardianTame.TryGetValue(guardian.tameLevel, out tame) && guardian.growLevel >= tame[0]
-                    && Spend(conn, role, PrizeType.Gold, tame[1]))
+                bool ok = guardian != null && cardWorld.guardianTame.TryGetValue(guardian.tameLevel, out tame) && guardian.growLevel >= tame[0]
+                    && Spend(conn, role, PrizeType.Gold, tame[1]);
+                if (ok)
                 {
                     guardian.tameLevel++;
                     GuardianList(conn);
                 }
+                Reply(conn, 0x11, 0xa6, new c2g.S_GuardianTame.data { result = ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
                 return true;
             }
             case (0x11 << 16) | 0xa3:
             {
                 c2g.C_RenameGuardian.data a = request.GetPacketData<c2g.C_RenameGuardian.data>();
                 core.GuardianInfo.data guardian = cardWorld.Guardians(uid).Find(x => x.sid == a.sId);
-                bool ok = guardian != null && !string.IsNullOrEmpty(a.name) && a.name.Length <= 7;
+                bool ok = guardian != null && !string.IsNullOrEmpty(a.name) && a.name.Length <= RefGeneral.GetIntValue("RoleNameLength", 7);
                 if (ok)
                 {
                     guardian.name = a.name;
