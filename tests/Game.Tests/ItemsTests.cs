@@ -100,8 +100,13 @@ public class ItemsTests
         Assert.True(Play.RunUntil(() => Tipped("WaringExchangeAgain")));
         Assert.Equal(crystal + 50, Demo.crystal);
         BaseWindowWrapper<ExchangeCodeWindow>.Close();
+        // The details look up their buttons once, by the channel's version constants: closed, they are
+        // made again for the next player (a channel's test finds its own buttons).
+        PlayerDetialWindow details = BaseWindowWrapper<PlayerDetialWindow>.instance;
+        details.destroy = true;
         Play.Click("PlayerDetialWindow/Btn_Close");
         Assert.True(Play.RunUntil(() => !Open("PlayerDetialWindow")));
+        details.destroy = false;
     }
 
     [Fact]
