@@ -125,7 +125,7 @@ CREATE TABLE "RefYahooGoodsDic" ("ID" INTEGER PRIMARY KEY, "YahooID" TEXT);
 
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('$confirm', 'Confirm'), ('$cancel', 'Cancel'), ('$update', 'Update'), ('OK', 'OK'), ('Cancel', 'Cancel'),
- ('AnotherAccountLogin', 'This account has logged in elsewhere.'), ('ServerMaintaining', 'The server is under maintenance.'),
+ ('AnotherAccountLogin', 'Log in with another account'), ('ServerMaintaining', 'The server is under maintenance.'),
  ('WaringRestart', 'Please restart the game.'), ('CLIENTDOWNLOAD_NOTICE', 'A new version is out: please update the game.'),
  ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
  ('ServerLoadState_Yellow', 'Busy'), ('ServerLoadState_Red', 'Full'), ('CheckRes', 'Checking resources...'),
@@ -221,7 +221,12 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('guardianBattleStatue', 'Guarding {0}'), ('guardianGradeUnLockLv', 'Opens at grade {0}'), ('guardianInCard', 'This guardian guards {0}. Move it?'),
  ('guardianNeedLevel', 'Needs {0}'), ('guardianTameNeedGrowLV', 'Needs growth level {0}'), ('jpDoubleEXPDiscript', 'Experience x{0}'),
  ('threeMatchOneKeyLinkNotice', 'Linking all at once takes {0} tries and {1} crystal. Go on?'), ('$TreasureKingCurScore', 'Score: {0}'),
- ('$TreasureKingRemainTime', 'Picks left: {0}/{1}'), ('VipNextExp', 'VIP {1} at {0} VIP experience');
+ ('$TreasureKingRemainTime', 'Picks left: {0}/{1}'), ('VipNextExp', 'VIP {1} at {0} VIP experience'),
+ ('$Win_ActivityMutual_Go', 'Link'), ('$Win_GuildLevelPrepare_IfNo1', 'You have no cards to send.'), ('$Win_GuildLevelPrepare_IfNo2', 'No cards to hire.'),
+ ('$Win_Recyle_MergeTip3', 'Ready to merge.'), ('$Win_Recyle_MergeTip4', 'Ready to merge the orange pieces.'), ('$freetimeout', 'No free draws left today'),
+ ('$Win_CardTeam_StarBuffNone', 'No cheer bonus yet'), ('$GuildWarSign_MaxNumTip', 'This stronghold takes no more sign-ups.'),
+ ('$GuildWarSign_MaxGuildTip', 'Your guild has no sign-ups left.'), ('$GuildWarSign_DonateUnenoughTip', 'The guild lacks the donations to sign up.'),
+ ('$Win_ActivitySearch_DrawOnce', 'Draw once more'), ('$Win_ActivitySearch_DrawTen', 'Draw ten more');
 
 INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading_1'), ('2', 'Tips_Loading_2'), ('3', 'Tips_Loading_3');
 
@@ -487,6 +492,8 @@ UPDATE "RefVIP" SET "DailyEliteLevelRepeatLimit" = 3, "DailyEliteLevelResetRepea
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('OnceBuySweep', '2');
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openSweep', 1, 1, 1, 1, 1, 1), ('CanOpenFriendLeader', 1, 1, 1, 1, 1, 1), ('openMainFriendLeader', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RechargeUnpaid', 'The purchase was not paid.'), ('RechargeFailed', 'The purchase failed.'), ('RechargeSuccess', 'The crystal was added.');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('WaringExchangeWhite', 'Enter a gift code.'), ('WaringExchangeSuccess', 'The gift was sent to you.'),
+ ('WaringExchangeWrong', 'That gift code is not valid.'), ('WaringExchangeAgain', 'That gift code was already used.');
 
 INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
  "EndContidion", "EndContidionValue", "GuideType", "DialogueID", "ClickWindow", "ClickWidget") VALUES
@@ -548,7 +555,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SearchLevel_1', 'The Sunken P
  ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Treasury', 'The treasury holds gold'), ('SearchLevel_Boss', 'The master of the palace.');
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
-INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
+INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 1, 100, 3600, 301, 20003);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
  (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0),
