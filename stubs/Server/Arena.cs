@@ -27,7 +27,7 @@ public partial class World
     }
 
     // The arena's rules: fights a day, refreshes a day, the crystals a cool-down reset and a bought fight cost.
-    public int arenaFights = 5, arenaRefreshes = 3, arenaResetCDPrice = 10, arenaFightPrice = 20;
+    public int arenaFights = 5, arenaRefreshes = 3;
     // Seconds between two fights; the score a won fight gives and a lost one takes; the gold a won fight gives.
     public int arenaCD = 600, arenaScoreStep = 30, arenaGold = 500;
     // The chest bar: what a won and a lost fight add, and the score that fills it (RefGeneral's
@@ -132,7 +132,7 @@ public partial class World
     }
 
     // arena|roleId|score|rowWin|totalWin (costarena the same) ; costrule|starLimit|levelLimit|multipleNum|
-    // equipLevelLimit|banned card ids|required card ids (comma-separated) ; arenarule|fights|refreshes|cd reset price|fight price ;
+    // equipLevelLimit|banned card ids|required card ids (comma-separated) ; arenarule|fights|refreshes ;
     // honor|roleId|rank rewards not taken, in the order of the ranking ; ladder|roleId|score|gradeProgress|
     // totalWin|last season's score ; ladderfree|card ids offered (comma-separated) ; sky|roleId|grade|wins in all
     private void LoadArena(string[] f)
@@ -186,8 +186,6 @@ public partial class World
             case "arenarule":
                 arenaFights = int.Parse(f[1]);
                 arenaRefreshes = int.Parse(f[2]);
-                arenaResetCDPrice = int.Parse(f[3]);
-                arenaFightPrice = int.Parse(f[4]);
                 break;
         }
     }
@@ -548,7 +546,7 @@ public partial class StandInServer
             {
                 c2g.S_ResetArenaFightCooldown.data r = new c2g.S_ResetArenaFightCooldown.data();
                 r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED;
-                if (Spend(conn, role, PrizeType.Crystal, world.arenaResetCDPrice))
+                if (Spend(conn, role, PrizeType.Crystal, ArenaPrice(op, role, me.resetCD).RefreshArenaFightCDPrice))
                 {
                     me.cdEnd = DateTime.Now;
                     me.resetCD++;
@@ -560,7 +558,7 @@ public partial class StandInServer
             }
             case 35:
                 // A purchase adds a day's fights to those left.
-                if (Spend(conn, role, PrizeType.Crystal, world.arenaFightPrice))
+                if (Spend(conn, role, PrizeType.Crystal, ArenaPrice(op, role, me.boughtFights).RefreshArenaFightCountPrice))
                 {
                     me.fightsLeft += world.arenaFights;
                     me.boughtFights++;
@@ -569,6 +567,13 @@ public partial class StandInServer
                 return true;
         }
         return false;
+    }
+
+    // The RefCrystalPrice row whose price the arena's screen shows: the arena's by the purchases made today,
+    // the cost arena's (opcode 33) by the VIP level.
+    private static RefCrystalPrice ArenaPrice(int op, World.Role role, int times)
+    {
+        return RefCrystalPrice.GetRefCrystalPrice(op == 33 ? role.vipLevel : times);
     }
 
     // The chest game: one prize at random is the player's, the others are shown beside it (6/0x40, a guessed number).

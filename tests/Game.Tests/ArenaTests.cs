@@ -113,12 +113,12 @@ public class ArenaTests
         // While it runs the opponents take no challenge.
         Assert.False(Play.Find("ArenaPrepareWindow/Spt_Opponent1/Btn_Challenge").GetComponent<UIButton>().isEnabled);
         World.Role role = Play.Server.world.roles[1001];
-        int crystal = role.crystal, refreshes = me.refreshes;
+        int crystal = role.crystal, refreshes = me.refreshes, price = RefCrystalPrice.GetRefCrystalPrice(me.resetCD).RefreshArenaFightCDPrice;
 
         Play.Click("ArenaPrepareWindow/Btn_Reset");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
         Assert.True(Play.RunUntil(() => Open("ArenaPrepareWindow/Btn_Refresh")));
-        Assert.Equal(crystal - Play.Server.world.arenaResetCDPrice, role.crystal);
+        Assert.Equal(crystal - price, role.crystal);
         Assert.Equal(role.crystal, PlayerInforMgr.Instance.playerInfo.crystal);
 
         string left = "AnotherBatch " + (Play.Server.world.arenaRefreshes - refreshes - 1) + "/3";
@@ -138,14 +138,14 @@ public class ArenaTests
         me.cdEnd = DateTime.Now;
         me.fightsLeft = 0;
         World.Role role = Play.Server.world.roles[1001];
-        int crystal = role.crystal, bought = me.boughtFights;
+        int crystal = role.crystal, bought = me.boughtFights, price = RefCrystalPrice.GetRefCrystalPrice(bought).RefreshArenaFightCountPrice;
         OpenArena();
         Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Lbl_FightTime") == "0/5"), Text("ArenaPrepareWindow/Lbl_FightTime"));
 
         Play.Click("ArenaPrepareWindow/Btn_ResetCount");
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
         Assert.True(Play.RunUntil(() => Text("ArenaPrepareWindow/Lbl_FightTime") == Play.Server.world.arenaFights + "/5"), string.Join(" | ", Play.TakeErrors()));
-        Assert.Equal(new[] { crystal - Play.Server.world.arenaFightPrice, bought + 1 }, new[] { role.crystal, me.boughtFights });
+        Assert.Equal(new[] { crystal - price, bought + 1 }, new[] { role.crystal, me.boughtFights });
         CloseArena();
     }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Xunit;
 using Xunit.Abstractions;
@@ -20,5 +22,16 @@ public class ByName : ITestCollectionOrderer, ITestCaseOrderer
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> cases) where T : ITestCase
     {
         return cases.OrderBy(c => ((IReflectionMethodInfo)c.TestMethod.Method).MethodInfo.MetadataToken);
+    }
+}
+
+// The tests keep the game's saved settings and database in a folder of their own, so that the
+// server port a run saves does not reach the player's `.persist/`.
+internal static class TestData
+{
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void UseOwnFolder()
+    {
+        Environment.SetEnvironmentVariable("C2G_DATA", Path.Combine(AppContext.BaseDirectory, ".persist"));
     }
 }
