@@ -390,6 +390,7 @@ INSERT INTO "RefGuardiantame" ("ID", "Rating", "Level", "CostItemList", "CostIte
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('jpBanVirtualMachine', 0, 1, 0, 0, 0, 0), ('jpCleanCache', 0, 1, 0, 0, 0, 0), ('openAccountMove', 0, 1, 0, 0, 0, 0);
 UPDATE "RefVIP" SET "DailyEliteLevelRepeatLimit" = 3, "DailyEliteLevelResetRepeatLimit" = "VIPLevel";
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('OnceBuySweep', '2');
+INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('DungeonProtectTime', '600');
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openSweep', 1, 1, 1, 1, 1, 1), ('CanOpenFriendLeader', 1, 1, 1, 1, 1, 1), ('openMainFriendLeader', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RechargeUnpaid', 'The purchase was not paid.'), ('RechargeFailed', 'The purchase failed.'), ('RechargeSuccess', 'The crystal was added.');
 

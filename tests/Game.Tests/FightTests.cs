@@ -46,11 +46,12 @@ public class FightTests
         Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow") && !Open("LevelInfoWindow")));
     }
 
-    // Auto battle to the win: the prize shows.
+    // Auto battle to the win: the prize shows, and no prompt to give up (only a stuck fight asks).
     static void Win()
     {
         Play.Click("CombatWindow/Tge_Auto");
         Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+        Assert.False(Open("SystemPromptWindow"));
     }
 
     // The prize confirmed, back in the city on the level's screen, then through the map to the city.
@@ -71,6 +72,8 @@ public class FightTests
         PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
         int money = Demo.money, activity = Demo.activity, exp = player.exp;
         EnterLevel("Btn_Normal", 101);
+        // A few seconds looking at the field before the auto battle: a fight that goes on is not stuck.
+        EngineLoop.RunFor(5f);
         Win();
 
         // No hero died: three stars; the win cost the level's energy and gave its gold and
