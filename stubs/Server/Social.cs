@@ -123,6 +123,9 @@ public partial class StandInServer
                     case "teamexp":
                         w.teamExp.AddRange(f[1].Split(',').Select(int.Parse));
                         break;
+                    case "guide":
+                        w.guides[long.Parse(f[1])] = new c2g.C_SaveClientGuide.data { groupId = int.Parse(f[2]), triggerList = f[3], finishList = f[4] };
+                        break;
                     case "icon":
                         w.icons.Add((long.Parse(f[1]), new core.PlayerIcon.data { type = int.Parse(f[2]), rid = int.Parse(f[3]) }));
                         break;

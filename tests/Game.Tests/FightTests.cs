@@ -343,17 +343,6 @@ public class FightTests
     }
 
     [Fact]
-    public void ABossIsFoughtWithTheHPItHasLeftAndGoneOnceKilled()
-    {
-        Play.LoginToCity();
-        // The boss of sId 1 as the boss list shows it; the world's boss has 100 HP left.
-        Singleton<BossLevelMgr>.Instance.bossInfos[1] = new BossLevelInfo { sId = 1, refData = RefBossLevel.GetRefBossLevel(1), bossGrade = 1 };
-        BossDungeon boss = (BossDungeon)FightForPrizes(() => Singleton<CombatMgr>.Instance.SendEnterBossLevel(1));
-        Assert.Equal(100f, boss.curBossHp);
-        Assert.False(Play.Server.world.bossLevels[1001].ContainsKey(1));
-    }
-
-    [Fact]
     public void TheOtherDungeonKindsAreFoughtToTheirEnd()
     {
         Play.LoginToCity();

@@ -400,19 +400,12 @@ public class PveTests
     }
 
     [Fact]
-    public void ABossThatAppearedIsShownFromTheCityWithItsHpLeftAndNeedsItsEnergy()
+    public void ABossThatAppearedIsShownFromTheCityWithItsHpLeftAndFoughtForItsEnergy()
     {
         Play.LoginToCity();
-        // A boss that appeared to the player, and the boss guide done (the city's boss button waits for it), before entering the game.
-        if (!Play.Server.world.bossLevels.ContainsKey(1001))
-        {
-            Play.Server.world.bossLevels[1001] = new System.Collections.Generic.Dictionary<int, World.BossLevel>();
-        }
+        // A boss that appeared to the player; the world's demo player is past the boss levels' guide (54),
+        // which the city's boss button waits for.
         Play.Server.world.bossLevels[1001][7] = new World.BossLevel { levelId = 101, hp = 80, grade = 2 };
-        Singleton<GameGuideMgr>.Instance.ForceFinishGuide(54);
-        Singleton<GameGuideMgr>.Instance.Send_SaveGuideData();
-        Play.BackToLogin();
-        Play.LoginToCity();
         Play.Click("MainWindow/Btn_Boss");
         Assert.True(Play.RunUntil(() => Open("BossLevelWindow/BossList/Grid/Btn_Boss_7")));
         Assert.Equal("80", Play.Find("BossLevelWindow/BossList/Grid/Btn_Boss_7/Lbl_Hp").GetComponent<UILabelEx>().text);
@@ -427,7 +420,16 @@ public class PveTests
         player.activity = activity;
         Assert.True(Open("CenterTipsWindow"));
         Assert.False(Play.Server.world.bossEntered.ContainsKey(1001));
-        Play.Server.world.bossLevels[1001].Remove(7);
+
+        // With it: the boss is fought with the HP it has left, and is gone once killed.
+        Play.Click("BossLevelInfoWindow/Btn_Fight");
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is BossDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started && Open("CombatWindow")));
+        Assert.Equal(80f, ((BossDungeon)Singleton<DungeonMgr>.Instance.CurDungeon).curBossHp);
+        Play.Click("CombatWindow/Tge_Auto");
+        Assert.True(Play.RunUntil(() => Open("OpenChestsWindow/Btn_Confirm")));
+        Assert.False(Play.Server.world.bossLevels[1001].ContainsKey(7));
+        Play.Click("OpenChestsWindow/Btn_Confirm");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("BossLevelInfoWindow")));
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Play.Click("PlayerResourceBarWindow/Btn_Return");
         Assert.True(Open("MainWindow"));
