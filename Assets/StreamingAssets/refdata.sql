@@ -125,7 +125,7 @@ CREATE TABLE "RefYahooGoodsDic" ("ID" INTEGER PRIMARY KEY, "YahooID" TEXT);
 
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('$confirm', 'Confirm'), ('$cancel', 'Cancel'), ('$update', 'Update'), ('OK', 'OK'), ('Cancel', 'Cancel'),
- ('AnotherAccountLogin', 'This account has logged in elsewhere.'), ('ServerMaintaining', 'The server is under maintenance.'),
+ ('AnotherAccountLogin', 'Log in with another account'), ('ServerMaintaining', 'The server is under maintenance.'),
  ('WaringRestart', 'Please restart the game.'), ('CLIENTDOWNLOAD_NOTICE', 'A new version is out: please update the game.'),
  ('ServerLoadState_None', 'Closed'), ('ServerLoadState_Green', 'Smooth'),
  ('ServerLoadState_Yellow', 'Busy'), ('ServerLoadState_Red', 'Full'), ('CheckRes', 'Checking resources...'),
@@ -221,7 +221,12 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('guardianBattleStatue', 'Guarding {0}'), ('guardianGradeUnLockLv', 'Opens at grade {0}'), ('guardianInCard', 'This guardian guards {0}. Move it?'),
  ('guardianNeedLevel', 'Needs {0}'), ('guardianTameNeedGrowLV', 'Needs growth level {0}'), ('jpDoubleEXPDiscript', 'Experience x{0}'),
  ('threeMatchOneKeyLinkNotice', 'Linking all at once takes {0} tries and {1} crystal. Go on?'), ('$TreasureKingCurScore', 'Score: {0}'),
- ('$TreasureKingRemainTime', 'Picks left: {0}/{1}'), ('VipNextExp', 'VIP {1} at {0} VIP experience');
+ ('$TreasureKingRemainTime', 'Picks left: {0}/{1}'), ('VipNextExp', 'VIP {1} at {0} VIP experience'),
+ ('$Win_ActivityMutual_Go', 'Link'), ('$Win_GuildLevelPrepare_IfNo1', 'You have no cards to send.'), ('$Win_GuildLevelPrepare_IfNo2', 'No cards to hire.'),
+ ('$Win_Recyle_MergeTip3', 'Ready to merge.'), ('$Win_Recyle_MergeTip4', 'Ready to merge the orange pieces.'), ('$freetimeout', 'No free draws left today'),
+ ('$Win_CardTeam_StarBuffNone', 'No cheer bonus yet'), ('$GuildWarSign_MaxNumTip', 'This stronghold takes no more sign-ups.'),
+ ('$GuildWarSign_MaxGuildTip', 'Your guild has no sign-ups left.'), ('$GuildWarSign_DonateUnenoughTip', 'The guild lacks the donations to sign up.'),
+ ('$Win_ActivitySearch_DrawOnce', 'Draw once more'), ('$Win_ActivitySearch_DrawTen', 'Draw ten more');
 
 INSERT INTO "RefRandomLoadingTips" ("TipsID", "Tips") VALUES ('1', 'Tips_Loading_1'), ('2', 'Tips_Loading_2'), ('3', 'Tips_Loading_3');
 
@@ -357,13 +362,23 @@ INSERT INTO "RefRankSystem" ("RankType", "GroupName", "RankName", "GroupIcon", "
 INSERT INTO "RefAchievement" ("ID", "AchieveName", "AchieveType", "TaskType", "Days", "Icon", "Description", "Process", "FirstArgsList", "PrizeIDList") VALUES
  (101, 'None', 'Single', 'MainTask', 0, 'Task_101', 'Achieve_101', '1', '', '1'),
  (201, 'None', 'Serial', 'Achievement', 0, 'Achieve_201', 'Achieve_201', '5,10,20', '', '1,1,1'),
- (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '', '1');
+ (301, 'ActivityDivination', 'Single', 'ActivityTask', 1, 'Activity_301', 'Achieve_301', '3', '3', '1701'),
+ (302, 'ActivityTerminator', 'Serial', 'ActivityTask', 1, 'Activity_302', 'Achieve_302', '1,5', '1,5', '1702,1703'),
+ (303, 'ActivityFriend', 'Single', 'ActivityTask', 2, 'Activity_303', 'Achieve_303', '1', '1', '1704');
+INSERT INTO "RefReward" ("RewardID", "ItemList", "CountList") VALUES (1701, '1', '2000'), (1702, '1', '1000'), (1703, '2', '20'), (1704, '4', '1');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ActivityDivination', 'Divination'), ('Achieve_301', 'Divine {0} times'),
+ ('ActivityTerminator', 'Adventure'), ('Achieve_302', 'Win {0} levels'), ('ActivityFriend', 'Friends'), ('Achieve_303', 'Make {0} friend');
 
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2001, 'SearchLevelActivity', 0), (2002, 'OpenServer7Days', 0), (3001, 'ClientVersionUpdate', 0), (3002, 'ArenaCost', 0), (2003, 'SignPrize', 0), (2004, 'VipGift', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2005, 'ExchangeGift', 0), (2006, 'SamTradeClub', 0), (2007, 'ThreeKingdom', 0),
  (2008, 'CrossPromotionActivity', 0), (2009, 'CrossPromotionSendActivity', 0), (2010, 'CrossPromotionReceiveActivity', 0), (2011, 'ActivityTD', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2012, 'SprintLevel', 0), (2013, 'AccumRechargeGetCard', 0), (2014, 'GroupBuy', 0), (2015, 'FateDraw', 0), (2016, 'PuzzleLink', 0), (3003, 'Ladder', 0), (2021, 'InviteFriend', 0), (2022, 'ThirdAnniversaryActivity', 0);
 INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2020, 'TimeLimitDrawCard', 0);
+INSERT INTO "RefActivity" ("ID", "Type", "Size") VALUES (2023, 'ActivityTower', 0), (2024, 'ElementActivity', 0);
+INSERT INTO "RefLevelTower" ("ID", "LevelID", "ConditionIDList", "BuffList", "Group", "IsBoss", "ActivityCount", "Reward", "ShowLevel", "MonsterLevel") VALUES
+ (1, 201, '1,2', '', 1, '0', 1, 1001, 1, 1), (2, 201, '1,3', '', 1, '0', 1, 1001, 2, 1), (3, 201, '1,3', '', 1, '0', 1, 1001, 3, 1);
+INSERT INTO "RefFactor" ("Name", "Value") VALUES ('ElementLevelRankEasy', 30), ('ElementLevelRankNormal', 60), ('ElementLevelRankHard', 90), ('ElementLevelRankExpert', 120);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('TowerLayer', 'Floors'), ('ClimbReward_Layer', 'Floor {0}'), ('$LimitDivination_Score', 'Score');
 INSERT INTO "RefCrystalPrice" ("Times", "FateAwardRefresh", "FateDrawAward") VALUES (6, 70, 70), (7, 80, 80), (8, 90, 90);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ReachLevelNum', 'Invited friends at level {0}');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('FateDrawRemainTime', 'Draws left today: {0}'), ('FateDrawNotEnough', 'No draws left today. Recharge?'),
@@ -478,6 +493,8 @@ INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('OnceBuySweep', '2');
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('DungeonProtectTime', '600');
 INSERT INTO "RefVersionFeatures" ("Id", "CN", "JP", "KR", "EN", "TW", "RU") VALUES ('openSweep', 1, 1, 1, 1, 1, 1), ('CanOpenFriendLeader', 1, 1, 1, 1, 1, 1), ('openMainFriendLeader', 1, 1, 1, 1, 1, 1);
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('RechargeUnpaid', 'The purchase was not paid.'), ('RechargeFailed', 'The purchase failed.'), ('RechargeSuccess', 'The crystal was added.');
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('WaringExchangeWhite', 'Enter a gift code.'), ('WaringExchangeSuccess', 'The gift was sent to you.'),
+ ('WaringExchangeWrong', 'That gift code is not valid.'), ('WaringExchangeAgain', 'That gift code was already used.');
 
 INSERT INTO "RefGuide" ("ID", "NextID", "BaseID", "RestrictLevel", "GroupCondition", "GroupConditionValue", "ReserveCard", "PauseGame", "BeginContidion", "BeginConditionValue",
  "EndContidion", "EndContidionValue", "GuideType", "DialogueID", "ClickWindow", "ClickWidget") VALUES
@@ -539,7 +556,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('SearchLevel_1', 'The Sunken P
  ('SearchLevel_Guard', 'A guard of the palace.'), ('SearchLevel_Treasury', 'The treasury holds gold'), ('SearchLevel_Boss', 'The master of the palace.');
 INSERT INTO "RefEndlessLevel" ("ID", "LevelID", "ConditionIDList", "Group", "GroupName", "IsBoss", "Difficulty", "Level") VALUES
  (3, 201, '1', 3, 'Tower_3', '0', 1, 1), (4, 201, '1', 3, 'Tower_3', '0', 1, 2), (5, 201, '1,2,4', 3, 'Tower_3', '0', 1, 3), (6, 201, '1,5', 3, 'Tower_3', '0', 1, 4), (7, 201, '1', 3, 'Tower_3', '0', 1, 5);
-INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 0, 0, 0, 301, 20003);
+INSERT INTO "RefTDMine" ("ID", "Type", "Icon", "UniformId", "OutputNumber", "Time", "Level", "Gate") VALUES (1, 'MineType_Gold', '', 1, 100, 3600, 301, 20003);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
  (301, 301, 'Level_301', 'Level_301_Intro', 'Level01', '0,0,0', '-3,0,4;0,0,4;3,0,4', 0, '20002', 0, 0, 'Wind', 'None', 0),
