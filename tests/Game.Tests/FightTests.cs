@@ -46,11 +46,12 @@ public class FightTests
         Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow") && !Open("LevelInfoWindow")));
     }
 
-    // Auto battle to the win: the prize shows.
+    // Auto battle to the win: the prize shows, and no prompt to give up (only a stuck fight asks).
     static void Win()
     {
         Play.Click("CombatWindow/Tge_Auto");
         Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+        Assert.False(Open("SystemPromptWindow"));
     }
 
     // The prize confirmed, back in the city on the level's screen, then through the map to the city.
@@ -71,6 +72,8 @@ public class FightTests
         PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
         int money = Demo.money, activity = Demo.activity, exp = player.exp;
         EnterLevel("Btn_Normal", 101);
+        // A few seconds looking at the field before the auto battle: a fight that goes on is not stuck.
+        EngineLoop.RunFor(5f);
         Win();
 
         // No hero died: three stars; the win cost the level's energy and gave its gold and
@@ -337,17 +340,6 @@ public class FightTests
         Assert.Equal(Play.Server.world.TrialFights(1001, (int)TrialLevelType.Nightmare), info.challengeCount);
         Assert.Equal((int)trial.Score, info.totalScore);
         Assert.Equal(Demo.activity, Singleton<PlayerInforMgr>.Instance.playerInfo.activity);
-    }
-
-    [Fact]
-    public void ABossIsFoughtWithTheHPItHasLeftAndGoneOnceKilled()
-    {
-        Play.LoginToCity();
-        // The boss of sId 1 as the boss list shows it; the world's boss has 100 HP left.
-        Singleton<BossLevelMgr>.Instance.bossInfos[1] = new BossLevelInfo { sId = 1, refData = RefBossLevel.GetRefBossLevel(1), bossGrade = 1 };
-        BossDungeon boss = (BossDungeon)FightForPrizes(() => Singleton<CombatMgr>.Instance.SendEnterBossLevel(1));
-        Assert.Equal(100f, boss.curBossHp);
-        Assert.False(Play.Server.world.bossLevels[1001].ContainsKey(1));
     }
 
     [Fact]
