@@ -26,7 +26,7 @@ public partial class World
         public List<core.FightReviewInfo.summary> reviews = new List<core.FightReviewInfo.summary>();
     }
 
-    // The arena's rules: fights a day, refreshes a day, the crystals a cool-down reset and a bought fight cost.
+    // The arena's rules: fights a day and refreshes a day.
     public int arenaFights = 5, arenaRefreshes = 3;
     // Seconds between two fights; the score a won fight gives and a lost one takes; the gold a won fight gives.
     public int arenaCD = 600, arenaScoreStep = 30, arenaGold = 500;

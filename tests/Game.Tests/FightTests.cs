@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using UnityEngine;
 using Xunit;
 
@@ -23,17 +22,6 @@ public class FightTests
         return Singleton<DungeonMgr>.Instance.CurDungeon != null && Singleton<DungeonMgr>.Instance.CurDungeon.started;
     }
 
-    // Frames as fast as they run (the fight's clock is the frames'), until done.
-    static bool Fight(Func<bool> done)
-    {
-        Stopwatch clock = Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 20)
-        {
-            EngineLoop.RunFrame();
-        }
-        return done();
-    }
-
     // Opens the level from the map (Btn_Normal or Btn_Elite) and its screen, and starts its fight.
     static void EnterLevel(string map, int levelId)
     {
@@ -50,7 +38,7 @@ public class FightTests
     static void Win()
     {
         Play.Click("CombatWindow/Tge_Auto");
-        Assert.True(Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
+        Assert.True(Play.Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
         Assert.False(Open("SystemPromptWindow"));
     }
 
@@ -97,7 +85,7 @@ public class FightTests
         int money = Demo.money, activity = Demo.activity;
         EnterLevel("Btn_Elite", 102);
         Play.Click("CombatWindow/Tge_Auto");
-        Assert.True(Fight(() => Open("LoseWindow")));
+        Assert.True(Play.Fight(() => Open("LoseWindow")));
         Assert.Equal(money, Demo.money);
         Assert.Equal(activity, Demo.activity);
         Play.Click("LoseWindow/Container_Btn/Btn_Return");
@@ -118,7 +106,7 @@ public class FightTests
         Input.Hold(KeyCode.Mouse0, true);
         EngineLoop.RunFrames(2);
         Input.Hold(KeyCode.Mouse0, false);
-        Assert.True(Fight(() => Vector3.Distance(hero.position, dest) < 1f && hero.commandMng.current == null));
+        Assert.True(Play.Fight(() => Vector3.Distance(hero.position, dest) < 1f && hero.commandMng.current == null));
 
         // A mob of the first wave dies: its blood ball heals a quarter of max HP, its energy ball gives 10.
         hero.CurHP = hero.MaxHP / 2;
@@ -133,9 +121,9 @@ public class FightTests
         // Too far and not ready yet: the hero runs to the nearest enemy and fights there; once the
         // skill is ready, the button casts it.
         Assert.IsAssignableFrom<Command.Move>(hero.commandMng.current);
-        Assert.True(Fight(() => hero.skillInfoMng.CanCast(hero.activeSkillId)));
+        Assert.True(Play.Fight(() => hero.skillInfoMng.CanCast(hero.activeSkillId)));
         Play.Click("CombatWindow/Container_Skill/Btn_Skill_1");
-        Assert.True(Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
+        Assert.True(Play.Fight(() => hero.skillInfoMng.castSkillId == hero.activeSkillId));
         Win();
         Leave();
     }
@@ -219,7 +207,7 @@ public class FightTests
             Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
             EndlessDungeon dungeon = (EndlessDungeon)Singleton<DungeonMgr>.Instance.CurDungeon;
             Play.Click("CombatWindow/Tge_Auto");
-            Assert.True(Fight(() => dungeon.hasSend));
+            Assert.True(Play.Fight(() => dungeon.hasSend));
             int stars = (int)typeof(EndlessDungeon).GetField("totalStar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dungeon);
             Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
             Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
@@ -263,7 +251,7 @@ public class FightTests
         {
             Play.Click("CombatWindow/Tge_Auto");
         }
-        Assert.True(Fight(() => dungeon.ended && (shown == null || shown())));
+        Assert.True(Play.Fight(() => dungeon.ended && (shown == null || shown())));
         Send.SendMsg(SendType.ReturnCity, new Action(DefaultOpen.OpenMainWindow));
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("MainWindow") && !Open("CombatWindow")));
         return dungeon;
@@ -426,10 +414,10 @@ public class FightTests
         Play.LoginToCity();
         Send.SendMsg(SendType.CreatTeachDungeon, 401, 1029);
         // After the camera's tour the teaching begins: its first step speaks and waits for a click.
-        Assert.True(Fight(() => Open("TeachWindow/Btn_Click")));
+        Assert.True(Play.Fight(() => Open("TeachWindow/Btn_Click")));
         Play.Click("TeachWindow/Btn_Click");
         // The helpers come to the leader, and the last step takes the player back to the city.
-        Assert.True(Fight(() => CityStage.inst != null && Open("MainWindow") && !Singleton<StageMgr>.Instance.isLoading));
+        Assert.True(Play.Fight(() => CityStage.inst != null && Open("MainWindow") && !Singleton<StageMgr>.Instance.isLoading));
         Assert.False(Open("TeachWindow"));
     }
 
@@ -446,7 +434,7 @@ public class FightTests
         Play.Click("WorldBossWindow/Btn_Fight");
         Assert.True(Play.RunUntil(() => Started() && Open("CombatWindow")));
         Assert.IsType<WorldBossDungeon>(Singleton<DungeonMgr>.Instance.CurDungeon);
-        Assert.True(Fight(() => Open("WorldBossEndWindow")));
+        Assert.True(Play.Fight(() => Open("WorldBossEndWindow")));
         Assert.Equal(boss.currentDamage.ToString(), Play.Find("WorldBossEndWindow/Container_DPS/Lbl_Dps").GetComponent<UILabelEx>().text);
         // Back to the boss's screen, as it was before the fight.
         Play.Click("WorldBossEndWindow/Container_Button/Btn_BackBoss");

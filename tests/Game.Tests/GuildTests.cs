@@ -376,21 +376,11 @@ public class GuildJobTests : IDisposable
         // Fought out: won, the fight goes back to the dungeon's levels, where the level is cleared
         // and frees the boss.
         Play.Click("CombatWindow/Tge_Auto");
-        Assert.True(Fought(() => GuildStage.guildControl != null && Shown("GuildLevelWindow/LevelPoint/Level1") && !Singleton<StageMgr>.Instance.isLoading), "not back in the guild dungeon");
+        Assert.True(Play.Fight(() => GuildStage.guildControl != null && Shown("GuildLevelWindow/LevelPoint/Level1") && !Singleton<StageMgr>.Instance.isLoading, 30f), "not back in the guild dungeon");
         Assert.True(Play.RunUntil(() => Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state == GuildLevelState.Free), "boss not free");
         Assert.True(mine.levelMobs[101].TrueForAll(m => m.curHp == 0));
     }
 
-    // Frames as fast as they run (the fight's clock is the frames'), until done.
-    static bool Fought(Func<bool> done)
-    {
-        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 30)
-        {
-            EngineLoop.RunFrame();
-        }
-        return done();
-    }
 
     // A stronghold of the guild war's map, touched by its name.
     static void ClickStrongHold(string name)
@@ -478,7 +468,7 @@ public class GuildJobTests : IDisposable
             Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is GuildBattlePveDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
             // Fought out, its result shows; from it the player goes back to the guild war.
             Play.Click("CombatWindow/Tge_Auto");
-            Assert.True(Fought(() => Shown("ArenaResultWindow/Lbl_Donate")), "no result");
+            Assert.True(Play.Fight(() => Shown("ArenaResultWindow/Lbl_Donate"), 30f), "no result");
             Play.Click("ArenaResultWindow/Container_Btn/Btn_OneMoreTime");
             Assert.True(Play.RunUntil(() => GuildStage.guildControl != null && Shown("GuildWarWindow") && !Singleton<StageMgr>.Instance.isLoading), "not back in the guild war");
         }
@@ -581,7 +571,7 @@ public class GuildJobTests : IDisposable
             Play.Click("TDTeamWindow/Btn_EnterFight");
             Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is DefenseTDDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
             // Won, the mine is the player's; the mine screen shows it collecting.
-            Assert.True(Fought(() => Shown("TDWinWindow") || Shown("LoseWindow")), "no result");
+            Assert.True(Play.Fight(() => Shown("TDWinWindow") || Shown("LoseWindow"), 30f), "no result");
             Assert.True(Shown("TDWinWindow"), "lost");
             Play.Click("TDWinWindow/Btn_Close");
             Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/MineInfo/UISv_MyTower/Panel/UIGrid/0000") && td.GetMineInfo(searches + 1) != null && td.GetMineInfo(searches + 1).status == TDMineStatus.Collecting), "no mine held");

@@ -21,11 +21,6 @@ public class ItemsTests
         return Play.Find(path).GetComponent<UILabel>().text;
     }
 
-    static bool Tipped(string key)
-    {
-        GameObject tips = Play.Find("CenterTipsWindow");
-        return tips != null && System.Array.Exists(tips.GetComponentsInChildren<UILabel>(), x => x.text == GameMessage.GetLang(key));
-    }
 
     // The drawn cards come one by one, each rare one in its large view until it is tapped away;
     // then they are confirmed.
@@ -86,18 +81,18 @@ public class ItemsTests
         Play.Click("MainWindow/Btn_Head");
         Play.Click("PlayerDetialWindow/Btn_ExchangeGift");
         Play.Click("ExchangeCodeWindow/Btn_OK");
-        Assert.True(Tipped("WaringExchangeWhite"));
+        Assert.True(Play.Tip(GameMessage.GetLang("WaringExchangeWhite")));
         Play.Type("ExchangeCodeWindow/Ipt_Input", "NOSUCH");
         Play.Click("ExchangeCodeWindow/Btn_OK");
-        Assert.True(Play.RunUntil(() => Tipped("WaringExchangeWrong")));
+        Assert.True(Play.RunUntil(() => Play.Tip(GameMessage.GetLang("WaringExchangeWrong"))));
         Play.Type("ExchangeCodeWindow/Ipt_Input", "WELCOME");
         Play.Click("ExchangeCodeWindow/Btn_OK");
-        Assert.True(Play.RunUntil(() => !Open("ExchangeCodeWindow") && Tipped("WaringExchangeSuccess")));
+        Assert.True(Play.RunUntil(() => !Open("ExchangeCodeWindow") && Play.Tip(GameMessage.GetLang("WaringExchangeSuccess"))));
         Assert.Equal(crystal + 50, Singleton<PlayerInforMgr>.Instance.playerInfo.crystal);
         Play.Click("PlayerDetialWindow/Btn_ExchangeGift");
         Play.Type("ExchangeCodeWindow/Ipt_Input", "WELCOME");
         Play.Click("ExchangeCodeWindow/Btn_OK");
-        Assert.True(Play.RunUntil(() => Tipped("WaringExchangeAgain")));
+        Assert.True(Play.RunUntil(() => Play.Tip(GameMessage.GetLang("WaringExchangeAgain"))));
         Assert.Equal(crystal + 50, Demo.crystal);
         BaseWindowWrapper<ExchangeCodeWindow>.Close();
         // The details look up their buttons once, by the channel's version constants: closed, they are

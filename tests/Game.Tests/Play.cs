@@ -125,6 +125,24 @@ public static class Play
         EngineLoop.RunFrame();
     }
 
+    // Frames as fast as they run (a fight's clock is the frames'), until done.
+    public static bool Fight(Func<bool> done, float seconds = 20f)
+    {
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < seconds)
+        {
+            EngineLoop.RunFrame();
+        }
+        return done();
+    }
+
+    // A tip with this text shows.
+    public static bool Tip(string text)
+    {
+        GameObject tips = Find("CenterTipsWindow");
+        return tips != null && Array.Exists(tips.GetComponentsInChildren<UILabel>(), l => l.text == text);
+    }
+
     public static List<string> TakeErrors()
     {
         lock (Errors)

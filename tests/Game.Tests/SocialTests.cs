@@ -50,11 +50,6 @@ public class SocialTests : System.IDisposable
         EngineLoop.RunFrame();
     }
 
-    static bool Tip(string _text)
-    {
-        GameObject tips = Play.Find("CenterTipsWindow");
-        return tips != null && System.Array.Exists(tips.GetComponentsInChildren<UILabel>(), l => l.text == _text);
-    }
 
     [Fact]
     public void AReachedTaskShowsOnTheHubsBadgeBeforeTheTaskScreenIsOpened()
@@ -210,7 +205,7 @@ public class SocialTests : System.IDisposable
         ClickRow(rows, "Prefab_PlayerGroup/Lbl_Name", "Aki", "Prefab_PlayerGroup");
         Assert.Equal("Lv.10 Aki", Play.Find("ChatInfoWindow/Lbl_Name").GetComponent<UILabel>().text);
         Play.Click("ChatInfoWindow/Buttons/Btn_AddFriend");
-        Assert.True(Tip("Already your friend."));
+        Assert.True(Play.Tip("Already your friend."));
         Play.Click("ChatInfoWindow/Buttons/Btn_Chat");
         Assert.False(BaseWindowWrapper<ChatInfoWindow>.instance.hasOpen);
         Assert.Equal("Aki", Play.Find("ChatWindow/Input_Target").GetComponent<UIInput>().value);
@@ -337,7 +332,7 @@ public class SocialTests : System.IDisposable
         Play.Click("FriendWindow/Tabs/Btn_Black");
         Play.Type("FriendWindow/Container_Black/Input/Ipt_FriendName", "Demo");
         Play.Click("FriendWindow/Container_Black/Input/Btn_AddBlack");
-        Assert.True(Tip("That is your own name."));
+        Assert.True(Play.Tip("That is your own name."));
 
         Play.Type("FriendWindow/Container_Black/Input/Ipt_FriendName", "Eve");
         Play.Click("FriendWindow/Container_Black/Input/Btn_AddBlack");
@@ -356,7 +351,7 @@ public class SocialTests : System.IDisposable
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
         Play.Click("FriendWindow/Tabs/Btn_AddFriends");
         ClickRow("FriendWindow/Container_AddFriends/UIElsSv_AddFriends/Panel/UIGrid", "Lbl_Info", "Lv.8 Cy", "Btn_Add");
-        Assert.True(Play.RunUntil(() => Tip("Friend request sent.") && !friends.recommendedFriendList.Exists(p => p.name == "Cy")));
+        Assert.True(Play.RunUntil(() => Play.Tip("Friend request sent.") && !friends.recommendedFriendList.Exists(p => p.name == "Cy")));
         Assert.Contains((2000104L, 2000001L), Play.Server.social.requests);
 
         // A player of the game server's own world is found by name too.
@@ -366,7 +361,7 @@ public class SocialTests : System.IDisposable
 
         Play.Type("FriendWindow/Container_AddFriends/Input/Ipt_FriendName", "Nobody");
         Play.Click("FriendWindow/Container_AddFriends/Input/Btn_AddFriend");
-        Assert.True(Play.RunUntil(() => Tip("No player by that name.")));
+        Assert.True(Play.RunUntil(() => Play.Tip("No player by that name.")));
         Play.Click("FriendWindow/Btn_Return");
         Assert.Empty(Play.TakeErrors());
     }
