@@ -110,7 +110,8 @@ public class GuardianMgr : PluginSingleton<GuardianMgr>
 	{
 		c2g.S_RenameGuardian.data data = _msg.GetPacketData<c2g.S_RenameGuardian.data>();
 		GuardianInfo guardian = GetGuardianInfoBySid(pendingSid);
-		if (data.result == (int)core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS && guardian != null)
+		// A result of 0 is success, as the rename window reads it.
+		if (data.result == 0 && guardian != null)
 		{
 			guardian.name = pendingName;
 			guardian.data.name = pendingName;

@@ -11,7 +11,9 @@ public class UIPathEffect : UIEffect
     {
         UIPathEffect effect = Create<UIPathEffect>(_window, _name, _parent);
         iTween.MoveTo(effect.gameObject, _args);
-        effect.StartCoroutine(effect.Play(Arg(_args, "time") + Arg(_args, "delay"), _keep));
+        // Timed on the delegator, so it ends even when the widget it flies from is hidden first (a puzzle's gem
+        // put back in its pool); one destroyed with its window does not finish.
+        CoDelegator.Coroutine(effect.Play(Arg(_args, "time") + Arg(_args, "delay"), _keep));
         return effect;
     }
 
@@ -23,6 +25,10 @@ public class UIPathEffect : UIEffect
     IEnumerator Play(float _time, bool _keep)
     {
         yield return new WaitForSeconds(_time);
+        if (this == null)
+        {
+            yield break;
+        }
         Finish();
         if (!_keep)
         {

@@ -442,7 +442,7 @@ public partial class StandInServer
                 {
                     guardian.name = a.name;
                 }
-                Reply(conn, 0x11, 0xa3, new c2g.S_RenameGuardian.data { result = (int)(ok ? core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS : core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED) });
+                Reply(conn, 0x11, 0xa3, new c2g.S_RenameGuardian.data { result = ok ? 0 : (int)core.ProtoEnum.GeneralErrorResult.GENERAL_FAILED });
                 return true;
             }
             case (0x11 << 16) | 0xa7:

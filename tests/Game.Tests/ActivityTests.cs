@@ -476,6 +476,9 @@ public class ActivityTests
         {
             Assert.Equal(score + 3, mgr.panelInfo.scoreList[color]);
         }
+        // The points fly to the score once their gems are back in the pool.
+        UILabel total = Play.Find("ActivityWindow/ThreeMatchWindow/Lbl_Score").GetComponent<UILabel>();
+        Assert.True(Play.Fight(() => total.text == "Score: " + mgr.panelInfo.allScore, 3), total.text);
         Play.Click("ActivityWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }

@@ -213,9 +213,9 @@ public class CardsTests
         Assert.Empty(Play.TakeErrors());
     }
 
-    // The guardian button opens the guardians on the rename of the first (its guide); the new name, the
-    // guardian going into battle and out again, a training for crystals and compounding the guardian
-    // whose fragments are all there go through the server. An empty name is refused before anything is sent.
+    // The guardian button opens the guardians on the rename of the first (its guide); the new name (the window
+    // closes on it), the guardian going into battle and out again, a training for crystals and compounding the
+    // guardian whose fragments are all there go through the server. An empty name is refused before anything is sent.
     [Fact]
     public void GuardiansAreRenamedSentIntoBattleTrainedAndCompounded()
     {
@@ -229,6 +229,8 @@ public class CardsTests
         Play.Click("UpgradeGuardianNameWindow/Btn_Sure");
         Assert.True(Play.RunUntil(() => PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.name == "Fluffy"), "not renamed");
         Assert.Equal("Fluffy", guardian.name);
+        Assert.True(Play.Tip("The guardian has a new name."));
+        Assert.True(Play.Fight(() => !Play.Find("UpgradeGuardianNameWindow").activeSelf, 2), "the rename window stays open");
 
         Play.Click("GuardianWindow/Module_Guardian/Basis/Btn_On");
         Assert.True(Play.RunUntil(() => Play.Find("GuardianWindow/Module_Guardian/Basis/Btn_Under").activeSelf), "not in battle");
