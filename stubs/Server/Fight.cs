@@ -1,6 +1,6 @@
 // Part of the server stand-in: entering the fights that are not a level of the map and committing
 // those that have their own commit. A trial (world.txt "trial" lines: its level and fights a day)
-// is committed with its score, which becomes its prize; a boss that appeared to a player
+// is committed with its score, which becomes its prize, and its state follows; a boss that appeared to a player
 // ("bosslevel" lines) is fought with the HP it has left and keeps what the fight's commit leaves
 // it; the mine a player's search found (Guild.cs) is defended in a fight begun for it and, won,
 // becomes one the player holds; a guild war fight begun for a stronghold (Guild.cs) is committed, and a
@@ -203,6 +203,11 @@ public partial class StandInServer
                 }
                 r.activity = role.activity;
                 Reply(conn, 5, 81, r);
+                if (r.sucess)
+                {
+                    // Then the trial's state (at the difficulty the client fights): the score prizes its score reached can be taken.
+                    Reply(conn, 5, 0x52, TrialState(conn.uid, type, 1));
+                }
                 // The team experience after the reply that gives it, so that a level reached comes last.
                 if (r.sucess && type != (int)TrialLevelType.Nightmare)
                 {

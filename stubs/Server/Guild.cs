@@ -39,10 +39,10 @@ public partial class World
     }
 
     // A guild dungeon as RefGuildDungeon ships it: what opening it costs the guild, how long it
-    // stays open (seconds), its boss level and its other levels.
+    // stays open (seconds), its boss level, its other levels and the progress at which its boss comes out.
     public class GuildDungeon
     {
-        public int id, cost, duration, bossLevel;
+        public int id, cost, duration, bossLevel, bossProgress;
         public List<int> levels = new List<int>();
     }
 
@@ -122,7 +122,7 @@ public partial class World
                 worshipCost[int.Parse(f[1])] = new int[] { int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]) };
                 break;
             case "guilddungeon":
-                guildDungeons.Add(new GuildDungeon { id = int.Parse(f[1]), cost = int.Parse(f[2]), duration = int.Parse(f[3]), bossLevel = int.Parse(f[4]), levels = new List<string>(f[5].Split(',')).ConvertAll(int.Parse) });
+                guildDungeons.Add(new GuildDungeon { id = int.Parse(f[1]), cost = int.Parse(f[2]), duration = int.Parse(f[3]), bossLevel = int.Parse(f[4]), levels = new List<string>(f[5].Split(',')).ConvertAll(int.Parse), bossProgress = int.Parse(f[6]) });
                 break;
             case "guildlevelmob":
                 if (!guildLevelMobs.ContainsKey(int.Parse(f[1])))
@@ -304,6 +304,11 @@ public partial class StandInServer
         int cur = 0, max = 0;
         mobs.ForEach(m => { cur += m.curHp; max += m.maxHp; });
         return max == 0 ? 0 : (max - cur) * 10000 / max;
+    }
+
+    private static int LevelsProgress(World.Guild g, List<int> levels)
+    {
+        return LevelProgress(levels.Where(g.levelMobs.ContainsKey).SelectMany(l => g.levelMobs[l]).ToList());
     }
 
     /// <summary>
@@ -900,9 +905,15 @@ public partial class StandInServer
                             mob.curHp = hp;
                         }
                     }
+                    // The dungeon's progress: its levels' mobs bring it to the boss's mark, the boss's the rest.
+                    World.GuildDungeon dungeon = DungeonOfLevel(levelId);
+                    core.GuildDungeonInfo.data d = mine.dungeons[dungeon.id];
+                    d.progress = LevelsProgress(mine, dungeon.levels) * dungeon.bossProgress / 10000
+                        + LevelsProgress(mine, new List<int> { dungeon.bossLevel }) * (10000 - dungeon.bossProgress) / 10000;
+                    Reply(conn, 16, 0xa1, new c2g.S_UpdateGuildDungeon.data { guildDungeon = d });
                     GuildLevel(conn, mine, levelId);
                     // The boss's level opens once the other levels are cleared.
-                    GuildLevel(conn, mine, DungeonOfLevel(levelId).bossLevel);
+                    GuildLevel(conn, mine, dungeon.bossLevel);
                 }
                 return true;
             }

@@ -318,15 +318,21 @@ public class FightTests
         // The nightmare trial's mode as the trial screen is given it: fought on level 101.
         Singleton<ChallengeMgr>.Instance.trialInfos[TrialLevelType.Nightmare] = new TrialInfo { refLevel = RefLevel.GetRefLevel(101) };
         int money = Demo.money, activity = Demo.activity;
+        // Its score short of its first score prize's mark (1000), which the fight's score reaches.
+        World.TrialScore made = Play.Server.world.TrialScoreOf(1001, (int)TrialLevelType.Nightmare);
+        made.score = 999;
+        made.fetched.Clear();
         // After its count-down, its chests killed for their gold.
         TrailExpDungeon trial = (TrailExpDungeon)FightForPrizes(() => Singleton<CombatMgr>.Instance.Send_EnterTrialLevel(TrialLevelType.Nightmare, 1));
         Assert.True(trial.Score > 0);
         Assert.Equal(money + (int)trial.Score, Demo.money);
         Assert.Equal(activity - 6, Demo.activity);
-        // The trial's screen reads its fights made and its score from the commit's reply.
+        // The trial's screen reads its fights made, its score and the prize it can take now from the
+        // commit's reply and the trial's state after it.
         TrialInfo info = Singleton<ChallengeMgr>.Instance.GetTrialLevelType(TrialLevelType.Nightmare);
         Assert.Equal(Play.Server.world.TrialFights(1001, (int)TrialLevelType.Nightmare), info.challengeCount);
-        Assert.Equal((int)trial.Score, info.totalScore);
+        Assert.Equal(999 + (int)trial.Score, info.totalScore);
+        Assert.Equal((int)FetchStatus.Can, info.prizeStatusList[0]);
         Assert.Equal(Demo.activity, Singleton<PlayerInforMgr>.Instance.playerInfo.activity);
     }
 

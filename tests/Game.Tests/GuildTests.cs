@@ -379,6 +379,8 @@ public class GuildJobTests : IDisposable
         Assert.True(Play.Fight(() => GuildStage.guildControl != null && Shown("GuildLevelWindow/LevelPoint/Level1") && !Singleton<StageMgr>.Instance.isLoading, 30f), "not back in the guild dungeon");
         Assert.True(Play.RunUntil(() => Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state == GuildLevelState.Free), "boss not free");
         Assert.True(mine.levelMobs[101].TrueForAll(m => m.curHp == 0));
+        // The dungeon's progress reaches the boss's mark (RefGuildDungeon's BossProgress, 7500).
+        Assert.Equal(string.Format("{0:P2}", 0.75f), Play.Find("GuildLevelWindow/UIPrg_Progress/Lbl_Content").GetComponent<UILabel>().text);
     }
 
 
