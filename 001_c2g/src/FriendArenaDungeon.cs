@@ -7,6 +7,19 @@ public class FriendArenaDungeon : ArenaDungeon
 		this.dungeonType = DungeonType.FriendArena;
 	}
 
+	// No server chose a friend duel's winner: the side left standing wins it.
+	protected override void VictoryHandle()
+	{
+		Singleton<ArenaCombatMgr>.Instance.winnerCid = (long)Singleton<PlayerInforMgr>.Instance.playerInfo.id;
+		base.VictoryHandle();
+	}
+
+	protected override void FailHandle()
+	{
+		Singleton<ArenaCombatMgr>.Instance.winnerCid = Singleton<ArenaCombatMgr>.Instance.defenderInfo.cid;
+		base.FailHandle();
+	}
+
 	protected override void EndDungeon()
 	{
 		// Stops listening for BeginFight before the result is decided, so a fight starting later

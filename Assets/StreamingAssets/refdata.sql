@@ -182,7 +182,7 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('ElementLevelCount', 'Element level fights a day: {0}'), ('ElementWindow_RankIn', 'Rank {0}'), ('ElementWindow_RankOut', 'Not in the first {0}'),
  ('ElementWindow_Score', 'Score: {0}'), ('EndlessRefreshCount', 'Endless tower resets a day: {0}'), ('EndlessSweepLevelTip', 'Sweep up to floor {0}?'),
  ('EndlessSweepVipTip', 'Sweeping opens at VIP {0}.'), ('EquipBy', 'Worn by {0}'), ('EquipRefineLevelState', 'Refine level {0}/{1}'),
- ('EquipWashTimes', 'Wash {0} times'), ('FireMemberLog', '{0} sent {1} out of the guild. {2}'), ('FriendFightTodayLeftNum', 'Fights left today: {0}'),
+ ('EquipWashTimes', 'Wash {0} times'), ('FireMemberLog', '{0} sent {1} out of the guild. {2}'), ('FriendFightExhausted', 'No duels left today'), ('FriendFightTodayLeftNum', 'Fights left today: {0}'),
  ('GUILD_LEVEL', ' Lv.{0}'), ('Gem_Equiped_Hero', 'Worn by {0}'), ('GuildDamage', 'Damage: {0}'), ('GuildIntegral', 'Points: {0}'),
  ('GuildRanking', '{0}. {1}'), ('GuildWarPoint_DefNum', 'Held by us ({0})'), ('GuildWarPoint_NoOwnerNum', 'Held by no one ({0})'),
  ('GuildWarPoint_OtherOwnerNum', 'Held by others ({0})'), ('GuildWarPoint_SignInfo', 'Signed up ({0})'),

@@ -1,6 +1,7 @@
 // Part of the server stand-in: the normal arena of its world (world.txt "arena" lines) and the
 // arena requests of opcode 6: the player's standing, the opponents, the rank lists, the fight
-// records and the bought cool-down resets and fights; the cost arena ("costarena" lines, opcode
+// records and the bought cool-down resets and fights; the friend duels left today ("friendfight"
+// line, 5/54); the cost arena ("costarena" lines, opcode
 // 33), whose messages are the normal arena's twins on the wire; the honour arena (world.txt "honor" lines)
 // and its requests of opcode 23: its phase, the standing with the players to challenge, the
 // records, the rank rewards, the ranking with its likes and bets, the fights; the team (ladder) arena ("ladder"
@@ -57,6 +58,9 @@ public partial class World
     public Dictionary<uint, int> honorFightsUsed = new Dictionary<uint, int>();
     public Dictionary<uint, long[]> honorFight = new Dictionary<uint, long[]>();
     public Dictionary<uint, int> honorChest = new Dictionary<uint, int>();
+    // The friend duels a player may fight a day (friendfight line), and those each fought today.
+    public int friendFights = 3;
+    public Dictionary<uint, int> friendFightsUsed = new Dictionary<uint, int>();
 
     public class LadderEntry
     {
@@ -186,6 +190,9 @@ public partial class World
             case "arenarule":
                 arenaFights = int.Parse(f[1]);
                 arenaRefreshes = int.Parse(f[2]);
+                break;
+            case "friendfight":
+                friendFights = int.Parse(f[1]);
                 break;
         }
     }
@@ -338,6 +345,18 @@ public partial class StandInServer
         if (request.Opcode == 21)
         {
             return Championship(conn, request, role);
+        }
+        if (request.Opcode == 5 && request.Subcode == 54)
+        {
+            // The friend duels left today; a request that says a duel was fought spends one first.
+            int used;
+            world.friendFightsUsed.TryGetValue(role.id, out used);
+            if (request.GetPacketData<c2g.C_FriendFightNum.data>().fight && used < world.friendFights)
+            {
+                world.friendFightsUsed[role.id] = ++used;
+            }
+            Reply(conn, 5, 54, new c2g.S_FriendFightNum.data { fightNum = world.friendFights - used });
+            return true;
         }
         int op = request.Opcode, code = request.Subcode;
         List<World.ArenaEntry> players = world.arena;

@@ -410,6 +410,36 @@ public class ArenaTests
         CloseArena();
     }
 
+    // A friend duel from another player's team: the duels left today are the world's, a duel
+    // spends one and is fought to its end, and its result screen goes back to his team.
+    [Fact]
+    public void AFriendDuelFromAnotherPlayersTeamIsFoughtToItsEndAndGoesBack()
+    {
+        OpenArena();
+        World world = Play.Server.world;
+        world.friendFightsUsed.Remove(2000001);
+        Play.Click("ArenaPrepareWindow/Btn_Rank");
+        Transform grid = Play.Find("ArenaRankWindow/UISv_RankList/Panel/UIGrid").transform;
+        int other = world.ArenaRanking().FindIndex(e => e.roleId == 2000002);
+        Assert.True(Play.RunUntil(() => grid.childCount > other && grid.GetChild(other).gameObject.activeSelf));
+        grid.GetChild(other).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        Play.Click("ChatInfoWindow/Buttons/Btn_Check");
+        string left = "CheckOtherTeamWindow/Btn_Fight/Lbl_Time";
+        // His team shown (its power, cleared at the last closing) with the duels left.
+        Assert.True(Play.RunUntil(() => Text("CheckOtherTeamWindow/Upper_BGone/Lbl_Power") != "" && Text(left) == GameMessage.GetLang("FriendFightTodayLeftNum", world.friendFights)), Text(left));
+
+        Play.Click("CheckOtherTeamWindow/Btn_Fight");
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is FriendArenaDungeon), string.Join(" | ", Play.TakeErrors()));
+        // The demo's team has more card levels: the duel ends won.
+        Assert.True(Play.Fight(() => Open("ArenaResultWindow/PK_Win"), 30), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(1, world.friendFightsUsed[2000001]);
+        Play.Click("ArenaResultWindow/Container_Btn/Btn_OneMoreTime");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Text(left) == GameMessage.GetLang("FriendFightTodayLeftNum", world.friendFights - 1)), OpenWindows());
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Play.Click("ArenaRankWindow/Btn_Out");
+        CloseArena();
+    }
+
     static void OpenLadder()
     {
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Pvp");
