@@ -108,11 +108,12 @@ namespace UnityEngine
             while (Time.unscaledTime < end - 1e-4f) RunFrame();
         }
         // Runs frames at the pace of real time (so other threads, sockets and downloads keep up) until the
-        // condition holds or the seconds run out; answers the condition.
+        // condition holds, or until the seconds are over both on the clock and in frames (a busy machine runs
+        // fewer frames a second, and what happens in game time still gets them); answers the condition.
         public static bool RunUntil(Func<bool> condition, float seconds)
         {
             var clock = System.Diagnostics.Stopwatch.StartNew();
-            for (int frames = 1; !condition() && clock.Elapsed.TotalSeconds < seconds; frames++)
+            for (int frames = 1; !condition() && (clock.Elapsed.TotalSeconds < seconds || (frames - 1) * FrameStep < seconds); frames++)
             {
                 RunFrame();
                 int wait = (int)(frames * FrameStep * 1000 - clock.ElapsedMilliseconds);

@@ -662,11 +662,7 @@ public class ActivityTests
         Play.Click("LevelInfoWindow/Btn/Btn_Fight");
         Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is EndlessDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started && Play.Find("CombatWindow") != null));
         Play.Click("CombatWindow/Tge_Auto");
-        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-        while (!(Play.Find("OpenChestsWindow/Btn_Confirm") != null && Play.Find("OpenChestsWindow/Btn_Confirm").activeInHierarchy) && clock.Elapsed.TotalSeconds < 20)
-        {
-            EngineLoop.RunFrame();
-        }
+        Assert.True(Play.Fight(() => Play.Find("OpenChestsWindow/Btn_Confirm") != null && Play.Find("OpenChestsWindow/Btn_Confirm").activeInHierarchy));
         Assert.True(Play.RunUntil(() => Singleton<ThirdAnniversaryMgr>.Instance.GetChallengeLevel(2, 1) == level + 1, 5f));
         Assert.Equal(money + 200, Play.Server.world.roles[1001].money);
         Assert.Equal(fights + 1, DailyRefreshValueMgr.Instance.GetDailyRefreshValue(DailyRefresh_ValueType.ThirdAnniversaryChallengeCount));

@@ -257,48 +257,6 @@ public class FightTests
         return dungeon;
     }
 
-    [Fact]
-    public void AFreeStrongholdFoughtInTheGuildWarsPlunderBecomesTheGuilds()
-    {
-        Play.LoginToCity();
-        World world = Play.Server.world;
-        uint me = (uint)Singleton<PlayerInforMgr>.Instance.playerInfo.id;
-        // The player's guild (else he joins Iron Wolves), a stronghold free at this moment, and the
-        // fight's time shortened (it lasts until its time is out: 180 s take long frame by frame).
-        World.Guild guild = world.GuildOf(me);
-        bool member = guild != null;
-        if (!member)
-        {
-            guild = world.guilds.Find(g => g.name == "Iron Wolves");
-            guild.members[me] = 3;
-        }
-        World.StrongHold free = world.strongHolds.Find(h => h.guildId == 0 && h.signups.Count == 0 && h.teams.Count == 0);
-        int state = world.guildWarState, fightTime = PluginSingleton<GeneralDefine>.Instance.GuildWarPVEFightTime;
-        world.guildWarState = (int)GuildWarState.Plunder;
-        PluginSingleton<GeneralDefine>.Instance.GuildWarPVEFightTime = 10;
-        try
-        {
-            GuildWarMgr war = Singleton<GuildWarMgr>.Instance;
-            war.Send_QueryStrongHoldList();
-            Assert.True(Play.RunUntil(() => war.GetStrongHoldInfo(free.id) != null && war.GetStrongHoldInfo(free.id).state == StrongHoldState.Empty));
-            // What the plunder's preparation sends for its fight: a free stronghold is fought on its
-            // level until its time is out, and committed won; its result shows.
-            BaseDungeon fight = FightToItsEnd(() => war.Send_BeginPlunderFight(free.id), () => war.GetStrongHoldInfo(free.id).state == StrongHoldState.Taken && Open("ArenaResultWindow"));
-            Assert.IsType<GuildBattlePveDungeon>(fight);
-            Assert.Equal(guild.id, free.guildId);
-        }
-        finally
-        {
-            free.guildId = 0;
-            if (!member)
-            {
-                guild.members.Remove(me);
-            }
-            world.guildWarState = state;
-            PluginSingleton<GeneralDefine>.Instance.GuildWarPVEFightTime = fightTime;
-        }
-    }
-
     // The fight a request enters, fought in auto battle to its prizes, then back to the city.
     static BaseDungeon FightForPrizes(Action enter)
     {

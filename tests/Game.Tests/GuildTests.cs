@@ -376,7 +376,7 @@ public class GuildJobTests : IDisposable
         // Fought out: won, the fight goes back to the dungeon's levels, where the level is cleared
         // and frees the boss.
         Play.Click("CombatWindow/Tge_Auto");
-        Assert.True(Play.Fight(() => GuildStage.guildControl != null && Shown("GuildLevelWindow/LevelPoint/Level1") && !Singleton<StageMgr>.Instance.isLoading, 30f), "not back in the guild dungeon");
+        Assert.True(Play.Fight(() => GuildStage.guildControl != null && Shown("GuildLevelWindow/LevelPoint/Level1") && !Singleton<StageMgr>.Instance.isLoading), "not back in the guild dungeon");
         Assert.True(Play.RunUntil(() => Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state == GuildLevelState.Free), "boss not free");
         Assert.True(mine.levelMobs[101].TrueForAll(m => m.curHp == 0));
     }
@@ -466,9 +466,12 @@ public class GuildJobTests : IDisposable
                 Play.Click(Accept);
             }
             Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is GuildBattlePveDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
-            // Fought out, its result shows; from it the player goes back to the guild war.
+            // Fought out until its time is over (GuildWarPVEFightTime, 180 s of the game's), its result shows
+            // and the stronghold is the guild's; from the result the player goes back to the guild war.
             Play.Click("CombatWindow/Tge_Auto");
-            Assert.True(Play.Fight(() => Shown("ArenaResultWindow/Lbl_Donate"), 30f), "no result");
+            Assert.True(Play.Fight(() => Shown("ArenaResultWindow/Lbl_Donate"), 200f), "no result");
+            Assert.Equal(IronWolves.id, Play.Server.world.strongHolds.Find(h => h.id == 1).guildId);
+            Assert.Equal(StrongHoldState.Taken, Singleton<GuildWarMgr>.Instance.GetStrongHoldInfo(1).state);
             Play.Click("ArenaResultWindow/Container_Btn/Btn_OneMoreTime");
             Assert.True(Play.RunUntil(() => GuildStage.guildControl != null && Shown("GuildWarWindow") && !Singleton<StageMgr>.Instance.isLoading), "not back in the guild war");
         }
@@ -571,7 +574,7 @@ public class GuildJobTests : IDisposable
             Play.Click("TDTeamWindow/Btn_EnterFight");
             Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is DefenseTDDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
             // Won, the mine is the player's; the mine screen shows it collecting.
-            Assert.True(Play.Fight(() => Shown("TDWinWindow") || Shown("LoseWindow"), 30f), "no result");
+            Assert.True(Play.Fight(() => Shown("TDWinWindow") || Shown("LoseWindow")), "no result");
             Assert.True(Shown("TDWinWindow"), "lost");
             Play.Click("TDWinWindow/Btn_Close");
             Assert.True(Play.RunUntil(() => Shown("TDInfoWindow/MineInfo/UISv_MyTower/Panel/UIGrid/0000") && td.GetMineInfo(searches + 1) != null && td.GetMineInfo(searches + 1).status == TDMineStatus.Collecting), "no mine held");

@@ -125,15 +125,16 @@ public static class Play
         EngineLoop.RunFrame();
     }
 
-    // Frames as fast as they run (a fight's clock is the frames'), until done.
-    public static bool Fight(Func<bool> done, float seconds = 20f)
+    // Frames as fast as they run (a fight's clock is the frames'), until done or the seconds of game time
+    // are over; then, as a fight's last step is mostly the server's reply, a few seconds at real time's pace.
+    public static bool Fight(Func<bool> done, float seconds = 60f)
     {
-        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < seconds)
+        float end = Time.unscaledTime + seconds;
+        while (!done() && Time.unscaledTime < end)
         {
             EngineLoop.RunFrame();
         }
-        return done();
+        return RunUntil(done, 5f);
     }
 
     // A tip with this text shows.

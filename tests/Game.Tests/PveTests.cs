@@ -185,11 +185,7 @@ public class PveTests
             Play.Click("ClimbTowerPrepareWindow/Btn_Fight");
             Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is EndlessDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started && Open("CombatWindow")));
             Play.Click("CombatWindow/Tge_Auto");
-            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-            while (!Open("OpenChestsWindow/Btn_Confirm") && clock.Elapsed.TotalSeconds < 20)
-            {
-                EngineLoop.RunFrame();
-            }
+            Assert.True(Play.Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
             Assert.Equal(1, tower.current);
             Assert.Equal(money + 100, Demo.money);
             Play.Click("OpenChestsWindow/Btn_Confirm");
@@ -245,11 +241,7 @@ public class PveTests
         Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is ElementDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started && Open("CombatWindow")));
         int money = Demo.money;
         Play.Click("CombatWindow/Tge_Auto");
-        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-        while (!Open("OpenChestsWindow/Btn_Confirm") && clock.Elapsed.TotalSeconds < 20)
-        {
-            EngineLoop.RunFrame();
-        }
+        Assert.True(Play.Fight(() => Open("OpenChestsWindow/Btn_Confirm")));
         Assert.Equal(money + 300, Demo.money);
         Play.Click("OpenChestsWindow/Btn_Confirm");
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("ElementWindow") && Play.Find("ElementWindow/Lbl_HowMany").GetComponent<UILabelEx>().text == "1"));
