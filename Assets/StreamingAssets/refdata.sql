@@ -153,11 +153,13 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('$alreadyresetcount', 'Reset today: {0}'), ('$arenaresetcd', 'Spend {0} crystal to end the wait?'),
  ('$arenaresetprice', 'Spend {0} crystal for more fights?'), ('$cardfightOpenTip', 'The cheer places open at level {0}.'),
  ('$freetimeCD', 'Free in {0}'), ('$surplusfree', 'Free draws: {0}'), ('$sweepsurplus', 'Sweeps left: {0}'),
+ ('ActivityRecoverTips', 'Next point in {0}, full in {1}'),
  ('AccountMoveTip', 'Move the account with the password {0} to this device?'), ('AddFriendCard', 'Add {0} (level {1}) as a friend?'),
  ('ApplyJoinGuildLog', '{0} let {1} into the guild. {2}'), ('BuyGoodSuccess', 'Bought {0}.'), ('BuySweepTimeTip', 'Spend {0} crystal on {1} sweeps?'),
  ('BuySweepTimes_CanBuy', 'Spend {0} crystal to fight this level again? Bought today: {1}'), ('CLIMBTOWER_LAYER', 'Floor {0}'),
  ('CannotUseGuild', 'You can join a guild again in {0}.'), ('CardBreakConditionTitle', 'Break-through {0} needs'),
  ('ChampionEndCountDown', 'Ends in {0}'), ('ChampionOpenCountDown', 'Opens in {0}'), ('ChampionShip_OpenTip', 'The championship opens in {0}'),
+ ('Champion_Event_Advance', '{0} beat {1} in round {2}'), ('Champion_Event_Join', '{0} joined the room'),
  ('Champion_Group_Fighting', 'Fighting: {0} s left'), ('Champion_ReadyFight', 'The fight begins in {0} s'), ('Champion_RoomRound', 'Round {0}'),
  ('ChampionshipRewardRefrsh', 'The rewards renew in {0}'), ('ChangeGuildDescLog', '{0} changed the guild''s description. {1}{2}'),
  ('ChangeGuildIconLog', '{0} changed the guild''s icon. {1}{2}'), ('ChangeNameCost', 'A new name costs {0} crystal.'),
@@ -182,11 +184,14 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('ElementLevelCount', 'Element level fights a day: {0}'), ('ElementWindow_RankIn', 'Rank {0}'), ('ElementWindow_RankOut', 'Not in the first {0}'),
  ('ElementWindow_Score', 'Score: {0}'), ('EndlessRefreshCount', 'Endless tower resets a day: {0}'), ('EndlessSweepLevelTip', 'Sweep up to floor {0}?'),
  ('EndlessSweepVipTip', 'Sweeping opens at VIP {0}.'), ('EquipBy', 'Worn by {0}'), ('EquipRefineLevelState', 'Refine level {0}/{1}'),
+ ('FateOpenTitle', 'Fate opened: {0}'),
  ('EquipWashTimes', 'Wash {0} times'), ('FireMemberLog', '{0} sent {1} out of the guild. {2}'), ('FriendFightTodayLeftNum', 'Fights left today: {0}'),
  ('GUILD_LEVEL', ' Lv.{0}'), ('Gem_Equiped_Hero', 'Worn by {0}'), ('GuildDamage', 'Damage: {0}'), ('GuildIntegral', 'Points: {0}'),
  ('GuildRanking', '{0}. {1}'), ('GuildWarPoint_DefNum', 'Held by us ({0})'), ('GuildWarPoint_NoOwnerNum', 'Held by no one ({0})'),
  ('GuildWarPoint_OtherOwnerNum', 'Held by others ({0})'), ('GuildWarPoint_SignInfo', 'Signed up ({0})'),
  ('GuildWar_MaxOwn', 'A guild holds at most {0} strongholds.'), ('GuildWar_SurplusSignup', 'Sign-ups left: {0}/{1}'), ('HadOwnNumbers', 'Owned: {0}'),
+ ('HonorAreanCurRank', 'Rank: {0}'), ('HonorArenaScore', 'Score: {0}'), ('HonorArenaTodayPariseTime', 'Likes left today: {0}'),
+ ('HonorFightTimeBuyTip', 'Spend {0} crystal on {1} more fights?'),
  ('HasBetterBreakInfo', 'The new trait {0} ({1}) is a good one. Keep it?'),
  ('InACamp', 'A card sent to a camp comes back after {0} minutes at the earliest. Send it?'),
  ('InviteFriends_New', 'Come and play with me! My player ID is {0}, on server {1} ({2}).'),
@@ -269,6 +274,8 @@ INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Sel
 INSERT INTO "RefItem" ("ID", "Name", "Quality", "ItemType", "ItemID", "ItemUseType") VALUES (2001, 'Item_2001', 'Quality_White', 'Gold', 100, 'Normal');
 INSERT INTO "RefGoodsInfo" ("ID", "Title", "GoodsType", "GoodsID", "MoneyType", "Price", "Discount", "DiscountType") VALUES (1, '', 'Item', 2001, 'Gold', 100, 0, 'None'), (2, '', 'Item', 2002, 'Gold', 20, 0, 'None');
 INSERT INTO "RefItemChip" ("ID", "ItemId", "IconID", "Name", "ChipCount", "CostGold") VALUES (1, 2001, 'Item_2001', 'ItemChip_1', 5, 100);
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (401, 'ItemChip', 1, 'Item_2001', 'ItemChip_1', 1, 0);
+INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('ItemChip_1', 'Gold Pouch Chip');
 INSERT INTO "RefCompositeitem" ("ID", "MergeType", "Quality", "CostMoney", "SuccRate") VALUES (1, 9, 3, 500, 100);
 INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (301, 'Equip', 20001, 'Equip_20001', 'Equip_20001', 3, 0), (302, 'Equip', 20002, 'Equip_20002', 'Equip_20002', 3, 0);
 INSERT INTO "RefRandomCard" ("ID", "OneCost", "TenCost", "FreeTimes", "CostItemID", "ExtraExpDust") VALUES (1, 1000, 9000, 0, 1, 0), (2, 100, 900, 0, 2, 10), (4, 100, 900, 0, 2, 10), (8, 120, 1000, 0, 2, 10), (14, 150, 1400, 0, 2, 10);
@@ -538,6 +545,7 @@ INSERT INTO "RefEquipRefine" ("ID", "NextId", "Consume", "Count", "AttributeType
  (1, 2, '1', '100', 'Attack', '10', '1'), (2, 3, '1', '200', 'Attack', '20', '2'), (3, 4, '1', '300', 'Attack', '30', '3'),
  (4, 5, '1', '400', 'Attack', '40', '4'), (5, 0, '1', '500', 'Attack', '50', '5'), (100, 0, '1', '1000', '', '', '');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('Equip_20003', 'Dusk Blade'), ('Equip_20004', 'Crimson Blade');
+INSERT INTO "RefUniformItem" ("ID", "ItemType", "ItemID", "IconID", "Name", "Quality", "Sell") VALUES (303, 'Equip', 20003, 'Equip_20003', 'Equip_20003', 4, 0);
 
 INSERT INTO "RefBossLevel" ("ID", "LevelID", "Name", "SceneName", "StaticPos", "BirthPos", "BOSSID", "Energy", "ElementType", "SingleReward") VALUES
  (1, 101, 'Level_101', 'Level01', '0,0,8', '0,0,-6', 20001, 6, 'Wind', 1001);

@@ -937,6 +937,11 @@ public partial class StandInServer
                     r.res = core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS;
                 }
                 Reply(conn, 5, 0x15, r);
+                if (r.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
+                {
+                    // As after a sweep: the level's screen redraws its free sweeps on the energy's push.
+                    SendActivity(conn, role);
+                }
                 return true;
             }
             case 0x16:

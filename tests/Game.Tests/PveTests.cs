@@ -76,6 +76,9 @@ public class PveTests
         Play.Click("SystemPromptWindow/Grid_Btn/2Button_Accept");
         Assert.True(Play.RunUntil(() => LevelMgr.Instance.FreeSweepAmount == free + 2));
         Assert.Equal(crystal - 30, Demo.crystal);
+        // The level's screen redraws its free sweeps left with the bought ones.
+        string left = ": " + Mathf.Max(0, LevelMgr.Instance.FreeSweepAmount - LevelMgr.Instance.SweepAmount);
+        Assert.True(Play.RunUntil(() => Play.Find("LevelInfoWindow/Container_SweepTime/Lbl_SweepFreeTime").GetComponent<UILabel>().text.Contains(left)));
         LeaveLevel();
     }
 
