@@ -246,9 +246,9 @@ public class SocialTests : System.IDisposable
         Play.Click("MainWindow/Btn_Head");
         Play.Click("PlayerDetialWindow/Btn_ChangeHeadPic");
         Play.Click("PlayerChangeHeadPicWindow/UISv_Icon/Panel/UIGrid/Icon_10002/Btn_Select");
-        Assert.True(Play.RunUntil(() => Play.Find("PlayerDetialWindow/HeadPicture").GetComponent<UISprite>().spriteName == "Hero_10002"));
+        // The reply may come before the window's closing tween ends: both are waited on.
+        Assert.True(Play.RunUntil(() => Play.Find("PlayerDetialWindow/HeadPicture").GetComponent<UISprite>().spriteName == "Hero_10002" && !Play.Find("PlayerChangeHeadPicWindow").activeSelf));
         Assert.Equal(10002, Singleton<PlayerInforMgr>.Instance.playerInfo.iconId);
-        Assert.False(Play.Find("PlayerChangeHeadPicWindow").activeSelf);
         Play.Click("PlayerDetialWindow/Btn_Close");
         Assert.Empty(Play.TakeErrors());
     }
