@@ -427,10 +427,12 @@ public class ActivityTests
         Play.Click("ActivityWindow/ActivityFate/Btn_Select");
         CardInfo hero = Singleton<CardListMgr>.Instance.cardList[0];
         Play.Click("FateSelectHeroWindow/UISv_Card/Panel/UIGrid/" + hero.sId);
-        Assert.True(Play.RunUntil(() => mgr.currDrawCardSid == hero.sId && mgr.fateAwards.Count == 8 && mgr.remainDrawNum == draws - 1, 5f));
+        UIButton go = Play.Find("ActivityWindow/ActivityFate/Container_Btn/Btn_Go").GetComponent<UIButton>();
+        // The draw's state comes first, the reply that begins the deal (and turns Go off) after it, maybe a frame later.
+        Assert.True(Play.RunUntil(() => mgr.currDrawCardSid == hero.sId && mgr.fateAwards.Count == 8 && mgr.remainDrawNum == draws - 1 && !go.isEnabled, 5f));
         // The deal turns the eight cards face up one after another (a second each with blank art); Go, and
         // with it a card's turn, waits until the last has turned.
-        Assert.True(Play.RunUntil(() => Play.Find("ActivityWindow/ActivityFate/Container_Btn/Btn_Go").GetComponent<UIButton>().isEnabled, 25f));
+        Assert.True(Play.RunUntil(() => go.isEnabled, 25f));
         Play.Click("ActivityWindow/ActivityFate/Container_Btn/Btn_Go");
         PlayerInfo player = Singleton<PlayerInforMgr>.Instance.playerInfo;
         int crystal = player.crystal, held = Play.Server.world.roles[1001].crystal;
