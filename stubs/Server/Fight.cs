@@ -21,10 +21,10 @@ public partial class World
         public int levelId, hp, grade;
     }
 
-    // By trial type; the fights made today by uid and type; the trial entered last by uid.
+    // By trial type; the fights made today by uid and type; the trial entered last by uid (its type and difficulty).
     public Dictionary<int, Trial> trials = new Dictionary<int, Trial>();
     public Dictionary<int, Dictionary<int, int>> trialFights = new Dictionary<int, Dictionary<int, int>>();
-    public Dictionary<int, int> trialEntered = new Dictionary<int, int>();
+    public Dictionary<int, int[]> trialEntered = new Dictionary<int, int[]>();
     // The bosses that appeared to each uid, by sId; the boss entered last by uid.
     public Dictionary<int, Dictionary<int, BossLevel>> bossLevels = new Dictionary<int, Dictionary<int, BossLevel>>();
     public Dictionary<int, int> bossEntered = new Dictionary<int, int>();
@@ -168,7 +168,7 @@ public partial class StandInServer
                 }
                 if (r.res == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
                 {
-                    world.trialEntered[conn.uid] = a.type;
+                    world.trialEntered[conn.uid] = new int[] { a.type, a.difficulty };
                 }
                 r.trialTypeId = a.type;
                 r.difficulty = a.difficulty;
@@ -181,8 +181,9 @@ public partial class StandInServer
                 // the prize (the nightmare's gold, the hide-and-seek's team experience).
                 c2g.C_CommitTrialFight.data a = request.GetPacketData<c2g.C_CommitTrialFight.data>();
                 c2g.S_CommitTrialFight.data r = new c2g.S_CommitTrialFight.data();
-                int type;
-                r.sucess = world.trialEntered.TryGetValue(conn.uid, out type);
+                int[] entered;
+                r.sucess = world.trialEntered.TryGetValue(conn.uid, out entered);
+                int type = r.sucess ? entered[0] : 0;
                 if (r.sucess)
                 {
                     world.trialEntered.Remove(conn.uid);
@@ -205,8 +206,8 @@ public partial class StandInServer
                 Reply(conn, 5, 81, r);
                 if (r.sucess)
                 {
-                    // Then the trial's state (at the difficulty the client fights): the score prizes its score reached can be taken.
-                    Reply(conn, 5, 0x52, TrialState(conn.uid, type, 1));
+                    // Then the trial's state: the score prizes its score reached can be taken.
+                    Reply(conn, 5, 0x52, TrialState(conn.uid, type, entered[1]));
                 }
                 // The team experience after the reply that gives it, so that a level reached comes last.
                 if (r.sucess && type != (int)TrialLevelType.Nightmare)

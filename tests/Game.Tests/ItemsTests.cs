@@ -21,7 +21,6 @@ public class ItemsTests
         return Play.Find(path).GetComponent<UILabel>().text;
     }
 
-
     // The drawn cards come one by one, each rare one in its large view until it is tapped away;
     // then they are confirmed.
     static void ConfirmTheCardsDrawn()

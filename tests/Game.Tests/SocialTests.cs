@@ -50,7 +50,6 @@ public class SocialTests : System.IDisposable
         EngineLoop.RunFrame();
     }
 
-
     [Fact]
     public void AReachedTaskShowsOnTheHubsBadgeBeforeTheTaskScreenIsOpened()
     {
