@@ -381,7 +381,7 @@ public partial class StandInServer
             case (1 << 16) | 3:
             {
                 c2g.S_RoleList.data r = new c2g.S_RoleList.data();
-                World.Role role;
+                World.Role role = null;
                 r.success = conn.uid != 0;
                 if (r.success && world.roles.TryGetValue(conn.uid, out role))
                 {
@@ -399,6 +399,11 @@ public partial class StandInServer
                     r.roles.Add(info);
                 }
                 Reply(conn, 1, 3, r);
+                // The player's arena standing after his role, as a friend duel names him by it.
+                if (role != null)
+                {
+                    ReplyArenaInfo(conn, role, world.arena, 6);
+                }
                 break;
             }
             case (1 << 16) | 6:

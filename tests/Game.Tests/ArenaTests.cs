@@ -410,34 +410,47 @@ public class ArenaTests
         CloseArena();
     }
 
-    // A friend duel from another player's team: the duels left today are the world's, a duel
-    // spends one and is fought to its end, and its result screen goes back to his team.
+    // A friend duel from a friend's team, the arena not opened since the login: the player's name
+    // is his arena standing's, sent as he enters; the duels left today are the world's, a duel
+    // spends one and is fought to its end, and its result screen goes back to the friend's team.
     [Fact]
-    public void AFriendDuelFromAnotherPlayersTeamIsFoughtToItsEndAndGoesBack()
+    public void AFriendDuelFromTheFriendsListNamesThePlayerAndIsFoughtToItsEnd()
     {
-        OpenArena();
+        // A fresh start: nothing of the arena known before the login.
+        Play.LoginToCity();
+        Play.BackToLogin();
         World world = Play.Server.world;
         world.friendFightsUsed.Remove(2000001);
-        Play.Click("ArenaPrepareWindow/Btn_Rank");
-        Transform grid = Play.Find("ArenaRankWindow/UISv_RankList/Panel/UIGrid").transform;
-        int other = world.ArenaRanking().FindIndex(e => e.roleId == 2000002);
-        Assert.True(Play.RunUntil(() => grid.childCount > other && grid.GetChild(other).gameObject.activeSelf));
-        grid.GetChild(other).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-        Play.Click("ChatInfoWindow/Buttons/Btn_Check");
+        Singleton<ArenaMgr>.Instance.playerArenaInfo = new PlayerArenaInfo();
+        Play.LoginToCity();
+        Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+        Transform grid = Play.Find("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid").transform;
+        Transform dee = null;
+        Assert.True(Play.RunUntil(() =>
+        {
+            foreach (Transform row in grid)
+            {
+                dee = row.Find("Lbl_info").GetComponent<UILabel>().text == "Lv.20 Dee" ? row : dee;
+            }
+            return dee != null;
+        }));
+        dee.Find("Btn_Check").gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         string left = "CheckOtherTeamWindow/Btn_Fight/Lbl_Time";
-        // His team shown (its power, cleared at the last closing) with the duels left.
         Assert.True(Play.RunUntil(() => Text("CheckOtherTeamWindow/Upper_BGone/Lbl_Power") != "" && Text(left) == GameMessage.GetLang("FriendFightTodayLeftNum", world.friendFights)), Text(left));
 
         Play.Click("CheckOtherTeamWindow/Btn_Fight");
-        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is FriendArenaDungeon), string.Join(" | ", Play.TakeErrors()));
-        // The demo's team has more card levels: the duel ends won.
-        Assert.True(Play.Fight(() => Open("ArenaResultWindow/PK_Win"), 30), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
+        Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is FriendArenaDungeon && Text("ArenaCombatWindow/Lbl_DefenderName") == "Dee"), string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(world.roles[1001].name, Text("ArenaCombatWindow/Lbl_AttackName"));
+        // Dee's team has more card levels: the duel ends lost.
+        Assert.True(Play.Fight(() => Open("ArenaResultWindow/PK_Lose"), 30), OpenWindows() + string.Join(" | ", Play.TakeErrors()));
+        Assert.Equal(world.roles[1001].name, Text("ArenaResultWindow/VSInfo/Lbl_NameLeft"));
         Assert.Equal(1, world.friendFightsUsed[2000001]);
         Play.Click("ArenaResultWindow/Container_Btn/Btn_OneMoreTime");
         Assert.True(Play.RunUntil(() => CityStage.inst != null && Text(left) == GameMessage.GetLang("FriendFightTodayLeftNum", world.friendFights - 1)), OpenWindows());
         Play.Click("PlayerResourceBarWindow/Btn_Return");
-        Play.Click("ArenaRankWindow/Btn_Out");
-        CloseArena();
+        Play.Click("FriendWindow/Btn_Return");
+        Assert.True(Open("MainWindow"), OpenWindows());
+        Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
     static void OpenLadder()
