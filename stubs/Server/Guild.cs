@@ -889,6 +889,7 @@ public partial class StandInServer
                 if (mine != null && world.guildLevelFights.TryGetValue(myId, out levelId) && mine.levelMobs.TryGetValue(levelId, out mobs))
                 {
                     world.guildLevelFights.Remove(myId);
+                    int before = LevelProgress(mobs);
                     List<core.GuildLevelMob.data> alive = request.GetPacketData<c2g.C_CommitGuildLevelFight.data>().mobs;
                     foreach (core.GuildLevelMob.data mob in mobs)
                     {
@@ -910,6 +911,11 @@ public partial class StandInServer
                     core.GuildDungeonInfo.data d = mine.dungeons[dungeon.id];
                     d.progress = LevelsProgress(mine, dungeon.levels) * dungeon.bossProgress / 10000
                         + LevelsProgress(mine, new List<int> { dungeon.bossLevel }) * (10000 - dungeon.bossProgress) / 10000;
+                    // A fight that leaves the boss's level at 100 % killed the boss, which opens the next dungeon.
+                    if (levelId == dungeon.bossLevel && before < 10000 && LevelProgress(mobs) == 10000)
+                    {
+                        d.killBossTimes++;
+                    }
                     Reply(conn, 16, 0xa1, new c2g.S_UpdateGuildDungeon.data { guildDungeon = d });
                     GuildLevel(conn, mine, levelId);
                     // The boss's level opens once the other levels are cleared.
