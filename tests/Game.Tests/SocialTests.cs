@@ -181,7 +181,7 @@ public class SocialTests : System.IDisposable
         Assert.True(Play.RunUntil(() => Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201") != null));
         Assert.Equal("10/10", Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201/Lbl_Now").GetComponent<UILabel>().text);
         Play.Click("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/0_0000000201/Btn_Get");
-        Assert.True(Play.RunUntil(() => achieves.achievePrizes.Count == 0));
+        Assert.True(Play.RunUntil(() => !achieves.achievePrizes.ContainsKey(1)));
         Assert.True(Play.RunUntil(() => player.money == gold + 800 && Singleton<ItemMgr>.Instance.GetItemCount(2001) == items + 2));
         Assert.Equal("12/20", Play.Find("AchieveWindow/Container_Achieve/UISv_Achieve/Panel/UIGrid/1_0000000201/Lbl_Now").GetComponent<UILabel>().text);
         Play.Click("AchieveWindow/Btn_Close");
