@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The arena family as the player reaches it from the city's PvP button, against the server
-/// stand-in's world.
+/// The arena family as the player reaches it from the city's PvP button (a friend duel from the
+/// friends list), against the server stand-in's world.
 /// </summary>
 public class ArenaTests
 {
@@ -424,17 +424,7 @@ public class ArenaTests
         Singleton<ArenaMgr>.Instance.playerArenaInfo = new PlayerArenaInfo();
         Play.LoginToCity();
         Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
-        Transform grid = Play.Find("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid").transform;
-        Transform dee = null;
-        Assert.True(Play.RunUntil(() =>
-        {
-            foreach (Transform row in grid)
-            {
-                dee = row.Find("Lbl_info").GetComponent<UILabel>().text == "Lv.20 Dee" ? row : dee;
-            }
-            return dee != null;
-        }));
-        dee.Find("Btn_Check").gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        SocialTests.ClickRow("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid", "Lbl_info", "Lv.20 Dee", "Btn_Check");
         string left = "CheckOtherTeamWindow/Btn_Fight/Lbl_Time";
         Assert.True(Play.RunUntil(() => Text("CheckOtherTeamWindow/Upper_BGone/Lbl_Power") != "" && Text(left) == GameMessage.GetLang("FriendFightTodayLeftNum", world.friendFights)), Text(left));
 
@@ -451,6 +441,8 @@ public class ArenaTests
         Play.Click("FriendWindow/Btn_Return");
         Assert.True(Open("MainWindow"), OpenWindows());
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
+        // The friends guide the list began is left unfinished; the next login takes it back from the server.
+        Play.BackToLogin();
     }
 
     static void OpenLadder()

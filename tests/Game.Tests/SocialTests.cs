@@ -43,7 +43,7 @@ public class SocialTests : System.IDisposable
         return found;
     }
 
-    static void ClickRow(string _grid, string _label, string _text, string _button)
+    internal static void ClickRow(string _grid, string _label, string _text, string _button)
     {
         Transform row = Row(_grid, _label, _text);
         (_button == null ? row : row.Find(_button)).gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
