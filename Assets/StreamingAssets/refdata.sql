@@ -416,9 +416,10 @@ INSERT INTO "RefLanguage" ("Key", "Text") VALUES
  ('$Win_Act_Time', 'Take it from {0}/{1} {2}:00 to {3}/{4} {5}:00');
 INSERT INTO "RefGuildLevel" ("Level", "MaxMemberAmount") VALUES (1, 20), (2, 25), (3, 30), (4, 35), (5, 40);
 INSERT INTO "RefGuildDungeon" ("ID", "Name", "NeedLevel", "PreDungeonID", "Duration", "BossProgress", "CostDonate", "BossLevelID", "NormalLevelIDList", "DayRepeat", "DayRefreshTimes") VALUES
- (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 102, '101', 3, 1);
+ (1, 'GuildDungeon_1', 10, 0, 3600, 7500, 100, 102, '101', 3, 1), (2, 'GuildDungeon_2', 10, 1, 3600, 7500, 200, 112, '111', 3, 1);
 CREATE TABLE "RefGuildDungeonLevel" ("ID" INTEGER PRIMARY KEY, "PassMailID" INTEGER, "FightRewardDonate" INTEGER, "TotalRewardDonate" INTEGER, "DonateLimit" INTEGER, "PrepareTime" INTEGER, "CombatTime" INTEGER);
-INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180);
+INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "TotalRewardDonate", "DonateLimit", "PrepareTime", "CombatTime") VALUES (101, 0, 10, 100, 500, 60, 180), (102, 0, 20, 200, 500, 60, 180),
+ (111, 0, 10, 100, 500, 60, 180), (112, 0, 20, 200, 500, 60, 180);
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('GuildInviteMail', 'A guild invitation'), ('GuildInviteMail_Content', '{0} invites you into the guild {1}.'),
  ('Guild_Invite_Sure', 'Invite this player into your guild?'), ('GuildInviteSuccess', 'The invitation was sent.'), ('GuildInviteFail', 'The invitation could not be sent.'),
@@ -449,13 +450,19 @@ INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPo
  "ElementType", "LevelType", "DayRepeat") VALUES
  (101, 101, 'Level_101', 'Level_101_Intro', 'Level01', '0,0,8', '0,0,-6', 20001, '20002,20001', 6, 1001, 'Wind', 'NORMAL', 0),
  (102, 102, 'Level_102', 'Level_102_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'BOSS', 0),
+ (111, 111, 'Level_111', 'Level_111_Intro', 'Level01', '0,0,8', '0,0,-6', 20001, '20002,20001', 6, 1001, 'Wind', 'None', 0),
+ (112, 112, 'Level_112', 'Level_112_Intro', 'Level01', '0,0,8', '0,0,-6', 20003, '20003', 6, 1001, 'Fire', 'None', 0),
  (100000, 100000, 'Level_100000', 'Level_100000_Intro', 'Arena01', '0,0,8', '0,0,-6', 0, '', 0, 0, 'Wind', 'None', 0);
 
 INSERT INTO "RefRefreshMob" ("ID", "DungeonID", "Group", "CreatWave", "MobID", "Pos", "Key", "Value", "CreatDelay") VALUES
  (10101, 101, 1, 0, '20002', '-2,0,4;2,0,4', 0, 0, 0),
  (10102, 101, 1, 0, '20002', '0,0,5', 0, 0, 500),
  (10103, 101, 1, 1, '20001', '0,0,6', 0, 0, 0),
- (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0);
+ (10201, 102, 1, 0, '20003', '0,0,4', 0, 0, 0),
+ (11101, 111, 1, 0, '20002', '-2,0,4;2,0,4', 0, 0, 0),
+ (11102, 111, 1, 0, '20002', '0,0,5', 0, 0, 500),
+ (11103, 111, 1, 1, '20001', '0,0,6', 0, 0, 0),
+ (11201, 112, 1, 0, '20003', '0,0,4', 0, 0, 0);
 INSERT INTO "RefMusic" ("Name", "FileName", "Delay") VALUES ('ui_fight_lose', 'ui_fight_lose', 0);
 INSERT INTO "RefLevel" ("ID", "LevelID", "Name", "Intro", "SceneName", "StaticPos", "BirthPos", "BossID", "Monsters", "Energy", "Reward",
  "ElementType", "LevelType", "DayRepeat") VALUES
