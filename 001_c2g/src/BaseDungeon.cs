@@ -263,7 +263,7 @@ public abstract class BaseDungeon
 	}
 
 	/// <summary>
-	/// The time limit is reached: the fight is over, and the side that held out wins it.
+	/// The time limit is reached: the fight is over, and the defenders that held out win it.
 	/// </summary>
 	protected virtual void LimitTimeEndHandle()
 	{
@@ -271,7 +271,7 @@ public abstract class BaseDungeon
 		{
 			return;
 		}
-		VictoryHandle();
+		FailHandle();
 	}
 
 	/// <summary>

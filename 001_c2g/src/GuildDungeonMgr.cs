@@ -151,6 +151,7 @@ public class GuildDungeonMgr : Singleton<GuildDungeonMgr>
         {
             mobs.AddRange(wave);
         }
+        Singleton<CombatMgr>.Instance.dungeonType = DungeonType.GuildDungeon;
         Send.SendMsg(SendType.CreateGuildDungeon, data.levelId, true, mobs);
     }
 

@@ -343,28 +343,25 @@ public class GuildJobTests : IDisposable
         Assert.Equal(60, mine.donate);
     }
 
-    [Fact]
-    public void ThePresidentOpensAGuildDungeonWithDonationAndFightsItsLevel()
+    // Monkey Den opened from the guild hall's dungeon building, for 100 of the guild's donation
+    // (RefGuildDungeon).
+    static void OpenMonkeyDen()
     {
-        World.Guild mine = MyGuild(1, 150);
         EnterHall(false);
         ClickBuilding("BD_00");
         Assert.True(Play.RunUntil(() => Shown("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go")), "no dungeons");
         Play.Click("GuildDungeonWindow/UISv_Level/Panel/UIGrid/0001/Btn_Go");
         Assert.True(Play.RunUntil(() => Shown("GuildLevelWindow/LevelPoint/Level1") && Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).state == GuildLevelState.Locked), "no levels");
-
-        // Opening costs 100 of the guild's donation (RefGuildDungeon).
         Play.Click("GuildLevelWindow/Btn_Start");
         Play.Click("OpenFunctionWindow/Btn_Sure");
         Assert.True(Play.RunUntil(() => Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).state == GuildLevelState.Free), "not open");
-        Assert.Equal(50, mine.donate);
-        Assert.Equal(GuildLevelState.Locked, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state);
+    }
 
+    // A hero of the list in the team, and the level's fight begins with the level's mobs.
+    static BaseDungeon BeginLevel1Fight()
+    {
         Play.Click("GuildLevelWindow/LevelPoint/Level1");
         Assert.True(Play.RunUntil(() => Shown("GuildLevelPrepareWindow")), "no preparation");
-        Assert.Equal(3, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[0].Count + Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[1].Count);
-
-        // A hero of the list in the team, and the level's fight begins with the level's mobs.
         Play.Find("GuildLevelPrepareWindow/UISv_CardList/PanelSelf").transform.GetChild(0).gameObject.SendMessage("OnClick");
         Play.Click("GuildLevelPrepareWindow/Btn_Fight");
         if (Shown(Accept))
@@ -372,6 +369,19 @@ public class GuildJobTests : IDisposable
             Play.Click(Accept);
         }
         Assert.True(Play.RunUntil(() => Singleton<DungeonMgr>.Instance.CurDungeon is GuildDungeon && Singleton<DungeonMgr>.Instance.CurDungeon.started), "no fight");
+        return Singleton<DungeonMgr>.Instance.CurDungeon;
+    }
+
+    [Fact]
+    public void ThePresidentOpensAGuildDungeonWithDonationAndFightsItsLevel()
+    {
+        World.Guild mine = MyGuild(1, 150);
+        OpenMonkeyDen();
+        Assert.Equal(50, mine.donate);
+        Assert.Equal(GuildLevelState.Locked, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state);
+        Assert.Equal(3, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[0].Count + Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(101).mobList[1].Count);
+
+        BeginLevel1Fight();
         Assert.Equal(1, mine.dungeons[1].attempts);
         // Fought out: won, the fight goes back to the dungeon's levels, where the level is cleared
         // and frees the boss.
@@ -383,6 +393,33 @@ public class GuildJobTests : IDisposable
         Assert.Equal(string.Format("{0:P2}", 0.75f), Play.Find("GuildLevelWindow/UIPrg_Progress/Lbl_Content").GetComponent<UILabel>().text);
     }
 
+    [Fact]
+    public void AGuildLevelFightOutOfTimeIsLostAndItsMobsLive()
+    {
+        World.Guild mine = MyGuild(1, 150);
+        OpenMonkeyDen();
+        int limit = PluginSingleton<GeneralDefine>.Instance.GuildDungeonLimitTime;
+        PluginSingleton<GeneralDefine>.Instance.GuildDungeonLimitTime = 3;
+        BaseDungeon fight;
+        try
+        {
+            fight = BeginLevel1Fight();
+        }
+        finally
+        {
+            PluginSingleton<GeneralDefine>.Instance.GuildDungeonLimitTime = limit;
+        }
+        // Left alone, the team's hero does not kill the level's mobs in the fight's 3 s.
+        Assert.True(Play.Fight(() => fight.ended && Shown("LoseWindow"), 10), "not lost");
+        Assert.True(Play.RunUntil(() => Play.Server.world.guildLevelFights.Count == 0), "not committed");
+        Assert.True(mine.levelMobs[101].Exists(m => m.curHp > 0));
+        Assert.Equal(GuildLevelState.Locked, Singleton<GuildDungeonMgr>.Instance.GetDungeonLevelInfo(102).state);
+        // The return key on the lost fight's screen stays there, as a guild fight has no retry.
+        Input.PressKey(KeyCode.Escape);
+        EngineLoop.RunFrame();
+        Assert.True(Shown("LoseWindow"));
+        Play.Click("LoseWindow/Container_Btn/Btn_Return");
+    }
 
     // A stronghold of the guild war's map, touched by its name.
     static void ClickStrongHold(string name)
