@@ -400,15 +400,8 @@ public class GuildJobTests : IDisposable
         OpenMonkeyDen();
         int limit = PluginSingleton<GeneralDefine>.Instance.GuildDungeonLimitTime;
         PluginSingleton<GeneralDefine>.Instance.GuildDungeonLimitTime = 3;
-        BaseDungeon fight;
-        try
-        {
-            fight = BeginLevel1Fight();
-        }
-        finally
-        {
-            PluginSingleton<GeneralDefine>.Instance.GuildDungeonLimitTime = limit;
-        }
+        BaseDungeon fight = BeginLevel1Fight();
+        PluginSingleton<GeneralDefine>.Instance.GuildDungeonLimitTime = limit;
         // Left alone, the team's hero does not kill the level's mobs in the fight's 3 s.
         Assert.True(Play.Fight(() => fight.ended && Shown("LoseWindow"), 10), "not lost");
         Assert.True(Play.RunUntil(() => Play.Server.world.guildLevelFights.Count == 0), "not committed");
