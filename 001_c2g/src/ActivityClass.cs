@@ -395,9 +395,9 @@ public class ExchangeReward
     public bool CheckConditionSecond()
     {
         int tCount = condition.Count;
-        // With fewer than two conditions the single (or absent) item was already covered by
-        // CheckConditionFirst, so it is not checked a second time.
-        if (tCount < 2)
+        // With no conditions there is nothing to check; otherwise the last item is checked here,
+        // since CheckConditionFirst skips it.
+        if (tCount < 1)
             return true;
         RewardStruct tR = condition[tCount - 1];
         if (ItemMgr.GetConsumeCount(tR.ItemType, tR.ItemID) < tR.count)

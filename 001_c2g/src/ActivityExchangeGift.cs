@@ -186,6 +186,11 @@ public class ActivityExchangeGift : ActivitySubWindow
                         btnExchange.isEnabled = false;
                     }
                 }
+                else if (PluginSingleton<GeneralDefine>.Instance.IsCurrency(condition.ItemType))
+                {
+                    // Other money is not bought with crystal: the player is told he lacks it.
+                    ItemMgr.CheckItemCount(condition.ItemType, condition.count);
+                }
                 else
                 {
                     //兑换币不足，是否使用水晶购买
