@@ -285,9 +285,12 @@ public class AvatarGroup : UIGroup
         ModelPreviewManager.Instance.DestroyModelPreview(preview, parent, avatar);
         preview = null;
         preview = ModelPreviewManager.Instance.CreateModelPreview(_cardData, avatar, null, false, false, false);
-        // The camera is used before the null check below, so a null preview throws here before the
-        // click handler is skipped.
-        preview.camera.orthographicSize = 1.1f;
+        // The camera is only set when a preview was created; a null preview skips it and the click
+        // handler.
+        if (preview != null)
+        {
+            preview.camera.orthographicSize = 1.1f;
+        }
         float scale = 1.8f;
         avatar.gameObject.transform.localScale = new Vector3(scale, scale, scale);
         if (preview != null)
