@@ -141,8 +141,8 @@ public class ActivityTDMgr : Singleton<ActivityTDMgr>
         tdMineInfos.Clear();
         for (int i = 0; i < teamDatas_Temp.Length; i++)
         {
-            // Reset creates teams without a team type, unlike Init which gives them types 9 to 11.
-            teamDatas_Temp[i] = new CardTeamData();
+            // Reset keeps the team types 9 to 11 given in Init.
+            teamDatas_Temp[i] = new CardTeamData((TeamType) (9 + i));
         }
         currentCollect = new TDMineInfo();
         // currentCollect is always kept with isSearch set, matching Init and the search reply.
