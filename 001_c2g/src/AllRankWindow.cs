@@ -104,9 +104,9 @@ public class AllRankWindow : BaseWindowWrapper<AllRankWindow>
         subUIPanels.Add(uiPrefab.GetChildControl<UIPanel>("UISv_Rank/Panel"));
 
         RefreshTabList();
-        // If the requested category ended up hidden, fall back to a visible one; the loop keeps
+        // If the requested category is missing or hidden, fall back to a visible one; the loop keeps
         // the last visible key in dictionary order, not the first.
-        if (!rankTabView[showType].parent.activeSelf)
+        if (!rankTabView.ContainsKey(showType) || !rankTabView[showType].parent.activeSelf)
             foreach (var tab in rankTabView)
                 if (tab.Value.parent.activeSelf) showType = tab.Key;
     }
@@ -133,8 +133,11 @@ public class AllRankWindow : BaseWindowWrapper<AllRankWindow>
     {
         base.OnOpen();
         RefreshTabList();
-        // Turning this toggle on runs ChangeTab, which selects the first sub-tab and so sends the
-        // first rank query for this category.
+        if (!rankTabView.ContainsKey(showType) || !rankTabView[showType].parent.activeSelf)
+            foreach (var tab in rankTabView)
+                if (tab.Value.parent.activeSelf) showType = tab.Key;
+        // Turning this toggle on runs ChangeTab, which selects the first open sub-tab and so sends
+        // the first rank query for this category.
         rankTabView[showType].toggle.value = true;
 
         // The table is repositioned at once so the tab's local position read below is current when
@@ -462,9 +465,14 @@ public class AllRankWindow : BaseWindowWrapper<AllRankWindow>
                 {
                     rankTabList[i].toggle.optionCanBeNone = false;
                 }
-                // This assumes the category has at least one sub-tab; SetGroupValue leaves an
-                // empty category hidden, so it cannot be clicked.
-                rankTabList[0].toggle.value = true;
+                // This assumes the category has at least one open sub-tab; SetGroupValue leaves a
+                // category with none hidden, so it cannot be clicked.
+                for (int i = 0; i < rankTabList.Count; i++)
+                {
+                    if (!rankTabList[i].parent.activeSelf) continue;
+                    rankTabList[i].toggle.value = true;
+                    break;
+                }
                 rankTable.Reposition();
             }
             // Expanding or collapsing changes this category's height, so the outer table must lay
