@@ -147,5 +147,6 @@ public class AnimEventRec : MonoBehaviour
 		GameObject flash = ActorProjectorMgr.PreCastFlash;
 		flash.transform.position = transform.parent.position;
 		flash.transform.localRotation = transform.parent.rotation;
+		flash.SetActive (true);
 	}
 }
