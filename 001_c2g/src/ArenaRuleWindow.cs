@@ -174,15 +174,15 @@ public class RankRewardGroup : UIGroup
         {
             return;
         }
-        // A single rank such as 1 to 1 shows a rank icon instead of a text range. The icon is
-        // always ArenaRankIcon[1], whatever the rank is.
-        if (_ranking == _maxRanking)
+        // A single rank from 1 to 3, such as 1 to 1, shows a rank icon instead of a text range.
+        // The icon is ArenaRankIcon indexed by that rank.
+        if (_ranking == _maxRanking && _ranking <= 3)
         {
             ranking.gameObject.SetActive(false);
             lblOther.gameObject.SetActive(false);
             sptRanking.gameObject.SetActive(true);
             ranking.text = GeneralDefine.GetRankString(_ranking);
-            RefIcon.SetSprite(sptRanking, ArenaMgr.ArenaRankIcon[1]);
+            RefIcon.SetSprite(sptRanking, ArenaMgr.ArenaRankIcon[_ranking]);
         }
         else if (_maxRanking == 9999999 || _maxRanking <= 0)
         {
