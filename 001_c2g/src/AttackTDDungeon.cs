@@ -17,6 +17,7 @@ public class AttackTDDungeon : BaseArenaDungeon
         attackBattle = new List<CardInfo>(_attackBattle);
         attackLineup = new List<CardInfo>(_attackLineup);
         attackBuff = _attackBuff;
+        defenseBuff = _defenseBuff;
 
         defendBattle = new List<CardInfo>(_defendBattleOne);
         defendLineup = new List<CardInfo>();
