@@ -218,7 +218,7 @@ public class BuyWindow : BaseWindowWrapper<BuyWindow>
 		}
 		else {
 			// lastValues is the divisor for the slider position; with a maximum of 1 it is zero,
-			// so a value of 1 gives 0/0 for the slider value.
+			// so the slider is then placed at its end instead.
 			int lastValues = curTotalNum - 1;
 			// Clamp the requested amount into 1..curTotalNum, so the buttons and slider callbacks
 			// can pass out-of-range values (0, max+1) without checks.
@@ -226,7 +226,7 @@ public class BuyWindow : BaseWindowWrapper<BuyWindow>
 			value = Mathf.Max(1, value);
 
 			// Map 1..curTotalNum onto 0..1: with a maximum of 5, choosing 3 gives (3-1)/4 = 0.5.
-			sldNum.value = ((float)(value - 1) / (float)(lastValues));
+			sldNum.value = lastValues > 0 ? ((float)(value - 1) / (float)(lastValues)) : 1f;
 			curNum = value;
 			lblCurNum.text = value.ToString();
 			lblMinNum.text = "1";
