@@ -96,7 +96,7 @@ public class CardAwakeModelPreview : MonoBehaviour
             Transform Effect_Run = CommonUtility.GetRunEffect(Model);
 
             // Lowers the stand point by the bone's height so the model's feet sit at the point.
-            script.standPoint.transform.position = new Vector3(script.standPoint.transform.position.x, script.standPoint.transform.position.y - bone.position.y, script.standPoint.transform.position.z);
+            script.standPoint.transform.position = new Vector3(script.standPoint.transform.position.x, script.standPoint.transform.position.y - (bone.position.y - script.standPoint.transform.position.y), script.standPoint.transform.position.z);
 
             anim.cullingType = AnimationCullingType.AlwaysAnimate;
             animIndex = 0;
