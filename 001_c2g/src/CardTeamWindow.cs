@@ -709,7 +709,7 @@ public class CardTeamWindow : BaseWindowWrapper<CardTeamWindow>
         RefCheerStarBuff refCheerStarBuff = RefCheerStarBuff.GetBuffByAmount(starNum);
         RefSkillInfo skillInfo = refCheerStarBuff == null ? null : RefSkillInfo.GetRefSkillInfo(refCheerStarBuff.SkillID);
 
-        int nextAmount = refCheerStarBuff.NextAmount;
+        int nextAmount = refCheerStarBuff == null ? 0 : refCheerStarBuff.NextAmount;
         // NextAmount of 0 or less means the top tier, shown as a full bar and "Max". Otherwise,
         // with 3 stars and a next threshold of 5, the bar is 0.6 and the label reads "3/5".
         cheerStarProgress.value = nextAmount <= 0 ? 1 : (float)starNum / nextAmount;
