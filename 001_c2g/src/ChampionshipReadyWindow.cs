@@ -76,6 +76,7 @@ public class ChampionshipReadyWindow : BaseWindowWrapper<ChampionshipReadyWindow
             for (int i = 0; i < lines.Count; ++i)
             {
                 UIProgressBarEx progressBar = lines[i];
+                progressBar.alpha = 1f;
                 float from = progressBar.value;
                 float to = 1f;
                 float delay = 1f;
