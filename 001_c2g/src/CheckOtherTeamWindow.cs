@@ -125,8 +125,8 @@ public class CheckOtherTeamWindow : BaseWindowWrapper<CheckOtherTeamWindow>
 
         // The toggle and the field are reset directly, bypassing ViewType, so nothing is drawn
         // before the team data arrives.
-        viewTges[0].value = true;
-        viewType = TeamType.Normal;
+        viewTges[defaultType == TeamType.Arena ? 1 : 0].value = true;
+        viewType = defaultType;
 
         //新增好友切磋剩余次数的协议
         Singleton<OtherPlayerMgr>.Instance.Send_FriendFightNum(false);
@@ -181,6 +181,10 @@ public class CheckOtherTeamWindow : BaseWindowWrapper<CheckOtherTeamWindow>
         WindowManager.Instance.OpenAndRecordAllOpen<CheckOtherTeamWindow>(instance, PlayerResourceBarWindow.instance);
         rankGrade.gameObject.SetActive(true);
         lblArenaRankTip.gameObject.SetActive(true);
+        for (int i = 0; i < viewTges.Length; i++)
+        {
+            viewTges[i].gameObject.SetActive(true);
+        }
     }
 
     public void OpenAssignTeam(ArenaOpponentInfo _info, TeamType _type)
