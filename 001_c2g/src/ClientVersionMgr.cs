@@ -105,8 +105,8 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
             int index = assetVersion.Path.LastIndexOf(".");
             string filename = GetFileName(assetVersion.Path);
             // Inserts the version before the extension: "ui/main.ab" at version 7 becomes
-            // "main_7.ab". A path with no dot makes index -1 and Substring throws.
-            string newName = GetFileNameWithOutEx(assetVersion.Path) + "_" + assetVersion.Version + assetVersion.Path.Substring(index);
+            // "main_7.ab". A path with no dot gets the version appended with no extension.
+            string newName = GetFileNameWithOutEx(assetVersion.Path) + "_" + assetVersion.Version + (index >= 0 ? assetVersion.Path.Substring(index) : string.Empty);
             // Files are keyed by name without folder, so two paths with the same file name leave
             // only the last entry.
             if (WWWDownloadUtilty.fileRenameList.ContainsKey(filename))
@@ -412,7 +412,7 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
         return true;
     }
 
-    // 前两位拼接比较，本地不小于服务器即通过
+    // 前两位依次比较，本地不小于服务器即通过
     private bool CheckBigVersion(string _localVersion, string _remoteVersion) {
         if (_remoteVersion == null)
             return true;
@@ -428,10 +428,10 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
             return true;
         }
 
-        // The first two parts are joined as text and read as a number: "1.10" becomes 110 and
-        // "2.0" becomes 20, so 1.10 counts as newer than 2.0.
-        string localBigVersion   = localVersions[0] + localVersions[1];
-        string remoteBigVersion  = remoteVersions[0] + remoteVersions[1];
+        // The first two parts are compared as numbers in turn: the major part first, then the
+        // minor part, so 2.0 counts as newer than 1.10.
+        string localBigVersion   = localVersions[0];
+        string remoteBigVersion  = remoteVersions[0];
 
         float localfvalue  = 1;
         float remotefvalue = 1;
@@ -439,6 +439,10 @@ public class ClientVersionMgr : Singleton<ClientVersionMgr>
         // A value that fails to parse becomes 0, not the 1 set above.
         float.TryParse(localBigVersion, out localfvalue);
         float.TryParse(remoteBigVersion, out remotefvalue);
+        if (localfvalue != remotefvalue)
+            return localfvalue > remotefvalue;
+        float.TryParse(localVersions[1], out localfvalue);
+        float.TryParse(remoteVersions[1], out remotefvalue);
 
         return localfvalue >= remotefvalue;
     }
