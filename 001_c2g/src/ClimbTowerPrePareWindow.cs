@@ -263,6 +263,7 @@ public class ClimbTowerPrepareWindow : BaseWindowWrapper<ClimbTowerPrepareWindow
         {
             TowerLevelInfo _towerProgressInfo = Singleton<ActivityTowerMgr>.Instance.progressInfo;
             refLevelTower = RefLevelTower.GetRef(_towerProgressInfo.data.currentLevel + 1);
+            if (refLevelTower == null) return;
             currentLevel = RefLevel.GetRefLevel(refLevelTower.LevelID);
         }
 
