@@ -150,6 +150,8 @@ public class ClimbTowerRankWindow : BaseWindowWrapper<ClimbTowerRankWindow>
                 {
                     rankGroup = rankGroupList[i];
                     rankGroup.SetItemGroupValue(rankInfo);
+                    rankGroup.Show(true);
+                    rankTable.repositionNow = true;
                 }
                 else
                 {  // 原列表中不够展示的组， 需要建立新的
@@ -170,8 +172,8 @@ public class ClimbTowerRankWindow : BaseWindowWrapper<ClimbTowerRankWindow>
         }
         else
         {
-            // Rows beyond the new list length are hidden, not destroyed, for later reuse; rows
-            // that stay hidden are not shown again when the list grows.
+            // Rows beyond the new list length are hidden, not destroyed, for later reuse; hidden
+            // rows are shown again when they are refilled.
             for (int i = 0; i < _rankGroupListNumber; i++)
             {
                 rankGroup = rankGroupList[i];
@@ -179,6 +181,8 @@ public class ClimbTowerRankWindow : BaseWindowWrapper<ClimbTowerRankWindow>
                 {
                     rankInfo = rankInfoList[i];
                     rankGroup.SetItemGroupValue(rankInfo);
+                    rankGroup.Show(true);
+                    rankTable.repositionNow = true;
                 }
                 else
                 {
