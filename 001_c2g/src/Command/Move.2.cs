@@ -86,8 +86,12 @@ namespace Command
 		public override void Cancel()
 		{
 			base.Cancel();
-			// The speed reset here reads actor.sid before the null check below, so it relies on
-			// actor being set.
+			// Cancel can run after the actor is gone, so the speed reset is skipped in that
+			// case.
+			if (actor == null)
+			{
+				return;
+			}
 			Send.SendMsg(SendType.SpeedUp, new object[] { actor.sid, 1f });
 			if(actor != null)
 			  actor.inDoubleClickMove = false;
