@@ -184,12 +184,13 @@ public class CountdownWindow : BaseWindowWrapper<CountdownWindow>
         }
 
         // The timer name carries the current count, so each digit's timer gets its own name.
+        int shownCount = count;
         TimerCallBack.StartTimer("CountDownTipDEstroy_" + count, totalTime,
         delegate ()
         {
             temp.DestroyImmediate();
             // Only the timer of the clone shown after count reached 0 closes the window.
-            if (count == 0)
+            if (shownCount == 0)
             {
                 Close();
             }
