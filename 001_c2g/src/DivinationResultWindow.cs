@@ -108,6 +108,7 @@ public class DivinationResultWindow : BaseWindowWrapper<DivinationResultWindow>
 	{
 		base.OnPreClose();
 
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 34, OnGetDrawCardResult);
 		WinMsg.UnregisterMsg(WinMsgType.UpdateUniformItem, OnUpdateItem);
 		EventDelegate.Remove(Launch.OnClickReturn, OnEscape);
 	}
