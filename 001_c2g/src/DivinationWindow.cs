@@ -205,10 +205,13 @@ public class DivinationWindow : BaseWindowWrapper<DivinationWindow>
 	{
         base.OnOpen();
         // OnOpen reads limitPanel.depth, but limitPanel is only assigned when jpTurnToLimitDiv is
-        // set, so this line depends on that flag being on. All four draw panels take the limit
+        // set, so these lines run only when it was assigned. All four draw panels take the limit
         // panel's depth as both depth and sorting order, so they layer together with it.
-        normalPanelFront.depth = normalPanelBehind.depth = rarePanelFront.depth = rarePanelBehind.depth = limitPanel.depth;
-        normalPanelFront.sortingOrder = normalPanelBehind.sortingOrder = rarePanelFront.sortingOrder = rarePanelBehind.sortingOrder = limitPanel.depth;
+        if (limitPanel != null)
+        {
+            normalPanelFront.depth = normalPanelBehind.depth = rarePanelFront.depth = rarePanelBehind.depth = limitPanel.depth;
+            normalPanelFront.sortingOrder = normalPanelBehind.sortingOrder = rarePanelFront.sortingOrder = rarePanelBehind.sortingOrder = limitPanel.depth;
+        }
         drawCardGrid.transform.localScale = Vector3.one;
         drawCardGrid.cellWidth = 850;
         drawCardGrid.Reposition();
@@ -252,6 +255,8 @@ public class DivinationWindow : BaseWindowWrapper<DivinationWindow>
 
     private void RefreshActityDraw()
     {
+        if (limitPanel == null)
+            return;
         // The activity container is shown when at least one shortcut inside it would be visible.
         // The conditions below must match the per-button SetActive calls, or the container can
         // appear empty or hide a live button.
