@@ -318,10 +318,10 @@ public class ElementWindow : BaseWindowWrapper<ElementWindow>
         {
             RefCard card = RefCard.GetCardData(Singleton<ElementLevelMgr>.Instance.multipleCardId);
             RefIcon.SetSprite(sptPortrait, card.GetIconId());
-            // Add, not Set, is used here, and this runs on every level-info refresh, including
-            // each activity-change packet. Each call therefore stacks one more click handler on
+            // Set, not Add, is used here, and this runs on every level-info refresh, including
+            // each activity-change packet. Each call therefore replaces the click handler on
             // the portrait.
-            EventDelegate.Add(groupButton.onClick, delegate { Singleton<CardListMgr>.Instance.PortraitClick(card); });
+            EventDelegate.Set(groupButton.onClick, delegate { Singleton<CardListMgr>.Instance.PortraitClick(card); });
         }
         #endregion
     }
@@ -390,14 +390,16 @@ public class ElementWindow : BaseWindowWrapper<ElementWindow>
     }
 
     /// <summary>
-    /// With Reward set to 0 this returns before the hide loop, so extra items shown for an earlier
-    /// level stay visible.
+    /// With Reward set to 0 this hides every extra item, including those shown for an earlier
+    /// level, and returns.
     /// </summary>
     private void RefreshExReward()
     {
         //额外的奖励
         if (currentLevel.Reward == 0)
         {
+            for (int i = 0; i < extraUIList.Count; i++)
+                extraUIList[i].parent.SetActive(false);
             return;
         }
         List<RewardStruct> rsList = RefReward.GetRewardList(currentLevel.Reward);
@@ -593,6 +595,9 @@ public class ElementWindow : BaseWindowWrapper<ElementWindow>
                 damageList[i].gameObject.SetActive(true);
             }
         }
+
+        if (!PluginSingleton<VersionMgr>.Instance.jpElementRank)
+            return;
 
         lbl_Score.text = GameMessage.GetLang("ElementWindow_Score", Singleton<ElementLevelMgr>.Instance.myScore);
         // A rank above rankCount, for example 51 with 50 rows, shows the "out" text with the limit
