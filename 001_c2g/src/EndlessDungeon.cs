@@ -23,8 +23,9 @@ public class EndlessDungeon : NormalDungeon
 
     private MobFightObj bossFightObj = null;
     /// <summary>
-    /// Card sId mapped to HP to report. An empty team slot i is stored under key 100 + i with 0, so
-    /// every slot still yields one value. Only the anniversary branches fill it.
+    /// Card sId mapped to HP to report. An empty battle slot i is stored under key 100 + i with 0,
+    /// and an empty reserve slot after those, so every slot still yields one value. Only the
+    /// anniversary branches fill it.
     /// </summary>
     public Dictionary<int, int> recordObjDic = new Dictionary<int, int>();
 
@@ -137,7 +138,7 @@ public class EndlessDungeon : NormalDungeon
                 else
                 {
                     attackLineup.Remove(Singleton<CardTeamMgr>.Instance.anniversaryTeam.recordReserve[i]);
-                    recordObjDic[100 + i] = 0;
+                    recordObjDic[100 + Singleton<CardTeamMgr>.Instance.anniversaryTeam.recordBattle.Count + i] = 0;
                 }
             }
             // 将 出战英雄从预备英雄中移出
@@ -415,6 +416,10 @@ public class EndlessDungeon : NormalDungeon
         var creatPos = PluginSingleton<MobRefreshMgr>.Instance.GetPosByID(dungeonId, birthPos);
         var creatEular = PluginSingleton<MobRefreshMgr>.Instance.GetEularByID(dungeonId, birthPos);
         Singleton<ObjectControlMgr>.Instance.AddObj(lastData, dieObj.fightGroupType, true);
+        if (entrance == TowerEntranceType.ActivityThirdAnniversary && cardInfo.anniversaryHp != -1)
+        {
+            lastData.CurHP = cardInfo.anniversaryHp;
+        }
 
         Send.SendMsg(SendType.RefreshReserve, attackLineup);
         Send.SendMsg(SendType.RefreshPlayerView, lastData.sid, lastData.teamIndex, cardInfo, dieObj.fightGroupType);
@@ -464,8 +469,11 @@ public class EndlessDungeon : NormalDungeon
                 if ((defender is MobFightObj))
                 {
                     var mob = (MobFightObj)defender;
-                    // Holds the last MobFightObj iterated, boss or not.
-                    bossFightObj = mob;
+                    // Holds the boss, or the last MobFightObj iterated when there is no boss.
+                    if (bossFightObj == null || !bossFightObj.isBoss)
+                    {
+                        bossFightObj = mob;
+                    }
                     if (mob.isBoss)
                     {
                         int bossHp = Singleton<ThirdAnniversaryMgr>.Instance.GetCoreBossHp(Singleton<ThirdAnniversaryMgr>.Instance.levelID);
