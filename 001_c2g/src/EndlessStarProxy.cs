@@ -134,8 +134,8 @@ public class EndlessStarProxy
         levelOne = numList.Count <= 0 ? 1 : numList[0];
         levelTwo = numList.Count <= 1 ? 2 : numList[1];
         levelThree = numList.Count <= 2 ? 3 : numList[2];
-        // This throws if no condition matched, since the list is then empty.
-        maxValue = numList[numList.Count - 1];
+        // If no condition matched, the list is empty and the top fallback is used.
+        maxValue = numList.Count <= 0 ? levelThree : numList[numList.Count - 1];
 
         switch (Singleton<DungeonMgr>.Instance.CurDungeon.battleType)
         {
