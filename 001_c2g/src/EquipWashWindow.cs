@@ -671,6 +671,7 @@ public class EquipWashWindow : BaseWindowWrapper<EquipWashWindow>
         if (data.result != core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             GameMessage.ShowMessage(data.result.ToString());
+            RefreshWnd();
             return;
         }
 
@@ -678,6 +679,7 @@ public class EquipWashWindow : BaseWindowWrapper<EquipWashWindow>
         if (eqInfo.sId != data.sid)
         {
             Debug.LogError("服务器返回的装备sid和当前洗练的装备sid不一致！");
+            RefreshWnd();
             return;
         }
         
