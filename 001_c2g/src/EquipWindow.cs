@@ -398,6 +398,8 @@ public class EquipSlotView : UIGroup
     }
     void OnPutOnAllEquip()
     {
+        if (card == null)
+            return;
         if (!card.IsCanWearEquipment())
         {
             string str = string.Format(GameMessage.GetLang("$Win_WearEquipmentLvlLimt"), PluginSingleton<GeneralDefine>.Instance.CardEquipLvLimit);
