@@ -398,6 +398,10 @@ public class Equip_CardListViewer
                 onSelectUICardChange(_group);
             }
         }
+        else if (!ReferenceEquals(curSelectedCard, _group.card) && onSelectUICardChange != null)
+        {
+            onSelectUICardChange(_group);
+        }
     }
 
     void CaculateItemScale()
