@@ -687,7 +687,7 @@ public class GameGuideMgr : Singleton<GameGuideMgr> {
                     Debug.LogWarning("引导和当前等级不符合：" + _guide.BaseID);
                     FinishGuideGroup(_guide.BaseID, true);
                     if (curGroup != 0) {
-                        ChangeGuide(RefGuide.GetGuide(curGroup));
+                        ChangeGuide(RefGuide.GetGuide(curGuide));
                     }
                 } else {               
                     curGuide = _guide.ID;
@@ -719,10 +719,9 @@ public class GameGuideMgr : Singleton<GameGuideMgr> {
 			//寻找引导对象
 			if(_guide.GuideType.Contains(GuideType.Widget)){
 				BaseWindow _window=WindowManager.Instance.GetWindow(_guide.ClickWindow);
-				var _trans=_window.uiWindow.gameObject.GetChildControl<Transform>(_guide.ClickWidget);
+				var _trans=(_window==null||_window.uiWindow==null)?null:_window.uiWindow.gameObject.GetChildControl<Transform>(_guide.ClickWidget);
                 // A missing widget ends the step at once by sending its own end condition, so the
-                // guide does not stall. _window is used before this check, so a missing window
-                // throws first.
+                // guide does not stall. A missing window is treated as a missing widget.
                 if (_trans == null || string.IsNullOrEmpty(_guide.ClickWindow)){
 					Debug.LogError("肯定是你控件绝对路径配错了,无法开始这个引导");
 					WinMsg.SendMsg(CurGuide.EndContidion,CurGuide.EndContidionValue);
