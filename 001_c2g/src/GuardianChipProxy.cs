@@ -126,6 +126,8 @@ public class GuardianChipProxy : SubWindow
         void PressSkill()
         {
             RefSkillInfo skill = RefSkillInfo.GetRefSkillInfo(sid);
+            if (skill == null)
+                return;
             Singleton<FontToolTips>.Instance.ShowTips(parent, skill.GetSkillIntroduce(1), UIWidget.Pivot.TopLeft);
         }
 
