@@ -127,7 +127,8 @@ public class GuardianGrowUpProxy : SubWindow
 			RefUniformItem costChip = RefUniformItem.GetRef(PrizeType.GuardianChip, giInfo.guardian.ID);
 			RewardStruct chip = new RewardStruct(costChip, aTable.cardChipCount);
 
-			haveCount = PluginSingleton<GuardianMgr>.Instance.GetGuardianChip(costChip.ItemID).count;
+			GuardianChip chipRecord = PluginSingleton<GuardianMgr>.Instance.GetGuardianChip(costChip.ItemID);
+			haveCount = chipRecord == null ? 0 : chipRecord.count;
 
 			isChipEnough = aTable.cardChipCount <= haveCount;
 			itemCost[1].SetData(chip, false);
@@ -155,8 +156,8 @@ public class GuardianGrowUpProxy : SubWindow
 
 		if (!isMaxLevel)
 		{
-			baseValueDicNext = guadian.GetCurGrowUpAttrDic(nextGrowTable.GrowthRate, giInfo.guardianLevel.Level + 1);
-			ratioValueDicNext = guadian.GetCurGrowUpAttrProportionDic(nextGrowTable.GrowthRate, giInfo.guardianLevel.Level + 1);
+			baseValueDicNext = guadian.GetCurGrowUpAttrDic(nextGrowTable.GrowthRate, giInfo.guardianLevel.Level);
+			ratioValueDicNext = guadian.GetCurGrowUpAttrProportionDic(nextGrowTable.GrowthRate, giInfo.guardianLevel.Level);
 			lblNextBaseAttr[0].text = baseValueDicNext[BuffType.MaxHp].ToString();
 			lblNextBaseAttr[1].text = baseValueDicNext[BuffType.Attack].ToString();
 			lblNextBaseAttr[2].text = baseValueDicNext[BuffType.Defend].ToString();
