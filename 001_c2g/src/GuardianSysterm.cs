@@ -77,8 +77,8 @@ public class GuardianSysterm
                 {
                     var _card = Singleton<CardListMgr>.Instance.cardList[j];
 					// A cardId of 0 means unequipped: the old card's link is cleared. When cardId
-					// is non-zero the old card is not cleared here.
-					if(_card.sId == cardSid && _data.cardId == 0)
+					// names a different card the old card is cleared as well.
+					if(_card.sId == cardSid && _data.cardId != cardSid)
 					{
 						_card.eqipGuardian = null;
 					}
