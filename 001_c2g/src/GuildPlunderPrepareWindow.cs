@@ -229,7 +229,7 @@ public class GuildPlunderPrepareWindow : BaseWindowWrapper<GuildPlunderPrepareWi
         pointName.text					= strongHoldInfo.strongHold.GetName() + string.Format("({0})", strongHoldInfo.strongHoldQuality.Score + GameMessage.GetLang("$Win_Act_Divination_Score"));
         // refLevel is null when the level lookup fails. In Plunder mode that means the
         // PlunderLevelID lookup.
-        explain.text					= refLevel.GetIntro();
+        explain.text					= refLevel != null ? refLevel.GetIntro() : string.Empty;
         // Fighting is allowed only while today's challenge count is below the daily limit.
         beginFight.isEnabled			= Singleton<DailyRefreshValueMgr>.Instance.GetDailyRefreshValue( DailyRefresh_ValueType.GuildWarChallenge )<PluginSingleton<GeneralDefine>.Instance.GuildWarDailyChallengeCount;
 
