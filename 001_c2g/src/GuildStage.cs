@@ -218,10 +218,10 @@ public class GuildStage : Stage
                 if (UICamera.lastHit.collider == null || NGUITools.FindInParents<BaseWindowInfo>(UICamera.lastHit.transform).name != "GuildWarWindow")
                     return;
                 Touch firstFinger = Input.GetTouch(0);
-                if (firstFinger.phase == TouchPhase.Began)
+                if (firstFinger.phase != TouchPhase.Canceled)
                 {
                     Touch secondFiger = Input.GetTouch(1);
-                    if (secondFiger.phase == TouchPhase.Began)
+                    if (secondFiger.phase != TouchPhase.Canceled)
                     {
                         Vector2 oneTouchPos = Input.GetTouch(0).position;
                         Vector2 twoTouchPos = Input.GetTouch(1).position;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum KeyCode { Escape = 27, Mouse0 = 323 }
-    public enum TouchPhase { Began = 0 }
+    public enum TouchPhase { Began = 0, Canceled = 4 }
     public partial struct Touch
     {
         public Vector2 position { get; set; }
