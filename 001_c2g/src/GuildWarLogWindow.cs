@@ -76,8 +76,8 @@ public class GuildWarLogWindow : BaseWindowWrapper<GuildWarLogWindow> {
 		// Group order follows dictionary enumeration, not key order; rows are named by that index.
 		List<List<GuildLogInfo>> sortInfos = new List<List<GuildLogInfo>>(tempInfos.Values);
 		
-		// Rows are reused and only added when short; surplus rows from an earlier refresh are not
-		// hidden here.
+		// Rows are reused and only added when short; surplus rows from an earlier refresh are
+		// hidden below.
 		for(int i = 0; i < sortInfos.Count; ++i)
 		{
 			if(logListView.Count <= i)
@@ -89,8 +89,14 @@ public class GuildWarLogWindow : BaseWindowWrapper<GuildWarLogWindow> {
 				logListView.Add(group);
 			}
 			
+			logListView[i].parent.gameObject.SetActive(true);
 			logListView[i].SetGroupValue(sortInfos[i]);
 			logListView[i].parent.name = i.ToString("D8");
+		}
+		
+		for(int i = sortInfos.Count; i < logListView.Count; ++i)
+		{
+			logListView[i].parent.gameObject.SetActive(false);
 		}
 		
 		logTable.Reposition();
