@@ -119,9 +119,8 @@ public class HappySevenWindow : BaseWindowWrapper<HappySevenWindow>
 			catch (Exception arg)
 			{
 				text = _refData.GetDescription();
-				// This log line indexes FirstArgsList again, so an out-of-range index throws here
-				// too.
-				UnityEngine.Debug.LogError("出错了~~~~~" + _refData.FirstArgsList[_progressIdx] + "\nex:  " + arg);
+				// This log line reports the progress index without indexing FirstArgsList again.
+				UnityEngine.Debug.LogError("出错了~~~~~" + _progressIdx + "\nex:  " + arg);
 			}
 			this.lbl_Content.text = text;
 		}
