@@ -92,10 +92,9 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
             {
                 btnGetDone.gameObject.SetActive(false);
                 // At most one of the three buttons shows. Done shows once claimed; otherwise Get
-                // shows only when completions equal count, and Unable while below it. Completions
-                // above count show neither.
+                // shows once completions reach count, and Unable while below it.
                 btnUnable.gameObject.SetActive(_data.completionTimes < count);
-                btnGet.gameObject.SetActive(_data.completionTimes == count);
+                btnGet.gameObject.SetActive(_data.completionTimes >= count);
             }
         }
 
