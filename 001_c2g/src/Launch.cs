@@ -287,6 +287,9 @@ public class Launch : MonoBehaviour
     //程序退出
     void OnDestroy()
     {
+        if (inst != this)
+            return;
+
         Singleton<ThirdPlatformMgr>.Instance.processExitGame();
 
         // Game state is cleared before the sessions log out.
