@@ -830,15 +830,16 @@ public class LevelInfoWindow : BaseWindowWrapper<LevelInfoWindow>
     public void OpenLevelInfoWindow(RefLevel _level, int _multipleCard, ActivityType _type)
     {
         activityType = _type;
+        multipleCard = 0;
         if (_multipleCard > 0)
         {
             multipleCard = _multipleCard;
             multipleSkillIDs = ActivityMgr.Instance.GetMultipleSkillIDs(_type);
             RefCard refCard = RefCard.GetCardData(multipleCard);
             RefIcon.SetSprite(sptPortrait, refCard.GetIconId());
-            // A new click handler is added on each such opening and none is removed. Every handler
-            // added so far runs when the portrait is clicked.
-            EventDelegate.Add(groupButton.onClick, delegate
+            // Set replaces the click handler from any earlier opening, so only the handler for
+            // the current card runs when the portrait is clicked.
+            EventDelegate.Set(groupButton.onClick, delegate
             {
                 CardListMgr.Instance.PortraitClick(refCard);
             });
