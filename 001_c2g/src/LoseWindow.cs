@@ -34,9 +34,8 @@ public class LoseWindow : BaseWindowWrapper<LoseWindow>
         EventDelegate.Set(goUpgradeLevel.onClick, GotoUpdradeLevel);
         EventDelegate.Set(goUpgradeStar.onClick, GotoUpdradeStar);
         EventDelegate.Set(goUpgradeQuality.onClick, GotoUpdradeQuality);
-        // The equip button is wired to GotoUpdradeStar, so it opens the hero window on the Hero
-        // tab, not the equip window.
-        EventDelegate.Set(goUpgradeEquip.onClick, GotoUpdradeStar);
+        // The equip button is wired to GotoUpdradeEquip, so it opens the equip window.
+        EventDelegate.Set(goUpgradeEquip.onClick, GotoUpdradeEquip);
         EventDelegate.Set(goDivination.onClick, GotoDivination);
         EventDelegate.Set(goShop.onClick, GotoShop);
 
