@@ -141,7 +141,15 @@ public class MailWindow : BaseWindowWrapper<MailWindow>
         c2g.S_AddMail.data data = _packet.GetPacketData<c2g.S_AddMail.data>();
         // Assumes MailMgr has already stored the new mail under this sId; otherwise the indexer
         // throws.
-        AddMail(Singleton<MailMgr>.Instance.mailInfoList[data.sId]);
+        MailInfo mailInfo = Singleton<MailMgr>.Instance.mailInfoList[data.sId];
+        MailGroupView existingView;
+        if (mailViewList.TryGetValue(data.sId, out existingView))
+        {
+            existingView.SetData(mailInfo);
+            mailListGrid.repositionNow = true;
+            return;
+        }
+        AddMail(mailInfo);
     }
     void OnAddCustomMail(NetworkPacket _packet)
     {
