@@ -1079,6 +1079,10 @@ public class MainWindow : BaseWindowWrapper<MainWindow>
 		num++;
 		LocalSave.SetInt("GuildLevelButton", num);
 		GameMessage.ShowMessage("GuideLevelButton");
+		if (num >= 3)
+		{
+			TimerCallBack.StopTimer("GuildLevelButton");
+		}
 	}
 
 	/// <summary>
