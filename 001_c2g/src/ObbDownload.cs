@@ -28,9 +28,9 @@ public class ObbDownload : MonoBehaviour
     }
     void Start()
     {
-        // Awake may already have called PlayLogo when the file exists. That sets _isCloseAll, so
+        // Awake may already have called PlayLogo when the file exists. That sets _isStartPlay, so
         // Start skips the progress setup and polling.
-        if (_isCloseAll || debug_stopStart)
+        if (_isCloseAll || _isStartPlay || debug_stopStart)
         {
             return;
         }
@@ -115,6 +115,7 @@ public class ObbDownload : MonoBehaviour
                 {
                     Debug.Log("ObbDownload:getDefaultDownloadDataCount=" + getDefaultDownloadDataCount);
                     PlayLogo();
+                    break;
                 }
             }
             bool isSuccessed = ObbParisData(config);
