@@ -50,8 +50,11 @@ public class TeamArenaRankWindow : BaseWindowWrapper<TeamArenaRankWindow>
     {
         base.OnOpen();
         // Selecting Easy on open fires its onChange, which sends the first query. If Easy is
-        // already on, no change event fires and no query is sent.
-        tgeEasy.value = true;
+        // already on, no change event fires, so the query is sent directly.
+        if (tgeEasy.value)
+            PluginSingleton<LadderArenaMgr>.Instance.Send_QueryBeforeRankList(LadderDifficultyType.Easy);
+        else
+            tgeEasy.value = true;
     }
 
     protected override void OnPreClose()
