@@ -741,6 +741,10 @@ public class RecyleMergeGroup : RecyleBaseGroup {
 		switch (_itemData.itemType) {
 		case Recyle_ItemType.Rune:
 			_group.SetSelectedStatus(useCount > 0, useCount);
+			EventDelegate.Set(_group.btnReduce.onClick, delegate(){
+				DelMergeStuff(_itemData);
+				_group.SetSelectedStatus(_group.curUseCount - 1 > 0, _group.curUseCount - 1);
+			});
 			break;
 		case Recyle_ItemType.Equip:
 			_group.SetSelectedStatus(useCount > 0, 0);
