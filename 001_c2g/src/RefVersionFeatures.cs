@@ -69,6 +69,7 @@ public class RefVersionFeatures : SQLDataBase<string, RefVersionFeatures>
 		}
 
 		bRtn = data.items[(int)lang];
+		bOK = true;
 
 		return bOK;
 	}
