@@ -111,6 +111,7 @@ public class RichRiskRankWindow : BaseWindowWrapper<RichRiskRankWindow>
         noRewardTips.SetActive(_rewardCount == 0);
         for (int i = 0; i < _rewardCount; i++)
         {
+            rewardList[i].Show(true);
             rewardList[i].SetGroupValue(_reward.rewardList[i]);
             rewardList[i].UseItemTips(UIWidget.Pivot.Top);
         }
