@@ -89,10 +89,9 @@ public class RichRiskTipWindow : BaseWindowWrapper<RichRiskTipWindow>
         shopGo = uiPrefab.GetChildControl<Transform>("Shop").gameObject;
         ShopName = uiPrefab.GetChildControl<UILabelEx>("Shop/Lbl_Name");
         ShopDesc = uiPrefab.GetChildControl<UILabelEx>("Shop/Lbl_Desc");
-        // These point at the same sprites as the reward section under "Reward/", not at children
-        // of "Shop".
-        ShopIcon = uiPrefab.GetChildControl<UISprite>("Reward/Prefab_Reward/Spt_Icon");
-        ShopBuild = uiPrefab.GetChildControl<UISprite>("Reward/Prefab_Reward/Spt_Build");
+        // These point at the sprites under "Shop/", mirroring the layout of the reward section.
+        ShopIcon = uiPrefab.GetChildControl<UISprite>("Shop/Prefab_Reward/Spt_Icon");
+        ShopBuild = uiPrefab.GetChildControl<UISprite>("Shop/Prefab_Reward/Spt_Build");
         shopGo.SetActive(false);
     }
 
