@@ -101,7 +101,14 @@ public class RuneGetWayProxy
 		{
 			itemInfo = _itemInfo;
 			runProxy.SetData(itemInfo,false);
-			RefreshMergeDetail();
+			if (refRune != null && refRune.CostMaterialList.Count == 0)
+			{
+				RefreshGetWay();
+			}
+			else
+			{
+				RefreshMergeDetail();
+			}
 		}
 	}
 
