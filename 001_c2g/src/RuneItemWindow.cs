@@ -225,6 +225,9 @@ public class RuneItemWindow : BaseWindowWrapper<RuneItemWindow>
     /// </summary>
     void OnMergeFormula()
     {
+        runeDetailTweenPos.PlayForward();
+        mergeTweenPos.PlayForward();
+        mergeTweenAlpha.PlayForward();
         btnMergeFormula.gameObject.SetActive(false);
         btnEquip.gameObject.SetActive(true);
         btnEquip.enabled = false;
