@@ -108,7 +108,7 @@ public class SearchLevelPrepareWindow : BaseWindowWrapper<SearchLevelPrepareWind
     void RefreshMobList()
     {
         changeLeft.gameObject.SetActive(waveIndex > 0);
-        changeRight.gameObject.SetActive(waveIndex < curLevel.mobList.Count-1 && waveIndex > mobListView.Length);
+        changeRight.gameObject.SetActive(waveIndex < curLevel.mobList.Count-1);
 
         int index = 0;
         // mobList values are walked in enumeration order, so waveIndex counts positions in that
