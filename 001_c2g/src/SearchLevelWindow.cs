@@ -344,7 +344,12 @@ public class SearchLevelWindow : BaseWindowWrapper<SearchLevelWindow>
     void RefreshCurBossInfo()
     {
         RefCard cardRef = RefCard.GetCardData(bossInfo.levelData.BossID);
-        // The new preview is assigned over the field without destroying a previous one first.
+        // Any previous preview is destroyed before the new one is assigned to the field.
+        if (modelPreview != null)
+        {
+            ModelPreviewManager.Instance.DestroyModelPreview(modelPreview, avatarControl, avatar);
+            modelPreview = null;
+        }
         modelPreview = ModelPreviewManager.Instance.CreateModelPreview(cardRef, avatar);
         // Click and drag on the avatar are only wired when a preview was actually created.
         if (modelPreview != null)
