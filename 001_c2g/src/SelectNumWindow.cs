@@ -129,11 +129,13 @@ public class SelectNumWindow : BaseWindowWrapper<SelectNumWindow>
 
     private void SelectNum(int value = 1)
     {
-        // With none owned, every control is disabled and curNum and the total label keep their
-        // earlier values.
+        // With none owned, every control is disabled and curNum and the total label are set to
+        // zero.
         if (curTotalNum == 0)
         {
             sldNum.value = 0;
+            curNum = 0;
+            lblTotalNum.text = "0";
             lblMinNum.text = "0";
             lblCurNum.text = "0";
             lblMaxNum.text = "0";
