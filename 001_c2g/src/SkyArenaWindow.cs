@@ -485,6 +485,10 @@ public class SkyArenaWindow : BaseWindowWrapper<SkyArenaWindow>
                     }
 
                 }
+                else
+                {
+                    UIEffectControl.Instance.ShadeNGUI(false);
+                }
             }
             else
             {
