@@ -247,8 +247,12 @@ public class SprintLevelRewardUI : SubWindow
 			list2.Add(sprintLvRankData);
 		}
 		num = 0;
-		// Rank rows are never hidden before this loop, so rows beyond a shorter new list keep
-		// showing old entries.
+		// All rank rows are hidden first; the loop below reactivates one per current entry, so
+		// rows beyond a shorter new list stay hidden.
+		foreach (SprintLevelRewardUI.TableRankItem current4 in this.rankDict.Values)
+		{
+			current4.SetActive(false);
+		}
 		foreach (SprintLevelRewardUI.SprintLvRankData current3 in list2)
 		{
 			SprintLevelRewardUI.TableRankItem tableRankItem = null;
