@@ -114,10 +114,10 @@ public class SummonFightObj : PlayerFightObj {
         baseMaxHP += Mathf.Max(1, valueRate * owenerObj.baseMaxHP);
         maxHpPer += valueRate * owenerObj.maxHpPer;
 
-        // Max and current HP grow by the full recomputed pool, not just by the increase, so each
-        // call adds the whole new total.
-        maxHP += baseMaxHP * (1 + maxHpPer);
-        curHP += baseMaxHP * (1 + maxHpPer);
+        // Max HP is recomputed from the pool, and current HP grows by the same increase.
+        var newMaxHP = baseMaxHP * (1 + maxHpPer);
+        curHP += newMaxHP - maxHP;
+        maxHP = newMaxHP;
     }
 
     /// <summary>
