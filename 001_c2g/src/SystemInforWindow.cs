@@ -168,8 +168,8 @@ public class SystemInforWindow : BaseWindowWrapper<SystemInforWindow>
     }
 
     /// <summary>
-    /// Only the success case closes the window; failures show a message and leave it open so the
-    /// player can retry or decline.
+    /// Only the success and reject cases close the window; failures show a message and leave it
+    /// open so the player can retry or decline.
     /// </summary>
     void OnGuildInviteAgreeMail(NetworkPacket _packet)
     {
@@ -184,6 +184,15 @@ public class SystemInforWindow : BaseWindowWrapper<SystemInforWindow>
                     MailInfo mailInfo = Singleton<MailMgr>.Instance.mailInfoList[sid];
                     mailInfo.isAgree = data.isAgree;
                     GameMessage.ShowMessage("GuildAcceptJoin_Success");
+                }
+                DoClose();
+                break;
+            case core.ProtoEnum.GuildJoinResult.GuildJoin_RejectSuccess:
+                if (data.mailSId == sid)
+                {
+                    MailInfo rejectInfo = Singleton<MailMgr>.Instance.mailInfoList[sid];
+                    rejectInfo.isAgree = data.isAgree;
+                    GameMessage.ShowMessage("GuildAcceptJoin_Reject");
                 }
                 DoClose();
                 break;

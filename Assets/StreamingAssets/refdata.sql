@@ -423,7 +423,7 @@ INSERT INTO "RefGuildDungeonLevel" ("ID", "PassMailID", "FightRewardDonate", "To
 INSERT INTO "RefGeneral" ("Key", "Value") VALUES ('GuildDungeonCloseTime', '0'), ('GuildDungeonOpenTime', '0');
 INSERT INTO "RefLanguage" ("Key", "Text") VALUES ('GuildInviteMail', 'A guild invitation'), ('GuildInviteMail_Content', '{0} invites you into the guild {1}.'),
  ('Guild_Invite_Sure', 'Invite this player into your guild?'), ('GuildInviteSuccess', 'The invitation was sent.'), ('GuildInviteFail', 'The invitation could not be sent.'),
- ('GuildAcceptJoin_Success', 'You joined the guild.'), ('InviteToGuildLog', '{0} invited {1} into the guild.'), ('GuildWarLogType_Obtain_Others_Stronghold', '{0} took {1}.');
+ ('GuildAcceptJoin_Success', 'You joined the guild.'), ('GuildAcceptJoin_Reject', 'You declined the invitation.'), ('InviteToGuildLog', '{0} invited {1} into the guild.'), ('GuildWarLogType_Obtain_Others_Stronghold', '{0} took {1}.');
 INSERT INTO "RefFactor" ("Name", "Value") VALUES ('TD_SearchMineCost_Base', 100), ('TD_SearchMineCost_Adv', 50), ('TD_SearchMineCost_UpLim', 500);
 UPDATE "RefVIP" SET "OpenMine_LimitNum" = 2 + "VIPLevel";
 INSERT INTO "RefGuildBuildingLevel" ("ID", "Type", "Level", "DonateToNextLevel", "BuffLevel", "SkillID", "RewardID") VALUES
