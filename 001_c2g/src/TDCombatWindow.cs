@@ -220,6 +220,7 @@ public class TDCombatWindow : BaseWindowWrapper<TDCombatWindow>
         float maxHp = (float)_objs[1];
 
         pgsGateHP.value = curHp / maxHp;
+        lblGateHP.text = Mathf.CeilToInt(curHp / maxHp * 100f) + "%";
     }
 
     private void OnTeamAllDead(object[] _objs)
