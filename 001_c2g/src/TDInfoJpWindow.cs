@@ -687,7 +687,7 @@ public class TDInfoJpWindow : BaseWindowWrapper<TDInfoJpWindow>
         else
         {
             Singleton<ActivityTDMgr>.Instance.Send_C1236_STD_SearchAtkMine(false);
-            btnSearch.isEnabled = false;
+            btnSteal.isEnabled = false;
         }
     }
 
@@ -836,6 +836,7 @@ public class TDInfoJpWindow : BaseWindowWrapper<TDInfoJpWindow>
         // The button is re-enabled on every reply, success or failure, so the search can be tried
         // again.
         btnSearch.isEnabled = true;
+        btnSteal.isEnabled = true;
         if (data.result == core.ProtoEnum.GeneralErrorResult.GENERAL_SUCCESS)
         {
             // The map opens only when a target was found (refid is not -1) and the query flag is
@@ -859,6 +860,10 @@ public class TDInfoJpWindow : BaseWindowWrapper<TDInfoJpWindow>
             if (data.info.refid != -1 && Singleton<ActivityTDMgr>.Instance.query)
             {
                 uiWindow.StartCoroutine(PlayerEffect());
+            }
+            else
+            {
+                RefreshWnd();
             }
 
             Singleton<ActivityTDMgr>.Instance.query = true;
