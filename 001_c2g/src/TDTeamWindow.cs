@@ -357,7 +357,7 @@ public class TDTeamWindow : BaseWindowWrapper<TDTeamWindow>
         // The card goes into the first empty slot of the current team.
         for (pos = 0; pos != 4; pos++)
         {
-            if (battleListView[pos] == null)
+            if (battleListView[pos] == null && GetMemberCount() < PluginSingleton<GeneralDefine>.Instance.TD_MineGarrison_CardMaxNum)
             {
                 SetBattleView(pos, _card, _cardGroup);
                 return;
