@@ -106,11 +106,15 @@ public class TeamGuardianWindow : BaseWindowWrapper<TeamGuardianWindow>
             // Each table value is in units of 1/10000; for example base 100 plus growth 20 at tame
             // level 5 gives 200, shown as 2.00%.
             int value = guardian.TeamBaseValue[_index] + guardian.TeamGrowthValue[_index] * tameLevel;
-            // Below the unlock grade, the label keeps whatever it already showed, normally the
-            // locked text set in OnInit or OnClearValue.
+            // Below the unlock grade, the label shows the locked text, as set in OnInit or
+            // OnClearValue.
             if (tameLevel >= guardian.TeamBuffUnlockGrade[_index])
             {
                 effect.text = GeneralDefine.GetPropName(guardian.TeamValueType[_index]) + ":" + (value / 10000f).ToString("P2");
+            }
+            else
+            {
+                effect.text = GameMessage.GetLang("guardianbuffIsLock");
             }
         }
 
