@@ -804,9 +804,8 @@ public class ThreeMatchGemMgr : PluginSingleton<ThreeMatchGemMgr>
 
     /// <summary>
     /// The server's drop list in tempPuzzles is used up one item per call, taking the first entry
-    /// whose x matches the column. If the list is not empty but has no entry for this column, the
-    /// last entry examined is returned without being removed. When the list is empty, the item
-    /// describes the gem already at (col, row).
+    /// whose x matches the column. If the list is not empty but has no entry for this column, null
+    /// is returned. When the list is empty, the item describes the gem already at (col, row).
     /// </summary>
     public PuzzleItem GetPuzzleItem(int col, int row = 0)
     {
@@ -824,6 +823,7 @@ public class ThreeMatchGemMgr : PluginSingleton<ThreeMatchGemMgr>
                     return puzzleItem;
                 }
             }
+            return null;
         }
         else
         {
