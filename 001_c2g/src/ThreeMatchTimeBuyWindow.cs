@@ -61,7 +61,7 @@ public class ThreeMatchTimeBuyWindow : BaseWindowWrapper<ThreeMatchTimeBuyWindow
 		// Starts at 5 attempts, or at all that remain when fewer than 5 are left.
 		lblCurNum.text = totalNum >= 5 ? "5" : totalNum.ToString ();
 		curNum = totalNum >= 5 ? 5 : totalNum;
-		sldNum.value = (float)curNum / (float)totalNum;
+		sldNum.value = totalNum > 0 ? (float)curNum / (float)totalNum : 0f;
 		SetCost ();
 	}
 
@@ -104,7 +104,7 @@ public class ThreeMatchTimeBuyWindow : BaseWindowWrapper<ThreeMatchTimeBuyWindow
 
 		// Only moves the slider; curNum and the cost are updated by OnSldChange through the
 		// slider's onChange.
-		sldNum.value = (float)num / (float)totalNum;
+		sldNum.value = totalNum > 0 ? (float)num / (float)totalNum : 0f;
 	}
 
 
@@ -117,13 +117,15 @@ public class ThreeMatchTimeBuyWindow : BaseWindowWrapper<ThreeMatchTimeBuyWindow
 			return;
 		// Prices are looked up per purchase index, continuing from the attempts already bought:
 		// with boughtTimes 3 and curNum 2, entries 3 and 4 are summed. An index past the table end
-		// is charged at the previous index's price.
+		// is charged at the price of the last index the table has.
 		for (int i = panelInfo.boughtTimes; i <panelInfo.boughtTimes + curNum ; i++) {
 			#region 当前购买次数对应的钻石价格大于总价格表次数历史价格
 			if (RefCrystalPrice.GetRefCrystalPrice (i) != null) {
 				allCost += RefCrystalPrice.GetRefCrystalPrice (i).BuyPuzzleLinkTimes;		
 			}else {
 				boughtTimes = i - 1;
+				while (boughtTimes > 0 && RefCrystalPrice.GetRefCrystalPrice (boughtTimes) == null)
+					boughtTimes--;
 				allCost += RefCrystalPrice.GetRefCrystalPrice (boughtTimes).BuyPuzzleLinkTimes;		
 			}
 #endregion
