@@ -468,7 +468,7 @@ public class ThreeMatchWindow : ActivitySubWindow
     /// </summary>
     public IEnumerator OnBeginDisMissEffect(List<PuzzleItem> _dropPuzzles, bool isCrystalLink = false)
     {
-        preview.ClickAvatar(true);
+        if (preview != null) preview.ClickAvatar(true);
         // Drop counts 0 to 6 each have their own tip key, and 7 or more share "threeMatchNPCTip7".
         // For example, 4 drops use "threeMatchNPCTip4".
         string notice = _dropPuzzles.Count < 7 ? GameMessage.GetLang("threeMatchNPCTip" + _dropPuzzles.Count) : GameMessage.GetLang("threeMatchNPCTip7");
@@ -494,7 +494,7 @@ public class ThreeMatchWindow : ActivitySubWindow
             notice = GameMessage.GetLang("threeMatchNPCTipOneKey");
         }
 
-        lblNpcTip.text = GameMessage.GetLang(notice);
+        lblNpcTip.text = notice;
         lblNpcTip.gameObject.ResetTween();
         lblNpcTip.gameObject.BeginTween();
 
