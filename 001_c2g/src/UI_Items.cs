@@ -682,9 +682,9 @@ public class BagMergeWindow : BaseWindowWrapper<BagMergeWindow>
         lblBeforeNum.color = curTotalNum == 0 ? Color.red : numColor;
         oneMergeCost = oneCost;
         // The multi merge is capped by both the fragments and the gold. With 5 possible merges,
-        // 1200 gold and a cost of 300 per merge, the cap is min(5, 4) = 4. A cost of 0 would
-        // divide by zero.
-        multiMergeNum = Mathf.Min(curTotalNum, PlayerInforMgr.Instance.playerInfo.money / oneMergeCost);
+        // 1200 gold and a cost of 300 per merge, the cap is min(5, 4) = 4. A cost of 0 leaves
+        // only the fragment cap.
+        multiMergeNum = oneMergeCost > 0 ? Mathf.Min(curTotalNum, PlayerInforMgr.Instance.playerInfo.money / oneMergeCost) : curTotalNum;
         // Gold charged for the multi merge. It stays consistent with multiMergeNum because both
         // are computed from the same oneMergeCost.
         multiMergeCost = multiMergeNum * oneMergeCost;
