@@ -175,6 +175,9 @@ public class UnderstandWindow : BaseWindowWrapper<UnderstandWindow>
 
     private void SetCurrentHas()
     {
+        if (breakCondition == null)
+            return;
+
         // Indexes lblTotal and sptTotalType by cost-item position, so ReBreakCostItemList must not
         // hold more than three entries.
         for (var i = 0; i < breakCondition.ReBreakCostItemList.Count; i++)
