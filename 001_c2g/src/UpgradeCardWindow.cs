@@ -957,7 +957,7 @@ public class UpgradeCardWindow : BaseWindowWrapper<UpgradeCardWindow>
             // StarLevel entry is 6 or more, asks for confirmation first; the same request is sent
             // either way once confirmed.
             if (card.starLevel > this.selectCard.starLevel || card.quality > this.selectCard.quality ||
-                card.level > this.selectCard.level || card.cardData.StarLevel[1] >= 6)
+                card.level > this.selectCard.level || (card.cardData.StarLevel.Count >= 2 && card.cardData.StarLevel[1] >= 6))
             {
                 BaseWindowWrapper<SystemPromptWindow>.instance.OpenAndShowTooltip(
                     GameMessage.GetLang("DevourSeniorCard"), () =>
