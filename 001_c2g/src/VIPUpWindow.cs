@@ -355,9 +355,9 @@ public class VIPUpWindow : BaseWindowWrapper<VIPUpWindow>
         // Each new line is a copy of the hidden template label placed under the table.
         GameObject go = NGUITools.AddChild(vipInfoTable.gameObject, vipInfoGO);
         UILabel label = go.GetComponent<UILabel>();
-        // Names run from 1 while keys run from 0, for example key 0 is named "1"; the table sorts
-        // children by name, so this keeps display order.
-        go.name = string.Empty + (vipInfoLabelDict.Count + 1);
+        // Names run from 1 while keys run from 0, zero-padded to the width of any int, for example
+        // key 0 is named "0000000001"; the table sorts children by name, so this keeps display order.
+        go.name = (vipInfoLabelDict.Count + 1).ToString("D10");
         vipInfoLabelDict.Add(vipInfoLabelDict.Count, label);
         return label;
     }
