@@ -183,7 +183,7 @@ public class VipGiftRewardRuleWindow : BaseWindowWrapper<VipGiftRewardRuleWindow
         for (int i = 0, max = _giftList.Count; i < max; i++)
         {
             // Rows are created only when needed and reused across tab switches. Rows beyond the
-            // current list length stay active with their old data.
+            // current list length are hidden after this loop.
             if (i >= rwdGroupList.Count)
             {
                 GameObject newRewardObj = NGUITools.AddChild(listRankGrid.gameObject, welGroup);
@@ -201,6 +201,11 @@ public class VipGiftRewardRuleWindow : BaseWindowWrapper<VipGiftRewardRuleWindow
             // i − 1. Only that row gets the highlight box, which assumes one gift per level from 0
             // up.
             RefIcon.SetSprite(rwdGroupList[i].spt_BGMid, viplv != _giftList.Count - i - 1 ? "Box01_01" : "Box01_03");
+        }
+
+        for (int i = _giftList.Count; i < rwdGroupList.Count; i++)
+        {
+            rwdGroupList[i].parent.SetActive(false);
         }
 
         listRankGrid.Reposition();
