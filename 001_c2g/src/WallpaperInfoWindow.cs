@@ -274,6 +274,10 @@ public class WallpaperInfoWindow : BaseWindowWrapper<WallpaperInfoWindow>
 		toChatInfo.Clear();
 		if (commonAnounceIsShowing || chatInfoIsShowing)
 		{
+			if (chatInfoIsShowing)
+			{
+				OnTimeMsg.UnregisterMsg(OnTimeMsgType.Second, UpdateBySecond);
+			}
 			OnFinish();
 		}
 	}
