@@ -368,8 +368,8 @@ public class WorldBossMgr : Singleton<WorldBossMgr>
                     }
                     Send.SendMsg(SendType.CreatWorldBoss,worldBossInfo.worldBossData.ID,worldBossInfo.bossHp);
                 }
-                // Prizes are appended here and the list is not cleared first, unlike the plain
-                // fight reply.
+                // The list is rebuilt from this reply, as in the plain fight reply.
+                this.fightPrizeList.Clear();
                 for (int i = 0; i < _recMsg.prizeList.Count; i++)
                 {
                     FightPrize _fightPrize = new FightPrize(_recMsg.prizeList[i]);
