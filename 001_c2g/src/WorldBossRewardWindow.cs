@@ -292,7 +292,10 @@ public class WorldBossRewardWindow : BaseWindowWrapper<WorldBossRewardWindow>
             rwdInfoList.Add(rankRow);
 
             RefMail refMail = RefMail.GetRef(_refWorldBoss.RankingRewards[i]);
-            rankRow.itemList = RefReward.GetRewardList(refMail.PrizeID);
+            if (refMail != null)
+            {
+                rankRow.itemList = RefReward.GetRewardList(refMail.PrizeID);
+            }
 
             rankRow.rankIdx = i;
             rankRow.rankMin = _refWorldBoss.RankingRange[i];
