@@ -137,7 +137,7 @@ public class WrapGemListViewer<T> where T : GemBaseGroup
 		group.groupButton.onPress.Clear();
 		EventDelegate.Add(group.groupButton.onPress, () => { PressItem(enterInfo); });
 
-		if (ItemWrapOutEvent != null)
+		if (ItemWrapOutEvent != null && _oldIndex >= 0 && _oldIndex < gemInfoList.Count && _oldIndex < gemGroupList.Count)
 		{
 			T oldGroup = gemGroupList[_oldIndex];
 			GemInfo oldInfo = gemInfoList[_oldIndex];
