@@ -301,6 +301,30 @@ public class SocialTests : System.IDisposable
     }
 
     [Fact]
+    public void AWallpaperLineCutShortByLeavingTheHubLeavesTheNextLineItsThreeSeconds()
+    {
+        // The second timer's ticks at which the second line is on the wallpaper.
+        int ticks = 0;
+        BroadcastCallBack count = objs => ticks += Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text.EndsWith("second line") ? 1 : 0;
+        OnTimeMsg.RegisterMsg(OnTimeMsgType.Second, count);
+        foreach (string text in new[] { "first line", "second line" })
+        {
+            Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+            Assert.True(Play.RunUntil(() => !Play.Find("MainWindow").activeSelf));
+            ClickRow("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid", "Lbl_info", "Lv.10 Aki", "Btn_Chat");
+            Play.Type("ChatWindow/Input_Content", text);
+            Play.Click("ChatWindow/Btn_Send");
+            Assert.True(Play.RunUntil(() => Play.Find("ChatWindow/Tge_Private/Lbl_Chat").GetComponent<UILabel>().text.EndsWith("Demo: " + text)));
+            Play.Click("ChatWindow/Btn_Close");
+            Play.Click("FriendWindow/Btn_Return");
+            Assert.True(Play.RunUntil(() => Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text.EndsWith(text)));
+        }
+        Assert.True(Play.RunUntil(() => Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text == string.Empty, 5f));
+        OnTimeMsg.UnregisterMsg(OnTimeMsgType.Second, count);
+        Assert.Equal(3, ticks);
+    }
+
+    [Fact]
     public void AFriendIsGivenEnergyOnceADayThenDeletedFromTheEditedList()
     {
         FriendMgr friends = Singleton<FriendMgr>.Instance;
