@@ -328,6 +328,28 @@ public class CardsTests
         Assert.Empty(Play.TakeErrors());
     }
 
+    // A wash the server refuses (its gold is short of what the window shows) gives the roll
+    // buttons back.
+    [Fact]
+    public void AWashTheServerRefusesLeavesTheRollButtonsUsable()
+    {
+        Play.LoginToCity();
+        World.Role role = Play.Server.world.roles[1001];
+        int money = role.money;
+        role.money = 0;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
+        Play.Click("EquipWindow/EquipSlots/Tge_Arm");
+        Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Wash");
+        UIButton once = Play.Find("EquipWashWindow/Container_Before/Btn_One").GetComponent<UIButton>();
+        Play.Click("EquipWashWindow/Container_Before/Btn_One");
+        Assert.False(once.isEnabled);
+        bool enabled = Play.RunUntil(() => once.isEnabled);
+        role.money = money;
+        Assert.True(enabled, "still disabled");
+        Play.Click("EquipWashWindow/Btn_Out");
+        Close("EquipDetailWindow");
+    }
+
     // The guardian's growth page grows it for items and fragments, and its tame page tames the
     // grown guardian for gold; the server's new list shows in the window.
     [Fact]
