@@ -68,6 +68,27 @@ public class StartTests : IDisposable
         Assert.True(Play.RunUntil(() => !SystemPromptWindow.instance.hasOpen && Application.quitRequested, 2f));
     }
 
+    // With only the major and minor parts checked, a client of 1.10 is older than a server of
+    // 2.0: the update prompt opens.
+    [Fact]
+    public void AClientBehindInItsMajorPartGetsTheUpdatePromptWhateverItsMinorPart()
+    {
+        Play.LoginToCity();
+        Config config = Config.GetConfig("Config");
+        string local = config.version, constants = Play.Server.world.versionConstant;
+        config.version = "1.10.0";
+        Play.Server.world.clientVersion = "2.0.0";
+        Play.Server.world.versionConstant = "accuratecontrastversion=1;onlybigversion=1";
+        Singleton<ClientVersionMgr>.Instance.Send_CheckClientVersion();
+        bool opened = Play.RunUntil(() => SystemPromptWindow.instance.hasOpen);
+        config.version = local;
+        Play.Server.world.clientVersion = "";
+        Play.Server.world.versionConstant = constants;
+        PluginSingleton<VersionMgr>.Instance.accuratecontrastversion = PluginSingleton<VersionMgr>.Instance.onlybigversion = false;
+        Assert.True(opened);
+        SystemPromptWindow.instance.DoClose();
+    }
+
     // The game server's login message names announcements: the notice window shows each one, and
     // its close button closes it.
     [Fact]
