@@ -161,8 +161,11 @@ public class ActivityQuickLevel : ActivitySubWindow
             sprintLvRankData.Add(sprintLvRank);
         }
 
-        // Unlike the reward rows, rank rows are not hidden first. If the list shrinks, rows beyond
-        // the new count keep their old data and stay visible.
+        // clear rank table, so rows beyond a shorter list stay hidden
+        foreach (KeyValuePair<int, TableRankItem> rankItem in rankDict)
+        {
+            rankItem.Value.SetActive(false);
+        }
         int rankLength = 0;
         foreach (SprintLvRankData sprintLvRankInfo in sprintLvRankData)
         {
