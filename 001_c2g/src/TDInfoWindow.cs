@@ -893,7 +893,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 		else
 		{
 			Singleton<GuildTDMgr>.Instance.Send_C1216_GuildTD_SearchAtkMine(false);
-			btnSearch.isEnabled=false;
+			btnSteal.isEnabled=false;
 		}
 	}
 
@@ -1081,6 +1081,7 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 	{
 		var data = _msg.GetPacketData<c2g.S_GuildTD_SearchAtkMine.data>();
 		btnSearch.isEnabled=true;
+		btnSteal.isEnabled=true;
 		// The map opens only when the search found something (refid not -1) and the query flag is
 		// set.
 		if (data.result == GeneralErrorResult.GENERAL_SUCCESS && data.info.refid!=-1 && Singleton<GuildTDMgr>.Instance.query)
@@ -1100,9 +1101,12 @@ public class TDInfoWindow : BaseWindowWrapper<TDInfoWindow>
 		{
 			// The search animation plays only when a mine was found and query was already true;
 			// query is then set true after every success. The animation coroutine calls RefreshWnd
-			// at its end, so that path refreshes only after the effect.
+			// at its end, so that path refreshes only after the effect; any other success refreshes
+			// at once.
 			if(data.info.refid!=-1 && Singleton<GuildTDMgr>.Instance.query)
-			uiWindow.StartCoroutine(PlayerEffect());
+				uiWindow.StartCoroutine(PlayerEffect());
+			else
+				RefreshWnd();
 			Singleton<GuildTDMgr>.Instance.query = true;
 		}
 
