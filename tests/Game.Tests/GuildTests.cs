@@ -743,6 +743,36 @@ public class GuildJobTests : IDisposable
         }
     }
 
+    [Fact]
+    public void TheMineDefenceEventsStealTappedTwiceBeforeItsReplyPaysForOneSearch()
+    {
+        World.Role me = Play.Server.world.RoleById(Me);
+        int money = me.money, searches;
+        try
+        {
+            Play.Click("MainWindow/Btn_Activity");
+            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/Tabs/ActivityTD")), "no activities");
+            Play.Click("ActivityWindow/Tabs/ActivityTD");
+            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/ActivityTD/Information/Btn_Go")), "no event page");
+            Play.Click("ActivityWindow/ActivityTD/Information/Btn_Go");
+            Assert.True(Play.RunUntil(() => Shown("TDInfoJpWindow/MineInfo/Btn_Steal") && Singleton<ActivityTDMgr>.Instance.query), "no event screen");
+            Play.Server.world.stdSearches.TryGetValue(Me, out searches);
+            // Two taps in one frame: the second comes before the search's reply.
+            GameObject steal = Play.Find("TDInfoJpWindow/MineInfo/Btn_Steal");
+            steal.SendMessage("OnClick");
+            steal.SendMessage("OnClick");
+            Assert.True(Play.RunUntil(() => Shown("TDMapViewWindow")), "no mine to plunder");
+            Play.RunUntil(() => Play.Server.world.stdSearches[Me] > searches + 1, 1f);
+            Assert.Equal(searches + 1, Play.Server.world.stdSearches[Me]);
+            Assert.Equal(money - System.Math.Min(100 + 50 * searches, 500), me.money);
+        }
+        finally
+        {
+            Play.Server.world.stdSearches.Remove(Me);
+            Play.Server.world.stdTargets.Remove(Me);
+        }
+    }
+
     // A row of a list whose label reads the text, clicked where the player touches it.
     static void ClickRow(string grid, string label, string text, string button)
     {
