@@ -804,6 +804,21 @@ public class GuildJobTests : IDisposable
     }
 
     [Fact]
+    public void AnInvitationFromTheMailboxIsDeclinedAndItsMailClosesDeclined()
+    {
+        Play.Server.InviteMail(IronWolves, Play.Server.world.RoleById(2000002), Me);
+        Play.Click("MainWindow/Btn_Mail");
+        ClickRow("MailWindow/UISv_MailBox/Panel/UIGrid", "Lbl_Explain", "A guild invitation", "Btn_Function");
+        long sid = Play.Server.social.mails.Find(m => m.owner == Me && m.data.mailId == 1001).data.sId;
+        Play.Click("SystemInforWindow/Btn_Cancel");
+        Assert.True(Play.RunUntil(() => !Shown("SystemInforWindow") && Play.Tip("You declined the invitation.")), "not declined");
+        Assert.Equal((int)core.ProtoEnum.GuildJoinResult.GuildJoin_RejectSuccess, Singleton<MailMgr>.Instance.mailInfoList[sid].isAgree);
+        Assert.False(IronWolves.members.ContainsKey(Me));
+        Play.Server.social.mails.RemoveAll(m => m.data.mailId == 1001);
+        Play.Click("MailWindow/Btn_Return");
+    }
+
+    [Fact]
     public void ThePresidentInvitesAPlayerOfNoGuildFromHisTeamAndTheInvitationReachesHisMailbox()
     {
         MyGuild(1, 0);
