@@ -56,6 +56,10 @@ public class GuardianTrainProxy : SubWindow
         void PressSkill()
         {
             RefSkillInfo skillInfo = RefSkillInfo.GetRefSkillInfo(sid);
+            if (skillInfo == null)
+            {
+                return;
+            }
             Singleton<FontToolTips>.Instance.ShowTips(parent, skillInfo.GetSkillIntroduce(1), UIWidget.Pivot.TopLeft);
         }
 
