@@ -105,7 +105,8 @@ public class CardManualAccessWindow : BaseWindowWrapper<CardManualAccessWindow>
         RefIcon.SetSprite(sptPortrait, guardianInfo.icon);
 
         lblname.text = guardianInfo.GetName();
-        int currNum = PluginSingleton<GuardianMgr>.Instance.GetGuardianChip(guardianInfo.ID).count;
+        GuardianChip chip = PluginSingleton<GuardianMgr>.Instance.GetGuardianChip(guardianInfo.ID);
+        int currNum = chip == null ? 0 : chip.count;
         int totalNum = guardianInfo.Fragment;
 
         // Merge is enabled only when owned fragments reach the requirement; e.g. 30 of 30 enables
