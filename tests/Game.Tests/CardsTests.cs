@@ -377,6 +377,38 @@ public class CardsTests
         Assert.Empty(Play.TakeErrors());
     }
 
+    // A guardian whose fragments are all spent has no fragment record: its growth page still shows
+    // the next grow level, at the guardian's own level (guardian 1: HP 1000 and 100 a level, at
+    // grow level 1's rate of 11000).
+    [Fact]
+    public void AGuardianWithoutFragmentsShowsItsNextGrowth()
+    {
+        Play.LoginToCity();
+        Dictionary<int, int> chips = Play.Server.cardWorld.guardianChips[1001];
+        core.GuardianInfo.data guardian = Play.Server.cardWorld.Guardians(1001).Find(x => x.sid == 301);
+        int growLevel = guardian.growLevel;
+        Play.Server.cardWorld.guardianChips[1001] = new Dictionary<int, int>();
+        guardian.growLevel = 0;
+        try
+        {
+            Play.BackToLogin();
+            OpenGuardianWindow();
+            Play.Click("GuardianWindow/Tge_Guardian");
+            Play.Click("GuardianWindow/Tge_Guardian");
+            Play.Click("GuardianWindow/Module_Guardian/Basis/Toggle/Tge_Rebirth");
+            Assert.Equal(301, PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.data.sid);
+            Assert.Equal((1000 + 110 * guardian.level).ToString(), Play.Find("GuardianWindow/Module_Guardian/Growth/Value/1/Lbl_End").GetComponent<UILabel>().text);
+            Play.Click("GuardianWindow/Btn_Close");
+        }
+        finally
+        {
+            Play.Server.cardWorld.guardianChips[1001] = chips;
+            guardian.growLevel = growLevel;
+            Play.BackToLogin();
+        }
+        Assert.Empty(Play.TakeErrors());
+    }
+
     // A purple piece picked in the weapon list is refined step by step for gold; the last step
     // opens the red piece's window, whose exchange makes it the red piece.
     [Fact]
