@@ -93,6 +93,21 @@ public class FightTests
         Assert.Equal("", string.Join(" | ", Play.TakeErrors()));
     }
 
+    // The lost fight's equip shortcut goes back to the city and opens the equipment there; its
+    // return leads back to the hub.
+    [Fact]
+    public void ALostFightsEquipButtonOpensTheEquipment()
+    {
+        EnterLevel("Btn_Elite", 102);
+        Play.Click("CombatWindow/Tge_Auto");
+        Assert.True(Play.Fight(() => Open("LoseWindow")));
+        Play.Click("LoseWindow/Container_Btn2/Btn_Equip");
+        Assert.True(Play.RunUntil(() => CityStage.inst != null && Open("EquipWindow")), "no equipment");
+        Assert.False(Open("CardDetailWindow"));
+        Play.Click("PlayerResourceBarWindow/Btn_Return");
+        Assert.True(Open("MainWindow"));
+    }
+
     [Fact]
     public void DuringAFightTheLeaderMovesTakesAPotionAndCastsItsSkill()
     {
