@@ -134,9 +134,10 @@ public class SearchLevelPrepareWindow : BaseWindowWrapper<SearchLevelPrepareWind
         }
 
         // The boss preview and avatar light effect are created again on every wave change, not
-        // only when the window opens.
+        // only when the window opens; the previous preview is destroyed first.
         MazeLevelInfo bossMobInfo = PluginSingleton<MazeMgr>.Instance.GetMonsterInfo(PluginSingleton<MazeMgr>.Instance.mazeInfo.levelPos);
         RefCard cardData = RefCard.GetCardData(bossMobInfo.levelData.BossID);
+        ModelPreviewManager.Instance.DestroyModelPreview(modelPreview, null, null);
         modelPreview = ModelPreviewManager.Instance.CreateModelPreview(cardData, avatar);
         UINormalEffect.BeginEffect(this, "UI_SearchLevel_AvatarLight", avatar.gameObject, 0F, 10000F);
     }
