@@ -586,6 +586,23 @@ public class ActivityTests
         CloseBoard();
     }
 
+    // Unranked, the rank window hides its reward slots; ranked again, his place's reward shows in them.
+    [Fact]
+    public void BoardRankRewardShowsAgainOnceThePlayerIsRanked()
+    {
+        OpenBoard();
+        Play.Click("RichRiskWindow/Btn_Rank");
+        Assert.True(Play.RunUntil(() => Play.Find("RichRiskRankWindow/Info/Lbl_Score").GetComponent<UILabel>().text == "0", 5f));
+        Assert.False(Play.Find("RichRiskRankWindow/Info/RewardList/Prefab_Reward0").activeSelf);
+        Play.Click("RichRiskRankWindow/Btn_Out");
+        Play.Server.world.richRiskBoards[1001].score = 40;
+        Play.Click("RichRiskWindow/Btn_Rank");
+        Assert.True(Play.RunUntil(() => Play.Find("RichRiskRankWindow/Info/Lbl_Score").GetComponent<UILabel>().text == "40", 5f));
+        Assert.True(Play.Find("RichRiskRankWindow/Info/RewardList/Prefab_Reward0").activeSelf);
+        Play.Click("RichRiskRankWindow/Btn_Out");
+        CloseBoard();
+    }
+
     // Six steps reach the hero's square (or the teleport's dead end): the hero landed on is fought
     // with the board team and, beaten, falls and gives his score.
     [Fact]
