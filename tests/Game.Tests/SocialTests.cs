@@ -130,6 +130,17 @@ public class SocialTests : System.IDisposable
         Assert.Equal(new[] { "清空引导" }, Play.TakeErrors());
     }
 
+    // Once the guide 1201 is over, the level button's hint comes every three seconds, three times in all.
+    [Fact]
+    public void TheLevelButtonsHintAfterItsGuideComesThreeTimes()
+    {
+        LocalSave.SetInt("GuildLevelButton", 0);
+        Singleton<GameGuideMgr>.Instance.FinishGuideGroup(1201);
+        EngineLoop.RunFor(15f);
+        Singleton<GameGuideMgr>.Instance.finishList.Remove(1201);
+        Assert.Equal(3, LocalSave.GetInt("GuildLevelButton"));
+    }
+
     [Fact]
     public void AFriendRequestIsAcceptedAndTheEnergyAFriendGaveIsTaken()
     {
