@@ -471,6 +471,18 @@ public class PveTests
         LeaveTower();
     }
 
+    // The maze's rank button asks for the maze's rankings, which the rank table lacks: the list opens at a
+    // category it holds.
+    [Fact]
+    public void TheMazesRankButtonOpensTheRankListAtACategoryItHolds()
+    {
+        OpenMaze(false);
+        Play.Click("SearchLevelWindow/Btn_Rank");
+        Assert.True(Play.RunUntil(() => Open("AllRankWindow") && AllRankWindow.RankTab.viewType != null && AllRankWindow.RankTab.viewType.toggle.value, 5f));
+        Play.Click("AllRankWindow/Btn_Close");
+        LeaveTower();
+    }
+
     [Fact]
     public void ThePalaceLeftGivesItsSmallTreasuresInTurnForGoldAndItsBigOneForCrystals()
     {
