@@ -328,6 +328,28 @@ public class CardsTests
         Assert.Empty(Play.TakeErrors());
     }
 
+    // A wash the server refuses (its gold is short of what the window shows) gives the roll
+    // buttons back.
+    [Fact]
+    public void AWashTheServerRefusesLeavesTheRollButtonsUsable()
+    {
+        Play.LoginToCity();
+        World.Role role = Play.Server.world.roles[1001];
+        int money = role.money;
+        role.money = 0;
+        Play.Click("MainWindow/Tge_Function/PanelVertical/Function/Btn_Equip");
+        Play.Click("EquipWindow/EquipSlots/Tge_Arm");
+        Play.Click("EquipDetailWindow/EquipDetial/Equip/Btn_Wash");
+        UIButton once = Play.Find("EquipWashWindow/Container_Before/Btn_One").GetComponent<UIButton>();
+        Play.Click("EquipWashWindow/Container_Before/Btn_One");
+        Assert.False(once.isEnabled);
+        bool enabled = Play.RunUntil(() => once.isEnabled);
+        role.money = money;
+        Assert.True(enabled, "still disabled");
+        Play.Click("EquipWashWindow/Btn_Out");
+        Close("EquipDetailWindow");
+    }
+
     // The guardian's growth page grows it for items and fragments, and its tame page tames the
     // grown guardian for gold; the server's new list shows in the window.
     [Fact]
@@ -352,6 +374,38 @@ public class CardsTests
         Assert.Equal(1, guardian.tameLevel);
         Assert.Equal(money - 500, Play.Server.world.roles[1001].money);
         Play.Click("GuardianWindow/Btn_Close");
+        Assert.Empty(Play.TakeErrors());
+    }
+
+    // A guardian whose fragments are all spent has no fragment record: its growth page still shows
+    // the next grow level, at the guardian's own level (guardian 1: HP 1000 and 100 a level, at
+    // grow level 1's rate of 11000).
+    [Fact]
+    public void AGuardianWithoutFragmentsShowsItsNextGrowth()
+    {
+        Play.LoginToCity();
+        Dictionary<int, int> chips = Play.Server.cardWorld.guardianChips[1001];
+        core.GuardianInfo.data guardian = Play.Server.cardWorld.Guardians(1001).Find(x => x.sid == 301);
+        int growLevel = guardian.growLevel;
+        Play.Server.cardWorld.guardianChips[1001] = new Dictionary<int, int>();
+        guardian.growLevel = 0;
+        try
+        {
+            Play.BackToLogin();
+            OpenGuardianWindow();
+            Play.Click("GuardianWindow/Tge_Guardian");
+            Play.Click("GuardianWindow/Tge_Guardian");
+            Play.Click("GuardianWindow/Module_Guardian/Basis/Toggle/Tge_Rebirth");
+            Assert.Equal(301, PluginSingleton<GuardianMgr>.Instance.curGuardianInfo.data.sid);
+            Assert.Equal((1000 + 110 * guardian.level).ToString(), Play.Find("GuardianWindow/Module_Guardian/Growth/Value/1/Lbl_End").GetComponent<UILabel>().text);
+            Play.Click("GuardianWindow/Btn_Close");
+        }
+        finally
+        {
+            Play.Server.cardWorld.guardianChips[1001] = chips;
+            guardian.growLevel = growLevel;
+            Play.BackToLogin();
+        }
         Assert.Empty(Play.TakeErrors());
     }
 

@@ -130,6 +130,17 @@ public class SocialTests : System.IDisposable
         Assert.Equal(new[] { "清空引导" }, Play.TakeErrors());
     }
 
+    // Once the guide 1201 is over, the level button's hint comes every three seconds, three times in all.
+    [Fact]
+    public void TheLevelButtonsHintAfterItsGuideComesThreeTimes()
+    {
+        LocalSave.SetInt("GuildLevelButton", 0);
+        Singleton<GameGuideMgr>.Instance.FinishGuideGroup(1201);
+        EngineLoop.RunFor(15f);
+        Singleton<GameGuideMgr>.Instance.finishList.Remove(1201);
+        Assert.Equal(3, LocalSave.GetInt("GuildLevelButton"));
+    }
+
     [Fact]
     public void AFriendRequestIsAcceptedAndTheEnergyAFriendGaveIsTaken()
     {
@@ -298,6 +309,30 @@ public class SocialTests : System.IDisposable
         Assert.True(Play.RunUntil(() => Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").activeSelf));
         Assert.EndsWith("[b]You to Aki[-]: [b]see you at the gate", Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text);
         Assert.Empty(Play.TakeErrors());
+    }
+
+    [Fact]
+    public void AWallpaperLineCutShortByLeavingTheHubLeavesTheNextLineItsThreeSeconds()
+    {
+        // The second timer's ticks at which the second line is on the wallpaper.
+        int ticks = 0;
+        BroadcastCallBack count = objs => ticks += Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text.EndsWith("second line") ? 1 : 0;
+        OnTimeMsg.RegisterMsg(OnTimeMsgType.Second, count);
+        foreach (string text in new[] { "first line", "second line" })
+        {
+            Play.Click("MainWindow/Tge_Function/PanelHorizontal/Function/Btn_Friend");
+            Assert.True(Play.RunUntil(() => !Play.Find("MainWindow").activeSelf));
+            ClickRow("FriendWindow/Container_Friends/UIElsSv_FriendsList/Panel/UIGrid", "Lbl_info", "Lv.10 Aki", "Btn_Chat");
+            Play.Type("ChatWindow/Input_Content", text);
+            Play.Click("ChatWindow/Btn_Send");
+            Assert.True(Play.RunUntil(() => Play.Find("ChatWindow/Tge_Private/Lbl_Chat").GetComponent<UILabel>().text.EndsWith("Demo: " + text)));
+            Play.Click("ChatWindow/Btn_Close");
+            Play.Click("FriendWindow/Btn_Return");
+            Assert.True(Play.RunUntil(() => Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text.EndsWith(text)));
+        }
+        Assert.True(Play.RunUntil(() => Play.Find("WallpaperInfoWindow/Lbl_ChatInfo").GetComponent<UILabel>().text == string.Empty, 5f));
+        OnTimeMsg.UnregisterMsg(OnTimeMsgType.Second, count);
+        Assert.Equal(3, ticks);
     }
 
     [Fact]
