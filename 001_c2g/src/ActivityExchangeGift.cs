@@ -269,12 +269,12 @@ public class ActivityExchangeGift : ActivitySubWindow
         EventDelegate.Set(btnRefresh.onClick, OnManualRefresh);
         var reward = "UISv_Reward/Panel";
 
-        xd = uiPrefab.GetChildControl<UIPanel>(reward);
+        scrollPanel = uiPrefab.GetChildControl<UIPanel>(reward);
         rewardTable = uiPrefab.GetChildControl<UITable>(reward + "/UIGrid");
         rewardScroll = uiPrefab.GetChildControl<UIScrollView>(reward);
         exchangeGroupTmp = uiPrefab.GetChildControl<Transform>("Prefab_Reward").gameObject;
         // Sub-panels listed here are handled together with the window's own panel.
-        subUIPanels.Add(xd);
+        subUIPanels.Add(scrollPanel);
 
 
         var category = "UISv_Type/Panel";

@@ -20,7 +20,7 @@ public class ActivityLimitGift : ActivitySubWindow
         btnGet = uiPrefab.GetChildControl<UIButtonEx>("Btn_Go");
         EventDelegate.Set(btnGet.onClick, OnGetReward);
         sptGetDone = uiPrefab.GetChildControl<UISprite>("Spt_GetDone");
-        xd = uiPrefab.GetChildControl<UIPanel>("UISv_Reward/Panel");
+        scrollPanel = uiPrefab.GetChildControl<UIPanel>("UISv_Reward/Panel");
 
         // Binds Prefab_Reward1..Prefab_Reward4; the four slots must exist in the prefab or
         // GetChildControl fails here.
@@ -32,7 +32,7 @@ public class ActivityLimitGift : ActivitySubWindow
             rwdGroupList[i] = group;
         }
 
-        subUIPanels.Add(xd);
+        subUIPanels.Add(scrollPanel);
     }
 
     protected override void OnPreOpen()

@@ -149,7 +149,7 @@ public class ActivityLimitTuan : ActivitySubWindow
         lblActivityTime = uiPrefab.GetChildControl<UILabel>("Lbl_Time");
         lblGiftPackageName = uiPrefab.GetChildControl<UILabel>("Container_Gift/Lbl_GiftName");
 
-        xd = uiPrefab.GetChildControl<UIPanel>("Container_Gift/UISv_RewardOther/Panel");
+        scrollPanel = uiPrefab.GetChildControl<UIPanel>("Container_Gift/UISv_RewardOther/Panel");
         rewardTable = uiPrefab.GetChildControl<UITable>("Container_Gift/UISv_RewardOther/Panel/UIGrid");
         rewardScroll = uiPrefab.GetChildControl<UIScrollView>("Container_Gift/UISv_RewardOther/Panel");
         if (rewardTable != null)
@@ -180,7 +180,7 @@ public class ActivityLimitTuan : ActivitySubWindow
         // data.
         limitGroupInfo = PluginSingleton<ActivityMgr>.Instance.limitGroupBuyInfo;
 
-        subUIPanels.Add(xd);
+        subUIPanels.Add(scrollPanel);
         subUIPanels.Add(giftPackagePanel);
         bonusListPrefab = new List<LimitGroupBuyBonusGruop>();
         rewardListPrefab = new List<BagItemGroup>();

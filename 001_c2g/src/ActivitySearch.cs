@@ -62,8 +62,8 @@ public class ActivitySearch : ActivitySubWindow
                 "UIPrg_RewardOther/Spt_Point" + (i + 1)).gameObject);
         }
 
-        // xd is the reward scroll panel; it is also the anchor for the draw start effect.
-        xd = uiPrefab.GetChildControl<UIPanel>("UISv_Reward/Panel");
+        // The reward scroll panel is also the anchor for the draw start effect.
+        scrollPanel = uiPrefab.GetChildControl<UIPanel>("UISv_Reward/Panel");
         rewardTable = uiPrefab.GetChildControl<UITable>("UISv_Reward/Panel/UIGrid");
         var obj = uiPrefab.GetChildControl<Transform>("UISv_Reward/Prefab_Reward").gameObject;
         libReward.Clear();
@@ -107,10 +107,10 @@ public class ActivitySearch : ActivitySubWindow
         rewardTable.repositionNow = true;
 
         // 设置动画显示范围
-        subUIPanels.Add(xd);
+        subUIPanels.Add(scrollPanel);
 
-        // xd is added to subUIPanels a second time here.
-        subUIPanels.Add(xd);
+        // scrollPanel is added to subUIPanels a second time here.
+        subUIPanels.Add(scrollPanel);
     }
 
     /// <summary>
@@ -419,7 +419,7 @@ public class ActivitySearch : ActivitySubWindow
                 UINormalEffect dragonOnce = UINormalEffect.BeginEffect(this,
                     "UI_DragonPalace_2", once.gameObject, 0f, 0.5f, true);
                 UINormalEffect onceEffect = UINormalEffect.BeginEffect(this,
-                    "UI_DragonPalace_1", xd.gameObject, 0f, 0.5f, true);
+                    "UI_DragonPalace_1", scrollPanel.gameObject, 0f, 0.5f, true);
                 onceEffect.OnFinished.Add(new EventDelegate(FlyOnceEffect));
             }
             else
@@ -428,7 +428,7 @@ public class ActivitySearch : ActivitySubWindow
                 UINormalEffect dragonMany = UINormalEffect.BeginEffect(this,
                     "UI_DragonPalace_2", tenTimes.gameObject, 0f, 0.5f, true);
                 UINormalEffect effect = UINormalEffect.BeginEffect(this,
-                    "UI_DragonPalace_1", xd.gameObject, 0f, 0.5f, true);
+                    "UI_DragonPalace_1", scrollPanel.gameObject, 0f, 0.5f, true);
                 effect.OnFinished.Add(new EventDelegate(FlyTenTimesEffect));
             }
         }

@@ -8,8 +8,7 @@ using UnityEngine;
 public class ActivitySubWindow : BaseWindow
 {
     public BaseWindow window;
-    // The page's scroll panel.
-    public UIPanel xd;
+    public UIPanel scrollPanel;
     public UIPanel uiUIPanel;
     public UITable rewardTable;
     public UIScrollView rewardScroll;

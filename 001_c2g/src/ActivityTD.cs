@@ -46,8 +46,8 @@ public class ActivityTD : ActivitySubWindow
 
         sptPortrait = uiPrefab.GetChildControl<UISprite>("Container_RecomendList/UISpr_Week/Spt_Portrait");
         groupButton = sptPortrait.parent.gameObject.AddMissingComponent<UIEventTrigger>();
-        xd = uiPrefab.GetChildControl<UIPanel>("UISv_Rank/Panel");
-        rankRewardView.Init(xd, GameMessage.GetLang("$LimitDivination_Score"));
+        scrollPanel = uiPrefab.GetChildControl<UIPanel>("UISv_Rank/Panel");
+        rankRewardView.Init(scrollPanel, GameMessage.GetLang("$LimitDivination_Score"));
 
         score = uiPrefab.GetChildControl<UILabelEx>("Information/Lbl_Score");
         rank = uiPrefab.GetChildControl<UILabelEx>("Information/Lbl_Rank");
@@ -63,7 +63,7 @@ public class ActivityTD : ActivitySubWindow
                 "Information/RewardList/Prefab_Reward" + i).gameObject);
         }
 
-        subUIPanels.Add(xd);
+        subUIPanels.Add(scrollPanel);
     }
 
     protected override void OnPreOpen()

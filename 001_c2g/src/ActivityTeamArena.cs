@@ -54,8 +54,8 @@ public class ActivityTeamArena : ActivitySubWindow
         rank = uiPrefab.GetChildControl<UILabelEx>("Information/Lbl_Rank");
         noRewardTips = uiPrefab.GetChildControl<Transform>("Information/Lbl_NoRewardTip").gameObject;
 
-        this.xd = uiPrefab.GetChildControl<UIPanel>("UISv_Rank/Panel");
-        rankRewardView.Init(xd, GameMessage.GetLang("$LimitDivination_Score"));
+        this.scrollPanel = uiPrefab.GetChildControl<UIPanel>("UISv_Rank/Panel");
+        rankRewardView.Init(scrollPanel, GameMessage.GetLang("$LimitDivination_Score"));
 
         // Slot i binds to the prefab child "Prefab_Reward" + i, so the prefab must hold
         // Prefab_Reward0 to Prefab_Reward3.
@@ -65,7 +65,7 @@ public class ActivityTeamArena : ActivitySubWindow
                 rewardList[i] = new ItemGroup();
             rewardList[i].InitGroup(uiPrefab.GetChildControl<Transform>("Information/RewardList/Prefab_Reward" + i).gameObject);
         }
-        subUIPanels.Add(this.xd);
+        subUIPanels.Add(this.scrollPanel);
     }
 
     protected override void OnPreOpen()

@@ -47,8 +47,8 @@ public class ActivityTower : ActivitySubWindow
         // second one.
         groupButton = sptPortrait.parent.gameObject.AddMissingComponent<UIEventTrigger>();
 
-        this.xd = uiPrefab.GetChildControl<UIPanel>("UISv_Rank/Panel");
-        rankRewardView.Init(xd, GameMessage.GetLang("TowerLayer"));
+        this.scrollPanel = uiPrefab.GetChildControl<UIPanel>("UISv_Rank/Panel");
+        rankRewardView.Init(scrollPanel, GameMessage.GetLang("TowerLayer"));
 
         for (int i = 0; i < rewardList.Length; i++)
         {
@@ -56,7 +56,7 @@ public class ActivityTower : ActivitySubWindow
                 rewardList[i] = new ItemGroup();
             rewardList[i].InitGroup(uiPrefab.GetChildControl<Transform>("Information/RewardList/Prefab_Reward" + i).gameObject);
         }
-        subUIPanels.Add(this.xd);
+        subUIPanels.Add(this.scrollPanel);
     }
 
     protected override void OnPreOpen()

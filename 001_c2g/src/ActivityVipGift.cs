@@ -53,12 +53,12 @@ public class ActivityVipGift : ActivitySubWindow
         lbl_OldPrice = uiPrefab.GetChildControl<UILabel>("Btn_Buy/Lbl_OldPrice");
         lbl_NowPrice = uiPrefab.GetChildControl<UILabel>("Btn_Buy/Lbl_NowPrice");
 
-        xd = uiPrefab.GetChildControl<UIPanel>("UISv_Reward1/Panel");
+        scrollPanel = uiPrefab.GetChildControl<UIPanel>("UISv_Reward1/Panel");
         rewardPanel2 = uiPrefab.GetChildControl<UIPanel>("UISv_Reward2/Panel");
 
         // Both reward panels are added to subUIPanels so the base window can manage them together
         // with the main window.
-        subUIPanels.Add(xd);
+        subUIPanels.Add(scrollPanel);
         subUIPanels.Add(rewardPanel2);
 
     }
