@@ -135,8 +135,8 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
     protected override void OnPreOpen()
     {
         base.OnPreOpen();
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 5, S2005_QueryHeroStoryRecord);
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(32, 6, S2006_PickUpHeroStoryReward);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)core.ProtoEnum.ProtoType.HSActivity, 5, S2005_QueryHeroStoryRecord);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)core.ProtoEnum.ProtoType.HSActivity, 6, S2006_PickUpHeroStoryReward);
 
         Singleton<HeroStoryLevelMgr>.Instance.Send_C2005_QueryHeroStoryRecord();
 
@@ -146,8 +146,8 @@ public class HeroStoryRewardWindow : BaseWindowWrapper<HeroStoryRewardWindow>
     protected override void OnPreClose()
     {
         base.OnPreClose();
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 5, S2005_QueryHeroStoryRecord);
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(32, 6, S2006_PickUpHeroStoryReward);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)core.ProtoEnum.ProtoType.HSActivity, 5, S2005_QueryHeroStoryRecord);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)core.ProtoEnum.ProtoType.HSActivity, 6, S2006_PickUpHeroStoryReward);
     }
 
     /// <summary>

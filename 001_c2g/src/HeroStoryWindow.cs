@@ -151,17 +151,17 @@ public class HeroStoryWindow : BaseWindowWrapper<HeroStoryWindow>
     /// </summary>
     protected override void OnPreOpen()
     {
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 96, S0560_QueryElemLevelInfo);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)core.ProtoEnum.ProtoType.ElementLevel, 96, S0560_QueryElemLevelInfo);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 6, OnPlayerActivityChange);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)core.ProtoEnum.ProtoType.PlayerActivity, 6, OnPlayerActivityChange);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(3, 2, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)core.ProtoEnum.ProtoType.Card, 2, OnGetCardInfoResult);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(5, 101, S0565_QueryElemLevelRank);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)core.ProtoEnum.ProtoType.ElementLevel, 101, S0565_QueryElemLevelRank);
 
         WinMsg.RegisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyChalengeCountUpdate);
 
-        PluginSingleton<ProtolHandler>.Instance.RegisterHandler(12, 17, OnUpdateActivityIcon);
+        PluginSingleton<ProtolHandler>.Instance.RegisterHandler((int)core.ProtoEnum.ProtoType.ActivityTime, 17, OnUpdateActivityIcon);
 
         //对反回键进行处理
         EventDelegate.Add(Launch.OnClickReturn, OnReturn);
@@ -183,17 +183,17 @@ public class HeroStoryWindow : BaseWindowWrapper<HeroStoryWindow>
 
     protected override void OnPreClose()
     {
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 96, S0560_QueryElemLevelInfo);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)core.ProtoEnum.ProtoType.ElementLevel, 96, S0560_QueryElemLevelInfo);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 6, OnPlayerActivityChange);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)core.ProtoEnum.ProtoType.PlayerActivity, 6, OnPlayerActivityChange);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(3, 2, OnGetCardInfoResult);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)core.ProtoEnum.ProtoType.Card, 2, OnGetCardInfoResult);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(5, 101, S0565_QueryElemLevelRank);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)core.ProtoEnum.ProtoType.ElementLevel, 101, S0565_QueryElemLevelRank);
 
         WinMsg.UnregisterMsg(WinMsgType.DailyRefreshValueChanged, OnDailyChalengeCountUpdate);
 
-        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(12, 17, OnUpdateActivityIcon);
+        PluginSingleton<ProtolHandler>.Instance.UnregisterHandler((int)core.ProtoEnum.ProtoType.ActivityTime, 17, OnUpdateActivityIcon);
 
         EventDelegate.Remove(Launch.OnClickReturn, OnReturn);
 

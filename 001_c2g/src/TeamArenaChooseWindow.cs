@@ -37,7 +37,7 @@ public class TeamArenaChooseWindow : BaseWindowWrapper<TeamArenaChooseWindow>
         // The select reply is only handled while the window is open. Each reply re-runs
         // RefreshChooseView, so the window closes itself once the quota is used.
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-            11, 166,
+            11, (int)ProtoType.C2G_LadderArena_SelectFreeCard,
             S0ba6_SelectFreeCard );
     }
 
@@ -53,7 +53,7 @@ public class TeamArenaChooseWindow : BaseWindowWrapper<TeamArenaChooseWindow>
         base.OnPreClose();
 
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-            11, 166,
+            11, (int)ProtoType.C2G_LadderArena_SelectFreeCard,
             S0ba6_SelectFreeCard );
     }
 

@@ -46,7 +46,7 @@ public class TeamArenaDetailsWindow : BaseWindowWrapper<TeamArenaDetailsWindow>
 
         // The team list reply is only handled while the window is open.
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-            11, 193,
+            11, (int)ProtoType.C2G_LadderArena_OtherPlayerTeamList,
                 S0bc1_OtherPlayerTeamList );
     }
 
@@ -60,7 +60,7 @@ public class TeamArenaDetailsWindow : BaseWindowWrapper<TeamArenaDetailsWindow>
         base.OnPreClose();
 
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-            11, 193,
+            11, (int)ProtoType.C2G_LadderArena_OtherPlayerTeamList,
             S0bc1_OtherPlayerTeamList );
     }
 

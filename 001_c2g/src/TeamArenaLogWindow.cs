@@ -42,10 +42,10 @@ public class TeamArenaLogWindow : BaseWindowWrapper<TeamArenaLogWindow>
         base.OnPreOpen();
 
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-            11, 186,
+            11, (int)ProtoType.C2G_LadderArena_FightRecordList,
                 S0bba_GetFightRecordList );
         PluginSingleton<ProtolHandler>.Instance.RegisterHandler(
-            11, 187,
+            11, (int)ProtoType.C2G_LadderArena_FightRecordDetail,
                 S0bbb_GetFightRecordDetail );
         // Sent after both handlers are registered so the reply is caught.
         PluginSingleton<LadderArenaMgr>.Instance.Send_QueryFightRecordList();
@@ -61,10 +61,10 @@ public class TeamArenaLogWindow : BaseWindowWrapper<TeamArenaLogWindow>
         base.OnPreClose();
 
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-            11, 186,
+            11, (int)ProtoType.C2G_LadderArena_FightRecordList,
                 S0bba_GetFightRecordList );
         PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(
-            11, 187,
+            11, (int)ProtoType.C2G_LadderArena_FightRecordDetail,
                 S0bbb_GetFightRecordDetail );
     }
 
