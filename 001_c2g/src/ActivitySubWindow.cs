@@ -14,7 +14,7 @@ public class ActivitySubWindow : BaseWindow
     public UIScrollView rewardScroll;
     public UIPanel rewardPanel;
     // The message number of the activity protocol.
-    public int packetType = 12;
+    public int packetType = (int)core.ProtoEnum.ProtoType.ActivityTime;
 
     public void Init(GameObject _prefab, BaseWindow _window)
     {
