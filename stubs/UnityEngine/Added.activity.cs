@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input, the activity part's addition: a press held over frames, as a
+// Stand-in for UnityEngine.Input, continued: a press held over frames, as a
 // finger kept on the screen while it moves (Input.mousePosition), and let go. Put down, it is down
 // for its first frame; let go, up for the next.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the engine members the start part calls that the engine stand-in lacks:
+// Stand-in for the engine members the game calls that the engine stand-in lacks:
 // QualitySettings keeps the level it is set to; nothing is drawn.
 namespace UnityEngine
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The start's part: first-commit code that needs only the engine stand-in.
+// First-commit code that needs only the engine stand-in.
 public class SidCreatMgrTests
 {
     [Fact]

@@ -9,7 +9,7 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// The start's part, with what was left of the data, UI and framework issues.
+// Start-up and login against the server stand-in, with smaller checks of data, UI and framework code.
 public class StartTests : IDisposable
 {
     public StartTests()
