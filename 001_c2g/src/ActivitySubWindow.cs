@@ -8,14 +8,13 @@ using UnityEngine;
 public class ActivitySubWindow : BaseWindow
 {
     public BaseWindow window;
-    // The page's scroll panel.
-    public UIPanel xd;
+    public UIPanel scrollPanel;
     public UIPanel uiUIPanel;
     public UITable rewardTable;
     public UIScrollView rewardScroll;
     public UIPanel rewardPanel;
     // The message number of the activity protocol.
-    public int packetType = 12;
+    public int packetType = (int)core.ProtoEnum.ProtoType.ActivityTime;
 
     public void Init(GameObject _prefab, BaseWindow _window)
     {
