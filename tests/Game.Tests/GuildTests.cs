@@ -705,6 +705,16 @@ public class GuildJobTests : IDisposable
         }
     }
 
+    // The mine defence event from its page in the activity window.
+    static void OpenMineDefenceEvent()
+    {
+        Play.Click("MainWindow/Btn_Activity");
+        Assert.True(Play.RunUntil(() => Shown("ActivityWindow/Tabs/ActivityTD")), "no activities");
+        Play.Click("ActivityWindow/Tabs/ActivityTD");
+        Assert.True(Play.RunUntil(() => Shown("ActivityWindow/ActivityTD/Information/Btn_Go")), "no event page");
+        Play.Click("ActivityWindow/ActivityTD/Information/Btn_Go");
+    }
+
     [Fact]
     public void TheMineDefenceEventOpensFromItsActivityPageWithItsSearchesPriceFindsAMineAndListsItsRecords()
     {
@@ -718,11 +728,7 @@ public class GuildJobTests : IDisposable
         int money = me.money;
         try
         {
-            Play.Click("MainWindow/Btn_Activity");
-            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/Tabs/ActivityTD")), "no activities");
-            Play.Click("ActivityWindow/Tabs/ActivityTD");
-            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/ActivityTD/Information/Btn_Go")), "no event page");
-            Play.Click("ActivityWindow/ActivityTD/Information/Btn_Go");
+            OpenMineDefenceEvent();
             Assert.True(Play.RunUntil(() => Shown("TDInfoJpWindow") && Singleton<ActivityTDMgr>.Instance.useTdActivityTimes == 2 && Play.Find("TDInfoJpWindow/Find/Lbl_Cost").GetComponent<UILabel>().text == "200"), "no event screen");
             // The search finds a mine of RefTDMine row 1: 100 gold in an hour.
             Play.Click("TDInfoJpWindow/Find/Btn_Find");
@@ -750,11 +756,7 @@ public class GuildJobTests : IDisposable
         int money = me.money, searches;
         try
         {
-            Play.Click("MainWindow/Btn_Activity");
-            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/Tabs/ActivityTD")), "no activities");
-            Play.Click("ActivityWindow/Tabs/ActivityTD");
-            Assert.True(Play.RunUntil(() => Shown("ActivityWindow/ActivityTD/Information/Btn_Go")), "no event page");
-            Play.Click("ActivityWindow/ActivityTD/Information/Btn_Go");
+            OpenMineDefenceEvent();
             Assert.True(Play.RunUntil(() => Shown("TDInfoJpWindow/MineInfo/Btn_Steal") && Singleton<ActivityTDMgr>.Instance.query), "no event screen");
             Play.Server.world.stdSearches.TryGetValue(Me, out searches);
             // Two taps in one frame: the second comes before the search's reply.
