@@ -609,7 +609,7 @@ public class EndlessDungeon : NormalDungeon
             mobObj.parry = (card.Parry + (float)card.ParryUp * level.MonsterLevel) / 10000;
             mobObj.breakParry = (card.BreakParry + (float)card.BreakParryUp * level.MonsterLevel) / 10000;
             mobObj.critRate = (card.CritRate + (float)card.CritRateUp * level.MonsterLevel) / 10000;
-            mobObj.doDge = (card.CritResistRate + (float)card.CritResistRateUp * level.MonsterLevel) / 10000;
+            mobObj.critResistRate = (card.CritResistRate + (float)card.CritResistRateUp * level.MonsterLevel) / 10000;
             // Max HP is the scaled base times (1 + maxHpPer). Example: 2000 with 0.1 gives 2200,
             // and the mob starts at full HP.
             mobObj.maxHP = mobObj.baseMaxHP * (1 + mobObj.maxHpPer);
