@@ -612,13 +612,13 @@ public class ObjectControlMgr : Singleton<ObjectControlMgr>
         switch (castTarget)
         {
             case CastTarget.Friend: checkObjList = GetFriendList(caster.fightGroupType); break;
-            // Owner without a summoner falls through with a null list; the following list copy
-            // then throws on it.
+            // Owner without a summoner checks an empty list and so takes the fallback below.
             case CastTarget.Owner:
                 if (caster is SummonFightObj && (caster as SummonFightObj).owenerObj != null)
                 {
                     return (caster as SummonFightObj).owenerObj;
                 }
+                checkObjList = new Dictionary<int, BaseFightObj>();
                 break;
             case CastTarget.FriendNotSelf: checkObjList = GetFriendNotSelfList(caster.fightGroupType, caster.group, caster.sid); break;
             case CastTarget.All: checkObjList = new Dictionary<int, BaseFightObj>(allObjList); break;

@@ -114,6 +114,8 @@ public class FightTests
         EnterLevel("Btn_Normal", 101);
         BaseFightObj hero = Singleton<DungeonMgr>.Instance.CurDungeon.playerFightObj;
         Vector3 dest = hero.position + new Vector3(3, 0, 0);
+        // A skill cast on its owner, picked for a hero that has none, falls back to the hero.
+        Assert.Same(hero, Singleton<ObjectControlMgr>.Instance.GetSkillSelect(hero, new RefSkillInfo { CastTarget = CastTarget.Owner }, hero.position));
         // A finger put on the field where the ground shows that point and held there: the leader
         // walks to its place in the team's stand around it.
         Camera camera = Camera.main;
