@@ -306,19 +306,19 @@ public class SoundManager : MonoBehaviour
 		// and audioOther down.
 		audioFadeOut = audioOther;
 		audioFadeIn = audioMain;
-		audioMain.clip = clip;
-		audioMain.loop = true;
-		audioMain.Play();
 		if (null != audioMain && !audioMain.mute)
 		{
-			// Compares against the clip assigned just above, so this branch runs only if that
-			// assignment did not hold.
+			// Hands the old track to audioOther before the new clip replaces it, unless the same
+			// track is asked for again.
 			if (audioMain.clip != clip)
 			{
 				audioOther.clip = audioMain.clip;
 				audioOther.loop = true;
 			}
 		}
+		audioMain.clip = clip;
+		audioMain.loop = true;
+		audioMain.Play();
 		curSoundTime = 0.0f;
 		// Without a fade the state stays NONE, and Update sets both sources straight to the music
 		// volume.

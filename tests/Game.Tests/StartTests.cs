@@ -107,6 +107,20 @@ public class StartTests : IDisposable
         Assert.True(Play.RunUntil(() => !NoticeWindow.instance.hasOpen, 2f));
     }
 
+    // A switch of the music hands the old track to the other source, which the fade turns down
+    // while the new track comes up on the main one.
+    [Fact]
+    public void ASwitchOfTheMusicHandsTheOldTrackToTheOtherSourceToFadeOut()
+    {
+        Play.LoginToCity();
+        SoundManager sound = SoundManager.instance;
+        sound.PlayerMusic("launch", false);
+        AudioClip old = sound.audioMain.clip;
+        sound.PlayerMusic("city");
+        Assert.Same(old, sound.audioOther.clip);
+        Assert.NotSame(old, sound.audioMain.clip);
+    }
+
     // 23:59:59 on the server clock: the next second tick also sends Minute, Hour and Day, in that
     // order; a handler taken off the bus hears no more ticks.
     [Fact]
