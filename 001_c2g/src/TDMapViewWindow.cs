@@ -319,7 +319,10 @@ public class TDMapViewWindow : BaseWindowWrapper<TDMapViewWindow>
             if (!Singleton<PlayerInforMgr>.Instance.CheckCurrency(PrizeType.Gold, tmpNeedGold))
                 return;
 
-            Singleton<GuildTDMgr>.Instance.Send_C1216_GuildTD_SearchAtkMine(false);
+            if (viewType == TDMapViewType.Collect)
+                Singleton<GuildTDMgr>.Instance.Send_C1217_GuildTD_SearchOpenMine(false);
+            else
+                Singleton<GuildTDMgr>.Instance.Send_C1216_GuildTD_SearchAtkMine(false);
         }
         else
         {
@@ -328,7 +331,10 @@ public class TDMapViewWindow : BaseWindowWrapper<TDMapViewWindow>
             if (!Singleton<PlayerInforMgr>.Instance.CheckCurrency(PrizeType.Gold, tmpNeedGold))
                 return;
 
-            Singleton<ActivityTDMgr>.Instance.Send_C1236_STD_SearchAtkMine(false);
+            if (viewType == TDMapViewType.Collect)
+                Singleton<ActivityTDMgr>.Instance.Send_C1237_STD_SearchOpenMine(false);
+            else
+                Singleton<ActivityTDMgr>.Instance.Send_C1236_STD_SearchAtkMine(false);
         }
 
 
