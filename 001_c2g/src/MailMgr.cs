@@ -13,8 +13,8 @@ public class MailMgr : Singleton<MailMgr>
 	public Dictionary<long, MailInfo> mailInfoList = new Dictionary<long, MailInfo>();
 
 	/// <summary>
-	/// Handlers for message ids 48-53 in group 2. Clear must unregister exactly this set, or
-	/// handlers stay attached after a reset.
+	/// Handlers for message ids 48-53 in group 2 and the guild invitation's answer (23, 114). Clear
+	/// must unregister exactly this set, or handlers stay attached after a reset.
 	/// </summary>
 	public void Init()
 	{
@@ -24,6 +24,7 @@ public class MailMgr : Singleton<MailMgr>
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 50, OnPickUpMail, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 51, OnUpdateMail, true);
 		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(2, 52, OnPickUpAllMail, true);
+		PluginSingleton<ProtolHandler>.Instance.RegisterHandler(23, 114, OnGuildInviteAgreeMail, true);
 	}
 
 	public void Clear()
@@ -34,6 +35,7 @@ public class MailMgr : Singleton<MailMgr>
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 50, OnPickUpMail);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 51, OnUpdateMail);
 		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(2, 52, OnPickUpAllMail);
+		PluginSingleton<ProtolHandler>.Instance.UnregisterHandler(23, 114, OnGuildInviteAgreeMail);
 	}
 
 	/// <summary>
@@ -105,8 +107,8 @@ public class MailMgr : Singleton<MailMgr>
 	}
 
 	/// <summary>
-	/// No registration in Init refers to this handler, so guild-invite answers do not reach it
-	/// through this class.
+	/// Registered in Init before the mail windows' handlers, so a successful answer to a guild
+	/// invitation is stored on its mail before they redraw it, whether or not the mail is open.
 	/// </summary>
 	private void OnGuildInviteAgreeMail(NetworkPacket _packet)
 	{
